@@ -1,0 +1,7 @@
+namespace SysaVel.Reporting.Designer.Listeners
+{
+    public interface IListener
+    {
+        void UpdateElements();
+    }
+}

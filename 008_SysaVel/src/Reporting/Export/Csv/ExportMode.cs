@@ -1,0 +1,8 @@
+namespace SysaVel.Reporting.Export.Csv
+{
+    public enum ExportMode
+    {
+        WholeDocument = 0,
+        PageByPage = 1
+    }
+}

@@ -1,0 +1,8 @@
+namespace SysaVel.Reporting.Export.Excel
+{
+    public enum ExportMode
+    {
+        PagePerSheet = 0,
+        DocumentOnSheet = 1
+    }
+}
