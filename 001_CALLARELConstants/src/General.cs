@@ -40,7 +40,9 @@ namespace CALLAREL.Constants
 			sqlsrv,
 			sqlx64srv,
 			sqlx86srv,
-			SalaryCaseStudy
+			SalaryCaseStudy,
+			// The help menu's case study (004 tspmiHelpCaseStudy) asks for the same per-language file.
+			SalariesCase = SalaryCaseStudy
 		}
 
 		/// <summary>
@@ -238,7 +240,60 @@ namespace CALLAREL.Constants
 		{
 			Standalone,
 			CALLAREL,
-			B1
+			B1,
+			// The add-on shell (004 ShellWindowSalary) is built with SalaryApplicationAddOn and sets
+			// itself up in its B1 case; the posting to B1 (005 PostPaySlipLogic) tests B1AddOn,
+			// the value 009 sets at start-up: all three name the add-on.
+			SalaryApplicationAddOn = B1,
+			B1AddOn = B1,
+			None,
+			Setup,
+			Client,
+			Wizard,
+			ManagementApplication,
+			SCSVOInterface,
+			SCSVO,
+			SalaryB1,
+			B1UI,
+			OfflineB1,
+			SAP,
+			SAP_B1,
+			KOB,
+			MANDANTENCENTER,
+			PersonalEdition,
+			PersonalEdition2,
+			Financial,
+			ExtendedPrintRequests,
+			CALLAREL_SMART,
+			CALLAREL_CH,
+			BrireLio,
+			Swiss_Salary_System_Transfer,
+			Swiss_Salary_System_PAYMIS,
+			StandardNHibernate,
+			Layouter,
+			CALLARELSoftware,
+			ASP_IFRAME,
+			Salary,
+			Remarks,
+			PAYROLL,
+			OutlookClient,
+			MDI,
+			Leonardo,
+			Leo3,
+			ESSModule,
+			CallarelAdmin,
+			CFControl,
+			CALLARELLohnELLELIA
+		}
+
+		public enum ContributionType
+		{
+			BVG,
+			KTG,
+			UVG,
+			UVGZ1,
+			UVGZ2,
+			QST
 		}
 
 		// Tools
