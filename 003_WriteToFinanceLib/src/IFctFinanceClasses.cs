@@ -4,6 +4,8 @@ namespace WriteToFinanceLib
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
+#if FINANCE_COM
+    // The COM component itself (built only where it is installed); elsewhere stand-in/WriteToFinanceClass.cs.
     /// <summary>
     /// The component's events are sourced from the _WriteToFinance dispatch interface named here;
     /// the doubled null ends the list of source interfaces.
@@ -34,6 +36,8 @@ namespace WriteToFinanceLib
         [return: MarshalAs(UnmanagedType.Struct)]
         public virtual extern object Finally();
     }
+
+#endif
 
     /// <summary>
     /// Calls go through IDispatch by DispId, so member order here does not matter but the DispId
