@@ -5,7 +5,7 @@ using SAPbobsCOM;
 //CALLARELFramework
 using CALLAREL.Library.Potpourri;
 using CALLAREL.Library.Messages;
-using CALLAREL.Library.Globals;
+using static CALLAREL.Library.Globals;
 using CALLAREL.Constants;
 using CALLAREL.Data;
 using CALLAREL.Data.Update;

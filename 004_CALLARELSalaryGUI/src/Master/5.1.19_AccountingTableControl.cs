@@ -7,7 +7,7 @@ using System.Drawing;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using CALLAREL.Constants;
-using CALLAREL.Constants.General;
+using static CALLAREL.Constants.General;
 using CALLAREL.Library;
 using CALLAREL.Library.Common;
 using CALLAREL.Library.Controls;

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 using CALLAREL.Library.Controls;
 using CALLAREL.Library.DataSets;
-using CALLAREL.Library.Globals;
+using static CALLAREL.Library.Globals;
 using CALLAREL.Library.Messages;
 using CALLAREL.Constants;
 using CALLAREL.SalaryLogic;

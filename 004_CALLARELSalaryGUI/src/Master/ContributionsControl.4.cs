@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 using CALLAREL.Library;
 using CALLAREL.Library.Controls;
-using CALLAREL.Library.Globals;
+using static CALLAREL.Library.Globals;
 using CALLAREL.Library.Messages;
 
 using Infragistics.Win;

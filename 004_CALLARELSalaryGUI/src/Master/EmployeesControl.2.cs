@@ -11,7 +11,7 @@ using Infragistics.Win.UltraWinGrid;
 using CALLAREL.Constants;
 using CALLAREL.Library.Controls;
 using CALLAREL.Library.DataAccess;
-using CALLAREL.Library.Globals;
+using static CALLAREL.Library.Globals;
 using CALLAREL.Library.Potpourri;
 using CALLAREL.Library.ShellWindow;
 using CALLAREL.SalaryGUI.Properties;

@@ -12,7 +12,7 @@ using Infragistics.Win.UltraWinTree;
 
 using CALLAREL.Library;
 using CALLAREL.Library.Controls;
-using CALLAREL.Library.Globals;
+using static CALLAREL.Library.Globals;
 using CALLAREL.Library.Potpourri;
 
 using CALLAREL.SalaryLogic;

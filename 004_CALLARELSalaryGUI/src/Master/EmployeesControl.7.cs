@@ -5,7 +5,7 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 
-using CALLAREL.Constants.General;
+using static CALLAREL.Constants.General;
 using CALLAREL.Library;
 using CALLAREL.Library.Controls;
 using CALLAREL.Library.Messages;

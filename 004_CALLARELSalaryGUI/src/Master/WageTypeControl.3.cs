@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using CALLAREL.Library;
-using CALLAREL.Library.Globals;
+using static CALLAREL.Library.Globals;
 using CALLAREL.Library.Controls;
 using CALLAREL.Library.Controls.Grids;
 using CALLAREL.Library.Controls.Trees;

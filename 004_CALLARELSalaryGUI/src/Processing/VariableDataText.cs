@@ -11,7 +11,7 @@ using CALLAREL.Library.Styles;
 using CALLAREL.Library.Phrases;
 using CALLAREL.Library.Images;
 using CALLAREL.Library.Controls;
-using CALLAREL.Library.Globals;
+using static CALLAREL.Library.Globals;
 using CALLAREL.SalaryLogic.Processing;
 using System.Drawing.Imaging;
 using System.Drawing.Drawing2D;

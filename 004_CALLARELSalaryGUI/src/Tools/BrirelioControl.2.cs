@@ -5,7 +5,7 @@ using System.Diagnostics;
 
 using Infragistics.Win.UltraWinGrid;
 
-using CALLAREL.Library.Globals;
+using static CALLAREL.Library.Globals;
 using CALLAREL.Library.Potpourri;
 using CALLAREL.Library.Messages;
 using CALLAREL.Library.Controls;

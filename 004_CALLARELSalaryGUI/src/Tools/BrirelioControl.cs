@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using CALLAREL.Library.DBTable;
-using CALLAREL.Library.Globals;
+using static CALLAREL.Library.Globals;
 using CALLAREL.Library.Controls;
 using CALLAREL.Library.Messages;
 using CALLAREL.Library.Potpourri;

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using CALLAREL.Library;
-using CALLAREL.Library.Globals;
+using static CALLAREL.Library.Globals;
 using CALLAREL.Library.Forms;
 using CALLAREL.Library.Controls;
 using CALLAREL.Library.Constants;

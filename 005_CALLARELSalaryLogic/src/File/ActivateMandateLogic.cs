@@ -3,7 +3,7 @@ using CALLAREL.Constants;
 using CALLAREL.Data.Mandate;
 using CALLAREL.Data.Salary;
 using CALLAREL.Data.Potpurri;
-using CALLAREL.Library.Globals;
+using static CALLAREL.Library.Globals;
 using CALLAREL.Library.Potpourri;
 using CALLAREL.Library.Mandate.Logic;
 

@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Data;
 using CALLAREL.Library.Mandate.Logic;
-using CALLAREL.Library.Globals;
+using static CALLAREL.Library.Globals;
 using CALLAREL.Library.Potpourri;
 using CALLAREL.Data.Salary;
 using CALLAREL.Data.Potpurri;

@@ -1,7 +1,7 @@
 using System;
 using System.Collections;
 using CALLAREL.Library.Potpourri;
-using CALLAREL.Library.Globals;
+using static CALLAREL.Library.Globals;
 using CALLAREL.Data.Salary;
 using System.Data;
 using CALLAREL.Data.Potpurri;

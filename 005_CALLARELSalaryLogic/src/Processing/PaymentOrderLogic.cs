@@ -6,7 +6,7 @@ using System.Data.SqlClient;
 
 using CALLAREL.Library.Messages;
 using CALLAREL.Library.ClientApplicationManagement;
-using CALLAREL.Library.Globals;
+using static CALLAREL.Library.Globals;
 using CALLAREL.Library.Potpourri;
 using CALLAREL.Period;
 using CALLAREL.Constants;

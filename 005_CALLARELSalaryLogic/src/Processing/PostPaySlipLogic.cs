@@ -11,7 +11,7 @@ namespace CALLAREL.SalaryLogic.Processing
 	using CALLAREL.Library.Messages;
 	using CALLAREL.Library.Potpourri;
 	using CALLAREL.SalaryLogic.Master;
-	using CALLAREL.Constants.General;
+	using static CALLAREL.Constants.General;
 	using CALLAREL.SalaryLogicB1;
 
 	public class PostPaySlipLogic : ProcessingLogic

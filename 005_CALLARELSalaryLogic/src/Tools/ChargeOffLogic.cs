@@ -1,5 +1,5 @@
 using CALLAREL.Constants;
-using CALLAREL.Constants.General;
+using static CALLAREL.Constants.General;
 using CALLAREL.Data.Salary;
 using CALLAREL.SalaryLogic;
 using CALLAREL.SalaryLogic.Processing;

@@ -8,7 +8,7 @@ using CALLAREL.Library.Enum;
 using CALLAREL.Data.Salary;
 using CALLAREL.SalaryLogic.Processing;
 using System.Windows.Forms;
-using CALLAREL.Library.Globals;
+using static CALLAREL.Library.Globals;
 
 namespace CALLAREL.SalaryLogic.Tools
 {
