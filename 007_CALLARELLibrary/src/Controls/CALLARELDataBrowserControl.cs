@@ -3,10 +3,8 @@ using System.Windows.Forms;
 using System.Data;
 using System.Drawing;
 using System.ComponentModel;
-using CALLAREL.SmartClient.SmartClientApplication;
 using Infragistics.Win.UltraWinGrid;
 
-using CALLAREL.BusinessClasses;
 using CALLAREL.Library.Messages;
 using CALLAREL.Library.Potpourri;
 

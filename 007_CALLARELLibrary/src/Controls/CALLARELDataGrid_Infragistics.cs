@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.ComponentModel;
-using CALLAREL_Layouter;
 using CALLAREL.Constants;
 using CALLAREL.Images.Properties;
 using CALLAREL.Library.Translation;

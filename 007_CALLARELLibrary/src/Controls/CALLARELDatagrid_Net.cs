@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 using System.ComponentModel;
-using CALLAREL.SmartClient.SmartClientApplication;
 
 using CALLAREL.Constants;
 using CALLAREL.Library.Potpourri;

@@ -1,6 +1,5 @@
 using CALLAREL.Constants;
 
-using Data;
 namespace CALLAREL.Library.Controls
 {
     /// <summary>

@@ -5,7 +5,6 @@ using System.Xml;
 using Infragistics.Win.UltraWinTree;
 using CALLAREL.Library.Data;
 using CALLAREL.Library.Controls;
-using CALLAREL.Library.Events;
 using CALLAREL.Images;
 
 namespace CALLAREL.Library.Controls

@@ -1,6 +1,5 @@
 using CALLAREL.Constants;
 using CALLAREL.Library.Controls;
-using CALLAREL.Library.Bookkeeping;
 using System;
 using System.Windows.Forms;
 using CALLAREL.Library;

@@ -6,12 +6,9 @@ using System.ComponentModel;
 using Infragistics.Win.UltraWinEditors;
 using CALLAREL.Library.Controls;
 using CALLAREL.Library.Data;
-using CALLAREL.Library.Controls.ExceptionManagement;
-using CALLAREL.Library.Actions;
 using Infragistics.Win;
 using CALLAREL.Data;
 using CALLAREL.Constants;
-using Constants;
 
 
 

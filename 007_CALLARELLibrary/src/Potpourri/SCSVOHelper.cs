@@ -7,7 +7,6 @@ using System.Globalization;
 using System.Text;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
-using CALLAREL.Library.Upgrading;
 using CALLAREL.Data;
 using CALLAREL.Data.Salary;
 using CALLAREL.Library.Messages;

@@ -236,7 +236,7 @@ namespace CALLAREL.Library.Translation
             //try to eliminate CALLAREL and isolate  noun beginning with GUI
             if (pNameSpace.StartsWith("CALLAREL."))
             {
-                strNs = pNameSpace.Substring(4);
+                strNs = pNameSpace.Substring("CALLAREL.".Length);
             }
             if (strNs.Contains("GUI."))
             {
@@ -630,7 +630,7 @@ namespace CALLAREL.Library.Translation
             string strXmlNameSpace = pNameSpace.Replace('.', '/');
             if (strXmlNameSpace.StartsWith("CALLAREL/"))
             {
-                strXmlNameSpace = strXmlNameSpace.Substring(4);
+                strXmlNameSpace = strXmlNameSpace.Substring("CALLAREL/".Length);
             }
 
             objNode = this.getControlsSpecificRootNode().SelectSingleNode(XML_DESCENDANT  + strXmlNameSpace + "/" + pElementName);

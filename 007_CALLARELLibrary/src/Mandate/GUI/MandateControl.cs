@@ -11,11 +11,12 @@ using CALLAREL.Library.Controls;
 using CALLAREL.Constants;
 using CALLAREL.Library.Data;
 using CALLAREL.Library.Mandate.Logic;
-using CALLAREL.Library.MessageBoxes;
 using CALLAREL.Library.Messages;
 using CALLAREL.Library;
+#if SYSAVEL
 using SysaVel.Reporting.Components;
 using SysaVel.Reporting.DOM;
+#endif
 using ApplicationType = CALLAREL.Constants.General.ApplicationType;
 
 namespace CALLAREL.Library.Mandate.GUI
@@ -568,6 +569,7 @@ namespace CALLAREL.Library.Mandate.GUI
             this.btnApply.Enabled = false;
         }
 
+#if SYSAVEL
 		public override void PreparePrinting(bool pPrintPreview, bool pShowPrinterDialog, bool pPrintPdf, bool pPrintExcel)
 		{
             try
@@ -593,6 +595,7 @@ namespace CALLAREL.Library.Mandate.GUI
                 }
             }
 		}
+#endif
 
 		public override void SetFocusOnFirstControl()
 		{

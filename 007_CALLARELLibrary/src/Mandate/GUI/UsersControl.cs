@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using CALLAREL.Constants;
 using CALLAREL.Library.Controls;
-using CALLAREL.Library.Mandate.DAL;
 using CALLAREL.Library.Mandate.Logic;
 using CALLAREL.Library.Messages;
 using Infragistics.Win.UltraWinEditors;

@@ -9,8 +9,6 @@ using Infragistics.Win.UltraWinGrid;
 using CALLAREL.Data.Mandate;
 using CALLAREL.Library.Potpourri;
 using CALLAREL.Library.Messages;
-using CALLAREL.Library.Mandate.UserControls;
-using CALLAREL.Library.Mandate.Dialogs;
 
 namespace CALLAREL.Library.Mandate.Logic
 {
