@@ -87,11 +87,10 @@ namespace CALLAREL.Data
                 mysql.UserID = Get(builder, "User ID", "uid", "user") ?? String.Empty;
                 mysql.Password = Get(builder, "Password", "pwd") ?? String.Empty;
             }
+            // Without a database a connection starts in information_schema, as one on SQL Server starts in master. (A
+            // pooled connection that started in none and changed its database could not be reset for reuse.)
             string strDatabase = Get(builder, "Initial Catalog", "database");
-            if (!String.IsNullOrEmpty(strDatabase))
-            {
-                mysql.Database = strDatabase;
-            }
+            mysql.Database = String.IsNullOrEmpty(strDatabase) ? "information_schema" : strDatabase;
             mysql.SslMode = MySqlSslMode.None;
             return mysql.ConnectionString;
         }

@@ -26,6 +26,14 @@ namespace CALLAREL.Tests.Data
             Assert.True(new CALLARELDataReader(TestServer.Reader).CheckDatabaseExists("TestDataReadOnly"));
             Assert.Throws<MySqlException>(() => reader.ExecuteNonQuery("INSERT INTO [TestDataReadOnly].[Users] VALUES ('001')"));
             Assert.Throws<MySqlException>(() => reader.ExecuteNonQuery("CREATE DATABASE [TestDataReadOnly2]"));
+
+            // CheckRightSQL tells the same: reads only, on the database and on the server.
+            CheckRightSQL rights = new CheckRightSQL(TestServer.Reader + ";database=TestDataReadOnly", true);
+            Assert.Equal("", rights.MissingReadSQL);
+            Assert.Equal("INSERT, UPDATE, DELETE", rights.MissingWriteSQL);
+            Assert.Equal("CREATE, DROP", new CheckRightSQL(TestServer.Reader, false).MissingRightsOnServer);
+            Assert.Equal("", new CheckRightSQL(TestServer.Writer + ";database=TestDataReadOnly", true).MissingWriteSQL);
+            Assert.Equal("", new CheckRightSQL(TestServer.Writer, false).MissingRightsOnServer);
             TestServer.Drop("TestDataReadOnly");
         }
 
