@@ -1,17 +1,17 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using CALLAREL.Data.Update;
 using MySqlConnector;
 
 namespace CALLAREL.Data.Mandate
 {
     /// <summary>
-    /// Creates the mandates database: the database, then its tables and the administrator user 000 from the script
-    /// CreateMandateDatabase.sql of the given scripts folder.
+    /// Creates the mandates database: the database, then its tables, its version and the administrator user 000 from
+    /// the newest script "&lt;version&gt;_MandateDatabase.sql" of the given scripts folder.
     /// </summary>
     public class MandateDatabase
     {
-        public const string ScriptFile = "CreateMandateDatabase.sql";
-
         private readonly string strConnectionString;
 
         /// <param name="pConnectionString">SQL Server style connection string on the server (no database needed).</param>
@@ -27,7 +27,8 @@ namespace CALLAREL.Data.Mandate
         /// <param name="pDataPath">Folder for the database files on SQL Server; MariaDB keeps them in its own folder.</param>
         public string Create(string pScriptsPath, string pDatabaseName, string pLanguage, string pDataPath)
         {
-            string strScript = File.ReadAllText(Path.Combine(pScriptsPath, ScriptFile));
+            SortedList<Version, string> scripts = UpdateDatabaseCheck.GetScripts(pScriptsPath, "_MandateDatabase.sql");
+            string strScript = File.ReadAllText(scripts.Values[scripts.Count - 1]);
             new CALLARELDataAdapter(this.strConnectionString).ExecuteNonQuery("CREATE DATABASE " + SqlServerConnection.Quote(pDatabaseName));
             using (MySqlConnection connection = SqlServerConnection.Open(SqlServerConnection.SetDatabase(this.strConnectionString, pDatabaseName)))
             using (MySqlCommand command = connection.CreateCommand())

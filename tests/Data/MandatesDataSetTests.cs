@@ -3,6 +3,7 @@ using System.Data;
 using System.IO;
 using CALLAREL.Data;
 using CALLAREL.Data.Mandate;
+using CALLAREL.Data.Update;
 using Xunit;
 
 namespace CALLAREL.Tests.Data
@@ -47,6 +48,8 @@ namespace CALLAREL.Tests.Data
         {
             string db = CreateMandatesDatabase("TestDataMandates");
             Assert.True(new CALLARELDataReader(TestServer.Writer).CheckDatabaseExists(db));
+            // The version check that 006 B1StartupLogic runs on the mandates database passes.
+            new UpdateDatabaseCheck(MandatesConnection(db)).CheckAndUpdateDatabaseVersion(Path.Combine(TestServer.RootPath, "Scripts", "Mandate", "Update"));
 
             // The script's administrator, and a mandate written as the mandate screen does (UpdateAll).
             MandatesDataSet ds = new MandatesDataSet(MandatesConnection(db), "000");

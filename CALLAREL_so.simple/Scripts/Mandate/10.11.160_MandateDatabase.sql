@@ -1,4 +1,4 @@
--- Mandates database: the list of mandates (clients) with their salary databases, the program's users,
+-- Mandates database, schema version 10.11.160: the list of mandates (clients) with their salary databases, the program's users,
 -- their rights on each mandate and their settings. Run by CALLAREL.Data.Mandate.MandateDatabase.Create in the
 -- new, empty database, with the parameter @Language (language of the administrator user 000).
 CREATE TABLE [Mandates] (
@@ -59,6 +59,12 @@ CREATE TABLE [UserSettings] (
     PRIMARY KEY ([UserID], [NameSpace], [Setting]),
     FOREIGN KEY ([UserID]) REFERENCES [Users] ([UserID]) ON DELETE CASCADE
 );
+
+CREATE TABLE [DatabaseVersion] (
+    [Version] varchar(20) NOT NULL
+);
+
+INSERT INTO [DatabaseVersion] ([Version]) VALUES ('10.11.160');
 
 -- The administrator, who holds the rights of every mandate.
 INSERT INTO [Users] ([UserID], [FirstName], [LastName], [Language], [Password], [MutationDate], [MutationUserID])
