@@ -219,7 +219,7 @@ namespace CALLAREL.Data.Restore
                     foreach (DataRow table in this.dsBackup.Tables[TablesTable].Rows)
                     {
                         SqlServerManagement.Execute(connection, (string)table["Definition"]);
-                        this.LoadRows(connection, this.dsBackup.Tables[(string)table["Name"]]);
+                        BulkCopy.Insert(connection, (string)table["Name"], this.dsBackup.Tables[(string)table["Name"]]);
                         CALLAREL.Constants.General.OnOperationDone(this, EventArgs.Empty);
                     }
                     SqlServerManagement.Execute(connection, "SET SESSION foreign_key_checks = 1");
@@ -250,36 +250,6 @@ namespace CALLAREL.Data.Restore
             }
             dsMandates.taMandate.Update(row);
             this.rowExisting = row;
-        }
-
-        private void LoadRows(MySqlConnection pConnection, DataTable pRows)
-        {
-            if (pRows == null || pRows.Rows.Count == 0)
-            {
-                return;
-            }
-            using (MySqlTransaction transaction = pConnection.BeginTransaction())
-            using (MySqlCommand command = pConnection.CreateCommand())
-            {
-                command.Transaction = transaction;
-                List<DataColumn> columns = pRows.Columns.Cast<DataColumn>().ToList();
-                command.CommandText = "INSERT INTO " + SqlServerConnection.Quote(pRows.TableName) + " ("
-                    + String.Join(", ", columns.Select(c => SqlServerConnection.Quote(c.ColumnName))) + ") VALUES ("
-                    + String.Join(", ", columns.Select((c, i) => "@p" + i)) + ")";
-                for (int i = 0; i < columns.Count; i++)
-                {
-                    command.Parameters.Add(new MySqlParameter("@p" + i, null));
-                }
-                foreach (DataRow row in pRows.Rows)
-                {
-                    for (int i = 0; i < columns.Count; i++)
-                    {
-                        command.Parameters[i].Value = row[i];
-                    }
-                    command.ExecuteNonQuery();
-                }
-                transaction.Commit();
-            }
         }
 
         private static bool IsAccessDenied(MySqlException pException)

@@ -1,0 +1,53 @@
+using System.Data;
+using System.IO;
+using System.Linq;
+using CALLAREL.Data;
+using CALLAREL.Data.Salary;
+using Xunit;
+
+namespace CALLAREL.Tests.Data
+{
+    [Collection("Database")]
+    public class CheckDifferencesTests
+    {
+        public CheckDifferencesTests()
+        {
+            TestServer.Ensure();
+        }
+
+        private static void CreateWageTypes(string pDatabase, string pPeriod, string pDescription300)
+        {
+            TestServer.Drop(pDatabase);
+            new SalaryDatabase(TestServer.Writer, pDatabase).CreateEmptyDatabase(Path.Combine(TestServer.RootPath, "Scripts", "Salary"));
+            new CALLARELDataAdapter(TestServer.Writer + ";database=" + pDatabase).ExecuteNonQuery(
+                "INSERT INTO [WageTypes] ([WageTypeID], [Period], [WageTypeNumber], [Description], [Operator]) VALUES "
+                + "(1, '" + pPeriod + "', '100', 'Monatslohn', 1), (2, '" + pPeriod + "', '300', '" + pDescription300 + "', NULL), "
+                + "(3, '" + pPeriod + "', '500', 'Bruttolohn', NULL); "
+                + "INSERT INTO [WageTypeCumulations] ([WageTypeID], [Period], [Cumulative]) VALUES (1, '" + pPeriod + "', 3); "
+                + "INSERT INTO [Insurances] ([InsuranceType], [Period], [CustomerID]) VALUES ('SUVA', '" + pPeriod + "', '" + pDescription300 + "')");
+        }
+
+        [Fact]
+        public void WageTypesAndCumulationsThatDifferFromTheDemoMandate()
+        {
+            // As 005 WageTypeLogic.PrintDifferences: the demo (0999) in its own period against the mandate's.
+            CreateWageTypes("TestDataDiff.0999", "230101231231", "Zulage");
+            CreateWageTypes("TestDataDiff.0001", "240101241231", "Bonus");
+            new CALLARELDataAdapter(TestServer.Writer + ";database=TestDataDiff.0001").ExecuteNonQuery(
+                "INSERT INTO [WageTypeCumulations] ([WageTypeID], [Period], [Cumulative]) VALUES (2, '240101241231', 3)");
+
+            CheckDifferences differences = new CheckDifferences(TestServer.Writer, "TestDataDiff.0001", "TestDataDiff.0999", "240101241231");
+            DataTable wageTypes = differences.GetWageTypes();
+            Assert.Equal(new[] { "0:300:Zulage", "1:300:Bonus" }, wageTypes.Rows.Cast<DataRow>()
+                .Select(r => r["TableName"] + ":" + r["WageTypeNumber"] + ":" + r["Description"]).OrderBy(s => s));
+            DataTable cumulations = differences.GetWageTypeCumulations();
+            Assert.Equal(new[] { "1:300:500" }, cumulations.Rows.Cast<DataRow>()
+                .Select(r => r["TableName"] + ":" + r["WageTypeNumber"] + ":" + r["Cumul"]));
+            Assert.Equal("Bonus", differences.GetInsurance(true).Rows[0]["CustomerID"]);
+            Assert.Equal("Zulage", differences.GetInsurance(false).Rows[0]["CustomerID"]);
+
+            TestServer.Drop("TestDataDiff.0999");
+            TestServer.Drop("TestDataDiff.0001");
+        }
+    }
+}
