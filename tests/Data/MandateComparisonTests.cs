@@ -51,3 +51,41 @@ namespace CALLAREL.Tests.Data
         }
     }
 }
+
+namespace CALLAREL.Tests.Data
+{
+    [Collection("Database")]
+    public class SynchronizeB1Tests
+    {
+        public SynchronizeB1Tests()
+        {
+            TestServer.Ensure();
+        }
+
+        [Fact]
+        public void EmployeesThatDifferFromTheB1Company()
+        {
+            // The B1 company's employees (OHEM) beside the mandate's salary database, as 006 B1Helper compares them.
+            TestServer.Drop("TestDataB1Company");
+            new CALLARELDataAdapter(TestServer.Writer).ExecuteNonQuery("CREATE DATABASE [TestDataB1Company]; "
+                + "CREATE TABLE [TestDataB1Company].[OHEM] ([empID] int PRIMARY KEY, [firstName] varchar(50), [lastName] varchar(50), "
+                + "[homeStreet] varchar(100), [homeBlock] varchar(100), [homeZip] varchar(20), [homeCity] varchar(100), [homeTel] varchar(20), "
+                + "[mobile] varchar(50), [email] varchar(100), [birthDate] datetime); "
+                + "INSERT INTO [TestDataB1Company].[OHEM] ([empID], [firstName], [lastName], [homeCity]) VALUES "
+                + "(1, 'Anna', 'Meier', 'Bern'), (2, 'Luca', 'Rossi', 'Lugano'), (3, 'Marie', 'Dubois', 'Sion')");
+            TestServer.Drop("TestDataB1.0001");
+            new SalaryDatabase(TestServer.Writer, "TestDataB1.0001").CreateEmptyDatabase(Path.Combine(TestServer.RootPath, "Scripts", "Salary"));
+            new CALLARELDataAdapter(TestServer.Writer + ";database=TestDataB1.0001").ExecuteNonQuery(
+                "INSERT INTO [Employees] ([EmployeeID], [Period], [EmployeeNumber], [FirstName], [LastName], [City]) VALUES "
+                + "(11, '240101241231', '00001', 'Anna', 'Meier', 'Bern'), (12, '240101241231', '00002', 'Luca', 'Rossi', 'Locarno')");
+
+            DataTable differences = new SynchronizeB1(TestServer.Writer + ";database=TestDataB1.0001", "TestDataB1.0001", "240101241231")
+                .CheckForDifferencesB1("TestDataB1Company");
+            Assert.Equal(new[] { "2:0", "2:12", "3:0" }, differences.Rows.Cast<DataRow>()
+                .Select(r => r["InternalEmployeeNumber"] + ":" + r["TableNumber"]));
+
+            TestServer.Drop("TestDataB1Company");
+            TestServer.Drop("TestDataB1.0001");
+        }
+    }
+}
