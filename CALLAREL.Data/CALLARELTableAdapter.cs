@@ -45,7 +45,7 @@ namespace CALLAREL.Data
         {
             pTable.Clear();
             using (MySqlConnection connection = SqlServerConnection.Open(this.strConnectionString))
-            using (MySqlCommand command = CreateCommand(connection, pSql, pParameters))
+            using (MySqlCommand command = SqlServerConnection.Command(connection, pSql, pParameters))
             using (MySqlDataAdapter adapter = new MySqlDataAdapter(command))
             {
                 return adapter.Fill(pTable);
@@ -56,21 +56,10 @@ namespace CALLAREL.Data
         protected int Execute(string pSql, params object[] pParameters)
         {
             using (MySqlConnection connection = SqlServerConnection.Open(this.strConnectionString))
-            using (MySqlCommand command = CreateCommand(connection, pSql, pParameters))
+            using (MySqlCommand command = SqlServerConnection.Command(connection, pSql, pParameters))
             {
                 return command.ExecuteNonQuery();
             }
-        }
-
-        internal static MySqlCommand CreateCommand(MySqlConnection pConnection, string pSql, object[] pParameters)
-        {
-            MySqlCommand command = pConnection.CreateCommand();
-            command.CommandText = pSql;
-            for (int i = 0; i + 1 < pParameters.Length; i += 2)
-            {
-                command.Parameters.AddWithValue((string)pParameters[i], pParameters[i + 1] ?? DBNull.Value);
-            }
-            return command;
         }
 
         /// <summary>All rows of the table.</summary>

@@ -109,6 +109,18 @@ namespace CALLAREL.Data
             return connection;
         }
 
+        /// <summary>A command on the connection with its parameters given as name, value, name, value, ...</summary>
+        internal static MySqlCommand Command(MySqlConnection pConnection, string pSql, object[] pParameters)
+        {
+            MySqlCommand command = pConnection.CreateCommand();
+            command.CommandText = pSql;
+            for (int i = 0; i + 1 < pParameters.Length; i += 2)
+            {
+                command.Parameters.AddWithValue((string)pParameters[i], pParameters[i + 1] ?? DBNull.Value);
+            }
+            return command;
+        }
+
         /// <summary>A [bracketed] name for SQL text (sql_mode=MSSQL); a closing bracket in the name is doubled.</summary>
         public static string Quote(string pName)
         {
