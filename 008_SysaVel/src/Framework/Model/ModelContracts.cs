@@ -1,5 +1,6 @@
 using System.Collections;
 using SysaVel.Framework.Drawing;
+using SysaVel.Framework.Model.Viewing;
 
 namespace SysaVel.Framework.Model
 {

@@ -7,9 +7,8 @@ using System.Drawing.Design;
 using System.Windows.Forms;
 using SysaVel.Framework.Drawing;
 using SysaVel.Framework.Model.CommandsModel;
-using SysaVel.Framework.Model.DescriptorModel;
-using SysaVel.Framework.Model.Serialization;
 using SysaVel.Framework.Model.Viewing;
+using View = SysaVel.Framework.Model.Viewing.View;
 
 
 namespace SysaVel.Framework.Model.Design

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using SysaVel.Framework.Drawing;
 using SysaVel.Framework.Model.CommandsModel;
 using SysaVel.Framework.Model.Viewing;
+using View = SysaVel.Framework.Model.Viewing.View;
 
 namespace SysaVel.Framework.Model.Design
 {

@@ -1,5 +1,6 @@
 using System;
 using SysaVel.Framework.Model.Viewing;
+using View = SysaVel.Framework.Model.Viewing.View;
 using SysaVel.Framework.Drawing;
 using System.Windows.Forms;
 using SysaVel.Framework.Model.CommandsModel;

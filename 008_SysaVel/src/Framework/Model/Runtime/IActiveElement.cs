@@ -1,3 +1,5 @@
+using SysaVel.Framework.Model.Viewing;
+
 namespace SysaVel.Framework.Model.Runtime
 {
     [ExcludeDocumentation]

@@ -1,6 +1,5 @@
 using System.Collections;
 using SysaVel.Framework.Drawing;
-using GarteTo.Framework.Diagnostics;
 
 namespace SysaVel.Framework.Model.Viewing
 {

@@ -1,7 +1,6 @@
 using System;
 using SysaVel.Framework.Drawing;
 using System.Drawing.Drawing2D;
-using SysaVel.Framework.Drawing.Design;
 using SysaVel.Framework.Model.Design;
 
 namespace SysaVel.Framework.Model.Viewing

@@ -1,15 +1,9 @@
 using System;
 using System.Windows.Forms;
-using SysaVel.Framework.Web.Core;
+using SysaVel.Framework.Drawing;
 using SysaVel.Framework.Model.Viewing;
 
-using SysaVel.Framework.Data;
 
-using SysaVel.Framework.Web;
-using SysaVel.Framework.Web.Util;
-using SysaVel.Framework.Web.Session;
-using SysaVel.Framework.Web.Protection;
-using SysaVel.Framework.Propertys;
 
 namespace SysaVel.Framework.Model.Viewing
 {

@@ -1,0 +1,130 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using SysaVel.Framework.Serialization;
+
+namespace SysaVel.Framework.Drawing
+{
+	public enum LineStyle
+	{
+		None,
+		Solid,
+		Dash,
+		Dot,
+		DashDot,
+		DashDotDot
+	}
+
+	/// <summary>How a line is drawn. Each kind makes a GDI+ pen.</summary>
+	[Serializable]
+	[TypeConverter(typeof(ExpandableObjectConverter))]
+	public abstract class Stroke : ICloneable
+	{
+		public static readonly Stroke Empty = new EmptyStroke();
+
+		/// <summary>A pen for the line, or null when nothing is drawn; the caller disposes it.</summary>
+		public abstract Pen CreatePen();
+
+		public abstract object Clone();
+	}
+
+	/// <summary>A line of one colour, width and dash style.</summary>
+	[Serializable]
+	public class SimpleStroke : Stroke
+	{
+		private LineStyle style = LineStyle.Solid;
+		private Color color = Color.Black;
+		private double width = 1;
+
+		public SimpleStroke()
+		{
+		}
+
+		public SimpleStroke(LineStyle style, Color color, double width)
+		{
+			this.style = style;
+			this.color = color;
+			this.width = width;
+		}
+
+		[XSerializable]
+		[DefaultValue(LineStyle.Solid)]
+		public LineStyle Style
+		{
+			get { return style; }
+			set { style = value; }
+		}
+
+		[XSerializable]
+		public Color Color
+		{
+			get { return color; }
+			set { color = value; }
+		}
+
+		[XSerializable]
+		[DefaultValue(1d)]
+		public double Width
+		{
+			get { return width; }
+			set { width = value; }
+		}
+
+		public override Pen CreatePen()
+		{
+			if (style == LineStyle.None)
+				return null;
+			Pen pen = new Pen(color, (float)width);
+			switch (style)
+			{
+				case LineStyle.Dash: pen.DashStyle = DashStyle.Dash; break;
+				case LineStyle.Dot: pen.DashStyle = DashStyle.Dot; break;
+				case LineStyle.DashDot: pen.DashStyle = DashStyle.DashDot; break;
+				case LineStyle.DashDotDot: pen.DashStyle = DashStyle.DashDotDot; break;
+			}
+			return pen;
+		}
+
+		public override object Clone()
+		{
+			return new SimpleStroke(style, color, width);
+		}
+
+		public override bool Equals(object obj)
+		{
+			SimpleStroke s = obj as SimpleStroke;
+			return s != null && s.style == style && s.color.ToArgb() == color.ToArgb() && s.width == width;
+		}
+
+		public override int GetHashCode()
+		{
+			return color.ToArgb() ^ width.GetHashCode() ^ (int)style;
+		}
+	}
+
+	/// <summary>No line: draws nothing.</summary>
+	[Serializable]
+	public class EmptyStroke : Stroke
+	{
+		public override Pen CreatePen()
+		{
+			return null;
+		}
+
+		public override object Clone()
+		{
+			return new EmptyStroke();
+		}
+
+		public override bool Equals(object obj)
+		{
+			return obj is EmptyStroke;
+		}
+
+		public override int GetHashCode()
+		{
+			return 0;
+		}
+	}
+}
