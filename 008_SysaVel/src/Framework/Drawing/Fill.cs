@@ -11,9 +11,9 @@ namespace SysaVel.Framework.Drawing
 	/// </summary>
 	[Serializable]
 	[TypeConverter(typeof(ExpandableObjectConverter))]
-	public abstract class Fill : ICloneable
+	public abstract class Fill : Atom
 	{
-		public static readonly Fill Empty = new EmptyFill();
+		public static readonly Fill Empty = (Fill)GetImmutableOrNull(new EmptyFill());
 
 		/// <summary>True for no fill at all: null or an <see cref="EmptyFill"/>.</summary>
 		public static bool IsNullOrEmpty(Fill fill)
@@ -26,8 +26,6 @@ namespace SysaVel.Framework.Drawing
 
 		/// <summary>One colour standing for the whole fill.</summary>
 		public abstract Color GetReplaceColor();
-
-		public abstract object Clone();
 	}
 
 	/// <summary>One colour.</summary>
@@ -50,7 +48,7 @@ namespace SysaVel.Framework.Drawing
 		public Color Color
 		{
 			get { return color; }
-			set { color = value; }
+			set { CheckMutable(); color = value; }
 		}
 
 		public override Brush CreateBrush(VectorRectangle rectangle)

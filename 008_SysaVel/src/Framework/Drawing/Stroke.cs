@@ -19,14 +19,12 @@ namespace SysaVel.Framework.Drawing
 	/// <summary>How a line is drawn. Each kind makes a GDI+ pen.</summary>
 	[Serializable]
 	[TypeConverter(typeof(ExpandableObjectConverter))]
-	public abstract class Stroke : ICloneable
+	public abstract class Stroke : Atom
 	{
-		public static readonly Stroke Empty = new EmptyStroke();
+		public static readonly Stroke Empty = (Stroke)GetImmutableOrNull(new EmptyStroke());
 
 		/// <summary>A pen for the line, or null when nothing is drawn; the caller disposes it.</summary>
 		public abstract Pen CreatePen();
-
-		public abstract object Clone();
 	}
 
 	/// <summary>A line of one colour, width and dash style.</summary>
@@ -53,14 +51,14 @@ namespace SysaVel.Framework.Drawing
 		public LineStyle Style
 		{
 			get { return style; }
-			set { style = value; }
+			set { CheckMutable(); style = value; }
 		}
 
 		[XSerializable]
 		public Color Color
 		{
 			get { return color; }
-			set { color = value; }
+			set { CheckMutable(); color = value; }
 		}
 
 		[XSerializable]
@@ -68,7 +66,7 @@ namespace SysaVel.Framework.Drawing
 		public double Width
 		{
 			get { return width; }
-			set { width = value; }
+			set { CheckMutable(); width = value; }
 		}
 
 		public override Pen CreatePen()

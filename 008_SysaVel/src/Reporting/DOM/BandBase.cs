@@ -47,11 +47,11 @@ namespace SysaVel.Reporting.DOM
                 // drawn.
                 if (ShowCaption)
                 {
-                    g.FillRectangle(brush, 0, -captionHeight, Size.X, captionHeight);
-                    g.DrawRectangle(p, 0, -captionHeight, Size.X, captionHeight);
+                    g.FillRectangle(brush, 0, -captionHeight, (float)Size.X, captionHeight);
+                    g.DrawRectangle(p, 0, -captionHeight, (float)Size.X, captionHeight);
                     g.DrawString(GetSectionCaption(), fok, Brushes.Black, new PointF(0.4f, -captionHeight + 0.02f));
                 }
-                g.DrawRectangle(p, 0, 0, Size.X, Size.Y);
+                g.DrawRectangle(p, 0, 0, (float)Size.X, (float)Size.Y);
             }
             base.OnPaint(args);
         }

@@ -161,7 +161,7 @@ namespace SysaVel.Reporting.DOM
         /// Specifies the measuring unit in the document.
         /// </summary>
         [System.ComponentModel.RefreshProperties(RefreshProperties.All)]
-        [DefaultValue(Unit.Centimeter)]
+        [DefaultValue(typeof(Unit), "Centimeter")]
         [LocalizableDescription("Reporting.Descriptions", "Document.MetricUnit", "Indicates the measure unit for the document.")]
         [XSerializable]
         public Unit MetricUnit

@@ -4,7 +4,6 @@ using SysaVel.Framework.Serialization;
 using SysaVel.Framework.Localization;
 using SysaVel.Reporting.DOM.Design;
 using System.Drawing.Design;
-using SysaVel.Framework.Collections;
 using SysaVel.Framework.Drawing;
 using SysaVel.Reporting.Data;
 

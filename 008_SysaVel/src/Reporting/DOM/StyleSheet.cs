@@ -1,5 +1,4 @@
 using System.ComponentModel;
-using SysaVel.Reporting.QWhale.Core;
 using SysaVel.Framework.Serialization;
 using SysaVel.Framework.Localization;
 

@@ -62,7 +62,7 @@ namespace SysaVel.Reporting.Designer
         /// </summary>
         void ObjectBindingChanged(object component, string name, string oldValue, string newValue);
         void ObjectPropertyChanged(object component, string name, object oldValue, object newValue);
-        void AddCommand(CommandModel.Command command);
+        void AddCommand(Framework.Model.CommandsModel.Command command);
     }
 
     internal delegate void PageOrderEventHandler(object sender, PageOrderEventArgs args);

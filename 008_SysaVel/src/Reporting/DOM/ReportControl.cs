@@ -1,0 +1,227 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using SysaVel.Framework.Drawing;
+using SysaVel.Framework.Localization;
+using SysaVel.Framework.Serialization;
+using SysaVel.Reporting.Rendering;
+
+namespace SysaVel.Reporting.DOM
+{
+	/// <summary>
+	/// A control of a report template: a box at a location (relative to its parent) with a size,
+	/// in document units. Rendering makes a production copy of the control on the pages of the
+	/// rendered document.
+	/// </summary>
+	public class ReportControl : ReportComponent
+	{
+		private Vector location;
+		private Vector size;
+		private bool visible = true;
+		private ReportControl parent;
+		private double renderHeight;
+
+		[XSerializable]
+		[Category("Layout")]
+		[LocalizableDescription("Reporting.Descriptions", "ReportControl.Location", "Determines the location of the object relative to its parent.")]
+		public Vector Location
+		{
+			get { return Bounds.Location; }
+			set { Bounds = new VectorRectangle(value, size); }
+		}
+
+		[XSerializable]
+		[Category("Layout")]
+		[LocalizableDescription("Reporting.Descriptions", "ReportControl.Size", "Determines the size of the object.")]
+		public Vector Size
+		{
+			get { return Bounds.Size; }
+			set { Bounds = new VectorRectangle(location, value); }
+		}
+
+		/// <summary>The location and size; a control may keep its bounds in shape (see ReCalculateBounds).</summary>
+		[Browsable(false)]
+		public virtual VectorRectangle Bounds
+		{
+			get { return new VectorRectangle(location, size); }
+			set
+			{
+				VectorRectangle bounds = ReCalculateBounds(value);
+				location = bounds.Location;
+				size = bounds.Size;
+			}
+		}
+
+		protected virtual VectorRectangle ReCalculateBounds(VectorRectangle currentBounds)
+		{
+			return currentBounds;
+		}
+
+		/// <summary>The location relative to the page.</summary>
+		[Browsable(false)]
+		public Vector PageLocation
+		{
+			get
+			{
+				Vector result = Location;
+				for (ReportControl p = parent; p != null; p = p.parent)
+					result += p.Location;
+				return result;
+			}
+		}
+
+		[XSerializable]
+		[DefaultValue(true)]
+		[Category("Behaviour")]
+		[ReportBindable]
+		[LocalizableDescription("Reporting.Descriptions", "ReportControl.Visible", "Indicates whether the object is shown.")]
+		public bool Visible
+		{
+			get { return visible; }
+			set { visible = value; }
+		}
+
+		[Browsable(false)]
+		public ReportControl Parent
+		{
+			get { return parent; }
+			internal set { parent = value; }
+		}
+
+		/// <summary>The page the control lies on.</summary>
+		[Browsable(false)]
+		public Page Page
+		{
+			get
+			{
+				ReportControl c = this;
+				while (c != null && !(c is Page))
+					c = c.parent;
+				return (Page)c;
+			}
+		}
+
+		/// <summary>The document of the control's page; set on a page when it joins a document.</summary>
+		[Browsable(false)]
+		public Document Document
+		{
+			get
+			{
+				Page page = Page;
+				return page == null ? null : page.document;
+			}
+		}
+
+		internal Document document;
+
+		/// <summary>The engine rendering the document the control belongs to.</summary>
+		[Browsable(false)]
+		public RenderEngine Engine
+		{
+			get
+			{
+				Document d = Document;
+				return d == null ? null : d.Engine;
+			}
+		}
+
+		/// <summary>The height the control takes when rendered (see CalculateRenderHeight).</summary>
+		[Browsable(false)]
+		public double RenderHeight
+		{
+			get { return renderHeight; }
+			set { renderHeight = value; }
+		}
+
+		protected internal virtual void CalculateRenderHeight()
+		{
+			renderHeight = size.Height;
+		}
+
+		#region Generate
+		/// <summary>Raised before the control renders; its handler (a script) may change the control.</summary>
+		public event EventHandler Generate;
+
+		protected virtual void OnGenerate(EventArgs e)
+		{
+			EventHandler handler = Generate;
+			if (handler == null)
+				return;
+			try
+			{
+				handler(this, e);
+			}
+			catch (Exception ex)
+			{
+				if (Engine == null)
+					throw;
+				Engine.Handle(ReportingExceptionBuilder.UserScriptFailed("Generate", this, ex));
+			}
+		}
+
+		protected void RaiseGenerate()
+		{
+			OnGenerate(EventArgs.Empty);
+		}
+		#endregion
+
+		#region rendering
+		/// <summary>Made ready for rendering, before its visibility is checked.</summary>
+		public virtual void Prepare()
+		{
+		}
+
+		public virtual void Render()
+		{
+		}
+
+		/// <summary>Copies the template's properties to a production instance.</summary>
+		protected virtual void PopulateProperties(ReportControl production)
+		{
+			production.Name = Name;
+			production.location = location;
+			production.size = size;
+			production.visible = visible;
+		}
+		#endregion
+
+		#region painting and hit testing
+		/// <summary>Paints the control at its location.</summary>
+		public void Paint(PaintArguments args)
+		{
+			args.Stream.BeginGroup();
+			using (System.Drawing.Drawing2D.Matrix matrix = new System.Drawing.Drawing2D.Matrix())
+			{
+				matrix.Translate((float)location.X, (float)location.Y);
+				args.Stream.Transform(matrix);
+			}
+			OnPaint(args);
+			args.Stream.EndGroup();
+		}
+
+		/// <summary>Paints the control in its own coordinates.</summary>
+		protected virtual void OnPaint(PaintArguments args)
+		{
+		}
+
+		/// <summary>The control at the point (in the parent's coordinates), or null.</summary>
+		public virtual ReportControl ControlAt(PointF point)
+		{
+			return Bounds.GetPositiveRectangle().Contains(point) ? this : null;
+		}
+
+		/// <summary>The container that would take the control at its page location, or null.</summary>
+		public virtual IContainerControl FindParent(ReportControl c)
+		{
+			return null;
+		}
+
+		/// <summary>Whether the control may be placed in the given control.</summary>
+		public virtual bool IsValidParent(ReportControl c)
+		{
+			IContainerControl container = c as IContainerControl;
+			return container != null && container.IsValidChild(this);
+		}
+		#endregion
+	}
+}
