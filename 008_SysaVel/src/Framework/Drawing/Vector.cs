@@ -56,10 +56,22 @@ namespace SysaVel.Framework.Drawing
 			get { return x == 0 && y == 0; }
 		}
 
+		/// <summary>The length; setting it scales the vector and keeps its direction.</summary>
 		[Browsable(false)]
 		public double Length
 		{
 			get { return Math.Sqrt(x * x + y * y); }
+			set
+			{
+				double length = Length;
+				if (length == 0)
+				{
+					x = value;
+					return;
+				}
+				x = x * value / length;
+				y = y * value / length;
+			}
 		}
 
 		/// <summary>
@@ -79,6 +91,12 @@ namespace SysaVel.Framework.Drawing
 				x = length * Math.Cos(value);
 				y = length * Math.Sin(value);
 			}
+		}
+
+		/// <summary>The vector of the length at the angle in radians.</summary>
+		public static Vector FromPolar(double length, double angle)
+		{
+			return new Vector(length * Math.Cos(angle), length * Math.Sin(angle));
 		}
 
 		public static double ToRadians(double degrees)
@@ -126,14 +144,16 @@ namespace SysaVel.Framework.Drawing
 			return Math.Round(value / step) * step;
 		}
 
-		/// <summary>The projection of this vector on the line through the origin along direction.</summary>
-		public Vector GetProjection(Vector direction)
+		/// <summary>The foot of the perpendicular from this point to the line through the two points.</summary>
+		public Vector GetProjection(Vector lineStart, Vector lineEnd)
 		{
+			Vector direction = lineEnd - lineStart;
 			double len2 = direction.x * direction.x + direction.y * direction.y;
 			if (len2 == 0)
-				return Empty;
-			double k = (x * direction.x + y * direction.y) / len2;
-			return new Vector(direction.x * k, direction.y * k);
+				return lineStart;
+			Vector d = this - lineStart;
+			double k = (d.x * direction.x + d.y * direction.y) / len2;
+			return lineStart + direction * k;
 		}
 
 		/// <summary>The vector turned by a right angle.</summary>
@@ -207,7 +227,7 @@ namespace SysaVel.Framework.Drawing
 			return new Vector(s.Width, s.Height);
 		}
 
-		public static explicit operator PointF(Vector v)
+		public static implicit operator PointF(Vector v)
 		{
 			return new PointF((float)v.x, (float)v.y);
 		}

@@ -146,7 +146,7 @@ namespace SysaVel.Framework.Drawing
 			return new VectorRectangle(r.X, r.Y, r.Width, r.Height);
 		}
 
-		public static explicit operator RectangleF(VectorRectangle r)
+		public static implicit operator RectangleF(VectorRectangle r)
 		{
 			return new RectangleF((float)r.X, (float)r.Y, (float)r.Width, (float)r.Height);
 		}

@@ -1,6 +1,5 @@
 using System.Collections;
 using SysaVel.Framework.Drawing;
-using SysaVel.Framework.Model.Viewing;
 
 namespace SysaVel.Framework.Model
 {

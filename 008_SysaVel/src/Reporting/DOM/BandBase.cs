@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 
 using SysaVel.Framework.Drawing;
+using SysaVel.Framework.Model;
 using SysaVel.Framework.Localization;
 using SysaVel.Framework.Serialization;
 

@@ -1,5 +1,6 @@
 using System.ComponentModel;
 using SysaVel.Framework.Drawing;
+using SysaVel.Framework.Model;
 using SysaVel.Framework.Serialization;
 
 namespace SysaVel.Reporting.DOM

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Drawing.Design;
 using SysaVel.Framework;
 using SysaVel.Framework.Drawing;
+using SysaVel.Framework.Model;
 using SysaVel.Framework.Localization;
 using SysaVel.Framework.Serialization;
 using SysaVel.Reporting.DOM.Design;

@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using SysaVel.Framework;
 using SysaVel.Framework.Drawing;
+using SysaVel.Framework.Model;
 using SysaVel.Framework.Localization;
 using SysaVel.Framework.Serialization;
 using SysaVel.Reporting.CommandModel;

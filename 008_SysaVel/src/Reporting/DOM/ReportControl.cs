@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using SysaVel.Framework.Drawing;
+using SysaVel.Framework.Model;
 using SysaVel.Framework.Localization;
 using SysaVel.Framework.Serialization;
 using SysaVel.Reporting.Rendering;

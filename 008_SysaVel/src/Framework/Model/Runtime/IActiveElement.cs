@@ -1,5 +1,3 @@
-using SysaVel.Framework.Model.Viewing;
-
 namespace SysaVel.Framework.Model.Runtime
 {
     [ExcludeDocumentation]

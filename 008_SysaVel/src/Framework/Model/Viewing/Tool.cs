@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using SysaVel.Framework.Drawing;
 using SysaVel.Framework.Model.Viewing;
 
 

@@ -11,6 +11,7 @@ using SysaVel.Framework.Serialization;
 using SysaVel.Framework;
 using SysaVel.Framework.Localization;
 using SysaVel.Framework.Drawing;
+using SysaVel.Framework.Model;
 using SysaVel.Framework.Drawing.Design;
 using SysaVel.Reporting;
 using SysaVel.Reporting.Data;

@@ -268,7 +268,7 @@ namespace SysaVel.Framework.Model.Windows.Forms
 		}
 
 		#region Методы обработки входных сигналов
-		private Viewing.MouseArguments CreateMouseArguments(MouseEventArgs e)
+		private MouseArguments CreateMouseArguments(MouseEventArgs e)
 		{
 			// The modifier checks use equality, so a combination such as Ctrl+Shift sets none of
 			// the three flags.
@@ -324,7 +324,7 @@ namespace SysaVel.Framework.Model.Windows.Forms
 			// every move.
 			try
 			{
-				Viewing.MouseArguments args = CreateMouseArguments(e);
+				MouseArguments args = CreateMouseArguments(e);
 				Tool.MouseMove(args);
 			}
 			catch (Exception)

@@ -1,7 +1,8 @@
 using System.Windows.Forms;
 using SysaVel.Framework.Drawing;
+using View = SysaVel.Framework.Model.Viewing.View;
 
-namespace SysaVel.Framework.Model.Viewing
+namespace SysaVel.Framework.Model
 {
 	/// <summary>A mouse event in view units, with the view it happened in when known.</summary>
 	public class MouseArguments

@@ -1,6 +1,7 @@
 using System.Drawing;
+using SysaVel.Framework.Drawing;
 
-namespace SysaVel.Framework.Drawing
+namespace SysaVel.Framework.Model
 {
 	/// <summary>
 	/// What an element paints with: the graphic stream, the area to repaint (Empty for all) and,
