@@ -182,62 +182,77 @@ namespace SysaVel.Framework.Drawing
 			graphics.DrawImage(image, ToRectangle(destRectangle), (RectangleF)srcRectangle, srcUnit);
 		}
 
+		/// <summary>
+		/// Text is laid out as a path in document units and filled, so that it lands where the
+		/// coordinates say whatever the runtime's text functions do with page units.
+		/// </summary>
+		private void FillText(string text, Font font, Fill fill, VectorRectangle layout, StringFormat format, Matrix transform)
+		{
+			if (string.IsNullOrEmpty(text) || Fill.IsNullOrEmpty(fill))
+				return;
+			using (GraphicsPath path = new GraphicsPath())
+			{
+				path.AddString(text, font.FontFamily, (int)font.Style, EmSize(font), (RectangleF)layout, format);
+				if (transform != null)
+					path.Transform(transform);
+				using (Brush brush = fill.CreateBrush(layout))
+					graphics.FillPath(brush, path);
+			}
+		}
+
+		/// <summary>The font's em size in document units.</summary>
+		internal static float EmSize(Font font)
+		{
+			return font.SizeInPoints * 300f / 72f;
+		}
+
 		public override void DrawText(string text, Font font, Fill fill, Vector centerPoint, double angle)
 		{
-			GraphicsState state = graphics.Save();
-			try
+			Vector size = Utilities.GraphicsUtilites.MeasureText(text, font) * 1.1;
+			using (StringFormat format = new StringFormat())
+			using (Matrix transform = new Matrix())
 			{
-				graphics.TranslateTransform((float)centerPoint.X, (float)centerPoint.Y);
-				graphics.RotateTransform((float)angle);
-				using (StringFormat format = new StringFormat())
-				using (Brush brush = fill.CreateBrush(new VectorRectangle(centerPoint, Vector.Empty)))
-				{
-					format.Alignment = StringAlignment.Center;
-					format.LineAlignment = StringAlignment.Center;
-					graphics.DrawString(text, font, brush, 0, 0, format);
-				}
-			}
-			finally
-			{
-				graphics.Restore(state);
+				format.Alignment = StringAlignment.Center;
+				format.LineAlignment = StringAlignment.Center;
+				transform.Translate((float)centerPoint.X, (float)centerPoint.Y);
+				transform.Rotate((float)angle);
+				FillText(text, font, fill, new VectorRectangle(-size / 2, size), format, transform);
 			}
 		}
 
 		public override void DrawText(string text, Font font, Fill fill, VectorRectangle layoutRectangle, ContentAlignment alignment)
 		{
 			using (StringFormat format = new StringFormat())
-			using (Brush brush = fill.CreateBrush(layoutRectangle))
 			{
 				format.Alignment = HorizontalAlignment(alignment);
 				format.LineAlignment = VerticalAlignment(alignment);
-				graphics.DrawString(text, font, brush, ToRectangle(layoutRectangle), format);
+				FillText(text, font, fill, layoutRectangle.GetPositiveRectangle(), format, null);
 			}
 		}
 
 		/// <summary>Draws the paragraphs one under the other, each run in its own font.</summary>
 		public override void DrawHtmlText(VectorRectangle layoutRectangle, FormattedText formattedText)
 		{
-			RectangleF area = ToRectangle(layoutRectangle);
-			float y = area.Top;
+			VectorRectangle area = layoutRectangle.GetPositiveRectangle();
+			double y = area.Top;
 			foreach (FormattedText.Paragraph paragraph in formattedText.Paragraphs)
 			{
-				float x = area.Left;
-				float lineHeight = 0;
+				double x = area.Left;
+				double lineHeight = 0;
 				foreach (FormattedText.Run run in paragraph.Runs)
 				{
 					Font font = run.Style.Font.GetFont();
-					float height = font.GetHeight(graphics);
+					Vector size = Utilities.GraphicsUtilites.MeasureText(run.Text ?? "X", font);
 					if (run.Text == null)
 					{
-						y += System.Math.Max(lineHeight, height);
+						y += System.Math.Max(lineHeight, size.Height);
 						x = area.Left;
 						lineHeight = 0;
 						continue;
 					}
-					using (Brush brush = new SolidBrush(run.Style.TextColor))
-						graphics.DrawString(run.Text, font, brush, x, y, StringFormat.GenericTypographic);
-					x += graphics.MeasureString(run.Text, font, PointF.Empty, StringFormat.GenericTypographic).Width;
-					lineHeight = System.Math.Max(lineHeight, height);
+					FillText(run.Text, font, new SolidFill(run.Style.TextColor), new VectorRectangle(x, y, size.Width * 1.1, size.Height), StringFormat.GenericTypographic, null);
+					x += size.Width;
+					lineHeight = System.Math.Max(lineHeight, size.Height);
 				}
 				y += lineHeight;
 			}
