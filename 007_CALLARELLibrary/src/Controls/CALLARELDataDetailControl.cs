@@ -373,7 +373,7 @@ namespace CALLAREL.Library.Controls
 						// visible; the parent's parent is expected to be a CALLARELTabContainer.
 						if(ct.Parent.GetType().Equals(typeof(CALLAREL.Library.Controls.CALLARELTabPage))  & pAutoselectTabs)
 						{
-							(((ct.Parent.Parent as CALLARELTabContainer).SelectedTab) = (ct.Parent as TabPage));
+							((ct.Parent.Parent as CALLARELTabContainer).SelectedTab) = (ct.Parent as TabPage);
 						}
 						// The last matching control in this collection wins the focus; recursive
 						// calls focus their own matches independently.

@@ -472,7 +472,7 @@ namespace CALLAREL.Library.Controls
             // values are never read back.
             string strForm = this.GetType().FullName;
             PropertyInfo pinf;
-            List<Data.UserPreference> lstValue = new List<Data.UserPreference>();
+            List<CALLAREL.Data.UserPreference> lstValue = new List<CALLAREL.Data.UserPreference>();
 
             // Only direct children are examined. Controls nested in containers are never saved.
             foreach (Control cntItem in this.Controls)
@@ -499,7 +499,7 @@ namespace CALLAREL.Library.Controls
                         strValue = string.Empty;
                     }
 
-                    lstValue.Add(new Data.UserPreference(strForm, cntItem.Name, propertyFromPinf.Name, strValue));
+                    lstValue.Add(new CALLAREL.Data.UserPreference(strForm, cntItem.Name, propertyFromPinf.Name, strValue));
                 }// endif
             }
 
