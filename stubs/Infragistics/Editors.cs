@@ -86,6 +86,8 @@ namespace Infragistics.Win.UltraWinEditors
 
         private void ApplyAppearance()
         {
+            if (appearance == null)
+                return;
             EditorLook.Apply(this, appearance, c => base.BackColor = c, c => base.ForeColor = c);
             if (appearance.TextHAlign != HAlign.Default)
                 TextAlign = appearance.TextHAlign == HAlign.Right ? HorizontalAlignment.Right
@@ -355,7 +357,7 @@ namespace Infragistics.Win.UltraWinEditors
                 if (boundList != null)
                     boundList.ListChanged -= BoundList_ListChanged;
                 dataSource = value;
-                boundList = ListBindingHelper.GetList(value) as IBindingList;
+                boundList = DataLists.GetList(value, null) as IBindingList;
                 if (boundList != null)
                     boundList.ListChanged += BoundList_ListChanged;
                 LoadItems();
@@ -383,10 +385,10 @@ namespace Infragistics.Win.UltraWinEditors
             try
             {
                 valueList.ValueListItems.Clear();
-                IList list = dataSource == null ? null : ListBindingHelper.GetList(dataSource) as IList;
+                IList list = dataSource == null ? null : DataLists.GetList(dataSource, null);
                 if (list != null)
                 {
-                    PropertyDescriptorCollection props = ListBindingHelper.GetListItemProperties(dataSource);
+                    PropertyDescriptorCollection props = DataLists.GetItemProperties(list);
                     PropertyDescriptor vp = valueMember.Length > 0 ? props.Find(valueMember, true) : null;
                     PropertyDescriptor dp = displayMember.Length > 0 ? props.Find(displayMember, true) : null;
                     foreach (object item in list)

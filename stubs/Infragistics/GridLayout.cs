@@ -283,11 +283,12 @@ namespace Infragistics.Win.UltraWinGrid
                     props = currencyManager.GetItemProperties();
                     currencyManager.ListChanged += List_ListChanged;
                     currencyManager.PositionChanged += CurrencyManager_PositionChanged;
+                    currencyManager.CurrentChanged += CurrencyManager_PositionChanged;
                 }
                 else
                 {
-                    List = ListBindingHelper.GetList(dataSource, dataMember) as IList;
-                    props = ListBindingHelper.GetListItemProperties(dataSource, dataMember, null);
+                    List = DataLists.GetList(dataSource, dataMember);
+                    props = DataLists.GetItemProperties(List);
                     bindingList = List as IBindingList;
                     if (bindingList != null)
                         bindingList.ListChanged += List_ListChanged;
@@ -314,6 +315,7 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 currencyManager.ListChanged -= List_ListChanged;
                 currencyManager.PositionChanged -= CurrencyManager_PositionChanged;
+                currencyManager.CurrentChanged -= CurrencyManager_PositionChanged;
             }
             if (bindingList != null)
                 bindingList.ListChanged -= List_ListChanged;
@@ -344,7 +346,7 @@ namespace Infragistics.Win.UltraWinGrid
                 || e.ListChangedType == ListChangedType.PropertyDescriptorDeleted
                 || e.ListChangedType == ListChangedType.PropertyDescriptorChanged)
             {
-                bands[0].Columns.SetBoundColumns(currencyManager != null ? currencyManager.GetItemProperties() : ListBindingHelper.GetListItemProperties(List));
+                bands[0].Columns.SetBoundColumns(currencyManager != null ? currencyManager.GetItemProperties() : DataLists.GetItemProperties(List));
                 NotifyColumns();
             }
             bands[0].Rows.Rebuild();

@@ -321,7 +321,35 @@ namespace Infragistics.Win.UltraWinMaskedEdit
                 }
                 p++;
             }
-            if (p >= slots.Count || !MaskEngine.Accepts(slots[p], e.KeyChar))
+            if (p < slots.Count && !MaskEngine.Accepts(slots[p], e.KeyChar))
+            {
+                // The literal after the section ends the section: a number section moves its
+                // digits to the right, and the caret goes past the literal.
+                int start = p;
+                while (start > 0 && !slots[start - 1].Literal)
+                    start--;
+                int end = p;
+                while (end < slots.Count && !slots[end].Literal)
+                    end++;
+                // The literal the caret just passed by itself is typed again: nothing to do.
+                if (p == start && p > 0 && slots[p - 1].Char == e.KeyChar)
+                    return;
+                if (end < slots.Count && slots[end].Char == e.KeyChar)
+                {
+                    if (slots[start].Char == 'n')
+                    {
+                        List<char> digits = new List<char>();
+                        for (int i = start; i < end; i++)
+                            if (chars[i] != promptChar)
+                                digits.Add(chars[i]);
+                        for (int i = start; i < end; i++)
+                            chars[i] = i - start < end - start - digits.Count ? promptChar : digits[i - start - (end - start - digits.Count)];
+                    }
+                    SetChars(chars, end + 1);
+                }
+                return;
+            }
+            if (p >= slots.Count)
                 return;
             chars[p] = MaskEngine.Cased(slots[p], e.KeyChar);
             p++;

@@ -256,6 +256,38 @@ namespace Infragistics.Win
         }
     }
 
+    /// <summary>Finds the list behind a data source and the properties of its items.</summary>
+    internal static class DataLists
+    {
+        internal static IList GetList(object dataSource, string dataMember)
+        {
+            object ds = dataSource;
+            System.Data.DataSet set = ds as System.Data.DataSet;
+            if (set != null && !string.IsNullOrEmpty(dataMember) && set.Tables.Contains(dataMember))
+                return set.Tables[dataMember].DefaultView;
+            IListSource source = ds as IListSource;
+            if (source != null)
+                ds = source.GetList();
+            if (!string.IsNullOrEmpty(dataMember))
+                return ListBindingHelper.GetList(dataSource, dataMember) as IList;
+            return ds as IList;
+        }
+
+        internal static PropertyDescriptorCollection GetItemProperties(IList list)
+        {
+            ITypedList typed = list as ITypedList;
+            if (typed != null)
+                return typed.GetItemProperties(null);
+            if (list == null)
+                return new PropertyDescriptorCollection(new PropertyDescriptor[0]);
+            if (list.Count > 0 && list[0] != null)
+                return TypeDescriptor.GetProperties(list[0]);
+            System.Reflection.PropertyInfo indexer = list.GetType().GetProperty("Item", new[] { typeof(int) });
+            return indexer != null && indexer.PropertyType != typeof(object)
+                ? TypeDescriptor.GetProperties(indexer.PropertyType) : new PropertyDescriptorCollection(new PropertyDescriptor[0]);
+        }
+    }
+
     /// <summary>A drawn part of a control; GetContext gives the object it shows.</summary>
     public class UIElement
     {
