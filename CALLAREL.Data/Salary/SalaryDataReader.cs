@@ -33,6 +33,12 @@ namespace CALLAREL.Data.Salary
             set { this.strPeriod = value; }
         }
 
+        /// <summary>SQL Server style connection string of the salary database.</summary>
+        protected string ConnectionString
+        {
+            get { return this.strConnectionString; }
+        }
+
         #region Helpers
 
         /// <summary>First day of a period yyMMddyyMMdd.</summary>
@@ -47,7 +53,7 @@ namespace CALLAREL.Data.Salary
             return DateTime.ParseExact(pPeriod.Substring(6, 6), "yyMMdd", CultureInfo.InvariantCulture);
         }
 
-        private DataTable Table(string pSql, params object[] pParameters)
+        protected DataTable Table(string pSql, params object[] pParameters)
         {
             using (MySqlConnection connection = SqlServerConnection.Open(this.strConnectionString))
             using (MySqlCommand command = Command(connection, pSql, pParameters))
@@ -59,7 +65,7 @@ namespace CALLAREL.Data.Salary
             }
         }
 
-        private object Scalar(string pSql, params object[] pParameters)
+        protected object Scalar(string pSql, params object[] pParameters)
         {
             using (MySqlConnection connection = SqlServerConnection.Open(this.strConnectionString))
             using (MySqlCommand command = Command(connection, pSql, pParameters))
@@ -78,18 +84,18 @@ namespace CALLAREL.Data.Salary
             return command;
         }
 
-        private static decimal ToDecimal(object pValue)
+        protected static decimal ToDecimal(object pValue)
         {
             return pValue == null || pValue == DBNull.Value ? 0m : Convert.ToDecimal(pValue);
         }
 
-        private static int ToInt(object pValue)
+        protected static int ToInt(object pValue)
         {
             return pValue == null || pValue == DBNull.Value ? 0 : Convert.ToInt32(pValue);
         }
 
         /// <summary>An id list such as "12,40," as numbers for an IN (...) clause; anything else is refused.</summary>
-        private static string IdList(string pIds)
+        protected static string IdList(string pIds)
         {
             StringBuilder list = new StringBuilder();
             foreach (string strId in pIds.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
