@@ -123,13 +123,16 @@ namespace Infragistics.Win.UltraWinSchedule
         private Appearance monthPopupAppearance, monthScrollButtonAppearance;
         private MonthCalendar monthCalendarControl;
         private bool isNull;
+        private bool valueChangedRaised;
         private bool allowNull = true;
         private string nullDateLabel = string.Empty;
         private int setting;
 
         public UltraCalendarCombo()
         {
-            Format = DateTimePickerFormat.Short;
+            // The format stays Custom: changing Format recreates the window.
+            Format = DateTimePickerFormat.Custom;
+            CustomFormat = DatePattern;
             Appearance = new Appearance();
             calendarInfo.RangeChanged += (s, e) => ApplyRange();
         }
@@ -210,10 +213,11 @@ namespace Infragistics.Win.UltraWinSchedule
             set { nullDateLabel = value ?? string.Empty; if (isNull) ShowNull(); }
         }
 
+        private static string DatePattern { get { return System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern; } }
+
         private void ShowNull()
         {
-            Format = DateTimePickerFormat.Custom;
-            CustomFormat = nullDateLabel.Length > 0 ? "'" + nullDateLabel.Replace("'", "") + "'" : " ";
+            CustomFormat = nullDateLabel.Length > 0 ? "'" + nullDateLabel.Replace("'", "") + "'" : "' '";
         }
 
         /// <summary>The date, or null when no date is set; DBNull and null clear it where AllowNull allows.</summary>
@@ -224,6 +228,7 @@ namespace Infragistics.Win.UltraWinSchedule
             {
                 bool wasNull = isNull;
                 object old = Value;
+                valueChangedRaised = false;
                 setting++;
                 try
                 {
@@ -241,17 +246,17 @@ namespace Infragistics.Win.UltraWinSchedule
                         if (d < base.MinDate) d = base.MinDate;
                         if (d > base.MaxDate) d = base.MaxDate;
                         isNull = false;
-                        Format = DateTimePickerFormat.Short;
+                        CustomFormat = DatePattern;
                         base.Value = d;
                         calendarInfo.SetActiveDate(d);
                     }
+                    if (!valueChangedRaised && (!Equals(old, Value) || wasNull != isNull))
+                        OnValueChanged(EventArgs.Empty);
                 }
                 finally
                 {
                     setting--;
                 }
-                if (!Equals(old, Value) || wasNull != isNull)
-                    OnValueChanged(EventArgs.Empty);
             }
         }
 
@@ -263,10 +268,11 @@ namespace Infragistics.Win.UltraWinSchedule
 
         protected override void OnValueChanged(EventArgs eventargs)
         {
+            valueChangedRaised = true;
             if (setting == 0 && isNull)
             {
                 isNull = false;
-                Format = DateTimePickerFormat.Short;
+                CustomFormat = DatePattern;
             }
             if (setting == 0)
                 calendarInfo.ChangeActiveDay(base.Value);
