@@ -13,7 +13,6 @@ namespace Infragistics.Win.UltraWinSchedule
     public enum DayOfWeekCaptionStyle { Default, SingleLetter, SingleCharacter, Abbreviated, ShortDescription, FirstDayOnly, MediumInvariant, ThreeLetters }
     public enum DateSelectionType { Default, Day, Date, Single, Simple, SingleDate }
     public enum ViewStyle { Default, OneWeek }
-    public enum SelectType { None, Single, Extended }
 
     /// <summary>A day of the calendar.</summary>
     public class Day
@@ -39,7 +38,8 @@ namespace Infragistics.Win.UltraWinSchedule
 
         public event BeforeActiveDayChangedEventHandler BeforeActiveDayChanged;
 
-        public SelectType SelectTypeDay { get; set; }
+        /// <summary>How days are selected: a SelectType of the calendar control.</summary>
+        public Enum SelectTypeDay { get; set; }
 
         public DateTime MinDate
         {
@@ -117,6 +117,8 @@ namespace Infragistics.Win.UltraWinSchedule
     /// </summary>
     public class UltraCalendarCombo : DateTimePicker, ISupportInitialize
     {
+        public enum SelectType { None, Single, Extended }
+
         private readonly UltraCalendarInfo calendarInfo = new UltraCalendarInfo();
         private readonly List<CalendarCombo.DateButton> dateButtons = new List<CalendarCombo.DateButton>();
         private Appearance appearance;
@@ -297,6 +299,8 @@ namespace Infragistics.Win.UltraWinSchedule
     /// <summary>A month calendar; SelectedDay is the selected date.</summary>
     public class UltraMonthViewMulti : MonthCalendar, ISupportInitialize
     {
+        public enum SelectType { None, Single, Extended }
+
         private readonly UltraCalendarInfo calendarInfo = new UltraCalendarInfo();
         private Appearance appearance, monthPopupAppearance, monthScrollButtonAppearance;
         private DateTime lastDate;
