@@ -17,8 +17,44 @@ namespace SysaVel.Framework.Drawing
 		public GDIPlusStream(Graphics graphics)
 		{
 			this.graphics = graphics;
+			// The clip is carried over in device coordinates: libgdiplus keeps it in the old units
+			// otherwise, and the first Save/Restore shrinks it.
+			Region clip = null;
+			if (!graphics.Clip.IsInfinite(graphics))
+			{
+				clip = graphics.Clip;
+				using (Matrix toDevice = WorldToDevice(graphics))
+					clip.Transform(toDevice);
+			}
 			graphics.PageUnit = GraphicsUnit.Document;
 			graphics.PageScale = 1;
+			if (clip != null)
+				using (Matrix toWorld = WorldToDevice(graphics))
+				{
+					toWorld.Invert();
+					clip.Transform(toWorld);
+					graphics.Clip = clip;
+				}
+		}
+
+		/// <summary>The mapping of the graphics' world coordinates to device pixels: the world transform, then the page unit and scale.</summary>
+		private static Matrix WorldToDevice(Graphics graphics)
+		{
+			float dpi = graphics.DpiX;
+			float pixels;
+			switch (graphics.PageUnit)
+			{
+				case GraphicsUnit.Point: pixels = dpi / 72f; break;
+				case GraphicsUnit.Inch: pixels = dpi; break;
+				case GraphicsUnit.Document: pixels = dpi / 300f; break;
+				case GraphicsUnit.Millimeter: pixels = dpi / 25.4f; break;
+				// Display is the pixel on screens and bitmaps, a hundredth of an inch on printers.
+				case GraphicsUnit.Display: pixels = dpi > 150 ? dpi / 100f : 1f; break;
+				default: pixels = 1f; break;
+			}
+			Matrix matrix = graphics.Transform;
+			matrix.Scale(pixels * graphics.PageScale, pixels * graphics.PageScale, MatrixOrder.Append);
+			return matrix;
 		}
 
 		public Graphics Graphics

@@ -22,6 +22,11 @@ namespace SysaVel.Framework.Drawing
 			this.y = y;
 		}
 
+		public Vector(SizeF size)
+			: this(size.Width, size.Height)
+		{
+		}
+
 		public static readonly Vector Empty = new Vector(0, 0);
 
 		public double X
@@ -232,7 +237,7 @@ namespace SysaVel.Framework.Drawing
 			return new PointF((float)v.x, (float)v.y);
 		}
 
-		public static explicit operator SizeF(Vector v)
+		public static implicit operator SizeF(Vector v)
 		{
 			return new SizeF((float)v.x, (float)v.y);
 		}

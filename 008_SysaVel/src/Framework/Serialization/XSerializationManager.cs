@@ -61,6 +61,17 @@ namespace SysaVel.Framework.Serialization
 			writer.Flush();
 		}
 
+		public static void Write(object value, XmlWriter writer)
+		{
+			new XSerializationManager().Serialize(value, writer);
+			writer.Flush();
+		}
+
+		public static object Read(XmlReader reader)
+		{
+			return new XSerializationManager().Deserialize(reader);
+		}
+
 		public static void Write(object value, string fileName)
 		{
 			using (Stream stream = File.Create(fileName))

@@ -30,24 +30,76 @@ namespace SysaVel.Reporting.Components
 	{
 	}
 
-	/// <summary>The arguments of the event raised when rendering meets an error.</summary>
+	/// <summary>The arguments of the event raised when rendering meets an error: a handler that deals with it sets Handled.</summary>
 	public class RenderingErrorEventArgs : EventArgs
 	{
+		private readonly Exception exception;
+
+		public RenderingErrorEventArgs(Exception exception)
+		{
+			this.exception = exception;
+		}
+
+		public Exception Exception
+		{
+			get { return exception; }
+		}
+
+		public bool Handled { get; set; }
 	}
 
-	/// <summary>The arguments of the event asking for a data source by name.</summary>
+	/// <summary>The arguments of the event asking for a data source by name; the handler sets DataSource.</summary>
 	public class ResolveDataSourceEventArgs : EventArgs
 	{
+		private readonly string name;
+
+		public ResolveDataSourceEventArgs(string name)
+		{
+			this.name = name;
+		}
+
+		public string Name
+		{
+			get { return name; }
+		}
+
+		public object DataSource { get; set; }
 	}
 
-	/// <summary>The arguments of the event asking for a sub-report's template.</summary>
+	/// <summary>The arguments of the event asking for a sub-report's template; the handler sets Template.</summary>
 	public class ResolveSubReportEventArgs : EventArgs
 	{
+		private readonly string templateName;
+
+		public ResolveSubReportEventArgs(string templateName)
+		{
+			this.templateName = templateName;
+		}
+
+		public string TemplateName
+		{
+			get { return templateName; }
+		}
+
+		public Document Template { get; set; }
 	}
 
-	/// <summary>The arguments of the event asking for a sub-report's source.</summary>
+	/// <summary>The arguments of the event asking for a sub-report's source; the handler sets ReportSource.</summary>
 	public class ResolveSubReportSourceEventArgs : EventArgs
 	{
+		private readonly string templateName;
+
+		public ResolveSubReportSourceEventArgs(string templateName)
+		{
+			this.templateName = templateName;
+		}
+
+		public string TemplateName
+		{
+			get { return templateName; }
+		}
+
+		public IReportSource ReportSource { get; set; }
 	}
 
 	/// <summary>Gives the names of the report templates a manager can load as sub-reports.</summary>

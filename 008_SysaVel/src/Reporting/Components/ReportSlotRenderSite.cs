@@ -1,6 +1,7 @@
 #region Using directives
 using System;
 using System.Windows.Forms;
+using SysaVel.Framework;
 using SysaVel.Reporting.Components.Internal;
 using SysaVel.Reporting.DOM;
 using SysaVel.Reporting.Rendering;

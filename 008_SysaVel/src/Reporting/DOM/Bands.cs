@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using SysaVel.Framework.Drawing;
 using SysaVel.Reporting.Rendering;
 
 namespace SysaVel.Reporting.DOM
@@ -8,35 +9,48 @@ namespace SysaVel.Reporting.DOM
 	{
 		public override void Render()
 		{
+			RaiseGenerate();
+			if (!Visible)
+				return;
+			PrepareControls();
 			CalculateRenderHeight();
 			CalculateCaretPosition();
+			RenderControls();
 			UpdatePageArea();
 		}
 
-		/// <summary>Puts the engine's caret where the band starts on the page.</summary>
-		protected virtual void CalculateCaretPosition()
+		/// <summary>Page bands start at the top of the area left on the page.</summary>
+		protected override void CalculateCaretPosition()
 		{
-		}
-
-		/// <summary>Takes the band's room out of the area left for the other bands.</summary>
-		protected virtual void UpdatePageArea()
-		{
+			Engine.Caret = new Vector(0.0, Engine.PageRenderArea.Y);
 		}
 	}
 
 	/// <summary>The band at the top of every page.</summary>
 	public class PageHeader : PageBand
 	{
+		public override int SortPriority
+		{
+			get { return 10; }
+		}
+
+		/// <summary>The bands below start under the header.</summary>
+		protected override void UpdatePageArea()
+		{
+			VectorRectangle pageArea = Engine.PageRenderArea;
+			pageArea.Y += RenderHeight;
+			pageArea.Height -= RenderHeight;
+			Engine.PageRenderArea = pageArea;
+		}
 	}
 
-	/// <summary>A band painted over the whole page.</summary>
+	/// <summary>A band painted over the whole page: its controls are placed relative to the page's corner and take no room.</summary>
 	public class PageOverlay : PageBand
 	{
-	}
-
-	/// <summary>A band that runs across the data bands (columns).</summary>
-	public class CrossBand : BandBase
-	{
+		protected override void CalculateCaretPosition()
+		{
+			Engine.Caret = Vector.Empty;
+		}
 	}
 
 	/// <summary>A control that shows content (text, pictures, shapes...) in a band.</summary>

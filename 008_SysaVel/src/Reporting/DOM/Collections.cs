@@ -8,6 +8,11 @@ namespace SysaVel.Reporting.DOM
 	{
 		private readonly ReportControl owner;
 
+		/// <summary>A list of controls that leaves their parents as they are.</summary>
+		public ReportControlCollection()
+		{
+		}
+
 		public ReportControlCollection(ReportControl owner)
 		{
 			this.owner = owner;
@@ -51,18 +56,21 @@ namespace SysaVel.Reporting.DOM
 
 		protected override void OnInsertComplete(int index, object value)
 		{
-			((ReportControl)value).Parent = owner;
+			if (owner != null)
+				((ReportControl)value).Parent = owner;
 		}
 
 		protected override void OnRemoveComplete(int index, object value)
 		{
-			((ReportControl)value).Parent = null;
+			if (owner != null)
+				((ReportControl)value).Parent = null;
 		}
 
 		protected override void OnClear()
 		{
-			foreach (ReportControl c in InnerList)
-				c.Parent = null;
+			if (owner != null)
+				foreach (ReportControl c in InnerList)
+					c.Parent = null;
 		}
 	}
 

@@ -88,6 +88,58 @@ namespace SysaVel.Reporting.DOM
 			get { return false; }
 		}
 
+		/// <summary>The data band the section belongs to, or null.</summary>
+		[Browsable(false)]
+		protected internal DataBandBase MasterBand
+		{
+			get { return Parent as DataBandBase; }
+		}
+
+		/// <summary>Sections raise their Generate event when they render, not when their container prepares.</summary>
+		public override void Prepare()
+		{
+		}
+
+		/// <summary>Whether the section renders at this point (a group header only when its group changes).</summary>
+		protected virtual bool CheckConditions()
+		{
+			return true;
+		}
+
+		/// <summary>Prepares the controls of the section (runs their scripts and data bindings).</summary>
+		protected void PrepareControls()
+		{
+			foreach (ReportControl c in Controls)
+				if (!(c is Section))
+					c.Prepare();
+		}
+
+		/// <summary>Lets the visible controls stretch to the section's render height.</summary>
+		protected void GrowControls()
+		{
+			foreach (ReportControl c in Controls)
+				if (!(c is Section) && c.Visible)
+					c.GrowRenderHeight(RenderHeight);
+		}
+
+		/// <summary>Renders the visible controls of the section at the engine's caret.</summary>
+		protected virtual void RenderControls()
+		{
+			foreach (ReportControl c in Controls)
+				if (!(c is Section) && c.Visible)
+					c.Render();
+		}
+
+		/// <summary>Puts the engine's caret where the section starts on the page.</summary>
+		protected virtual void CalculateCaretPosition()
+		{
+		}
+
+		/// <summary>Takes the section's room out of the area left on the page.</summary>
+		protected virtual void UpdatePageArea()
+		{
+		}
+
 		/// <summary>The caption shown over the section in design mode.</summary>
 		protected virtual string GetSectionCaption()
 		{

@@ -95,7 +95,8 @@ namespace SysaVel.Reporting.DOM
         Normal = 0,
         Stretch = 1,
         AutoSize = 2,
-        Uniform = 3
+        Uniform = 3,
+        Clip = 4
     }
 
     public enum ScriptLanguage

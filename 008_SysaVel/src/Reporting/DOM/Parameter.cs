@@ -92,6 +92,8 @@ namespace SysaVel.Reporting.DOM
 		public Type EventDelegateType { get; set; }
 		public string EventName { get; set; }
 		public string ScriptText { get; set; }
+		/// <summary>The script as code statements, when it is made from expressions rather than written as text.</summary>
+		public System.CodeDom.CodeStatementCollection Statements { get; set; }
 	}
 
 	/// <summary>The scripts of a document.</summary>

@@ -10,7 +10,7 @@ using SysaVel.Framework.Drawing;
 using SysaVel.Framework.Model;
 using SysaVel.Framework.Localization;
 using SysaVel.Framework.Serialization;
-using SysaVel.Reporting.CommandModel;
+using SysaVel.Framework.Model.CommandsModel;
 using SysaVel.Reporting.Designer;
 using Math = System.Math;
 

@@ -1,10 +1,12 @@
 using System;
+using System.Collections;
 using System.ComponentModel;
 using System.Drawing;
 using SysaVel.Framework.Drawing;
 using SysaVel.Framework.Model;
 using SysaVel.Framework.Localization;
 using SysaVel.Framework.Serialization;
+using SysaVel.Reporting.Designer;
 using SysaVel.Reporting.Rendering;
 
 namespace SysaVel.Reporting.DOM
@@ -21,6 +23,69 @@ namespace SysaVel.Reporting.DOM
 		private bool visible = true;
 		private ReportControl parent;
 		private double renderHeight;
+		private string styleName = string.Empty;
+		private string toolTip = string.Empty;
+		private readonly ReportDataBindingCollection dataBindings = new ReportDataBindingCollection();
+		private static readonly ArrayList controlTypes = new ArrayList();
+
+		/// <summary>The control types the designer offers; an application adds its own with RegisterControlType.</summary>
+		public static IList ControlTypes
+		{
+			get { return controlTypes; }
+		}
+
+		public static void RegisterControlType(Type type)
+		{
+			if (type == null)
+				throw new ArgumentNullException("type");
+			if (!typeof(ReportControl).IsAssignableFrom(type))
+				throw new ArgumentException(type.FullName + " is not a report control.", "type");
+			lock (controlTypes)
+				if (!controlTypes.Contains(type))
+					controlTypes.Add(type);
+		}
+
+		/// <summary>The properties set from expressions while the report renders.</summary>
+		[XSerializable]
+		[Category("Data")]
+		[LocalizableDescription("Reporting.Descriptions", "ReportControl.DataBindings", "Determines the expressions that set the object's properties while the report renders.")]
+		public ReportDataBindingCollection DataBindings
+		{
+			get { return dataBindings; }
+		}
+
+		/// <summary>The name of the style of the document's style sheet the control is drawn with.</summary>
+		[XSerializable]
+		[DefaultValue("")]
+		[Category("Appearance")]
+		[ReportBindable]
+		[LocalizableDescription("Reporting.Descriptions", "ReportControl.StyleName", "Determines the name of the style the object is drawn with.")]
+		public string StyleName
+		{
+			get { return styleName; }
+			set { styleName = value ?? string.Empty; }
+		}
+
+		[XSerializable]
+		[DefaultValue("")]
+		[Category("Behaviour")]
+		[ReportBindable]
+		[LocalizableDescription("Reporting.Descriptions", "ReportControl.ToolTip", "Determines the text shown when the mouse rests over the object in the preview.")]
+		public string ToolTip
+		{
+			get { return toolTip; }
+			set { toolTip = value ?? string.Empty; }
+		}
+
+		/// <summary>The style named by StyleName, looked up in the document and its master reports, or null.</summary>
+		protected internal Style GetStyle()
+		{
+			Document document = Document;
+			if (styleName.Length == 0 || document == null)
+				return null;
+			Document owner;
+			return document.FindStyle(styleName, out owner);
+		}
 
 		[XSerializable]
 		[Category("Layout")]
@@ -139,6 +204,21 @@ namespace SysaVel.Reporting.DOM
 			renderHeight = size.Height;
 		}
 
+		/// <summary>Lets a control stretch to the height its band takes when rendered.</summary>
+		protected internal virtual void GrowRenderHeight(double bandHeight)
+		{
+		}
+
+		/// <summary>Sets a new control's defaults when it is inserted in the designer.</summary>
+		public virtual void InitNew()
+		{
+		}
+
+		/// <summary>Shows the dialog that edits the control's settings in the designer.</summary>
+		public virtual void RunPropertyDesigner(IReportDesignerService service)
+		{
+		}
+
 		#region Generate
 		/// <summary>Raised before the control renders; its handler (a script) may change the control.</summary>
 		public event EventHandler Generate;
@@ -167,9 +247,38 @@ namespace SysaVel.Reporting.DOM
 		#endregion
 
 		#region rendering
-		/// <summary>Made ready for rendering, before its visibility is checked.</summary>
+		/// <summary>
+		/// Made ready for rendering, before its visibility is checked: the Generate event runs the
+		/// control's scripts and data bindings.
+		/// </summary>
 		public virtual void Prepare()
 		{
+			RaiseGenerate();
+		}
+
+		/// <summary>A new control of the same type, to be filled as the production copy.</summary>
+		protected virtual ReportControl CreateBlankControl()
+		{
+			return (ReportControl)Activator.CreateInstance(GetType());
+		}
+
+		/// <summary>
+		/// Places the production copy on the production page: a control on a page keeps its
+		/// location, a control in a band is placed relative to the engine's caret.
+		/// </summary>
+		protected void RenderLocation(ReportControl production)
+		{
+			production.Location = parent is Page ? location : Engine.Caret + location;
+			if (renderHeight > 0 && !(parent is Page))
+				production.Size = new Vector(size.Width, renderHeight);
+		}
+
+		/// <summary>Adds the scripts of the control's data bindings: one Generate handler setting each bound property.</summary>
+		public override void GetScripts(ScriptInfoCollection scripts)
+		{
+			base.GetScripts(scripts);
+			if (dataBindings.Count > 0)
+				scripts.Add(dataBindings.CreateScript(this));
 		}
 
 		public virtual void Render()
@@ -183,6 +292,8 @@ namespace SysaVel.Reporting.DOM
 			production.location = location;
 			production.size = size;
 			production.visible = visible;
+			production.styleName = styleName;
+			production.toolTip = toolTip;
 		}
 		#endregion
 

@@ -1,8 +1,5 @@
-using SysaVel.Reporting.QWhale.Scripting;
 using SysaVel.Reporting.Designer;
 using SysaVel.Framework.Serialization;
-using SysaVel.Reporting.DOM.Services;
-using SysaVel.Reporting.DOM.Services.ScriptObjectModel;
 using System.ComponentModel;
 using SysaVel.Framework.Localization;
 

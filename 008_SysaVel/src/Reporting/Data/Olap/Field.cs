@@ -7,7 +7,6 @@ namespace SysaVel.Reporting.Data.Olap
     using SysaVel.Framework.Localization;
     using System.Collections;
     using System.Globalization;
-    using SysaVel.Reporting.Olap;
     using Serialization = SysaVel.Framework.Serialization;
 
     /// <summary>

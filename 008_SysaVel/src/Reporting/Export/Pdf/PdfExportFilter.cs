@@ -6,7 +6,6 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Windows.Forms;
 using SysaVel.Framework.Drawing;
-using SysaVel.Framework.Reflection;
 using SysaVel.Reporting.DOM;
 using SysaVel.Reporting.Export.Pdf.Adapters;
 using SysaVel.Reporting.Layouter;
@@ -318,7 +317,7 @@ namespace SysaVel.Reporting.Export.Pdf
 			// it; other streams are closed with the document.
 			if( stream is MemoryStream )
 				writer.Writer.CloseStream = false;
-			writer.Writer.PdfVersion = iTextSharp.text.pdf.PdfWriter.PDF_VERSION_1_6;
+			writer.Writer.PdfVersion = iTextSharp.text.pdf.PdfWriter.VERSION_1_6;
 			writer.Writer.ViewerPreferences = iTextSharp.text.pdf.PdfWriter.PageLayoutOneColumn;
 			// Encryption applies only for the two RC4 levels; any other level writes the file
 			// without encryption.

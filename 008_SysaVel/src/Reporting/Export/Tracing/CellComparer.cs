@@ -1,7 +1,5 @@
 using System.Collections;
 
-using SysaVel.Reporting.Preview;
-using SysaVel.Framework.IO;
 using SysaVel.Framework.Drawing;
 
 namespace SysaVel.Reporting.Export.Tracing

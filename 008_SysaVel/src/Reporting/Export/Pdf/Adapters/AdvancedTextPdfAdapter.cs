@@ -131,7 +131,7 @@ namespace SysaVel.Reporting.Export.Pdf.Adapters
 					font = style.Font.GetFont();
 				}
 				// NewParagraph must have run first, since _curParagraph starts as null.
-				_curParagraph.Add( _fontUtilities.GetPhrases( text, font, new iTextSharp.text.Color( style.TextColor.ToArgb() ) ) );
+				_curParagraph.Add( _fontUtilities.GetPhrases( text, font, new iTextSharp.text.BaseColor( style.TextColor.ToArgb() ) ) );
 			}
 
 			public void OutLine( Color color, double width, double startX, double endX, double y )
@@ -174,7 +174,7 @@ namespace SysaVel.Reporting.Export.Pdf.Adapters
 					if (_curParagraph.Count > 0)
 						((Chunk)_curParagraph[_curParagraph.Count - 1]).Append("\n");
 					else
-						_curParagraph.Add(new Chunk('\n', _fontUtilities.GetFont(_control.Font.FamilyName, (float)_control.Font.Size, _control.Font.GetFont().Style, new iTextSharp.text.Color(0, 0, 0))));
+						_curParagraph.Add(new Chunk('\n', _fontUtilities.GetFont(_control.Font.FamilyName, (float)_control.Font.Size, _control.Font.GetFont().Style, new iTextSharp.text.BaseColor(0, 0, 0))));
 					// Remembered so that the first line of the next paragraph also keeps its
 					// break.
 					_prevLineIsBreak = lineMetric.IsBreak;
