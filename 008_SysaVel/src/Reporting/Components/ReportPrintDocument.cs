@@ -23,7 +23,7 @@ namespace SysaVel.Reporting.Components
 
 		/// <summary>The document printed: the one set, else the source's.</summary>
 		[Browsable(false)]
-		public new Document Document
+		public Document Document
 		{
 			get { return document ?? (source == null ? null : source.Document); }
 			set { document = value; }

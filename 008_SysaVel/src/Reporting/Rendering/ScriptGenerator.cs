@@ -238,6 +238,17 @@ namespace SysaVel.Reporting.Rendering
 			get { return source; }
 		}
 
+		/// <summary>
+		/// The control and property the error is in (the file name of its line pragma, which some
+		/// compilers make a path), or empty for an error in the generated code around them.
+		/// </summary>
+		public static string GetPlace(CompilerError error)
+		{
+			string name = Path.GetFileName(error.FileName ?? string.Empty);
+			string extension = Path.GetExtension(name).ToLowerInvariant();
+			return extension == ".cs" || extension == ".vb" ? string.Empty : name;
+		}
+
 		private static string BuildMessage(CompilerErrorCollection errors)
 		{
 			StringBuilder message = new StringBuilder(SysaVel.Framework.Localization.Language.CurrentLanguage.GetString(
@@ -247,8 +258,9 @@ namespace SysaVel.Reporting.Rendering
 				if (error.IsWarning)
 					continue;
 				message.AppendLine();
-				if (error.FileName.Length > 0 && !Path.IsPathRooted(error.FileName))
-					message.AppendFormat("{0} ({1},{2}): ", error.FileName, error.Line, error.Column);
+				string place = GetPlace(error);
+				if (place.Length > 0)
+					message.AppendFormat("{0} ({1},{2}): ", place, error.Line, error.Column);
 				message.AppendFormat("{0} {1}", error.ErrorNumber, error.ErrorText);
 			}
 			return message.ToString();

@@ -300,8 +300,9 @@ namespace SysaVel.Reporting.Export.Pdf
 
 		protected override void ExportDocument( Document document, string fileName )
 		{
-			// The file is created or overwritten.
-			ExportDocument( document, new FileStream( fileName, FileMode.Create, FileAccess.Write) );
+			// The file is created or overwritten, and closed after writing (the PDF writer leaves it open).
+			using( FileStream stream = new FileStream( fileName, FileMode.Create, FileAccess.Write) )
+				ExportDocument( document, stream );
 		}
 
 		/// <summary>

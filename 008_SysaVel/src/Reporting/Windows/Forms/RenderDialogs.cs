@@ -124,7 +124,7 @@ namespace SysaVel.Reporting.Windows.Forms
 			foreach (System.CodeDom.Compiler.CompilerError error in e.Errors)
 				if (!error.IsWarning)
 					list.Items.Add(new ListViewItem(new string[] {
-						string.Format("{0} ({1},{2})", error.FileName, error.Line, error.Column), error.ErrorText }));
+						string.Format("{0} ({1},{2})", ScriptException.GetPlace(error), error.Line, error.Column), error.ErrorText }));
 			ShowDialog(owner);
 		}
 	}
