@@ -41,9 +41,22 @@ namespace SysaVel.Framework.Drawing
 			graphics.MultiplyTransform(matrix);
 		}
 
+		/// <summary>An empty rectangle removes the clip.</summary>
 		public override void ClipRectangle(VectorRectangle rectangle)
 		{
-			graphics.SetClip((RectangleF)rectangle.GetPositiveRectangle(), CombineMode.Intersect);
+			if (rectangle.IsEmpty)
+				graphics.ResetClip();
+			else
+				graphics.SetClip((RectangleF)rectangle.GetPositiveRectangle(), CombineMode.Intersect);
+		}
+
+		/// <summary>A null path removes the clip.</summary>
+		public override void ClipPath(GraphicsPath path)
+		{
+			if (path == null)
+				graphics.ResetClip();
+			else
+				graphics.SetClip(path, CombineMode.Intersect);
 		}
 
 		public override void SetSmoothMode(bool smooth)
@@ -75,14 +88,14 @@ namespace SysaVel.Framework.Drawing
 
 		public override void DrawLine(Stroke stroke, Vector[] points)
 		{
-			using (Pen pen = stroke.CreatePen())
+			using (Pen pen = stroke == null ? null : stroke.CreatePen())
 				if (pen != null && points.Length > 1)
 					graphics.DrawLines(pen, ToPoints(points));
 		}
 
 		public override void DrawPolygon(Stroke stroke, Vector[] points)
 		{
-			using (Pen pen = stroke.CreatePen())
+			using (Pen pen = stroke == null ? null : stroke.CreatePen())
 				if (pen != null && points.Length > 1)
 					graphics.DrawPolygon(pen, ToPoints(points));
 		}
@@ -90,14 +103,14 @@ namespace SysaVel.Framework.Drawing
 		public override void DrawRectangle(Stroke stroke, VectorRectangle rectangle)
 		{
 			RectangleF r = ToRectangle(rectangle);
-			using (Pen pen = stroke.CreatePen())
+			using (Pen pen = stroke == null ? null : stroke.CreatePen())
 				if (pen != null)
 					graphics.DrawRectangle(pen, r.X, r.Y, r.Width, r.Height);
 		}
 
 		public override void DrawArc(Stroke stroke, VectorRectangle rectangle, double startAngle, double sweepAngle)
 		{
-			using (Pen pen = stroke.CreatePen())
+			using (Pen pen = stroke == null ? null : stroke.CreatePen())
 				if (pen != null)
 					graphics.DrawArc(pen, ToRectangle(rectangle), (float)startAngle, (float)sweepAngle);
 		}
@@ -109,21 +122,21 @@ namespace SysaVel.Framework.Drawing
 
 		public override void DrawEllipse(Stroke stroke, VectorRectangle rectangle)
 		{
-			using (Pen pen = stroke.CreatePen())
+			using (Pen pen = stroke == null ? null : stroke.CreatePen())
 				if (pen != null)
 					graphics.DrawEllipse(pen, ToRectangle(rectangle));
 		}
 
 		public override void DrawPie(Stroke stroke, VectorRectangle rectangle, double startAngle, double sweepAngle)
 		{
-			using (Pen pen = stroke.CreatePen())
+			using (Pen pen = stroke == null ? null : stroke.CreatePen())
 				if (pen != null)
 					graphics.DrawPie(pen, ToRectangle(rectangle), (float)startAngle, (float)sweepAngle);
 		}
 
 		public override void DrawGraphicsPath(Stroke stroke, GraphicsPath path)
 		{
-			using (Pen pen = stroke.CreatePen())
+			using (Pen pen = stroke == null ? null : stroke.CreatePen())
 				if (pen != null)
 					graphics.DrawPath(pen, path);
 		}

@@ -9,7 +9,7 @@ namespace SysaVel.Framework.Drawing
 	/// or a printer (<see cref="GDIPlusStream"/>) or write a file format (the Flash writer).
 	/// BeginGroup and EndGroup bracket a transform or clip so that EndGroup restores the state.
 	/// </summary>
-	public abstract class GraphicStream
+	public abstract partial class GraphicStream
 	{
 		public abstract void BeginGroup();
 		public abstract void EndGroup();

@@ -25,6 +25,13 @@ namespace SysaVel.Framework.Drawing
 
 		/// <summary>A pen for the line, or null when nothing is drawn; the caller disposes it.</summary>
 		public abstract Pen CreatePen();
+
+		/// <summary>The width of the line; a stroke that draws nothing has none.</summary>
+		public virtual double Width
+		{
+			get { return 0; }
+			set { }
+		}
 	}
 
 	/// <summary>A line of one colour, width and dash style.</summary>
@@ -63,7 +70,7 @@ namespace SysaVel.Framework.Drawing
 
 		[XSerializable]
 		[DefaultValue(1d)]
-		public double Width
+		public override double Width
 		{
 			get { return width; }
 			set { CheckMutable(); width = value; }

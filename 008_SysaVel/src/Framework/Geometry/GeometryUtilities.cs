@@ -4,7 +4,7 @@ using SysaVel.Framework.Drawing;
 namespace SysaVel.Framework.Geometry
 {
 	/// <summary>Plane geometry on vectors.</summary>
-	public static class GeometryUtilities
+	public static partial class GeometryUtilities
 	{
 		/// <summary>
 		/// The point of the ellipse with the centre and the radii at the angle in degrees, measured

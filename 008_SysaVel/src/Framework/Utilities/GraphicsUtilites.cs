@@ -4,7 +4,7 @@ using SysaVel.Framework.Drawing;
 namespace SysaVel.Framework.Utilities
 {
 	/// <summary>Measuring with GDI+ in document units.</summary>
-	public static class GraphicsUtilites
+	public static partial class GraphicsUtilites
 	{
 		/// <summary>
 		/// The size of one line of text in document units (1/300 inch). It is measured in pixels on

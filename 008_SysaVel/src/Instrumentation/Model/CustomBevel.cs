@@ -7,16 +7,11 @@ using System.Drawing.Drawing2D;
 using System.Resources;
 
 using SysaVel.Framework;
-using SysaVel.Framework.Collections;
 using SysaVel.Framework.Drawing;
 using SysaVel.Framework.Serialization;
-using SysaVel.Framework.OldDrawing;
-using SysaVel.Framework.Drawing.Serialization;
 using SysaVel.Framework.Drawing.Design;
 using SysaVel.Framework.Localization;
 
-using SysaVel.Instrumentation.Model.Internal;
-using SysaVel.Instrumentation.Common;
 using SysaVel.Instrumentation.Model.Drawing;
 
 namespace SysaVel.Instrumentation.Model

@@ -4,7 +4,6 @@ using System;
 using System.ComponentModel;
 using SysaVel.Framework.Drawing;
 using SysaVel.Framework.Localization;
-using SysaVel.Framework.Resources;
 using SysaVel.Framework.Serialization;
 
 #endregion Using directives

@@ -6,7 +6,6 @@ using SysaVel.Framework.Drawing;
 using SysaVel.Framework.Geometry;
 using SysaVel.Framework.Localization;
 using SysaVel.Framework.Model.Design;
-using SysaVel.Framework.Resources;
 using SysaVel.Framework.Serialization;
 using SysaVel.Instrumentation.Model.Design;
 

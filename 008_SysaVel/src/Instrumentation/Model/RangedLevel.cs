@@ -5,7 +5,6 @@ using System.Drawing.Drawing2D;
 
 using SysaVel.Framework;
 using SysaVel.Framework.Model;
-using SysaVel.Framework.Xml;
 using SysaVel.Framework.Drawing;
 using SysaVel.Framework.Drawing.Design;
 using SysaVel.Framework.Localization;

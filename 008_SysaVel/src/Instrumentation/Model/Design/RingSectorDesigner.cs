@@ -2,7 +2,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using SysaVel.Framework;
 using SysaVel.Framework.Drawing;
-using SysaVel.Framework.ComponentModel.Design.Adorners;
 using SysaVel.Framework.Geometry;
 using SysaVel.Framework.Model.Design;
 using SysaVel.Framework.Serialization;

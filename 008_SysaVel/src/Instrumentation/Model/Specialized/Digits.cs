@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using SysaVel.Instrumentation.Model;
 using SysaVel.Instrumentation.Model.Design;
-using SysaVel.Instrumentation.Model.Specialized.Design;
 using SysaVel.Framework.Localization;
 using SysaVel.Framework.Model.Design;
 using SysaVel.Framework.Drawing;
