@@ -7,6 +7,7 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using SysaVel.Framework.Drawing;
+using SysaVel.Framework.Localization;
 using SysaVel.Framework.Serialization;
 using SysaVel.Reporting.Components;
 using SysaVel.Reporting.Data.Olap;
@@ -18,6 +19,8 @@ using TextBox = SysaVel.Reporting.DOM.TextBox;
 namespace CALLAREL.Tests.SysaVel.Runtime
 {
     /// <summary>Renders templates through a report manager and a file report slot, as the salary program does.</summary>
+    // The messages come from the process-wide Language.CurrentLanguage.
+    [Collection("SysaVelLanguage")]
     public class ReportRuntimeTests : IDisposable
     {
         private readonly List<string> files = new List<string>();
@@ -196,6 +199,25 @@ namespace CALLAREL.Tests.SysaVel.Runtime
             Assert.Equal("The Generate script of name failed: The data source 'Employees' has no field 'Nmae'.", error.Message);
             Assert.Same(error, reported.Exception);
             Assert.Null(slot.Document);
+
+            // The message comes in the language of the program's RSS file.
+            string root = AppDomain.CurrentDomain.BaseDirectory;
+            while (!Directory.Exists(Path.Combine(root, "CALLAREL_so.simple")))
+                root = Path.GetDirectoryName(root);
+            var file = new LocalizationFile();
+            file.Read(Path.Combine(root, "CALLAREL_so.simple", "Localisation", "General", "RSS-DE.xml"));
+            var german = new Language();
+            german.AddLocalizationFile(file);
+            Language.CurrentLanguage = german;
+            try
+            {
+                error = Assert.Throws<ApplicationException>(() => slot.RenderDocument());
+                Assert.Equal("Das Generate-Skript von name ist fehlgeschlagen: Die Datenquelle 'Employees' hat kein Feld 'Nmae'.", error.Message);
+            }
+            finally
+            {
+                Language.CurrentLanguage = new Language();
+            }
 
             // A handler that takes the error ends the run without it.
             slot.RenderingError += (sender, e) => e.Handled = true;

@@ -1,0 +1,66 @@
+using System.ComponentModel;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using SysaVel.Framework.Drawing;
+using SysaVel.Framework.Localization;
+using SysaVel.Framework.Model;
+using SysaVel.Framework.Serialization;
+using SysaVel.Instrumentation.Model;
+
+namespace SysaVel.Reporting.DOM
+{
+	/// <summary>A box showing a gauge (an instrument of the gauge model), scaled to its content rectangle.</summary>
+	[ToolboxImage(typeof(Widget))]
+	public class Widget : Box
+	{
+		private Instrument instrument;
+
+		[XSerializable]
+		[DefaultValue(null)]
+		[Category("Appearance")]
+		[LocalizableDescription("Reporting.Descriptions", "Widget.Instrument", "Determines the gauge shown.")]
+		public Instrument Instrument
+		{
+			get { return instrument; }
+			set { instrument = value; }
+		}
+
+		/// <summary>Sets a parameter of the gauge (its value, for instance) from a script or a data binding.</summary>
+		public void SetParameterValue(string name, object value)
+		{
+			if (instrument != null)
+				instrument.SetParameterValue(name, value);
+		}
+
+		protected override void PaintContent(PaintArguments args, RectangleF contentRectangle)
+		{
+			if (instrument == null || instrument.Size.Width <= 0 || instrument.Size.Height <= 0)
+				return;
+			args.Stream.BeginGroup();
+			using (Matrix matrix = new Matrix())
+			{
+				matrix.Translate(contentRectangle.X, contentRectangle.Y);
+				matrix.Scale((float)(contentRectangle.Width / instrument.Size.Width), (float)(contentRectangle.Height / instrument.Size.Height));
+				args.Stream.Transform(matrix);
+			}
+			instrument.Paint(new PaintArguments(args.Stream, new VectorRectangle(Vector.Empty, instrument.Size), args.Graphics));
+			args.Stream.EndGroup();
+		}
+
+		/// <summary>The copy shows the gauge as it is when the control renders.</summary>
+		protected override void PopulateProperties(ReportControl production)
+		{
+			base.PopulateProperties(production);
+			((Widget)production).instrument = instrument == null ? null : (Instrument)XSerializationManager.Clone(instrument);
+		}
+	}
+
+	/// <summary>
+	/// A box that hosts a chart. The chart model (SysaVel.Charts) is not in this build yet, so the
+	/// control holds and draws no chart: it draws its fill and border only.
+	/// </summary>
+	[ToolboxImage(typeof(ChartControl))]
+	public class ChartControl : Box
+	{
+	}
+}
