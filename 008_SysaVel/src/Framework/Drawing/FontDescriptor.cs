@@ -15,7 +15,7 @@ namespace SysaVel.Framework.Drawing
 
 	/// <summary>
 	/// The description of a font (family, size in points, style flags) that can be stored and
-	/// compared; <see cref="GetFont"/> makes the GDI+ font, kept until the description changes.
+	/// compared; <see cref="GetFont"/> makes a GDI+ font of it.
 	/// </summary>
 	[Serializable]
 	[TypeConverter(typeof(ExpandableObjectConverter))]
@@ -119,12 +119,10 @@ namespace SysaVel.Framework.Drawing
 			}
 		}
 
-		/// <summary>The GDI+ font; owned by this descriptor.</summary>
+		/// <summary>A new GDI+ font of the description; the caller owns it (callers dispose it with using).</summary>
 		public Font GetFont()
 		{
-			if (font == null)
-				font = new Font(familyName, (float)size, Style, GraphicsUnit.Point);
-			return font;
+			return new Font(familyName, (float)size, Style, GraphicsUnit.Point);
 		}
 
 		private void Changed()

@@ -76,21 +76,18 @@ namespace SysaVel.Reporting.DOM
 			set { border = value; }
 		}
 
-		/// <summary>The fill drawn: the control's own, else its style's.</summary>
+		/// <summary>The fill drawn: the style's when the control has a style with one, else its own.</summary>
 		protected internal Fill GetActualFill()
 		{
-			if (fill != null)
-				return fill;
 			Style style = GetStyle();
-			return style == null ? null : style.Fill;
+			return style != null && style.Fill != null ? style.Fill : fill;
 		}
 
+		/// <summary>The border drawn: the style's when the control has a style with one, else its own.</summary>
 		protected internal Border GetActualBorder()
 		{
-			if (border != null)
-				return border;
 			Style style = GetStyle();
-			return style == null ? null : style.Border;
+			return style != null && style.Border != null ? style.Border : border;
 		}
 
 		/// <summary>The area inside the margins, in the control's own coordinates.</summary>

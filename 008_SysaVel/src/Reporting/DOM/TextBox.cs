@@ -21,7 +21,7 @@ namespace SysaVel.Reporting.DOM
 		private string text = string.Empty;
 		private object value;
 		private string textFormat = string.Empty;
-		private FontDescriptor font;
+		private FontDescriptor font = DefaultFont();
 		private Fill textFill;
 		private ContentAlignment? textAlign;
 		private bool wordWrap = true;
@@ -61,13 +61,22 @@ namespace SysaVel.Reporting.DOM
 		}
 
 		[XSerializable]
-		[DefaultValue(null)]
 		[Category("Appearance")]
 		[LocalizableDescription("Reporting.Descriptions", "TextBox.Font", "Determines the font of the text.")]
 		public FontDescriptor Font
 		{
 			get { return font; }
-			set { font = value; }
+			set { font = value ?? DefaultFont(); }
+		}
+
+		private static FontDescriptor DefaultFont()
+		{
+			return new FontDescriptor("Arial", 10);
+		}
+
+		public bool ShouldSerializeFont()
+		{
+			return !font.Equals(DefaultFont());
 		}
 
 		[XSerializable]
@@ -88,10 +97,10 @@ namespace SysaVel.Reporting.DOM
 		{
 			get
 			{
-				if (textAlign.HasValue)
-					return textAlign.Value;
 				Style style = GetStyle();
-				return style == null ? ContentAlignment.TopLeft : style.TextAlign;
+				if (style != null)
+					return style.TextAlign;
+				return textAlign.HasValue ? textAlign.Value : ContentAlignment.TopLeft;
 			}
 			set { textAlign = value; }
 		}
@@ -133,7 +142,7 @@ namespace SysaVel.Reporting.DOM
 			set { canShrink = value; }
 		}
 
-		/// <summary>The text shown: the formatted value, else Text.</summary>
+		/// <summary>The text shown: the formatted value, else Text. A style gives the font, text fill and alignment.</summary>
 		public virtual string GetText()
 		{
 			if (value == null || value is DBNull)
@@ -146,21 +155,20 @@ namespace SysaVel.Reporting.DOM
 			return formattable == null ? value.ToString() : formattable.ToString(textFormat, CultureInfo.CurrentCulture);
 		}
 
-		/// <summary>The font drawn: the control's own, else its style's.</summary>
+		/// <summary>The font drawn: the style's when the control has a style, else its own.</summary>
 		public FontDescriptor GetActualFont()
 		{
-			if (font != null)
-				return font;
 			Style style = GetStyle();
-			return style != null && style.Font != null ? style.Font : new FontDescriptor("Arial", 10);
+			return style != null && style.Font != null ? style.Font : font;
 		}
 
+		/// <summary>The text fill drawn: the style's when the control has a style with one, else its own, else black.</summary>
 		public Fill GetActualTextFill()
 		{
-			if (textFill != null)
-				return textFill;
 			Style style = GetStyle();
-			return style != null && style.TextFill != null ? style.TextFill : new SolidFill(Color.Black);
+			if (style != null && style.TextFill != null)
+				return style.TextFill;
+			return textFill ?? new SolidFill(Color.Black);
 		}
 
 		protected override void PaintContent(PaintArguments args, RectangleF contentRectangle)

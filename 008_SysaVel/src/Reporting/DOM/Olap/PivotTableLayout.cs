@@ -138,9 +138,10 @@ namespace SysaVel.Reporting.DOM.Olap
 	}
 
 	/// <summary>
-	/// Lays a cube's result out as a grid: the caption row, a row per X dimension level (and the
-	/// fact captions when there are several facts), a column per Y dimension level, then a
-	/// column per X leaf and fact and a row per Y leaf.
+	/// Lays a cube's result out as a grid: the table caption row, the row of the X dimensions'
+	/// captions (one cell over the data columns), a row per X dimension level (and the fact
+	/// captions when there are several facts), a column per Y dimension level, then a column per
+	/// X leaf and fact and a row per Y leaf.
 	/// </summary>
 	public class TableCreator
 	{
@@ -195,7 +196,7 @@ namespace SysaVel.Reporting.DOM.Olap
 			List<FieldItem[]> yLeaves = GetLeaves(pivot.YRoot);
 			int factCount = cube.Facts.Count;
 			bool factCaptions = factCount > 1 || cube.ShowSingleFact;
-			int captionRows = showCaption ? 1 : 0;
+			int captionRows = (showCaption ? 1 : 0) + 1;
 			int xLevels = Math.Max(1, cube.XDimensions.Count);
 			int headerRows = captionRows + xLevels + (factCaptions ? 1 : 0);
 			int headerColumns = Math.Max(1, cube.YDimensions.Count);
@@ -207,12 +208,12 @@ namespace SysaVel.Reporting.DOM.Olap
 				table.SetColumnWidth(j, j < headerColumns && j < cube.YDimensions.Count ? cube.YDimensions[j].Width
 					: cube.Facts[(j - headerColumns) % Math.Max(1, factCount)].Width);
 			if (showCaption)
-			{
-				SetCell(table, 0, 0, cube.Caption, styles.TableCaptionStyle);
-				table[0, 0] = new CellInfo(cube.Caption, styles.TableCaptionStyle, 1, columns);
-				for (int j = 1; j < columns; j++)
-					table[0, j] = new CellInfo(cube.Caption, styles.TableCaptionStyle, -1, -j);
-			}
+				SetSpanningCell(table, 0, 0, cube.Caption, styles.TableCaptionStyle);
+			List<string> xCaptions = new List<string>();
+			foreach (Field field in cube.XDimensions)
+				xCaptions.Add(field.Caption);
+			if (columns > headerColumns)
+				SetSpanningCell(table, captionRows - 1, headerColumns, string.Join(" / ", xCaptions.ToArray()), styles.FieldCaptionStyle);
 			for (int level = 0; level < cube.YDimensions.Count; level++)
 				SetCell(table, headerRows - 1, level, cube.YDimensions[level].Caption, styles.FieldCaptionStyle);
 			for (int x = 0; x < xLeaves.Count; x++)
@@ -246,6 +247,16 @@ namespace SysaVel.Reporting.DOM.Olap
 					}
 			}
 			return table;
+		}
+
+		/// <summary>A cell from the column to the last one; the cells it covers count back to it.</summary>
+		private void SetSpanningCell(Table table, int row, int column, string text, string style)
+		{
+			SetCell(table, row, column, text, style);
+			CellInfo cell = table[row, column];
+			table[row, column] = new CellInfo(cell.Text, cell.Style, 1, table.ColumnCount - column);
+			for (int j = column + 1; j < table.ColumnCount; j++)
+				table[row, j] = new CellInfo(cell.Text, cell.Style, -1, -(j - column));
 		}
 
 		private void SetCell(Table table, int row, int column, string text, string style)

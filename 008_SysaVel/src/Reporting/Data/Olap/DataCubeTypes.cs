@@ -544,9 +544,11 @@ namespace SysaVel.Reporting.Data.Olap
 			return !byPass();
 		}
 
-		/// <summary>The value the expression gave for the current record.</summary>
+		/// <summary>The value the expression gave for the current record; null for no expression (a field without a display expression).</summary>
 		public object GetFieldValue(string expression)
 		{
+			if (expression == null || expression.Trim().Length == 0)
+				return null;
 			if (!values.ContainsKey(expression))
 				throw new DataNavigationException(expression);
 			return values[expression];
