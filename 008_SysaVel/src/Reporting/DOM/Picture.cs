@@ -7,9 +7,10 @@ using System.Reflection;
 using System.Windows.Forms;
 using SysaVel.Framework;
 using SysaVel.Framework.Drawing;
+using SysaVel.Framework.Model;
 using SysaVel.Framework.Localization;
 using SysaVel.Framework.Serialization;
-using SysaVel.Reporting.CommandModel;
+using SysaVel.Framework.Model.CommandsModel;
 using SysaVel.Reporting.Designer;
 using Math = System.Math;
 
