@@ -518,7 +518,7 @@ namespace Infragistics.Win.UltraWinEditors
         {
             base.OnDropDown(e);
             if (readOnly && IsHandleCreated)
-                BeginInvoke(new Action(() => DroppedDown = false));
+                BeginInvoke(new Action(() => { if (!IsDisposed) DroppedDown = false; }));
         }
 
         /// <summary>Typed text selects the item of that text; other text raises ItemNotInList.</summary>

@@ -301,7 +301,7 @@ namespace Infragistics.Win.UltraWinGrid
         {
             base.OnDropDown(e);
             if (readOnly && IsHandleCreated)
-                BeginInvoke(new Action(() => DroppedDown = false));
+                BeginInvoke(new Action(() => { if (!IsDisposed) DroppedDown = false; }));
         }
 
         /// <summary>Typed text selects the row of that text; other text raises ItemNotInList.</summary>
