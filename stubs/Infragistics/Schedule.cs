@@ -13,7 +13,6 @@ namespace Infragistics.Win.UltraWinSchedule
     public enum DayOfWeekCaptionStyle { Default, SingleLetter, SingleCharacter, Abbreviated, ShortDescription, FirstDayOnly, MediumInvariant, ThreeLetters }
     public enum DateSelectionType { Default, Day, Date, Single, Simple, SingleDate }
     public enum ViewStyle { Default, OneWeek }
-    public enum SelectType { None, Single, Extended }
 
     /// <summary>A day of the calendar.</summary>
     public class Day
@@ -39,7 +38,8 @@ namespace Infragistics.Win.UltraWinSchedule
 
         public event BeforeActiveDayChangedEventHandler BeforeActiveDayChanged;
 
-        public SelectType SelectTypeDay { get; set; }
+        /// <summary>How days are selected: a SelectType of the calendar control.</summary>
+        public Enum SelectTypeDay { get; set; }
 
         public DateTime MinDate
         {
@@ -117,19 +117,24 @@ namespace Infragistics.Win.UltraWinSchedule
     /// </summary>
     public class UltraCalendarCombo : DateTimePicker, ISupportInitialize
     {
+        public enum SelectType { None, Single, Extended }
+
         private readonly UltraCalendarInfo calendarInfo = new UltraCalendarInfo();
         private readonly List<CalendarCombo.DateButton> dateButtons = new List<CalendarCombo.DateButton>();
         private Appearance appearance;
         private Appearance monthPopupAppearance, monthScrollButtonAppearance;
         private MonthCalendar monthCalendarControl;
         private bool isNull;
+        private bool valueChangedRaised;
         private bool allowNull = true;
         private string nullDateLabel = string.Empty;
         private int setting;
 
         public UltraCalendarCombo()
         {
-            Format = DateTimePickerFormat.Short;
+            // The format stays Custom: changing Format recreates the window.
+            Format = DateTimePickerFormat.Custom;
+            CustomFormat = DatePattern;
             Appearance = new Appearance();
             calendarInfo.RangeChanged += (s, e) => ApplyRange();
         }
@@ -210,10 +215,11 @@ namespace Infragistics.Win.UltraWinSchedule
             set { nullDateLabel = value ?? string.Empty; if (isNull) ShowNull(); }
         }
 
+        private static string DatePattern { get { return System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern; } }
+
         private void ShowNull()
         {
-            Format = DateTimePickerFormat.Custom;
-            CustomFormat = nullDateLabel.Length > 0 ? "'" + nullDateLabel.Replace("'", "") + "'" : " ";
+            CustomFormat = nullDateLabel.Length > 0 ? "'" + nullDateLabel.Replace("'", "") + "'" : "' '";
         }
 
         /// <summary>The date, or null when no date is set; DBNull and null clear it where AllowNull allows.</summary>
@@ -224,6 +230,7 @@ namespace Infragistics.Win.UltraWinSchedule
             {
                 bool wasNull = isNull;
                 object old = Value;
+                valueChangedRaised = false;
                 setting++;
                 try
                 {
@@ -241,17 +248,17 @@ namespace Infragistics.Win.UltraWinSchedule
                         if (d < base.MinDate) d = base.MinDate;
                         if (d > base.MaxDate) d = base.MaxDate;
                         isNull = false;
-                        Format = DateTimePickerFormat.Short;
+                        CustomFormat = DatePattern;
                         base.Value = d;
                         calendarInfo.SetActiveDate(d);
                     }
+                    if (!valueChangedRaised && (!Equals(old, Value) || wasNull != isNull))
+                        OnValueChanged(EventArgs.Empty);
                 }
                 finally
                 {
                     setting--;
                 }
-                if (!Equals(old, Value) || wasNull != isNull)
-                    OnValueChanged(EventArgs.Empty);
             }
         }
 
@@ -263,10 +270,11 @@ namespace Infragistics.Win.UltraWinSchedule
 
         protected override void OnValueChanged(EventArgs eventargs)
         {
+            valueChangedRaised = true;
             if (setting == 0 && isNull)
             {
                 isNull = false;
-                Format = DateTimePickerFormat.Short;
+                CustomFormat = DatePattern;
             }
             if (setting == 0)
                 calendarInfo.ChangeActiveDay(base.Value);
@@ -291,6 +299,8 @@ namespace Infragistics.Win.UltraWinSchedule
     /// <summary>A month calendar; SelectedDay is the selected date.</summary>
     public class UltraMonthViewMulti : MonthCalendar, ISupportInitialize
     {
+        public enum SelectType { None, Single, Extended }
+
         private readonly UltraCalendarInfo calendarInfo = new UltraCalendarInfo();
         private Appearance appearance, monthPopupAppearance, monthScrollButtonAppearance;
         private DateTime lastDate;

@@ -17,8 +17,44 @@ namespace SysaVel.Framework.Drawing
 		public GDIPlusStream(Graphics graphics)
 		{
 			this.graphics = graphics;
+			// The clip is carried over in device coordinates: libgdiplus keeps it in the old units
+			// otherwise, and the first Save/Restore shrinks it.
+			Region clip = null;
+			if (!graphics.Clip.IsInfinite(graphics))
+			{
+				clip = graphics.Clip;
+				using (Matrix toDevice = WorldToDevice(graphics))
+					clip.Transform(toDevice);
+			}
 			graphics.PageUnit = GraphicsUnit.Document;
 			graphics.PageScale = 1;
+			if (clip != null)
+				using (Matrix toWorld = WorldToDevice(graphics))
+				{
+					toWorld.Invert();
+					clip.Transform(toWorld);
+					graphics.Clip = clip;
+				}
+		}
+
+		/// <summary>The mapping of the graphics' world coordinates to device pixels: the world transform, then the page unit and scale.</summary>
+		private static Matrix WorldToDevice(Graphics graphics)
+		{
+			float dpi = graphics.DpiX;
+			float pixels;
+			switch (graphics.PageUnit)
+			{
+				case GraphicsUnit.Point: pixels = dpi / 72f; break;
+				case GraphicsUnit.Inch: pixels = dpi; break;
+				case GraphicsUnit.Document: pixels = dpi / 300f; break;
+				case GraphicsUnit.Millimeter: pixels = dpi / 25.4f; break;
+				// Display is the pixel on screens and bitmaps, a hundredth of an inch on printers.
+				case GraphicsUnit.Display: pixels = dpi > 150 ? dpi / 100f : 1f; break;
+				default: pixels = 1f; break;
+			}
+			Matrix matrix = graphics.Transform;
+			matrix.Scale(pixels * graphics.PageScale, pixels * graphics.PageScale, MatrixOrder.Append);
+			return matrix;
 		}
 
 		public Graphics Graphics
@@ -41,9 +77,22 @@ namespace SysaVel.Framework.Drawing
 			graphics.MultiplyTransform(matrix);
 		}
 
+		/// <summary>An empty rectangle removes the clip.</summary>
 		public override void ClipRectangle(VectorRectangle rectangle)
 		{
-			graphics.SetClip((RectangleF)rectangle.GetPositiveRectangle(), CombineMode.Intersect);
+			if (rectangle.IsEmpty)
+				graphics.ResetClip();
+			else
+				graphics.SetClip((RectangleF)rectangle.GetPositiveRectangle(), CombineMode.Intersect);
+		}
+
+		/// <summary>A null path removes the clip.</summary>
+		public override void ClipPath(GraphicsPath path)
+		{
+			if (path == null)
+				graphics.ResetClip();
+			else
+				graphics.SetClip(path, CombineMode.Intersect);
 		}
 
 		public override void SetSmoothMode(bool smooth)
@@ -75,14 +124,14 @@ namespace SysaVel.Framework.Drawing
 
 		public override void DrawLine(Stroke stroke, Vector[] points)
 		{
-			using (Pen pen = stroke.CreatePen())
+			using (Pen pen = stroke == null ? null : stroke.CreatePen())
 				if (pen != null && points.Length > 1)
 					graphics.DrawLines(pen, ToPoints(points));
 		}
 
 		public override void DrawPolygon(Stroke stroke, Vector[] points)
 		{
-			using (Pen pen = stroke.CreatePen())
+			using (Pen pen = stroke == null ? null : stroke.CreatePen())
 				if (pen != null && points.Length > 1)
 					graphics.DrawPolygon(pen, ToPoints(points));
 		}
@@ -90,14 +139,14 @@ namespace SysaVel.Framework.Drawing
 		public override void DrawRectangle(Stroke stroke, VectorRectangle rectangle)
 		{
 			RectangleF r = ToRectangle(rectangle);
-			using (Pen pen = stroke.CreatePen())
+			using (Pen pen = stroke == null ? null : stroke.CreatePen())
 				if (pen != null)
 					graphics.DrawRectangle(pen, r.X, r.Y, r.Width, r.Height);
 		}
 
 		public override void DrawArc(Stroke stroke, VectorRectangle rectangle, double startAngle, double sweepAngle)
 		{
-			using (Pen pen = stroke.CreatePen())
+			using (Pen pen = stroke == null ? null : stroke.CreatePen())
 				if (pen != null)
 					graphics.DrawArc(pen, ToRectangle(rectangle), (float)startAngle, (float)sweepAngle);
 		}
@@ -109,21 +158,21 @@ namespace SysaVel.Framework.Drawing
 
 		public override void DrawEllipse(Stroke stroke, VectorRectangle rectangle)
 		{
-			using (Pen pen = stroke.CreatePen())
+			using (Pen pen = stroke == null ? null : stroke.CreatePen())
 				if (pen != null)
 					graphics.DrawEllipse(pen, ToRectangle(rectangle));
 		}
 
 		public override void DrawPie(Stroke stroke, VectorRectangle rectangle, double startAngle, double sweepAngle)
 		{
-			using (Pen pen = stroke.CreatePen())
+			using (Pen pen = stroke == null ? null : stroke.CreatePen())
 				if (pen != null)
 					graphics.DrawPie(pen, ToRectangle(rectangle), (float)startAngle, (float)sweepAngle);
 		}
 
 		public override void DrawGraphicsPath(Stroke stroke, GraphicsPath path)
 		{
-			using (Pen pen = stroke.CreatePen())
+			using (Pen pen = stroke == null ? null : stroke.CreatePen())
 				if (pen != null)
 					graphics.DrawPath(pen, path);
 		}
