@@ -9,7 +9,6 @@ namespace SysaVel.Charts
 	using SysaVel.Framework;
 	using SysaVel.Framework.Serialization;
 	using SysaVel.Framework.Drawing;
-	using SysaVel.Framework.Collections;
 	using SysaVel.Framework.Model;
 	using SysaVel.Framework.Model.Design;
 	using SysaVel.Framework.Localization;

@@ -87,7 +87,7 @@ namespace SysaVel.Charts {
 			if (Series != null) {
 				Axis valueAxis = Series.ValueAxis;
 				if (valueAxis != null) {
-					if (valueAxis.Direction == AxisDirection.Horizontal) {
+					if (valueAxis.Direction == AxisDirection.X) {
 						// On a horizontal value axis the label is centred vertically on the value
 						// point and only X depends on the position.
 						startPoint = new Vector(0, -itemSize.Y / 2);

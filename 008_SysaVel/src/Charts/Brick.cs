@@ -5,10 +5,8 @@ using SysaVel.Framework;
 using SysaVel.Framework.Geometry;
 using SysaVel.Framework.Model;
 using SysaVel.Framework.Drawing;
-using SysaVel.Framework.Resources;
 using SysaVel.Charts;
 using SysaVel.Instrumentation.Model;
-using SysaVel.Instrumentation.Model.ElementPainter;
 
 
 namespace SysaVel.Charts

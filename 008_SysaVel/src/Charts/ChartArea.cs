@@ -394,7 +394,7 @@ namespace SysaVel.Charts
 		/// </summary>
 		private Bounds GetBoundsForSeries(Series[] series, AxisType axisType)
 		{
-			Bounds retVal = Bounds.Empty;
+			Bounds retVal = Charts.Bounds.Empty;
 			if (series != null)
 			{
 				foreach (Series s in series)
@@ -414,7 +414,7 @@ namespace SysaVel.Charts
 		/// </summary>
 		internal Bounds GetAxisBounds(Axis axis)
 		{
-			Bounds retVal = Bounds.Empty;
+			Bounds retVal = Charts.Bounds.Empty;
 			if (axis != null)
 			{
 				retVal.Union(this.GetBoundsForSeries(this.GetSeriesForAxis(axis, AxisType.Argument), AxisType.Argument));
@@ -597,7 +597,7 @@ namespace SysaVel.Charts
 					IDockable el = e as IDockable;
 					if (el != null && el.DockingStyle == DockingStyle.Outside && el.DockingType != DockingType.None)
 					{
-						area = this.GetFreeAreaAfterDocking(area, el);
+						area = GetFreeAreaAfterDocking(area, el);
                     }
 				}
 			}

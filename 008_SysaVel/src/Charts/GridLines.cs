@@ -604,7 +604,7 @@ namespace SysaVel.Charts
 			// extent of each line. They are negated when the axis is reversed.
 			double startDistance = 0;
 			double endDistance = 0;
-			if(axis.Direction == ChartDirection.Up)
+			if(axis.Direction == AxisDirection.X)
 			{
 				if(axis.Reverse)
 				{

@@ -5,7 +5,7 @@ using SysaVel.Framework.Localization;
 using SysaVel.Framework.Serialization;
 using SysaVel.Instrumentation.Model;
 using SysaVel.Framework.Model;
-using SysaVel.Instrumentation.Model.ElementPainter;
+using static SysaVel.Instrumentation.Model.ElementPainter;
 
 namespace SysaVel.Charts
 {

@@ -12,7 +12,6 @@ using SysaVel.Framework.Model.Design;
 using SysaVel.Framework.Serialization;
 using SysaVel.Framework.Utilities;
 using SysaVel.Instrumentation.Model;
-using ExcludeDocumentation=SysaVel.Framework.ExcludeDocumentationAttribute;
 
 namespace SysaVel.Charts
 {

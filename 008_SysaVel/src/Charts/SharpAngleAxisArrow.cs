@@ -2,8 +2,6 @@ using System;
 using SysaVel.Framework.Drawing;
 using SysaVel.Framework.Localization;
 using SysaVel.Framework.Model;
-using SysaVel.Framework.Resources;
-using SysaVel.Instrumentation.Model.ElementPainter;
 using SysaVel.Framework.Serialization;
 
 namespace SysaVel.Charts

@@ -6,12 +6,9 @@ namespace SysaVel.Charts
 	using System.ComponentModel;
 	using Microsoft.Win32;
 	using SysaVel.Framework;
-	using SysaVel.Framework.Data;
 	using SysaVel.Framework.Drawing;
 	using SysaVel.Framework.Serialization;
 	using SysaVel.Framework.Localization;
-	using SysaVel.Framework.Collections;
-	using SysaVel.Data;
 
 	/// <include file='doc\SplineSeriesView.uex' path='docs/doc[@for="SplineSeriesView"]/*' />
 	public class SplineSeriesView : SplineSeriesViewBase

@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using SysaVel.Charts.Windows.Forms.Design;
 using SysaVel.Framework;
-using SysaVel.Framework.ComponentModel;
 using SysaVel.Framework.Drawing;
 using SysaVel.Framework.Serialization;
 using SysaVel.Instrumentation.Model.Design;

@@ -46,7 +46,7 @@ namespace SysaVel.Charts {
 		/// <returns>The calculated bounds.</returns>
 		public override Bounds GetBounds(Series series, AxisType axisType, Series[] allSeries) {
 			// Only the value axis uses the 100% bounds; argument bounds come from the base view.
-			if (axisType == AxisType.ArgumentAxis)
+			if (axisType == AxisType.Argument)
 				return base.GetBounds(series, axisType, allSeries);
 			Bounds bounds = new Bounds();
 			if (allSeries != null) {

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using SysaVel.Charts.Windows.Forms.Design;
 using SysaVel.Framework;
-using SysaVel.Framework.ComponentModel;
 using SysaVel.Framework.Drawing;
 using SysaVel.Framework.Localization;
 using SysaVel.Framework.Serialization;

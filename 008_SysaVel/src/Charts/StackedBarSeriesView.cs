@@ -3,7 +3,6 @@ namespace SysaVel.Charts
 	using System;
     using System.Collections.Generic;
 	using SysaVel.Framework.Drawing;
-	using SysaVel.Data;
     using SysaVel.Framework;
 	using SysaVel.Framework.Serialization;
 	using SysaVel.Instrumentation.Model;
@@ -12,7 +11,7 @@ namespace SysaVel.Charts
     {
         public override Bounds GetBounds(Series series, AxisType axisType, Series[] allSeries)
         {
-            if (axisType == AxisType.X)
+            if (axisType == AxisType.Argument)
                 return base.GetBounds(series, axisType, allSeries);
             // Only the value axis needs stacked bounds, taken over every series of this view type
             // so that all stacks fit on the axis.

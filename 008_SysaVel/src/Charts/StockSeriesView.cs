@@ -6,10 +6,7 @@ using System.ComponentModel;
 using SysaVel.Framework;
 using SysaVel.Instrumentation.Model;
 using SysaVel.Framework.Drawing;
-using SysaVel.Framework.Design;
 using SysaVel.Framework.Serialization;
-using SysaVel.Charts.Serialization;
-using SysaVel.Charts.Design.Collections;
 using SysaVel.Framework.Localization;
 
 #endregion

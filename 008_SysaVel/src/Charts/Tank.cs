@@ -5,7 +5,7 @@ using SysaVel.Framework.Serialization;
 using SysaVel.Framework.Drawing;
 using SysaVel.Framework.Geometry;
 using SysaVel.Instrumentation.Model;
-using SysaVel.Instrumentation.Model.ElementPainter;
+using static SysaVel.Instrumentation.Model.ElementPainter;
 
 namespace SysaVel.Charts
 {

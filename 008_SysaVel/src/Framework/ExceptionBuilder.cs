@@ -7,7 +7,7 @@ namespace SysaVel.Framework
 	/// Builds the exceptions the framework throws, with messages taken from the current language
 	/// (section "Framework.Exceptions") and an English default.
 	/// </summary>
-	internal static class ExceptionBuilder
+	internal static partial class ExceptionBuilder
 	{
 		private static string Message(string key, string defaultValue, params object[] prms)
 		{

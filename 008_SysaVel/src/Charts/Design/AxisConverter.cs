@@ -4,10 +4,8 @@ using System.Collections;
 using System.Globalization;
 using SysaVel.Framework;
 using SysaVel.Framework.Serialization;
-using SysaVel.Charts.Rendering;
 using SysaVel.Instrumentation.Model;
 using SysaVel.Framework.Model;
-using SysaVel.Instrumentation.Model.Rendering;
 
 namespace SysaVel.Charts.Design
 {

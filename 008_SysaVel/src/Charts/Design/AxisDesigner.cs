@@ -6,7 +6,6 @@ using SysaVel.Instrumentation.Model;
 using SysaVel.Instrumentation.Model.Design;
 using SysaVel.Framework.Model.Design;
 using SysaVel.Framework.Model;
-using SysaVel.Instrumentation.Model.Rendering;
 
 namespace SysaVel.Charts.Design
 {

@@ -4,10 +4,7 @@ using SysaVel.Framework.Drawing;
 using SysaVel.Framework.Model;
 using SysaVel.Instrumentation.Model.Design;
 using SysaVel.Framework;
-using SysaVel.Framework.ComponentModel;
 using SysaVel.Framework.Serialization;
-using SysaVel.Framework.Commands;
-using SysaVel.Instrumentation.Model.ElementPainter;
 using SysaVel.Instrumentation.Model;
 
 namespace SysaVel.Charts.Design

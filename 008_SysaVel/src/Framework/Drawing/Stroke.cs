@@ -53,6 +53,18 @@ namespace SysaVel.Framework.Drawing
 			this.width = width;
 		}
 
+		/// <summary>
+		/// A line whose dashes, gaps and dots have the given lengths, in line widths (the chart
+		/// palettes tell their line series apart by them).
+		/// </summary>
+		public SimpleStroke(LineStyle style, Color color, double width, double dashLength, double spaceLength, double dotLength)
+			: this(style, color, width)
+		{
+			pattern = new float[] { (float)dashLength, (float)spaceLength, (float)dotLength };
+		}
+
+		private float[] pattern;
+
 		[XSerializable]
 		[DefaultValue(LineStyle.Solid)]
 		public LineStyle Style
@@ -81,6 +93,18 @@ namespace SysaVel.Framework.Drawing
 			if (style == LineStyle.None)
 				return null;
 			Pen pen = new Pen(color, (float)width);
+			if (pattern != null && style != LineStyle.Solid)
+			{
+				float dash = pattern[0], space = pattern[1], dot = pattern[2];
+				switch (style)
+				{
+					case LineStyle.Dash: pen.DashPattern = new float[] { dash, space }; break;
+					case LineStyle.Dot: pen.DashPattern = new float[] { dot, space }; break;
+					case LineStyle.DashDot: pen.DashPattern = new float[] { dash, space, dot, space }; break;
+					case LineStyle.DashDotDot: pen.DashPattern = new float[] { dash, space, dot, space, dot, space }; break;
+				}
+				return pen;
+			}
 			switch (style)
 			{
 				case LineStyle.Dash: pen.DashStyle = DashStyle.Dash; break;
@@ -93,7 +117,9 @@ namespace SysaVel.Framework.Drawing
 
 		public override object Clone()
 		{
-			return new SimpleStroke(style, color, width);
+			SimpleStroke clone = new SimpleStroke(style, color, width);
+			clone.pattern = pattern;
+			return clone;
 		}
 
 		public override bool Equals(object obj)

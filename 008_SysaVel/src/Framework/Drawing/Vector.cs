@@ -11,7 +11,7 @@ namespace SysaVel.Framework.Drawing
 	/// </summary>
 	[Serializable]
 	[TypeConverter(typeof(VectorConverter))]
-	public struct Vector
+	public partial struct Vector
 	{
 		private double x;
 		private double y;

@@ -226,18 +226,24 @@ namespace SysaVel.Instrumentation.Model
 
 		#region Calculation and invalidation
 
+		private bool calculating;
+
 		/// <summary>
-		/// Calculates the element again (and, for a composite, its children). When its instrument
-		/// has RecalculateAll set, the whole instrument is calculated instead, unless it is being
-		/// calculated already.
+		/// Calculates the element again (and, for a composite, its children), or the whole
+		/// instrument when it has RecalculateAll set. A request made while the element or one of
+		/// its parents is being calculated is left to that calculation, which covers the element
+		/// (a composite calculates its children after itself).
 		/// </summary>
 		public void Recalculate()
 		{
+			for (Element element = this; element != null; element = element.Parent)
+				if (element.calculating)
+					return;
 			Instrument instrument = Instrument;
-			if (instrument != null && instrument != this && instrument.RecalculateAll && !instrument.IsCalculating)
-				instrument.Recalculate();
+			if (instrument != null && instrument.RecalculateAll)
+				instrument.CalculateElement();
 			else
-				Calculate();
+				CalculateElement();
 		}
 
 		protected virtual void Calculate()
@@ -246,7 +252,17 @@ namespace SysaVel.Instrumentation.Model
 
 		internal void CalculateElement()
 		{
-			Calculate();
+			if (calculating)
+				return;
+			calculating = true;
+			try
+			{
+				Calculate();
+			}
+			finally
+			{
+				calculating = false;
+			}
 		}
 
 		public void Invalidate()

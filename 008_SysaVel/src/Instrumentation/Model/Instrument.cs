@@ -184,7 +184,7 @@ namespace SysaVel.Instrumentation.Model
 				if (dataContext != value)
 				{
 					dataContext = value;
-					NotifyDataSourceChanged(this);
+					ResetDataSources();
 					Recalculate();
 					Invalidate();
 				}
@@ -240,28 +240,6 @@ namespace SysaVel.Instrumentation.Model
 			return Bounds;
 		}
 
-		private bool calculating;
-
-		internal bool IsCalculating
-		{
-			get { return calculating; }
-		}
-
-		protected override void Calculate()
-		{
-			if (calculating)
-				return;
-			calculating = true;
-			try
-			{
-				base.Calculate();
-			}
-			finally
-			{
-				calculating = false;
-			}
-		}
-
 		public override void OnPaint(PaintArguments args)
 		{
 			args.Stream.BeginGroup();
@@ -289,7 +267,13 @@ namespace SysaVel.Instrumentation.Model
 				Invalidated(this, new InvalidateEventArgs(rectangle));
 		}
 
-		private static void NotifyDataSourceChanged(Composite composite)
+		/// <summary>Tells the data elements (series) that their data changed, so that they read it again.</summary>
+		protected void ResetDataSources()
+		{
+			ResetDataSources(this);
+		}
+
+		private static void ResetDataSources(Composite composite)
 		{
 			foreach (Element element in composite.Elements)
 			{
@@ -298,7 +282,7 @@ namespace SysaVel.Instrumentation.Model
 					receiver.DataSourceChanged();
 				Composite child = element as Composite;
 				if (child != null)
-					NotifyDataSourceChanged(child);
+					ResetDataSources(child);
 			}
 		}
 	}

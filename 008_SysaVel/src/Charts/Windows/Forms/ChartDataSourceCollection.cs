@@ -1,7 +1,6 @@
 using System;
 
-using SysaVel.Framework.Data;
-using SysaVel.Framework.ComponentModel;
+using SysaVel.Framework;
 using System.Collections;
 
 namespace SysaVel.Charts.Windows.Forms
