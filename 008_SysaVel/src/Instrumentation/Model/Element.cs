@@ -296,26 +296,11 @@ namespace SysaVel.Instrumentation.Model
 		#endregion
 
 		/// <summary>
-		/// Gives the expressions of the element the value of a name; the base knows its name and
-		/// its bounding box.
+		/// Gives the expressions of the element the value of a name; subclasses add the names
+		/// they know (a guide its points, an axis its limits, an instrument its parameters).
 		/// </summary>
 		public virtual object GetObject(string name)
 		{
-			if (name == null)
-				return null;
-			switch (name.ToLower())
-			{
-				case "name":
-					return Name;
-				case "left":
-					return GetBoundedBox().Left;
-				case "top":
-					return GetBoundedBox().Top;
-				case "width":
-					return GetBoundedBox().Width;
-				case "height":
-					return GetBoundedBox().Height;
-			}
 			return null;
 		}
 

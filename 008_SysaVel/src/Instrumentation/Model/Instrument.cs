@@ -240,8 +240,22 @@ namespace SysaVel.Instrumentation.Model
 			return Bounds;
 		}
 
+		private bool calculated;
+
+		protected override void Calculate()
+		{
+			calculated = true;
+			base.Calculate();
+		}
+
+		/// <summary>
+		/// An instrument that has not been calculated yet (one just read from a file or cloned) is
+		/// calculated before it paints for the first time.
+		/// </summary>
 		public override void OnPaint(PaintArguments args)
 		{
+			if (!calculated)
+				CalculateElement();
 			args.Stream.BeginGroup();
 			args.Stream.SetSmoothMode(Smooth);
 			if (Fill != null)

@@ -281,12 +281,5 @@ namespace SysaVel.Instrumentation.Model
 				portion -= 360 / Math.Abs(TotalAngle);
 			return portion;
 		}
-
-		public override object GetObject(string name)
-		{
-			if (name != null && name.ToLower() == "jointcenter")
-				return Center;
-			return base.GetObject(name);
-		}
 	}
 }

@@ -253,6 +253,20 @@ namespace SysaVel.Instrumentation.Model
 				PaintTick(stream, startValue + (endValue - startValue) / SubDivisions * i, distance, SubMarksLength, stroke);
 		}
 
+		/// <summary>Whether the point lies across the scale within the ticks' length of it.</summary>
+		public override bool GetHitTest(Vector point)
+		{
+			IScale scale = Scale;
+			if (scale == null)
+				return false;
+			double value = scale.PointToValue(point);
+			if (!NeedPaint(value))
+				return false;
+			Vector inner = scale.ValueToPoint(value, Distance - GetSize() / 2);
+			Vector outer = scale.ValueToPoint(value, Distance + GetSize() / 2);
+			return (point - inner).Length + (point - outer).Length <= (outer - inner).Length + 1;
+		}
+
 		public override VectorRectangle GetBoundedBox()
 		{
 			IScale scale = Scale;

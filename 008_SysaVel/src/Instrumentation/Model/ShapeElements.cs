@@ -306,19 +306,14 @@ namespace SysaVel.Instrumentation.Model
 		{
 			if (vertices.Length < 3)
 				return false;
-			using (GraphicsPath path = new GraphicsPath())
-			{
-				PointFs(path);
-				return path.IsVisible((System.Drawing.PointF)point);
-			}
-		}
-
-		private void PointFs(GraphicsPath path)
-		{
 			System.Drawing.PointF[] points = new System.Drawing.PointF[vertices.Length];
 			for (int i = 0; i < vertices.Length; i++)
 				points[i] = vertices[i];
-			path.AddPolygon(points);
+			using (GraphicsPath path = new GraphicsPath())
+			{
+				path.AddPolygon(points);
+				return path.IsVisible((System.Drawing.PointF)point);
+			}
 		}
 	}
 }

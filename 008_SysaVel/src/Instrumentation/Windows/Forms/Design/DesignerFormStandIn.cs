@@ -13,7 +13,7 @@ using SysaVel.Instrumentation.Model;
 
 namespace SysaVel.Instrumentation.Windows.Forms.Design
 {
-	public partial class DesignerForm : Form
+	public class DesignerForm : Form
 	{
 		private readonly PropertyGrid propertyGrid = new PropertyGrid();
 		private readonly CategoryTypeCollection toolBarElements = new CategoryTypeCollection();
