@@ -5,6 +5,7 @@ using SysaVel.Framework.Drawing;
 using SysaVel.Framework.Localization;
 using SysaVel.Framework.Model;
 using SysaVel.Framework.Serialization;
+using SysaVel.Charts;
 using SysaVel.Instrumentation.Model;
 
 namespace SysaVel.Reporting.DOM
@@ -34,6 +35,12 @@ namespace SysaVel.Reporting.DOM
 
 		protected override void PaintContent(PaintArguments args, RectangleF contentRectangle)
 		{
+			PaintInstrument(instrument, args, contentRectangle);
+		}
+
+		/// <summary>Paints a gauge or a chart scaled to the content rectangle.</summary>
+		internal static void PaintInstrument(Instrument instrument, PaintArguments args, RectangleF contentRectangle)
+		{
 			if (instrument == null || instrument.Size.Width <= 0 || instrument.Size.Height <= 0)
 				return;
 			args.Stream.BeginGroup();
@@ -55,12 +62,32 @@ namespace SysaVel.Reporting.DOM
 		}
 	}
 
-	/// <summary>
-	/// A box that hosts a chart. The chart model (SysaVel.Charts) is not in this build yet, so the
-	/// control holds and draws no chart: it draws its fill and border only.
-	/// </summary>
+	/// <summary>A box showing a chart (SysaVel.Charts), scaled to its content rectangle.</summary>
 	[ToolboxImage(typeof(ChartControl))]
 	public class ChartControl : Box
 	{
+		private Chart chart;
+
+		[XSerializable]
+		[DefaultValue(null)]
+		[Category("Appearance")]
+		[LocalizableDescription("Reporting.Descriptions", "ChartControl.Chart", "Determines the chart shown.")]
+		public Chart Chart
+		{
+			get { return chart; }
+			set { chart = value; }
+		}
+
+		protected override void PaintContent(PaintArguments args, RectangleF contentRectangle)
+		{
+			Widget.PaintInstrument(chart, args, contentRectangle);
+		}
+
+		/// <summary>The copy shows the chart as it is when the control renders.</summary>
+		protected override void PopulateProperties(ReportControl production)
+		{
+			base.PopulateProperties(production);
+			((ChartControl)production).chart = chart == null ? null : (Chart)XSerializationManager.Clone(chart);
+		}
 	}
 }
