@@ -184,7 +184,7 @@ namespace SysaVel.Instrumentation.Model
 				if (dataContext != value)
 				{
 					dataContext = value;
-					NotifyDataSourceChanged(this);
+					ResetDataSources();
 					Recalculate();
 					Invalidate();
 				}
@@ -240,30 +240,22 @@ namespace SysaVel.Instrumentation.Model
 			return Bounds;
 		}
 
-		private bool calculating;
-
-		internal bool IsCalculating
-		{
-			get { return calculating; }
-		}
+		private bool calculated;
 
 		protected override void Calculate()
 		{
-			if (calculating)
-				return;
-			calculating = true;
-			try
-			{
-				base.Calculate();
-			}
-			finally
-			{
-				calculating = false;
-			}
+			calculated = true;
+			base.Calculate();
 		}
 
+		/// <summary>
+		/// An instrument that has not been calculated yet (one just read from a file or cloned) is
+		/// calculated before it paints for the first time.
+		/// </summary>
 		public override void OnPaint(PaintArguments args)
 		{
+			if (!calculated)
+				CalculateElement();
 			args.Stream.BeginGroup();
 			args.Stream.SetSmoothMode(Smooth);
 			if (Fill != null)
@@ -289,7 +281,13 @@ namespace SysaVel.Instrumentation.Model
 				Invalidated(this, new InvalidateEventArgs(rectangle));
 		}
 
-		private static void NotifyDataSourceChanged(Composite composite)
+		/// <summary>Tells the data elements (series) that their data changed, so that they read it again.</summary>
+		protected void ResetDataSources()
+		{
+			ResetDataSources(this);
+		}
+
+		private static void ResetDataSources(Composite composite)
 		{
 			foreach (Element element in composite.Elements)
 			{
@@ -298,7 +296,7 @@ namespace SysaVel.Instrumentation.Model
 					receiver.DataSourceChanged();
 				Composite child = element as Composite;
 				if (child != null)
-					NotifyDataSourceChanged(child);
+					ResetDataSources(child);
 			}
 		}
 	}
