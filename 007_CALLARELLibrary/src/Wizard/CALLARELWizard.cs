@@ -59,9 +59,12 @@ namespace CALLAREL.Library.Wizard
         {
             if (iActivePage >= 0 && !lstPages[iActivePage].ValidateControl())
                 return;
+            // A page may end the wizard itself (ChooseFirstMandate with the demo mandate).
+            if (this.DialogResult == DialogResult.OK)
+                return;
             if (iActivePage >= 0 && iActivePage < lstPages.Count - 1)
                 SetActivePage(iActivePage + 1);
-            else if (this.DialogResult != DialogResult.OK)
+            else
                 Finish();
         }
 
