@@ -65,8 +65,6 @@ namespace Infragistics.Win.UltraWinEditors
             Appearance = new Appearance();
         }
 
-        public event EventHandler ValueChanged;
-        public event UIElementEventHandler MouseEnterElement;
         public event UIElementEventHandler MouseLeaveElement;
 
         public Appearance Appearance
@@ -113,31 +111,7 @@ namespace Infragistics.Win.UltraWinEditors
 
         public ScrollBars Scrollbars { get { return ScrollBars; } set { ScrollBars = value; } }
         public DefaultableBoolean UseOsThemes { get; set; }
-        public DefaultableBoolean UseFlatMode { get; set; }
-        public bool UseAppStyling { get; set; }
         public bool AlwaysInEditMode { get; set; }
-        public string NullText { get; set; }
-
-        /// <summary>The text as the editor's value.</summary>
-        public object Value
-        {
-            get { return Text; }
-            set { Text = value == null || value is DBNull ? string.Empty : Convert.ToString(value); }
-        }
-
-        protected override void OnTextChanged(EventArgs e)
-        {
-            base.OnTextChanged(e);
-            if (ValueChanged != null)
-                ValueChanged(this, EventArgs.Empty);
-        }
-
-        protected override void OnMouseEnter(EventArgs e)
-        {
-            base.OnMouseEnter(e);
-            if (MouseEnterElement != null)
-                MouseEnterElement(this, new UIElementEventArgs(new UIElement(this)));
-        }
 
         protected override void OnMouseLeave(EventArgs e)
         {
@@ -199,7 +173,6 @@ namespace Infragistics.Win.UltraWinEditors
         public EditCheckStyle Style { get; set; }
         public DefaultableBoolean UseOsThemes { get; set; }
         public DefaultableBoolean UseFlatMode { get; set; }
-        public bool UseAppStyling { get; set; }
 
         /// <summary>The background drawn behind the box; Transparent lets the container show.</summary>
         public Color BackColorInternal
@@ -271,7 +244,6 @@ namespace Infragistics.Win.UltraWinEditors
         }
 
         public event EventHandler ValueChanged;
-        public event EventHandler SelectionChanged;
         public event ItemNotInListEventHandler ItemNotInList;
 
         #region looks
@@ -495,8 +467,6 @@ namespace Infragistics.Win.UltraWinEditors
             base.OnSelectedIndexChanged(e);
             if (filling > 0)
                 return;
-            if (SelectionChanged != null)
-                SelectionChanged(this, EventArgs.Empty);
             RaiseValueChanged();
         }
 

@@ -38,7 +38,7 @@ namespace Infragistics.Win.UltraWinGrid
         private readonly CheckedListSettings checkedListSettings = new CheckedListSettings();
         private Appearance appearance, buttonAppearance;
         private object dataSource;
-        private string dataMember = string.Empty, displayMember = string.Empty, valueMember = string.Empty;
+        private string displayMember = string.Empty, valueMember = string.Empty;
         private int filling;
         private object lastValue, lastValidValue;
         private bool readOnly;
@@ -53,7 +53,6 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         public event EventHandler ValueChanged;
-        public event EventHandler RowSelected;
         public event ItemNotInListEventHandler ItemNotInList;
 
         #region looks
@@ -97,16 +96,13 @@ namespace Infragistics.Win.UltraWinGrid
 
         public DefaultableBoolean UseOsThemes { get; set; }
         public DefaultableBoolean UseFlatMode { get; set; }
-        public bool UseAppStyling { get; set; }
         public DefaultableBoolean AllowNull { get; set; }
-        public string NullText { get; set; }
         public new Infragistics.Win.AutoCompleteMode AutoCompleteMode { get; set; }
         public CheckedListSettings CheckedListSettings { get { return checkedListSettings; } }
         #endregion
 
         #region data
         public UltraGridLayout DisplayLayout { get { return layout; } }
-        public RowsCollection Rows { get { return layout.Rows; } }
 
         public new object DataSource
         {
@@ -114,18 +110,7 @@ namespace Infragistics.Win.UltraWinGrid
             set
             {
                 dataSource = value;
-                layout.Bind(dataSource, dataMember);
-            }
-        }
-
-        public string DataMember
-        {
-            get { return dataMember; }
-            set
-            {
-                dataMember = value ?? string.Empty;
-                if (dataSource != null)
-                    layout.Bind(dataSource, dataMember);
+                layout.Bind(dataSource, null);
             }
         }
 
@@ -169,10 +154,8 @@ namespace Infragistics.Win.UltraWinGrid
                 BeginUpdate();
                 base.Items.Clear();
                 shown.Clear();
-                foreach (UltraGridRow row in Rows)
+                foreach (UltraGridRow row in layout.Rows)
                 {
-                    if (row.Hidden)
-                        continue;
                     shown.Add(row);
                     base.Items.Add(DisplayOf(row));
                 }
@@ -199,16 +182,9 @@ namespace Infragistics.Win.UltraWinGrid
         #endregion
 
         #region value
-        public UltraGridRow SelectedRow
+        private UltraGridRow SelectedRow
         {
             get { return base.SelectedIndex >= 0 && base.SelectedIndex < shown.Count ? shown[base.SelectedIndex] : null; }
-            set { base.SelectedIndex = value == null ? -1 : shown.IndexOf(value); }
-        }
-
-        public UltraGridRow ActiveRow
-        {
-            get { return SelectedRow; }
-            set { SelectedRow = value; }
         }
 
         /// <summary>The selected row's value member; with no row selected, the typed text or null.</summary>
@@ -278,8 +254,6 @@ namespace Infragistics.Win.UltraWinGrid
             base.OnSelectedIndexChanged(e);
             if (filling > 0)
                 return;
-            if (RowSelected != null)
-                RowSelected(this, EventArgs.Empty);
             RaiseValueChanged();
         }
 
@@ -338,7 +312,7 @@ namespace Infragistics.Win.UltraWinGrid
     {
         private readonly UltraGridLayout layout;
         private object dataSource;
-        private string dataMember = string.Empty, displayMember = string.Empty, valueMember = string.Empty;
+        private string displayMember = string.Empty, valueMember = string.Empty;
         private int version;
 
         public UltraDropDown()
@@ -349,20 +323,13 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         public UltraGridLayout DisplayLayout { get { return layout; } }
-        public RowsCollection Rows { get { return layout.Rows; } }
         public int SelectedItemIndex { get; set; }
-        public int Version { get { return version; } }
+        int IVersionedValueList.Version { get { return version; } }
 
         public object DataSource
         {
             get { return dataSource; }
-            set { dataSource = value; layout.Bind(dataSource, dataMember); }
-        }
-
-        public string DataMember
-        {
-            get { return dataMember; }
-            set { dataMember = value ?? string.Empty; if (dataSource != null) layout.Bind(dataSource, dataMember); }
+            set { dataSource = value; layout.Bind(dataSource, null); }
         }
 
         public string DisplayMember
@@ -387,9 +354,8 @@ namespace Infragistics.Win.UltraWinGrid
         private List<UltraGridRow> SortedRows()
         {
             List<UltraGridRow> rows = new List<UltraGridRow>();
-            foreach (UltraGridRow r in Rows)
-                if (!r.Hidden)
-                    rows.Add(r);
+            foreach (UltraGridRow r in layout.Rows)
+                rows.Add(r);
             return rows;
         }
 

@@ -469,7 +469,6 @@ namespace Infragistics.Win.UltraWinGrid
     {
         private Appearance appearance;
         public Appearance Appearance { get { return appearance ?? (appearance = new Appearance()); } set { appearance = value; } }
-        public string Caption { get; set; }
     }
 
     public class UltraGridBand
@@ -562,12 +561,6 @@ namespace Infragistics.Win.UltraWinGrid
                     return c;
             return null;
         }
-
-        /// <summary>Starts a new row in the bound list, as the template add row does.</summary>
-        public UltraGridRow AddNew()
-        {
-            return Layout.AddNew();
-        }
     }
 
     public class RowLayoutColumnInfo
@@ -653,12 +646,17 @@ namespace Infragistics.Win.UltraWinGrid
         internal PropertyDescriptor Property { get; set; }
         internal Type UnboundType { get; set; }
 
-        public string Key { get; private set; }
+        public string Key { get; set; }
         public int Index { get { return Band == null ? -1 : Band.Columns.IndexOf(this); } }
         public UltraGridBand Band { get; internal set; }
         public ColumnHeader Header { get { return header; } }
         public bool IsBound { get { return Property != null; } }
-        public Type DataType { get { return Property != null ? Property.PropertyType : (UnboundType ?? typeof(string)); } set { UnboundType = value; } }
+        /// <summary>The bound property's type; an unbound column's type may be set.</summary>
+        public Type DataType
+        {
+            get { return Property != null ? Property.PropertyType : (UnboundType ?? typeof(string)); }
+            set { UnboundType = value; }
+        }
         public RowLayoutColumnInfo RowLayoutColumnInfo { get; private set; }
         public bool TabStop { get; set; }
         /// <summary>The column's place in the tab order; -1 leaves it to the visible position.</summary>
@@ -668,7 +666,6 @@ namespace Infragistics.Win.UltraWinGrid
         public MaskMode MaskClipMode { get; set; }
         public MaskMode MaskDisplayMode { get; set; }
         public MaskMode MaskDataMode { get; set; }
-        public object Tag { get; set; }
         public string NullText { get; set; }
         public Control EditorControl { get; set; }
 
@@ -811,25 +808,29 @@ namespace Infragistics.Win.UltraWinGrid
         public IEnumerator GetEnumerator() { return list.ToArray().GetEnumerator(); }
 
         /// <summary>Adds an unbound column; its values live in the grid's rows.</summary>
+        public UltraGridColumn Add()
+        {
+            int n = list.Count;
+            while (Exists("Column " + n))
+                n++;
+            return Add("Column " + n, null);
+        }
+
         public UltraGridColumn Add(string key)
         {
-            return Add(key, key);
+            return Add(key, null);
         }
 
         public UltraGridColumn Add(string key, string caption)
         {
             UltraGridColumn c = new UltraGridColumn(key);
-            c.Header.Caption = caption;
+            if (caption != null)
+                c.Header.Caption = caption;
             c.Band = band;
             c.Header.VisiblePosition = list.Count;
             list.Add(c);
             c.Notify();
             return c;
-        }
-
-        public UltraGridColumn GetFirstColumn()
-        {
-            return band.GetFirstVisibleCol(null, true);
         }
 
         /// <summary>

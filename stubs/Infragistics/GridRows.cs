@@ -57,7 +57,7 @@ namespace Infragistics.Win.UltraWinGrid
         {
             bool hideFiltered = band.Resolve(o => o.RowFilterAction) == RowFilterAction.HideFilteredOutRows
                 || band.Resolve(o => o.RowFilterAction) == RowFilterAction.HideFilteredOutRowsButKeepGroupsWithMatches;
-            return rows.FindAll(r => !r.Hidden && !(hideFiltered && r.IsFilteredOut));
+            return rows.FindAll(r => !(hideFiltered && r.IsFilteredOut));
         }
 
         public UltraGridRow GetRowAtVisibleIndex(int visibleIndex)
@@ -177,7 +177,6 @@ namespace Infragistics.Win.UltraWinGrid
         private readonly Dictionary<UltraGridColumn, object> unboundValues = new Dictionary<UltraGridColumn, object>();
         private CellsCollection cells;
         private Appearance appearance;
-        private bool hidden;
 
         internal UltraGridRow(UltraGridBand pBand, object pListObject)
         {
@@ -202,7 +201,6 @@ namespace Infragistics.Win.UltraWinGrid
         public bool IsAddRow { get { return IsTemplateAddRow || IsPendingAdd; } }
         public bool IsDataRow { get { return listObject != null; } }
         public bool IsFilteredOut { get; internal set; }
-        public object Tag { get; set; }
         /// <summary>The row's own activation; one other than AllowEdit limits its cells.</summary>
         public Activation Activation { get; set; }
 
@@ -220,17 +218,6 @@ namespace Infragistics.Win.UltraWinGrid
         public int VisibleIndex { get { return band.Rows.VisibleRows().IndexOf(this); } }
 
         public bool IsActiveRow { get { return Grid != null && Grid.ActiveRow == this; } }
-
-        public bool Hidden
-        {
-            get { return hidden; }
-            set
-            {
-                hidden = value;
-                if (band.Layout != null && band.Layout.Owner != null)
-                    band.Layout.Owner.OnRowsChanged();
-            }
-        }
 
         public bool Selected
         {
@@ -274,15 +261,6 @@ namespace Infragistics.Win.UltraWinGrid
             return Grid.ActiveRow == this;
         }
 
-        /// <summary>Commits the row's pending edit to the data source.</summary>
-        public bool Update()
-        {
-            if (Grid != null)
-                return Grid.CommitRow(this);
-            EndEdit();
-            return true;
-        }
-
         /// <summary>Drops the row's pending edit; a row being added goes away.</summary>
         public void CancelUpdate()
         {
@@ -293,19 +271,6 @@ namespace Infragistics.Win.UltraWinGrid
             IsPendingAdd = false;
             ModifiedByUser = false;
             NotifyChanged();
-        }
-
-        public bool Delete()
-        {
-            return Delete(true);
-        }
-
-        public bool Delete(bool displayPrompt)
-        {
-            if (Grid != null)
-                return Grid.DeleteRows(new[] { this }, displayPrompt);
-            RemoveFromList();
-            return true;
         }
 
         internal void RemoveFromList()
@@ -333,13 +298,13 @@ namespace Infragistics.Win.UltraWinGrid
         {
             if (listObject == null)
                 return null;
-            if (column.Property != null)
+            if (column.Property == null)
             {
-                try { return column.Property.GetValue(listObject); }
-                catch (Exception) { return null; }
+                object v;
+                return unboundValues.TryGetValue(column, out v) ? v : null;
             }
-            object v;
-            return unboundValues.TryGetValue(column, out v) ? v : null;
+            try { return column.Property.GetValue(listObject); }
+            catch (Exception) { return null; }
         }
 
         /// <summary>Writes a value to the row's item, converted to the column's type.</summary>
@@ -349,7 +314,8 @@ namespace Infragistics.Win.UltraWinGrid
                 return;
             if (column.Property == null)
             {
-                unboundValues[column] = value;
+                unboundValues[column] = ConvertValue(value, column.DataType, false);
+                NotifyChanged();
                 return;
             }
             object converted = ConvertValue(value, column.Property.PropertyType, listObject is DataRowView);
@@ -487,8 +453,6 @@ namespace Infragistics.Win.UltraWinGrid
 
         public UltraGridRow Row { get { return row; } }
         public UltraGridColumn Column { get { return column; } }
-        public UltraGridBand Band { get { return row.Band; } }
-        public object Tag { get; set; }
         /// <summary>Whether Tab stops on the cell; Default follows the column.</summary>
         public DefaultableBoolean TabStop { get; set; }
         public bool IsFilterRowCell { get { return row.IsFilterRow; } }
@@ -596,17 +560,6 @@ namespace Infragistics.Win.UltraWinGrid
             set { TextBoxBase tb = EditBox; if (tb != null) { tb.SelectionStart = value; tb.SelectionLength = 0; } }
         }
 
-        public int SelLength
-        {
-            get { TextBoxBase tb = EditBox; return tb == null ? 0 : tb.SelectionLength; }
-            set { TextBoxBase tb = EditBox; if (tb != null) tb.SelectionLength = value; }
-        }
-
-        public string SelText
-        {
-            get { TextBoxBase tb = EditBox; return tb == null ? string.Empty : tb.SelectedText; }
-        }
-
         private TextBoxBase EditBox
         {
             get { return IsInEditMode ? row.Grid.EditingControl as TextBoxBase : null; }
@@ -628,13 +581,6 @@ namespace Infragistics.Win.UltraWinGrid
         public IEnumerator GetEnumerator() { return list.ToArray().GetEnumerator(); }
         internal List<UltraGridRow> Items { get { return list; } }
 
-        public void Add(UltraGridRow row)
-        {
-            if (!list.Contains(row))
-                list.Add(row);
-            Changed();
-        }
-
         public void AddRange(UltraGridRow[] rows)
         {
             foreach (UltraGridRow r in rows)
@@ -643,7 +589,6 @@ namespace Infragistics.Win.UltraWinGrid
             Changed();
         }
 
-        public void Remove(UltraGridRow row) { list.Remove(row); Changed(); }
         public void Clear() { list.Clear(); Changed(); }
     }
 
@@ -659,8 +604,6 @@ namespace Infragistics.Win.UltraWinGrid
         public bool Contains(UltraGridCell cell) { return list.Contains(cell); }
         public IEnumerator GetEnumerator() { return list.ToArray().GetEnumerator(); }
         internal List<UltraGridCell> Items { get { return list; } }
-        public void Add(UltraGridCell cell) { if (!list.Contains(cell)) list.Add(cell); if (changed != null) changed(); }
-        public void Remove(UltraGridCell cell) { list.Remove(cell); if (changed != null) changed(); }
         public void Clear() { list.Clear(); if (changed != null) changed(); }
     }
 
@@ -668,8 +611,6 @@ namespace Infragistics.Win.UltraWinGrid
     {
         private readonly List<ColumnHeader> list = new List<ColumnHeader>();
 
-        public int Count { get { return list.Count; } }
-        public ColumnHeader this[int index] { get { return list[index]; } }
         public IEnumerator GetEnumerator() { return list.ToArray().GetEnumerator(); }
         public void Clear() { list.Clear(); }
     }
@@ -696,27 +637,19 @@ namespace Infragistics.Win.UltraWinGrid
         {
             KeyCode = keyCode;
             ActionCode = actionCode;
-            StateDisallowed = stateDisallowed;
             StateRequired = stateRequired;
-            SpecialKeysDisallowed = specialKeysDisallowed;
-            SpecialKeysRequired = specialKeysRequired;
         }
 
         public Keys KeyCode { get; private set; }
         public UltraGridAction ActionCode { get; private set; }
-        public int StateDisallowed { get; private set; }
         public int StateRequired { get; private set; }
-        public int SpecialKeysDisallowed { get; private set; }
-        public int SpecialKeysRequired { get; private set; }
     }
 
-    public class GridKeyActionMappings : IEnumerable
+    public class GridKeyActionMappings
     {
         private readonly List<GridKeyActionMapping> list = new List<GridKeyActionMapping>();
 
-        public int Count { get { return list.Count; } }
         public void Add(GridKeyActionMapping mapping) { list.Add(mapping); }
-        public IEnumerator GetEnumerator() { return list.GetEnumerator(); }
 
         public bool IsKeyMapped(Keys key, int state)
         {

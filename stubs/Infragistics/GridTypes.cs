@@ -6,17 +6,17 @@ using System.ComponentModel;
 namespace Infragistics.Win.UltraWinGrid
 {
     public enum SelectType { Default, None, Single, Extended, ExtendedAutoDrag }
-    public enum TipStyle { Default, Show, Hide }
+    public enum TipStyle { Default, Hide }
     public enum AllowAddNew { Default, No, Yes, TemplateOnBottom, FixedAddRowOnTop }
     public enum TabNavigation { NextCell, NextControl, NextControlOnLastCell }
     public enum CellClickAction { Default, Edit, EditAndSelectText, RowSelect, CellSelect }
-    public enum RowSizing { Default, Fixed, Free }
+    public enum RowSizing { Default, Fixed }
     public enum ViewStyle { SingleBand, MultiBand }
-    public enum ScrollStyle { Deferred, Immediate }
+    public enum ScrollStyle { Default, Immediate }
     public enum ScrollBounds { ScrollToLastItem, ScrollToFill }
     public enum RowSelectorHeaderStyle { Default, None, ExtendFirstColumn, SeparateElement, RowIndicatorArea, WindowsXPCommand, WindowsVistaExplorer }
     public enum FilterUIType { Default, HeaderIcons, FilterRow }
-    public enum ColumnAutoSizeMode { Default, None, VisibleRows, SiblingRowsOnly, AllRowsInBand }
+    public enum ColumnAutoSizeMode { Default, AllRowsInBand }
     public enum AllowRowSummaries { Default, False, True, BasedOnDataType }
     public enum RowSelectorNumberStyle { Default, None, RowIndex, RowNumbers }
     public enum RowFilterAction { Default, AppearancesOnly, DisableFilteredOutRows, HideFilteredOutRows, HideFilteredOutRowsButKeepGroupsWithMatches }
@@ -30,9 +30,9 @@ namespace Infragistics.Win.UltraWinGrid
     public enum Activation { AllowEdit, ActivateOnly, NoEdit, Disabled }
     public enum RowLayoutStyle { None, ColumnLayout }
     public enum RowLayoutSizing { Default, Both }
-    public enum Scrollbars { Default, None, Horizontal, Vertical, Both, Automatic }
-    public enum PerformAutoSizeType { None, VisibleRows, AllRowsInBand }
-    public enum SortIndicator { None, Ascending, Descending, Disabled }
+    public enum Scrollbars { Default, Horizontal }
+    public enum PerformAutoSizeType { None, VisibleRows }
+    public enum SortIndicator { None, Ascending, Descending }
 
     /// <summary>
     /// The grid's actions. The project compares some of them by number (24 enters edit mode, 42
@@ -131,15 +131,13 @@ namespace Infragistics.Win.UltraWinGrid
         public CellDataErrorEventArgs() { RaiseErrorEvent = true; }
         public bool RaiseErrorEvent { get; set; }
         public bool RestoreOriginalValue { get; set; }
-        public bool StayInEditMode { get; set; }
     }
 
     /// <summary>What went wrong when the grid wrote a value to its data source.</summary>
     public class DataErrorInfo
     {
-        public DataErrorInfo(Exception exception, UltraGridCell cell) { Exception = exception; Cell = cell; }
+        public DataErrorInfo(Exception exception) { Exception = exception; }
         public Exception Exception { get; private set; }
-        public UltraGridCell Cell { get; private set; }
     }
 
     public class ErrorEventArgs : CancelEventArgs

@@ -10,7 +10,7 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinMaskedEdit
 {
-    public enum MaskMode { Raw, IncludeLiterals, IncludePromptChars, IncludeBoth }
+    public enum MaskMode { Raw, IncludeLiterals, IncludeBoth }
     public enum MaskedEditTabNavigation { NextControl, NextSection }
     public enum EditAsType { UseSpecifiedMask, String, Text, Integer }
 
@@ -120,7 +120,7 @@ namespace Infragistics.Win.UltraWinMaskedEdit
                     sb.Append(filled[i].Value);
                     any = true;
                 }
-                else if (mode == MaskMode.IncludePromptChars || mode == MaskMode.IncludeBoth)
+                else if (mode == MaskMode.IncludeBoth)
                     sb.Append(prompt);
             }
             return any || mode == MaskMode.IncludeBoth ? sb.ToString() : string.Empty;
@@ -165,8 +165,6 @@ namespace Infragistics.Win.UltraWinMaskedEdit
             appearance.BackColor = SystemColors.Window;
         }
 
-        public event EventHandler ValueChanged;
-
         public Appearance Appearance
         {
             get { return appearance; }
@@ -205,8 +203,6 @@ namespace Infragistics.Win.UltraWinMaskedEdit
         }
 
         public DefaultableBoolean UseOsThemes { get; set; }
-        public DefaultableBoolean UseFlatMode { get; set; }
-        public bool UseAppStyling { get; set; }
         public MaskMode DisplayMode { get; set; }
         public MaskMode ClipMode { get; set; }
         public MaskedEditTabNavigation TabNavigation { get; set; }
@@ -254,28 +250,6 @@ namespace Infragistics.Win.UltraWinMaskedEdit
                 else
                     base.Text = value ?? string.Empty;
             }
-        }
-
-        public object Value
-        {
-            get
-            {
-                string t = Text;
-                if (EditAs == EditAsType.Integer)
-                {
-                    int i;
-                    return int.TryParse(t.Trim(), NumberStyles.Integer, CultureInfo.CurrentCulture, out i) ? (object)i : DBNull.Value;
-                }
-                return t;
-            }
-            set { Text = value == null || value is DBNull ? string.Empty : Convert.ToString(value, CultureInfo.CurrentCulture); }
-        }
-
-        protected override void OnTextChanged(EventArgs e)
-        {
-            base.OnTextChanged(e);
-            if (ValueChanged != null)
-                ValueChanged(this, EventArgs.Empty);
         }
 
         /// <summary>Typed characters go into the next place of the mask that takes them.</summary>

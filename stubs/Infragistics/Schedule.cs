@@ -117,7 +117,7 @@ namespace Infragistics.Win.UltraWinSchedule
     /// </summary>
     public class UltraCalendarCombo : DateTimePicker, ISupportInitialize
     {
-        public enum SelectType { None, Single, Extended }
+        public enum SelectType { None, Single }
 
         private readonly UltraCalendarInfo calendarInfo = new UltraCalendarInfo();
         private readonly List<CalendarCombo.DateButton> dateButtons = new List<CalendarCombo.DateButton>();
@@ -190,7 +190,6 @@ namespace Infragistics.Win.UltraWinSchedule
         public DateSelectionType DateSelectionType { get; set; }
         public DefaultableBoolean UseOsThemes { get; set; }
         public DefaultableBoolean UseFlatMode { get; set; }
-        public bool UseAppStyling { get; set; }
         public bool AllowMonthSelection { get; set; }
         public bool AllowWeekSelection { get; set; }
         public bool AutoSelect { get; set; }
@@ -262,12 +261,6 @@ namespace Infragistics.Win.UltraWinSchedule
             }
         }
 
-        public DateTime DateTime
-        {
-            get { return base.Value; }
-            set { Value = value; }
-        }
-
         protected override void OnValueChanged(EventArgs eventargs)
         {
             valueChangedRaised = true;
@@ -299,7 +292,7 @@ namespace Infragistics.Win.UltraWinSchedule
     /// <summary>A month calendar; SelectedDay is the selected date.</summary>
     public class UltraMonthViewMulti : MonthCalendar, ISupportInitialize
     {
-        public enum SelectType { None, Single, Extended }
+        public enum SelectType { None, Single }
 
         private readonly UltraCalendarInfo calendarInfo = new UltraCalendarInfo();
         private Appearance appearance, monthPopupAppearance, monthScrollButtonAppearance;
@@ -400,6 +393,5 @@ namespace Infragistics.Win.UltraWinSchedule.CalendarCombo
     /// <summary>A button of the date picker's drop-down (for example Today); kept only.</summary>
     public class DateButton
     {
-        public string Caption { get; set; }
     }
 }

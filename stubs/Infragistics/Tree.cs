@@ -9,8 +9,8 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinTree
 {
-    public enum SelectType { None, Single, Extended }
-    public enum ShowExpansionIndicator { Default, Always, Never, CheckOnExpand, CheckOnDisplay }
+    public enum SelectType { None, Single }
+    public enum ShowExpansionIndicator { Default, Always, Never }
     public enum Scrollbar { Default, None, ShowIfNeeded, VerticalAndHorizontal }
 
     /// <summary>Settings of a tree or node: looks and the selection type.</summary>
@@ -98,9 +98,7 @@ namespace Infragistics.Win.UltraWinTree
             return n;
         }
 
-        public void Add(UltraTreeNode node) { nodes.Add(node); }
         public void AddRange(UltraTreeNode[] range) { nodes.AddRange(range); }
-        public void Remove(UltraTreeNode node) { nodes.Remove(node); }
         public void Clear() { nodes.Clear(); }
 
         public IEnumerator GetEnumerator()
@@ -187,7 +185,6 @@ namespace Infragistics.Win.UltraWinTree
         public Color NodeConnectorColor { get { return LineColor; } set { LineColor = value; } }
         public new Scrollbar Scrollable { get { return base.Scrollable ? Scrollbar.ShowIfNeeded : Scrollbar.None; } set { base.Scrollable = value != Scrollbar.None; } }
         public DefaultableBoolean UseOsThemes { get; set; }
-        public DefaultableBoolean UseFlatMode { get; set; }
 
         public Appearance Appearance
         {

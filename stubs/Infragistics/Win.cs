@@ -11,18 +11,18 @@ namespace Infragistics.Win
 {
     public enum DefaultableBoolean { Default, True, False }
     public enum UIElementBorderStyle { Default, None, Solid, Dotted, Inset, InsetSoft, Raised, Rounded1 }
-    public enum GradientStyle { Default, None, Vertical, Horizontal, Elliptical }
-    public enum GradientAlignment { Default, Element, Client, Form }
-    public enum AutoCompleteMode { Default, None, Append, Suggest, SuggestAppend }
+    public enum GradientStyle { Default, Vertical, Horizontal, Elliptical }
+    public enum GradientAlignment { Default, Element }
+    public enum AutoCompleteMode { Default, Append, Suggest, SuggestAppend }
     public enum ValueListSortStyle { None, Ascending, Descending, AscendingByValue }
-    public enum TextTrimming { Default, None, Character, Word, EllipsisCharacter, EllipsisWord }
-    public enum HeaderStyle { Default, Standard, WindowsXPCommand, XPThemed, WindowsVista }
+    public enum TextTrimming { Default, Word, EllipsisCharacter }
+    public enum HeaderStyle { Default, WindowsXPCommand, XPThemed, WindowsVista }
     public enum HAlign { Default, Left, Center, Right }
     public enum VAlign { Default, Top, Middle, Bottom }
     public enum EditCheckStyle { Default, CheckBox, Custom }
-    public enum Alpha { Default, Opaque, Transparent, UseAlphaLevel }
+    public enum Alpha { Default, Transparent }
     [Flags]
-    public enum DrawPhase { None = 0, BeforeDrawElement = 1, BeforeDrawBackColor = 2, BeforeDrawForeground = 4, AfterDrawElement = 8 }
+    public enum DrawPhase { BeforeDrawForeground = 4 }
 
     /// <summary>Font settings of an appearance.</summary>
     public class FontData
@@ -143,7 +143,6 @@ namespace Infragistics.Win
         public ValueListItem(object dataValue, string displayText) { DataValue = dataValue; this.displayText = displayText; }
 
         public object DataValue { get; set; }
-        public object Tag { get; set; }
 
         public string DisplayText
         {
@@ -169,11 +168,6 @@ namespace Infragistics.Win
             return Add(new ValueListItem(dataValue, displayText));
         }
 
-        public ValueListItem Add(object dataValue)
-        {
-            return Add(new ValueListItem(dataValue));
-        }
-
         public ValueListItem Add(ValueListItem item)
         {
             items.Add(item);
@@ -182,8 +176,6 @@ namespace Infragistics.Win
         }
 
         public void Clear() { items.Clear(); OnChanged(); }
-        public void Remove(ValueListItem item) { items.Remove(item); OnChanged(); }
-        public int IndexOf(ValueListItem item) { return items.IndexOf(item); }
         public IEnumerator GetEnumerator() { return items.GetEnumerator(); }
 
         internal void Sort(ValueListSortStyle style)
@@ -205,10 +197,9 @@ namespace Infragistics.Win
         public ValueList() { ValueListItems = new ValueListItemsCollection(); SelectedItemIndex = -1; }
 
         public ValueListItemsCollection ValueListItems { get; private set; }
-        public ValueListSortStyle SortStyle { get; set; }
         public int SelectedItemIndex { get; set; }
 
-        public ValueListItem FindByDataValue(object dataValue)
+        internal ValueListItem FindByDataValue(object dataValue)
         {
             foreach (ValueListItem item in ValueListItems)
                 if (SameValue(item.DataValue, dataValue))
