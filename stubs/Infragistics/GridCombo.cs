@@ -351,14 +351,6 @@ namespace Infragistics.Win.UltraWinGrid
         void IGridOwner.OnRowChanged(UltraGridRow row) { version++; }
         void IGridOwner.OnPositionChanged() { }
 
-        private List<UltraGridRow> SortedRows()
-        {
-            List<UltraGridRow> rows = new List<UltraGridRow>();
-            foreach (UltraGridRow r in layout.Rows)
-                rows.Add(r);
-            return rows;
-        }
-
         private List<KeyValuePair<object, string>> entries;
         private int entriesVersion = -1;
 
@@ -369,7 +361,8 @@ namespace Infragistics.Win.UltraWinGrid
                 if (entries != null && entriesVersion == version)
                     return entries;
                 List<KeyValuePair<object, string>> list = new List<KeyValuePair<object, string>>();
-                foreach (UltraGridRow r in SortedRows())
+                // The rows in the layout's order, which follows a sorted column.
+                foreach (UltraGridRow r in layout.Rows)
                 {
                     object d = RowValues.Get(r, displayMember.Length > 0 ? displayMember : valueMember);
                     list.Add(new KeyValuePair<object, string>(RowValues.Get(r, valueMember.Length > 0 ? valueMember : displayMember),
