@@ -57,7 +57,7 @@ namespace Infragistics.Win.UltraWinEditors
 {
     public class UltraTextEditor : TextBox, ISupportInitialize
     {
-        private Appearance appearance;
+        private Appearance appearance = new Appearance();  // set before the base constructor, which may read it through an overridden BackColor
         private UIElementBorderStyle borderStyle;
 
         public UltraTextEditor()
@@ -126,7 +126,7 @@ namespace Infragistics.Win.UltraWinEditors
 
     public class UltraCheckEditor : CheckBox, ISupportInitialize
     {
-        private Appearance appearance;
+        private Appearance appearance = new Appearance();  // set before the base constructor, which may read it through an overridden BackColor
         private Appearance checkedAppearance;
 
         public UltraCheckEditor()

@@ -152,7 +152,7 @@ namespace Infragistics.Win.UltraWinMaskedEdit
 
     public class UltraMaskedEdit : TextBox, ISupportInitialize
     {
-        private Appearance appearance;
+        private Appearance appearance = new Appearance();  // set before the base constructor, which may read it through an overridden BackColor
         private UIElementBorderStyle borderStyle;
         private string inputMask = string.Empty;
         private char promptChar = '_';
