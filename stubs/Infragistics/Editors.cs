@@ -3,6 +3,7 @@
 // members the project's files use: Value, value lists, appearances and the editors' events.
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -51,6 +52,45 @@ namespace Infragistics.Win
                 setFore(fore);
         }
     }
+
+    /// <summary>
+    /// Mono's Binding writes a control's value back at every validation, so a bound row becomes
+    /// modified when the user only passes through its fields; .NET writes back only a value that
+    /// changed. An editor holds the bindings whose value is the one it had when it was entered.
+    /// </summary>
+    internal static class BindingGuard
+    {
+        internal static void Track(Control control)
+        {
+            Dictionary<Binding, object> entered = new Dictionary<Binding, object>();
+            List<Binding> held = new List<Binding>();
+            control.Enter += delegate { entered.Clear(); foreach (Binding b in control.DataBindings) entered[b] = Value(control, b); };
+            control.Validating += delegate
+            {
+                Release(held);
+                foreach (Binding b in control.DataBindings)
+                    if (b.DataSourceUpdateMode == DataSourceUpdateMode.OnValidation && entered.ContainsKey(b) && Equals(entered[b], Value(control, b)))
+                    {
+                        b.DataSourceUpdateMode = DataSourceUpdateMode.Never;
+                        held.Add(b);
+                    }
+            };
+            control.Validated += delegate { Release(held); };
+        }
+
+        private static void Release(List<Binding> held)
+        {
+            foreach (Binding b in held)
+                b.DataSourceUpdateMode = DataSourceUpdateMode.OnValidation;
+            held.Clear();
+        }
+
+        private static object Value(Control control, Binding b)
+        {
+            PropertyDescriptor property = TypeDescriptor.GetProperties(control).Find(b.PropertyName, false);
+            return property == null ? null : property.GetValue(control);
+        }
+    }
 }
 
 namespace Infragistics.Win.UltraWinEditors
@@ -62,6 +102,7 @@ namespace Infragistics.Win.UltraWinEditors
 
         public UltraTextEditor()
         {
+            BindingGuard.Track(this);
             Appearance = new Appearance();
         }
 
@@ -131,6 +172,7 @@ namespace Infragistics.Win.UltraWinEditors
 
         public UltraCheckEditor()
         {
+            BindingGuard.Track(this);
             Appearance = new Appearance();
         }
 
@@ -238,6 +280,7 @@ namespace Infragistics.Win.UltraWinEditors
 
         public UltraComboEditor()
         {
+            BindingGuard.Track(this);
             Appearance = new Appearance();
             ValueList = new ValueList();
             base.DropDownStyle = ComboBoxStyle.DropDown;

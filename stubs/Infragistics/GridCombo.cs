@@ -47,6 +47,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         public UltraCombo()
         {
+            BindingGuard.Track(this);
             layout = new UltraGridLayout(this);
             Appearance = new Appearance();
             base.DropDownStyle = ComboBoxStyle.DropDown;

@@ -161,6 +161,7 @@ namespace Infragistics.Win.UltraWinMaskedEdit
 
         public UltraMaskedEdit()
         {
+            BindingGuard.Track(this);
             Appearance = new Appearance();
             appearance.BackColor = SystemColors.Window;
         }

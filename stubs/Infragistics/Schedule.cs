@@ -132,6 +132,7 @@ namespace Infragistics.Win.UltraWinSchedule
 
         public UltraCalendarCombo()
         {
+            BindingGuard.Track(this);
             // The format stays Custom: changing Format recreates the window.
             Format = DateTimePickerFormat.Custom;
             CustomFormat = DatePattern;

@@ -5,37 +5,28 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using CALLAREL.Library.Messages;
-#if SYSAVEL
 using CALLAREL.Library.Reporting;
-#endif
 using CALLAREL.Library.Translation;
 using CommonData = CALLAREL.Data;
 
-// SYSAVEL: printing through the SysaVel report runtime (part 008), compiled once it is in the build.
-#if SYSAVEL
 using SysaVel.Reporting.Components;
 using SysaVel.Reporting.DOM;
 using SysaVel.Reporting.Export;
 using SysaVel.Reporting.Export.Excel;
 using SysaVel.Reporting.Export.Pdf;
 using GarteToReportView = SysaVel.Reporting.View;
-#endif
 
 #region perpetuum imports
 
 using System.Drawing.Printing;
 using System.Reflection;
-#if SYSAVEL
 using SysaVel.Framework.Localization;
-#endif
 
 #endregion
 
 #region outlook imports
 
-#if SYSAVEL
 using Outlook = Microsoft.Office.Interop.Outlook;
-#endif
 
 #endregion
 
@@ -56,10 +47,9 @@ namespace CALLAREL.Library.Controls
 		protected bool lPrintPreview;
 		protected bool lShowPrinterDialog;
 
+		private ReportSlot rCurrentReport;
 		private string strPrefToSave = string.Empty;
 		private string strTranslationName;
-#if SYSAVEL
-		private ReportSlot rCurrentReport;
 
 		//Outlook App object to use for mailing
 		private Outlook.Application oOutlookApp;
@@ -72,7 +62,6 @@ namespace CALLAREL.Library.Controls
         protected bool ExcelExport = false;
         protected bool PdfExport = false;
         SaveFileDialog fileDialogSave;
-#endif
 		#endregion
 
 		#region constructor
@@ -155,11 +144,9 @@ namespace CALLAREL.Library.Controls
 		protected override void Dispose(bool pDisposing)
 		{
 			base.Dispose(pDisposing);
-#if SYSAVEL
 			// Releases only the reference to the Outlook application created by MailReport; no
 			// quit call is made on it here.
 			oOutlookApp = null;
-#endif
 		}
 
 		protected void SaveUserPreferences()
@@ -292,17 +279,6 @@ namespace CALLAREL.Library.Controls
         /// </summary>
         public virtual void PreparePrinting(bool pPrintPreview, bool pShowPrinterDialog,bool pPrintPdf, bool pPrintExcel)
         {
-#if !SYSAVEL
-            throw new NotSupportedException(ReportRuntimeMissing);
-        }
-
-        private const string ReportRuntimeMissing = "Printing waits for the SysaVel report runtime (part 008).";
-
-        public void PrintSimpleMessage(string pTitle, string pSubTitle, string pMessage)
-        {
-            throw new NotSupportedException(ReportRuntimeMissing);
-        }
-#else
             ExcelExport = pPrintExcel;
             PdfExport = pPrintPdf;
             if (ExcelExport || PdfExport)
@@ -650,7 +626,6 @@ namespace CALLAREL.Library.Controls
                 }
             }
         }
-#endif
 
         #endregion
 

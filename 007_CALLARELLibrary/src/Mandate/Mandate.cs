@@ -918,8 +918,7 @@ namespace CALLAREL.Library.Mandate
             }
             else
             {
-                // When ExternalDBName is null, calling Trim on it here throws.
-                this.strExternalDBName = MandateRow.ExternalDBName.Trim();
+                this.strExternalDBName = MandateRow.IsExternalDBNameNull() ? string.Empty : MandateRow.ExternalDBName.Trim();
                 if (Globals.ApplicationType != ApplicationType.SCSVOInterface)
                 {
                     this.strExternalDBName = string.Empty;

@@ -13,10 +13,8 @@ using CALLAREL.Library.Data;
 using CALLAREL.Library.Mandate.Logic;
 using CALLAREL.Library.Messages;
 using CALLAREL.Library;
-#if SYSAVEL
 using SysaVel.Reporting.Components;
 using SysaVel.Reporting.DOM;
-#endif
 using ApplicationType = CALLAREL.Constants.General.ApplicationType;
 
 namespace CALLAREL.Library.Mandate.GUI
@@ -177,7 +175,8 @@ namespace CALLAREL.Library.Mandate.GUI
 			// DataSourceUpdateMode.Never means the picture box never writes the image back by
 			// itself. Changes reach the row only through the explicit WriteValue in
 			// PictureDelete_Click, or through ImageChange followed by ReadValue in OpenPicture.
-			pbxLogo.DataBindings.Add(new Binding("Image", oMandatesBindingSource, boMandateLogic.PictureColumn, true,DataSourceUpdateMode.Never));
+			// Mono's Binding constructor drops formattingEnabled; set again, a mandate without a logo shows none.
+			pbxLogo.DataBindings.Add(new Binding("Image", oMandatesBindingSource, boMandateLogic.PictureColumn, true,DataSourceUpdateMode.Never) { FormattingEnabled = true });
 
 			dgrdAuthorizedUsers_1011124.InitializeAppearances();
 			dgrdAuthorizedUsers_1011124.SetHeadersForDetailPane();
@@ -569,7 +568,6 @@ namespace CALLAREL.Library.Mandate.GUI
             this.btnApply.Enabled = false;
         }
 
-#if SYSAVEL
 		public override void PreparePrinting(bool pPrintPreview, bool pShowPrinterDialog, bool pPrintPdf, bool pPrintExcel)
 		{
             try
@@ -595,7 +593,6 @@ namespace CALLAREL.Library.Mandate.GUI
                 }
             }
 		}
-#endif
 
 		public override void SetFocusOnFirstControl()
 		{
