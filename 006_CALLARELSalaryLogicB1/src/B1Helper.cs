@@ -539,8 +539,8 @@ namespace CALLAREL.SalaryLogicB1
             dataRow[_AcctName] = String.Empty;
             dt.Rows.Add(dataRow);
 
-            // Outside the CALLARELSoftware application type only the empty row is returned.
-            if (Globals.ApplicationType == General.ApplicationType.CALLARELSoftware)
+            // Outside the B1 add-on only the empty row is returned.
+            if (Globals.ApplicationType == General.ApplicationType.B1AddOn)
             {
                 Recordset queryRec = (Recordset)(B1Connector.GetB1Connector().Company.GetBusinessObject(BoObjectTypes.BoRecordset));
                 // Only postable accounts are listed, because journal lines can only use those.
@@ -1762,9 +1762,9 @@ namespace CALLAREL.SalaryLogicB1
             dataColumn.Expression = "PrcCode+ ' ' +PrcName";
             dt.Columns.Add(dataColumn);
 
-            // Outside CALLARELSoftware the table stays empty, so CheckEntries then reports every
-            // used cost centre as faulty.
-            if (Globals.ApplicationType == General.ApplicationType.CALLARELSoftware)
+            // Outside the B1 add-on the table stays empty, so CheckEntries then reports every used
+            // cost centre as faulty.
+            if (Globals.ApplicationType == General.ApplicationType.B1AddOn)
             {
                 Recordset queryRec = (Recordset)(B1Connector.GetB1Connector().Company.GetBusinessObject(BoObjectTypes.BoRecordset));
                 if (General.IsB1Version9)

@@ -6,7 +6,9 @@ using SAPbobsCOM;
 using CALLAREL.Library.Potpourri;
 using CALLAREL.Library.Messages;
 using static CALLAREL.Library.Globals;
+using CALLAREL.Library;
 using CALLAREL.Constants;
+using static CALLAREL.Constants.General;
 using CALLAREL.Data;
 using CALLAREL.Data.Update;
 using CALLAREL.Data.Mandate;
@@ -874,24 +876,26 @@ namespace CALLAREL.SalaryLogicB1
 
         public bool CheckSQLServerVersion2005()
         {
-            SqlConnection myConnection;
+            // The SQL Server stand-in (MariaDB) is reached through the data layer's connections.
+            System.Data.Common.DbConnection myConnection;
             // Config credentials are used when an SQL server is configured. Otherwise the
             // connection string comes from the B1 connector.
             if ((Globals.Config != null) && (Globals.Config.SQLServer != String.Empty)) //only used in DEBUG MODE
             {
-                myConnection = new SqlConnection("Server=" + Globals.Config.SQLServer + ";Integrated Security=" + Globals.Config.IntegratedSecurity.ToString() + ";uid=" + Globals.Config.UserName + ";pwd=" + Globals.Config.Password);
+                myConnection = SqlServerConnection.Create("Server=" + Globals.Config.SQLServer + ";Integrated Security=" + Globals.Config.IntegratedSecurity.ToString() + ";uid=" + Globals.Config.UserName + ";pwd=" + Globals.Config.Password);
             }
             else
             {
                 B1Connector connector = B1Connector.GetB1Connector();
-                myConnection = new SqlConnection(connector.SQLConnectionString.ConnectionString);
+                myConnection = SqlServerConnection.Create(connector.SQLConnectionString.ConnectionString);
             }
 
             try
             {
                 myConnection.Open();
-                SqlCommand SQLCommand = myConnection.CreateCommand();
-                SQLCommand.CommandText = "SELECT  SERVERPROPERTY('productversion') as Version, SERVERPROPERTY ('productlevel') as ProducLevel, SERVERPROPERTY ('edition') as Edition";
+                System.Data.Common.DbCommand SQLCommand = myConnection.CreateCommand();
+                // MariaDB knows no SERVERPROPERTY: the number of its own version ("10.11.6" of "10.11.6-MariaDB-...").
+                SQLCommand.CommandText = "SELECT SUBSTRING_INDEX(VERSION(), '-', 1) as Version";
                 DataTable dtResult = new DataTable();
                 dtResult.Load(SQLCommand.ExecuteReader());
                 // Major version 9 is SQL Server 2005, so "9.00.1399.06" passes and "8.00.2039"
