@@ -3,9 +3,7 @@ using System.Data;
 using System.Linq;
 using CALLAREL.Data.Salary;
 using CALLAREL.Library;
-using CALLAREL.Library.Constants;
 using CALLAREL.Library.Messages;
-using CALLAREL.Library.Queries;
 using CALLAREL.Library.Potpourri;
 
 namespace CALLAREL.SalaryLogic

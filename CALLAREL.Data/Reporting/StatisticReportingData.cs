@@ -13,9 +13,11 @@ namespace CALLAREL.Data.Salary.Reporting
         }
 
         /// <summary>
-        /// Per employee (EmployeeID) and month of valuta (FromDate, ToDate: its first and last day) in the range, the
-        /// sums WageTypeNQuantity, WageTypeNBase, WageTypeNResult of the entries of the wage types pWageTypeN
-        /// (N = 1 to 5, IDs; 0 for none). Without selected employees all employees count.
+        /// Per employee with entries in the range (EmployeeID), one row per employment period: the FromDate and ToDate
+        /// of each of the employee's change records of the period, cut to the range (without change records, the
+        /// months of the entries). The employee's sums over the range, WageTypeNQuantity, WageTypeNBase,
+        /// WageTypeNResult of the entries of the wage types pWageTypeN (N = 1 to 5, IDs; 0 for none), stand on the
+        /// earliest row; the later rows carry none (DBNull). Without selected employees all employees count.
         /// </summary>
         public DataTable GetWageTypes_ForPrinting(DateTime pDateFrom, DateTime pDateTo, int[] pEmployees,
             int pWageType1, int pWageType2, int pWageType3, int pWageType4, int pWageType5)
@@ -35,10 +37,61 @@ namespace CALLAREL.Data.Salary.Reporting
                 }
             }
             string strEmployees = pEmployees == null || pEmployees.Length == 0 ? String.Empty : "AND e.EmployeeID " + InList(pEmployees, parameters);
-            return this.Table("Statistic", "SELECT e.EmployeeID, CAST(DATE_FORMAT(MIN(e.Valuta), '%Y-%m-01') AS DATETIME) AS FromDate, "
-                + "CAST(LAST_DAY(MIN(e.Valuta)) AS DATETIME) AS ToDate" + strSums + " FROM [Entries] e "
-                + "WHERE e.Valuta >= @from AND e.Valuta < @to " + strEmployees
-                + " GROUP BY e.EmployeeID, YEAR(e.Valuta), MONTH(e.Valuta) ORDER BY e.EmployeeID, FromDate", parameters.ToArray());
+            DataTable totals = this.Table("Totals", "SELECT e.EmployeeID, MIN(e.Valuta) AS FirstValuta, MAX(e.Valuta) AS LastValuta" + strSums
+                + " FROM [Entries] e WHERE e.Valuta >= @from AND e.Valuta < @to " + strEmployees
+                + " GROUP BY e.EmployeeID ORDER BY e.EmployeeID", parameters.ToArray());
+            DataTable mutations = this.Table("Mutations", "SELECT m.EmployeeID, m.FromDate, m.ToDate FROM [EmployeesMutations] m "
+                + "WHERE m.Period = @period AND (m.FromDate IS NULL OR m.FromDate <= @to) AND (m.ToDate IS NULL OR m.ToDate >= @from) "
+                + "ORDER BY m.EmployeeID, m.FromDate", "@period", this.Period, "@from", pDateFrom.Date, "@to", pDateTo.Date);
+
+            DataTable result = new DataTable("Statistic");
+            result.Columns.Add("EmployeeID", typeof(int));
+            result.Columns.Add("FromDate", typeof(DateTime));
+            result.Columns.Add("ToDate", typeof(DateTime));
+            foreach (DataColumn column in totals.Columns)
+            {
+                if (column.ColumnName.StartsWith("WageType", StringComparison.Ordinal))
+                {
+                    result.Columns.Add(column.ColumnName, column.DataType);
+                }
+            }
+            foreach (DataRow total in totals.Rows)
+            {
+                int iEmployee = Convert.ToInt32(total["EmployeeID"]);
+                List<DateTime[]> periods = new List<DateTime[]>();
+                foreach (DataRow mutation in mutations.Select("EmployeeID = " + iEmployee, "FromDate"))
+                {
+                    DateTime from = mutation.IsNull("FromDate") || (DateTime)mutation["FromDate"] < pDateFrom.Date ? pDateFrom.Date : ((DateTime)mutation["FromDate"]).Date;
+                    DateTime to = mutation.IsNull("ToDate") || (DateTime)mutation["ToDate"] > pDateTo.Date ? pDateTo.Date : ((DateTime)mutation["ToDate"]).Date;
+                    periods.Add(new DateTime[] { from, to });
+                }
+                if (periods.Count == 0)
+                {
+                    DateTime first = (DateTime)total["FirstValuta"];
+                    DateTime last = (DateTime)total["LastValuta"];
+                    periods.Add(new DateTime[] { new DateTime(first.Year, first.Month, 1),
+                        new DateTime(last.Year, last.Month, DateTime.DaysInMonth(last.Year, last.Month)) });
+                }
+                for (int i = 0; i < periods.Count; i++)
+                {
+                    DataRow row = result.NewRow();
+                    row["EmployeeID"] = iEmployee;
+                    row["FromDate"] = periods[i][0];
+                    row["ToDate"] = periods[i][1];
+                    if (i == 0)
+                    {
+                        foreach (DataColumn column in result.Columns)
+                        {
+                            if (column.Ordinal > 2)
+                            {
+                                row[column] = total[column.ColumnName];
+                            }
+                        }
+                    }
+                    result.Rows.Add(row);
+                }
+            }
+            return result;
         }
     }
 }

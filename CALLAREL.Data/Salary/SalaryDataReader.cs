@@ -256,9 +256,14 @@ namespace CALLAREL.Data.Salary
         }
 
         /// <summary>The first day an employee of the list can be paid: the day after the latest valuta, or the given date.</summary>
-        public DateTime GetFirstAvailableDate(string pEmployeeIDs, DateTime pFirstAvailable)
+        public DateTime GetFirstAvailableDate(ArrayList pEmployeeIDs, DateTime pFirstAvailable)
         {
-            object oValue = this.Scalar("SELECT MAX(`Valuta`) FROM `Entries` WHERE `Period` = @period AND `EmployeeID` IN (" + IdList(pEmployeeIDs) + ")",
+            StringBuilder ids = new StringBuilder();
+            foreach (object oId in pEmployeeIDs)
+            {
+                ids.Append(Convert.ToInt32(oId, CultureInfo.InvariantCulture)).Append(',');
+            }
+            object oValue = this.Scalar("SELECT MAX(`Valuta`) FROM `Entries` WHERE `Period` = @period AND `EmployeeID` IN (" + IdList(ids.ToString()) + ")",
                 "@period", this.strPeriod);
             if (oValue == null || oValue == DBNull.Value || ((DateTime)oValue).AddDays(1) < pFirstAvailable)
             {

@@ -41,16 +41,17 @@ namespace CALLAREL.Tests.Data
         {
             string connection = CreateSalaryDatabase();
 
-            // 005 StatisticReportLogic: monthly sums per employee of the chosen wage types, here in slots 4 and 5.
+            // 005 StatisticReportLogic: per employee the sums of the chosen wage types (here in slots 4 and 5), on one
+            // row from the first to the last month of the entries when the employee has no change records.
             DataTable statistic = new StatisticReportingData(connection, Period, "DE")
                 .GetWageTypes_ForPrinting(new DateTime(2024, 1, 1), new DateTime(2024, 2, 29), new[] { 1 }, 0, 0, 0, 10, 20);
-            Assert.Equal(2, statistic.Rows.Count);
-            DataRow february = statistic.Rows[1];
-            Assert.Equal(new DateTime(2024, 2, 1), february["FromDate"]);
-            Assert.Equal(new DateTime(2024, 2, 29), february["ToDate"]);
-            Assert.Equal(5000m, (decimal)february["WageType4Result"]);
-            Assert.Equal(10m, (decimal)february["WageType5Quantity"]);
-            Assert.Equal(0m, (decimal)february["WageType1Base"]);
+            Assert.Equal(1, statistic.Rows.Count);
+            DataRow anna = statistic.Rows[0];
+            Assert.Equal(new DateTime(2024, 1, 1), anna["FromDate"]);
+            Assert.Equal(new DateTime(2024, 2, 29), anna["ToDate"]);
+            Assert.Equal(10000m, (decimal)anna["WageType4Result"]);
+            Assert.Equal(10m, (decimal)anna["WageType5Quantity"]);
+            Assert.Equal(0m, (decimal)anna["WageType1Base"]);
 
             // 005 VariableDataLogic: the variable data of chosen employees, and of all wage types in use.
             ProcessingReportingData processing = new ProcessingReportingData(connection, Period, "DE");

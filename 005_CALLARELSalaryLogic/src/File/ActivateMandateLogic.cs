@@ -1,9 +1,11 @@
 using System;
 using CALLAREL.Constants;
+using CALLAREL.Data;
 using CALLAREL.Data.Mandate;
 using CALLAREL.Data.Salary;
 using CALLAREL.Data.Potpurri;
 using static CALLAREL.Library.Globals;
+using CALLAREL.Library;
 using CALLAREL.Library.Potpourri;
 using CALLAREL.Library.Mandate.Logic;
 

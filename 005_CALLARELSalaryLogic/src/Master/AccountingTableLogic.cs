@@ -3,6 +3,7 @@ using System.Collections;
 using System.Data;
 using CALLAREL.Library.Mandate.Logic;
 using static CALLAREL.Library.Globals;
+using CALLAREL.Library;
 using CALLAREL.Library.Potpourri;
 using CALLAREL.Data.Salary;
 using CALLAREL.Data.Potpurri;

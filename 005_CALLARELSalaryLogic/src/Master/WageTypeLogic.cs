@@ -515,11 +515,11 @@ namespace CALLAREL.SalaryLogic.Master
       switch (pSalaryDuties)
       {
         case SalaryDuties.AHV:      nCumul = oWTCumulBases.AHVBase;      break;      
-        case SalaryDuties.ALV:      nCumul = oWTCumulBases.UVGBase;      break;
+        case SalaryDuties.UVG:      nCumul = oWTCumulBases.UVGBase;      break;
         case SalaryDuties.BVG:      nCumul = oWTCumulBases.BVGBase;      break;
-        case SalaryDuties.W13Lohn:  nCumul = oWTCumulBases.Wage13Base;   break;
-        case SalaryDuties.WithHold: nCumul = oWTCumulBases.WithHoldBase; break;
-        case SalaryDuties.Gross:    nCumul = oWTCumulBases.GrossWagBase; break;
+        case SalaryDuties.Thirteenth:  nCumul = oWTCumulBases.Wage13Base;   break;
+        case SalaryDuties.WithholdTaxes: nCumul = oWTCumulBases.WithHoldBase; break;
+        case SalaryDuties.GrossWage:    nCumul = oWTCumulBases.GrossWagBase; break;
         case SalaryDuties.UVGZ:     nCumul = oWTCumulBases.UVGZBase;     break;
         case SalaryDuties.KTG:      nCumul = oWTCumulBases.KTGBase;      break;
       }

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using CALLAREL.Library.Potpourri;
 using static CALLAREL.Library.Globals;
+using CALLAREL.Library;
 using CALLAREL.Data.Salary;
 using System.Data;
 using CALLAREL.Data.Potpurri;

@@ -16,6 +16,15 @@ namespace CALLAREL.SalaryLogic.Processing
 	/// </summary>
 	public class PaySlipCreation
 	{
+		/// <summary>Results of CheckIfDatePossible (0: the date is possible).</summary>
+		public enum eCheckIfDatePossibleResult
+		{
+			WageStatusNotDismissed = 1,
+			WageStatusDismissed = 2,
+			NotCompleteDayMonth = 3,
+			SecondInAMonth = 4
+		}
+
 		#region VARIABLES	
 		SalaryDataset dsSalary;
 		SalaryDataReader drSalaryReader;

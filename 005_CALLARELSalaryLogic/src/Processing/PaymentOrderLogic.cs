@@ -5,13 +5,10 @@ using System.Data;
 using System.Data.SqlClient;
 
 using CALLAREL.Library.Messages;
-using CALLAREL.Library.ClientApplicationManagement;
 using static CALLAREL.Library.Globals;
+using CALLAREL.Library;
 using CALLAREL.Library.Potpourri;
-using CALLAREL.Period;
 using CALLAREL.Constants;
-using CALLAREL.Data.Accounting;
-using CALLAREL.DisplayInformation;
 
 using CALLAREL.Data.Salary;
 using System.Collections;

@@ -339,7 +339,7 @@ namespace CALLAREL.SalaryLogic.Processing
 
 		#region Create posting functions
 
-		public DataTable EntriesToSend
+		public SalaryDataset.EntriesToSendDataTable EntriesToSend
 		{
 			get{ return dtEntriesToSend; }
 		}

@@ -365,7 +365,7 @@ namespace CALLAREL.SalaryLogic.Processing
             SalaryDataset.ReportTemplatesRow rrReportTemplates;
             // Missing file means no template is stored; an existing row for this period is
             // overwritten, not versioned.
-            if (File.Exists(Globals.RootPath + @"/Reports/Salary/PaySlip.rst"))
+            if (System.IO.File.Exists(Globals.RootPath + @"/Reports/Salary/PaySlip.rst"))
             {
                 // Geldigheid in de toekomst nog aanpassen (m.b.v. "mandaatparameters")
                 FileInfo[] file = { new FileInfo(Globals.RootPath + @"/Reports/Salary/PaySlip.rst") };

@@ -15,6 +15,14 @@ namespace CALLAREL.SalaryLogic.Processing
     /// </summary>
     public class ProcessingHelper
     {
+        /// <summary>Results of ProcessingLogic.ShellWindowValidatingMonth.</summary>
+        public enum eMonthChangeValidation
+        {
+            OK = 0,
+            StartsInFuture = -1,
+            CanNotChange = 1
+        }
+
         private SalaryDataReader drSalary;
 
         #region Constants

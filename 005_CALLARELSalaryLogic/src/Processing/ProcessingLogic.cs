@@ -3,7 +3,6 @@ using System.Collections;
 using System.Data;
 using System.Windows.Forms;
 using CALLAREL.SalaryLogic;
-using CALLAREL.SalaryLogic.HelperClasses;
 using CALLAREL.Data.Salary;
 using CALLAREL.Library.Data;
 using CALLAREL.Library.Messages;
@@ -19,6 +18,14 @@ namespace CALLAREL.SalaryLogic.Processing
 	/// </summary>
 	public class ProcessingLogic : ISCSBusinessObject
 	{
+		/// <summary>The result of CheckBeforeToCreate (CheckBeforeCreateResultType.Result).</summary>
+		public enum CreateButtonState
+		{
+			Possible = 0,
+			NotPossible = -1,
+			WithWarning = 1
+		}
+
 		#region Fields
 
 		/// <summary>

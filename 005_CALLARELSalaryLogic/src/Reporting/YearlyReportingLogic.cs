@@ -7,7 +7,6 @@ using CALLAREL.Data.Salary.Reporting;
 using CALLAREL.Data.Potpurri;
 using CALLAREL.SalaryLogic.Master;
 using CALLAREL.Library;
-using CALLAREL.Library.Pleasure;
 using CALLAREL.Library.Potpourri;
 using System.Diagnostics;
 using Microsoft.Win32;

@@ -4,7 +4,6 @@ using CALLAREL.Library;
 using System.Data;
 using CALLAREL.Library.Messages;
 using CALLAREL.Library.Potpourri;
-using CALLAREL.Library.CALLARELTypedDatasetOleDb;
 
 namespace CALLAREL.SalaryLogic.Tools
 {

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using CALLAREL.Data;
 using CALLAREL.Data.Mandate;
 using CALLAREL.Data.Mandate.MandatesDataSetTableAdapters;
 using CALLAREL.Data.Salary;

@@ -1,10 +1,7 @@
 using System;
 using System.Data;
 using System.Collections;
-using CALLAREL.Data.Constants;
-using CALLAREL.Library.Constants;
 using CALLAREL.Library.Potpourri;
-using CALLAREL.Library.Enum;
 using CALLAREL.Data.Salary;
 using CALLAREL.SalaryLogic.Processing;
 using System.Windows.Forms;
