@@ -244,10 +244,17 @@ namespace CALLAREL.Data.Salary
             this.Relations.Add(this.relationWageTypes_EmployeesWageTypes);
         }
 
-        /// <summary>Reads a column of a typed row; a DBNull value throws StrongTypingException, as typed rows do.</summary>
+        /// <summary>
+        /// Reads a column of a typed row. A DBNull text reads as an empty string (the salary code trims and compares
+        /// texts without asking for null first); any other DBNull value throws StrongTypingException, as typed rows do.
+        /// </summary>
         private static object GetTyped(DataRow row, DataColumn column)
         {
             object value = row[column];
+            if (value == DBNull.Value && column.DataType == typeof(string))
+            {
+                return String.Empty;
+            }
             if (value == DBNull.Value)
             {
                 throw new StrongTypingException("The value for column '" + column.ColumnName + "' in table '" + column.Table.TableName + "' is DBNull.", new InvalidCastException());
@@ -4630,6 +4637,10 @@ namespace CALLAREL.Data.Salary
                 this.columnPrintWT.DefaultValue = false;
                 this.columnPrintOnReports.DefaultValue = false;
                 this.columnPrintDescription.DefaultValue = false;
+                this.columnQuantity.DefaultValue = 0m;
+                this.columnBase.DefaultValue = 0m;
+                this.columnResult.DefaultValue = 0m;
+                this.columnMinMax.DefaultValue = 0m;
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)

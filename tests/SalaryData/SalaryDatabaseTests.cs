@@ -137,7 +137,7 @@ namespace CALLAREL.Tests.SalaryData
             SalaryDataset.WageTypeCumulationsRow[] cumulations = read.GetWageTypeCumulationsRows();
             Assert.Single(cumulations);
             Assert.Equal("5000", cumulations[0]["WageTypeNumber"]);
-            Assert.Throws<StrongTypingException>(() => read.ExplanationNote);
+            Assert.Equal("", read.ExplanationNote);
 
             // A deleted row goes from the database.
             read.Delete();
