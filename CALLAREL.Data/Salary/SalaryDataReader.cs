@@ -206,14 +206,17 @@ namespace CALLAREL.Data.Salary
                 "@valuta", pValuta);
         }
 
-        /// <summary>The last valuta of an employee's entries up to a date, or (when asked) DateTime.MinValue when none.</summary>
-        public DateTime GetLastRegistrationDateForEmployee(int pEmployeeID, DateTime pUpTo, bool pMinValueWhenNone)
+        /// <summary>
+        /// The last valuta of an employee's entries; without entries DateTime.MinValue (pMinValueWhenNone) or the given
+        /// date. The pay slip checks read from it whether the employee was paid on or after a date, 45 days or more
+        /// before it, or already in its month.
+        /// </summary>
+        public DateTime GetLastRegistrationDateForEmployee(int pEmployeeID, DateTime pWhenNone, bool pMinValueWhenNone)
         {
-            object oValue = this.Scalar("SELECT MAX(`Valuta`) FROM `Entries` WHERE `EmployeeID` = @employee AND `Valuta` > @upTo",
-                "@employee", pEmployeeID, "@upTo", pUpTo);
+            object oValue = this.Scalar("SELECT MAX(`Valuta`) FROM `Entries` WHERE `EmployeeID` = @employee", "@employee", pEmployeeID);
             if (oValue == null || oValue == DBNull.Value)
             {
-                return pMinValueWhenNone ? DateTime.MinValue : pUpTo;
+                return pMinValueWhenNone ? DateTime.MinValue : pWhenNone;
             }
             return (DateTime)oValue;
         }

@@ -3912,7 +3912,7 @@ namespace CALLAREL.Data.Salary
                 this.columnWageTypeID.AllowDBNull = false;
                 this.columnPeriod.AllowDBNull = false;
                 this.columnPeriod.MaxLength = 12;
-                this.columnWageTypeNumber.MaxLength = 10;
+                this.columnWageTypeNumber.MaxLength = 5;
                 this.columnDescription.MaxLength = 100;
                 this.columnClassification.MaxLength = 5;
                 this.columnInsuranceCategory.MaxLength = 10;

@@ -45,7 +45,8 @@ namespace CALLAREL.Tests.SalaryLogic
             Globals.Config.SQLServer = "127.0.0.1";
             Globals.Config.MandateDatabase = MandatesDatabase;
             Globals.ApplicationType = General.ApplicationType.Standalone;
-            Translator.Instance.Initialize("Salary");
+            Globals.Translator = Translator.Instance;
+            Globals.Translator.Initialize("Salary");
             return new CALLAREL.Library.Mandate.Mandate("0999", "", "000", "Salary");
         }
 

@@ -292,7 +292,7 @@ namespace CALLAREL.SalaryLogic.Master
           drtCopy[dc] = dr[dc];
       }
       // wagetype number can not be fixed now; wait for copy action 
-      string strNumber = dr.WageTypeNumber;
+      string strNumber = dr.WageTypeNumber.PadRight(dsSalary.WageTypes.WageTypeNumberColumn.MaxLength);
       DataTable dtSWT   = dsSalary.TAWageTypes.GetDataByWageTypeNumber(strNumber, Globals.Mandate.Period);
       // The loop runs only while the candidate number is already taken in this period. Each pass
       // replaces one more character with "*", working from the last position allowed by the

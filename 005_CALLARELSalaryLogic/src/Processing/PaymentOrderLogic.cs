@@ -25,7 +25,7 @@ namespace CALLAREL.SalaryLogic.Processing
 	/// </summary>
 	public class PaymentOrderLogic : ProcessingLogic
     {
-        public enum ePaymentType { Cash, DTA, EZAG, ISO };
+        public enum ePaymentType { Cash, DTA, EZAG, ISO, CASH = Cash, LSV = DTA, XML = ISO };
 
         private int iPayementWageType;
         private SortedList listCash;
