@@ -862,6 +862,18 @@ namespace CALLAREL.SalaryLogicB1
         public void UpdateMandate()
         {
             this.dsMandates.taMandate.Update(this.rowMandate);
+
+            // The company's user reads and writes the new mandate (Install gave him rights before it existed).
+            MandatesDataSet.UserRightsRow rowUserRight = this.dsMandates.UserRights.NewUserRightsRow();
+            rowUserRight.MandateID = this.rowMandate.MandateID;
+            rowUserRight.MutationDate = DateTime.Today;
+            rowUserRight.MutationUserID = "000";
+            rowUserRight.ReadRight = true;
+            rowUserRight.RightRule = "Salary";
+            rowUserRight.UserID = this.dsMandates.Users[0].UserID;
+            rowUserRight.WriteRight = true;
+            this.dsMandates.UserRights.AddUserRightsRow(rowUserRight);
+            this.dsMandates.taUserRights.Update(rowUserRight);
         }
 
         public void CheckUser()
