@@ -37,6 +37,24 @@ namespace SysaVel.Reporting.View
 			: base(scale)
 		{
 		}
+
+		public Zoom(ZoomMode mode)
+			: base((SysaVel.Framework.Model.Viewing.ZoomMode)mode)
+		{
+		}
+
+		public new ZoomMode Mode
+		{
+			get { return (ZoomMode)base.Mode; }
+		}
+	}
+
+	/// <summary>How a zoom chooses its scale (the values of the viewing framework's ZoomMode).</summary>
+	public enum ZoomMode
+	{
+		Scale = 0,
+		WholePage = 1,
+		PageWidth = 2
 	}
 
 	/// <summary>
@@ -323,9 +341,9 @@ namespace SysaVel.Reporting.View
 				scrollBar.Enabled = false;
 				return;
 			}
-			SysaVel.Framework.Model.Viewing.Zoom wanted = viewMode == ViewMode.FitToWidth ? new SysaVel.Framework.Model.Viewing.Zoom(ZoomMode.PageWidth)
-				: viewMode == ViewMode.WholePage ? new SysaVel.Framework.Model.Viewing.Zoom(ZoomMode.WholePage) : zoom;
-			if (!Equals(view.Zoom.Mode, wanted.Mode) || (wanted.Mode == ZoomMode.Scale && view.Zoom.Scale != wanted.Scale) || wanted.Mode != ZoomMode.Scale)
+			SysaVel.Framework.Model.Viewing.Zoom wanted = viewMode == ViewMode.FitToWidth ? new SysaVel.Framework.Model.Viewing.Zoom(SysaVel.Framework.Model.Viewing.ZoomMode.PageWidth)
+				: viewMode == ViewMode.WholePage ? new SysaVel.Framework.Model.Viewing.Zoom(SysaVel.Framework.Model.Viewing.ZoomMode.WholePage) : zoom;
+			if (!Equals(view.Zoom.Mode, wanted.Mode) || (wanted.Mode == SysaVel.Framework.Model.Viewing.ZoomMode.Scale && view.Zoom.Scale != wanted.Scale) || wanted.Mode != SysaVel.Framework.Model.Viewing.ZoomMode.Scale)
 				view.Zoom = wanted;
 			scrollBar.Enabled = view.VScrollBarMaximum > 0;
 			scrollBar.Minimum = 0;
@@ -481,6 +499,12 @@ namespace SysaVel.Reporting.View
 			Controls.Add(reportViewer);
 			Controls.Add(menu);
 			MainMenuStrip = menu;
+		}
+
+		/// <summary>The preview of an unregistered copy (the designer's preview): the rendered pages carry the unregistered mark.</summary>
+		internal static PreviewForm CreateUnlicensePreviewForm(IReportSource source)
+		{
+			return new PreviewForm(source);
 		}
 
 		/// <summary>A preview of the source, rendered (when it has no document yet) and shown when the window loads.</summary>
