@@ -14,6 +14,16 @@ namespace SysaVel.Reporting
 		}
 
 		/// <summary>A script of the document failed in the event.</summary>
+		public static Exception SelectionIsEmpty()
+		{
+			return new InvalidOperationException(Language.CurrentLanguage.GetString("Reporting.Exceptions", "SelectionIsEmpty", "Nothing is selected."));
+		}
+
+		public static Exception CanNotDeleteLastPage()
+		{
+			return new InvalidOperationException(Language.CurrentLanguage.GetString("Reporting.Exceptions", "CanNotDeleteLastPage", "The last page of a document can't be deleted."));
+		}
+
 		public static Exception DocumentScriptFailed(string eventName, Exception inner)
 		{
 			return new ApplicationException(Message("DocumentScriptFailed", "The document's {0} script failed: {1}", eventName, inner.Message), inner);

@@ -102,9 +102,11 @@ namespace SysaVel.Reporting.Components
 		public IReportSource ReportSource { get; set; }
 	}
 
-	/// <summary>Gives the names of the report templates a manager can load as sub-reports.</summary>
+	/// <summary>Gives the report templates (and their sources) a manager can load as sub-reports.</summary>
 	public interface IResolveSubReport
 	{
-		string[] GetAvailableTemplateNames();
+		System.Collections.Specialized.StringCollection GetAvailableTemplateNames();
+		DOM.Document GetSubReportTemplate(string templateName);
+		IReportSource GetSubReportSource(string templateName);
 	}
 }

@@ -16,7 +16,7 @@ namespace SysaVel.Reporting.Components
 	/// by name (ResolveDataSource asks for those it lacks) and the report slots.
 	/// </summary>
 	[ToolboxItem(true)]
-	public class ReportManager : Component, IDataSourceManager
+	public class ReportManager : Component, IDataSourceManager, IResolveSubReport
 	{
 		private ObjectPointerCollection dataSources = new ObjectPointerCollection(new string[0], new object[0]);
 		private readonly ReportSlotCollection reports;
@@ -66,6 +66,24 @@ namespace SysaVel.Reporting.Components
 		{
 			if (GetReportParameter != null)
 				GetReportParameter(sender, e);
+		}
+
+		/// <summary>The names of the manager's reports.</summary>
+		public System.Collections.Specialized.StringCollection GetAvailableTemplateNames()
+		{
+			System.Collections.Specialized.StringCollection names = new System.Collections.Specialized.StringCollection();
+			foreach (ReportSlot slot in reports)
+				names.Add(slot.ReportName);
+			return names;
+		}
+
+		/// <summary>The slot of the report of that name, or null.</summary>
+		public IReportSource GetSubReportSource(string templateName)
+		{
+			foreach (ReportSlot slot in reports)
+				if (slot.ReportName == templateName)
+					return slot;
+			return null;
 		}
 
 		/// <summary>The template of the sub-report: the slot of that name, else what ResolveSubReport gives; null when none.</summary>

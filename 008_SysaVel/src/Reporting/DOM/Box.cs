@@ -25,7 +25,7 @@ namespace SysaVel.Reporting.DOM
 		}
 
 		/// <summary>The size a new control gets.</summary>
-		protected virtual Vector DefaultSize
+		public override Vector DefaultSize
 		{
 			get { return new Vector(300, 60); }
 		}

@@ -134,6 +134,7 @@ namespace SysaVel.Reporting.DOM
 					result += p.Location;
 				return result;
 			}
+			set { Location = value - (parent == null ? Vector.Empty : parent.PageLocation); }
 		}
 
 		[XSerializable]
@@ -213,6 +214,54 @@ namespace SysaVel.Reporting.DOM
 		public virtual void InitNew()
 		{
 		}
+
+		/// <summary>The size a control inserted in the designer gets.</summary>
+		[System.ComponentModel.Browsable(false)]
+		public virtual Vector DefaultSize
+		{
+			get { return new Vector(300, 150); }
+		}
+
+		#region z-order (the order in the container's controls: the last is in front)
+		private IList Siblings
+		{
+			get { return parent is IContainerControl ? (IList)((IContainerControl)parent).Controls : null; }
+		}
+
+		private void MoveTo(int index)
+		{
+			IList siblings = Siblings;
+			if (siblings == null || index < 0 || index >= siblings.Count)
+				return;
+			ReportControl p = parent;
+			siblings.Remove(this);
+			siblings.Insert(index, this);
+			parent = p;
+		}
+
+		public void BringToFront()
+		{
+			if (Siblings != null)
+				MoveTo(Siblings.Count - 1);
+		}
+
+		public void PutToBack()
+		{
+			MoveTo(0);
+		}
+
+		public void MoveForward()
+		{
+			if (Siblings != null)
+				MoveTo(Siblings.IndexOf(this) + 1);
+		}
+
+		public void MoveBackward()
+		{
+			if (Siblings != null)
+				MoveTo(Siblings.IndexOf(this) - 1);
+		}
+		#endregion
 
 		/// <summary>Shows the dialog that edits the control's settings in the designer.</summary>
 		public virtual void RunPropertyDesigner(IReportDesignerService service)

@@ -8,76 +8,18 @@ using SysaVel.Framework.Serialization;
 
 namespace SysaVel.Reporting.DOM
 {
-	/// <summary>The outline a <see cref="Shape"/> draws in its content rectangle.</summary>
-	public abstract class ShapeStyle
-	{
-		/// <summary>The outline as a path in the rectangle; closed outlines are filled.</summary>
-		public abstract GraphicsPath CreatePath(RectangleF rectangle);
-
-		public virtual bool IsClosed
-		{
-			get { return true; }
-		}
-
-		public override bool Equals(object obj)
-		{
-			return obj != null && obj.GetType() == GetType();
-		}
-
-		public override int GetHashCode()
-		{
-			return GetType().GetHashCode();
-		}
-	}
-
-	public class RectangleShape : ShapeStyle
-	{
-		public override GraphicsPath CreatePath(RectangleF r)
-		{
-			GraphicsPath path = new GraphicsPath();
-			path.AddRectangle(r);
-			return path;
-		}
-	}
-
-	public class EllipseShape : ShapeStyle
-	{
-		public override GraphicsPath CreatePath(RectangleF r)
-		{
-			GraphicsPath path = new GraphicsPath();
-			path.AddEllipse(r);
-			return path;
-		}
-	}
-
-	/// <summary>A horizontal line through the middle of the rectangle.</summary>
-	public class LineShape : ShapeStyle
-	{
-		public override GraphicsPath CreatePath(RectangleF r)
-		{
-			GraphicsPath path = new GraphicsPath();
-			path.AddLine(r.Left, r.Top + r.Height / 2, r.Right, r.Top + r.Height / 2);
-			return path;
-		}
-
-		public override bool IsClosed
-		{
-			get { return false; }
-		}
-	}
-
 	/// <summary>A box drawing a figure: its outline with the line stroke, filled with the shape fill.</summary>
 	[ToolboxImage(typeof(Shape))]
 	public class Shape : Box
 	{
-		private ShapeStyle shapeStyle = new RectangleShape();
+		private ShapeBase shapeStyle = new RectangleShape();
 		private Stroke line = new SimpleStroke(LineStyle.Solid, Color.Black, 3);
 		private Fill shapeFill;
 
 		[XSerializable]
 		[Category("Appearance")]
 		[LocalizableDescription("Reporting.Descriptions", "Shape.ShapeStyle", "Determines the figure drawn.")]
-		public ShapeStyle ShapeStyle
+		public ShapeBase ShapeStyle
 		{
 			get { return shapeStyle; }
 			set { shapeStyle = value; }

@@ -2,11 +2,13 @@ using System;
 using System.ComponentModel.Design;
 using System.Drawing;
 using System.Windows.Forms;
-using SysaVel.Reporting.CommandModel;
+using SysaVel.Framework.Model.CommandsModel;
 using SysaVel.Reporting.DOM;
 using SysaVel.Reporting.View;
 using SysaVel.Framework.Drawing;
 using SysaVel.Framework.Localization;
+using IContainerControl = SysaVel.Reporting.DOM.IContainerControl;
+using TextBox = SysaVel.Reporting.DOM.TextBox;
 
 namespace SysaVel.Reporting.Designer
 {

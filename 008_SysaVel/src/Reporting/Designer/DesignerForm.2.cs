@@ -18,7 +18,7 @@ using SysaVel.Framework.Localization;
 using SysaVel.Reporting.QWhale.Common;
 using SysaVel.Reporting.DOM;
 using SysaVel.Reporting.DOM.Design;
-using SysaVel.Reporting.CommandModel;
+using SysaVel.Framework.Model.CommandsModel;
 
 namespace SysaVel.Reporting.Designer
 {

@@ -1,19 +1,12 @@
 namespace SysaVel.Reporting.Designer
 {
     using SysaVel.Reporting;
-    using SysaVel.Reporting.Controls;
-    using SysaVel.Reporting.DataVisualization;
-    using SysaVel.Reporting.DesignConfig;
-    using SysaVel.Reporting.DesignDocument;
-    using SysaVel.Reporting.DesignDocument.Commands;
-    using SysaVel.Reporting.Document;
-    using SysaVel.Reporting.Preview;
     using SysaVel.Reporting.QWhale;
     using SysaVel.Reporting.QWhale.Common;
     using SysaVel.Framework.Drawing;
     using SysaVel.Framework.Localization;
     using SysaVel.Reporting.QWhale.Editor;
-    using ReportDesigner;
+    using static ReportDesigner;
     using System;
     using System.ComponentModel;
     using System.Drawing.Design;
@@ -27,7 +20,7 @@ namespace SysaVel.Reporting.Designer
         /// This container is owned by the form and disposed in Dispose(bool). Any component added
         /// to it is released with the form.
         /// </summary>
-        private IContainer components;
+        //private IContainer components;
         private ToolStripPanel BottomToolStripPanel;
         private ToolStripPanel TopToolStripPanel;
         private ToolStrip propertiesEditToolStrip;

@@ -7,17 +7,13 @@ using System.Text;
 using System;
 
 using SysaVel.Reporting.DOM;
-using SysaVel.Reporting.Design;
 using SysaVel.Reporting.View;
 using SysaVel.Reporting.Components;
-using SysaVel.Reporting.CommandModel;
-using SysaVel.Reporting.Preview;
+using SysaVel.Framework.Model.CommandsModel;
 using SysaVel.Reporting.Windows.Forms;
 using SysaVel.Reporting.Licensing;
-using SysaVel.Reporting.Utils;
 using SysaVel.Framework;
 using SysaVel.Framework.Drawing;
-using SysaVel.Framework.Collections;
 using SysaVel.Framework.Licensing;
 using SysaVel.Framework.Localization;
 using SysaVel.Framework.Drawing.Design;

@@ -14,7 +14,7 @@ using System.Data;
 using SysaVel.Reporting;
 using SysaVel.Reporting.DOM;
 using SysaVel.Reporting.Components;
-using SysaVel.Reporting.CommandModel;
+using SysaVel.Framework.Model.CommandsModel;
 using SysaVel.Reporting.Licensing;
 using SysaVel.Framework.Licensing;
 using SysaVel.Framework.Drawing;
@@ -22,13 +22,7 @@ using SysaVel.Framework.Drawing.Design;
 using SysaVel.Framework.Localization;
 using SysaVel.Reporting.Properties;
 using SysaVel.Reporting.Windows.Forms;
-using SysaVel.Reporting.Serialization;
-using SysaVel.Reporting.CodeServices;
-using SysaVel.Reporting.Code;
 using SysaVel.Framework.Serialization;
-using SysaVel.Reporting.Tools;
-using SysaVel.Reporting.Tools.Design;
-using SysaVel.Reporting.Windows.Forms.Actions;
 
 namespace SysaVel.Reporting.Designer
 {

@@ -19,7 +19,7 @@ namespace SysaVel.Reporting.Designer {
     using SysaVel.Reporting.View;
     using SysaVel.Reporting.DOM;
     using SysaVel.Reporting.DOM.Design;
-    using SysaVel.Reporting.CommandModel;
+    using SysaVel.Framework.Model.CommandsModel;
     using SysaVel.Reporting.Wizards;
     using SysaVel.Framework;
     using SysaVel.Reporting.Components;

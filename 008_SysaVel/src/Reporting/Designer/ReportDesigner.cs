@@ -8,7 +8,7 @@ using SysaVel.Reporting.Designer.ContextMenuModel;
 using SysaVel.Reporting.Designer.HotKeys;
 using SysaVel.Reporting.Designer.Listeners;
 using SysaVel.Reporting.Designer.Services;
-using SysaVel.Reporting.CommandModel;
+using SysaVel.Framework.Model.CommandsModel;
 using SysaVel.Reporting.DOM;
 using SysaVel.Reporting.Licensing;
 using SysaVel.Reporting.View;

@@ -7,25 +7,6 @@ using SysaVel.Reporting.Designer;
 
 namespace SysaVel.Reporting.DOM.Design
 {
-	/// <summary>
-	/// The drop-down of the style names of the designed document, for the properties that name a
-	/// style. StyleEditor.cs, which also lists the master report's styles, waits for the designer;
-	/// this one stands for it until then (drop it when StyleEditor.cs is built).
-	/// </summary>
-	internal class StyleEditor : NameListEditor
-	{
-		protected override string[] GetNames(IReportDesignerService service)
-		{
-			if (service.Document == null || service.Document.StyleSheet == null)
-				return new string[0];
-			System.Collections.Generic.List<string> names = new System.Collections.Generic.List<string>();
-			foreach (Style style in service.Document.StyleSheet.Styles)
-				if (style.Name.Length != 0)
-					names.Add(style.Name);
-			return names.ToArray();
-		}
-	}
-
 	/// <summary>The drop-down of the data source names the designer knows.</summary>
 	public class DataSourceEditor : NameListEditor
 	{

@@ -11,6 +11,7 @@ using SysaVel.Instrumentation.Model;
 using SysaVel.Instrumentation.Windows.Forms.Design;
 using SysaVel.Framework.Localization;
 using SysaVel.Framework.Serialization;
+using DesignerForm = SysaVel.Instrumentation.Windows.Forms.Design.DesignerForm;
 
 namespace SysaVel.Reporting.DOM.Design
 {

@@ -7,9 +7,7 @@ using SysaVel.Reporting.Designer.Actions;
 using SysaVel.Reporting.DOM.Design;
 
 using SysaVel.Reporting.Designer.Services;
-using SysaVel.Reporting.Designer.Resources;
 using SysaVel.Framework;
-using SysaVel.Framework.ComponentModel;
 using SysaVel.Framework.Localization;
 
 namespace SysaVel.Reporting.Designer.Actions

@@ -2,9 +2,8 @@ using System;
 using System.Data;
 using System.Text;
 using System.Windows.Forms;
-using SysaVel.CommandModel;
 using SysaVel.Framework.Localization;
-using SysaVel.Reporting.CommandModel;
+using SysaVel.Framework.Model.CommandsModel;
 using SysaVel.Reporting.DOM;
 using SysaVel.Reporting.Windows.Forms;
 
@@ -64,6 +63,13 @@ namespace SysaVel.Reporting.Designer.Actions
 			this.IsTypeSpecific = false;
 			this.designer = designer;
 			this.service = service;
+		}
+
+		public SetPropertyValueAction(Services.PropertyAssignerService service,
+			string text, string tooltip, string name, object newValue, string propertyName,
+			Type propertyType, Type[] allowedTypes, ReportDesigner designer)
+			: this(service, text, tooltip, name, newValue, null, propertyName, propertyType, allowedTypes, designer)
+		{
 		}
 
 		public override bool IsLegalControl(ReportControl rc)

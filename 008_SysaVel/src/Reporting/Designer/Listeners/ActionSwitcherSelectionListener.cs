@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using SysaVel.Reporting.DOM;
-using SysaVel.Reporting.DocumentView;
-using Lib = SysaVel.Reporting.Designer.Lib;
 using SysaVel.Reporting.Designer.Actions;
 
 namespace SysaVel.Reporting.Designer.Listeners
