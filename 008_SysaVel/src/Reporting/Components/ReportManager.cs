@@ -352,6 +352,20 @@ namespace SysaVel.Reporting.Components
 			return template;
 		}
 
+		/// <summary>
+		/// Opens the template in the report designer (the designer of an unregistered copy) and
+		/// keeps what the designer saves (SaveReport); returns when the designer is closed.
+		/// </summary>
+		public void DesignTemplate()
+		{
+			using (SysaVel.Reporting.Designer.DesignerForm form = SysaVel.Reporting.Designer.DesignerForm.CreateUnlicenseDesignerForm())
+			{
+				form.Designer.reportSlot = this;
+				form.Designer.Document = LoadTemplate();
+				form.ShowDialog(manager == null ? null : manager.OwnerForm);
+			}
+		}
+
 		/// <summary>Makes the slot ready to render.</summary>
 		public virtual void Prepare()
 		{
@@ -507,14 +521,5 @@ namespace SysaVel.Reporting.Components
 			documentStream = writer.ToString();
 		}
 
-		/// <summary>
-		/// Opens the template in the report designer and keeps what the designer saves. The designer
-		/// is not part of this build (it waits for its toolkit), so this says so.
-		/// </summary>
-		public void DesignTemplate()
-		{
-			throw new NotSupportedException(SysaVel.Framework.Localization.Language.CurrentLanguage.GetString(
-				"Reporting.Components.InlineReportSlot", "DesignerNotAvailable", "The report designer is not available in this build."));
-		}
 	}
 }

@@ -81,7 +81,7 @@ namespace SysaVel.Reporting.Designer
                 // Clipboard access throws ExternalException when another process holds the
                 // clipboard; paste is then simply disabled. Only string data enables paste.
                 pasteObjectsAction.Enabled =
-                    en && Clipboard.GetDataObject().GetDataPresent(typeof(string));
+                    en && Clipboard.GetDataObject()?.GetDataPresent(typeof(string)) == true;
 			}
 			catch (System.Runtime.InteropServices.ExternalException)
 			{

@@ -181,8 +181,9 @@ namespace SysaVel.Reporting.Designer
 			InitHotKeys();
 			InitDesigner();
 			paintBox.ContextMenuStrip = mouseModeContextMenuStrip;
+			mouseMode = DesignerMouseMode.Select;
+			mouseMode.Designer = this;
 			ViewController = new NullViewController();
-			MouseMode = DesignerMouseMode.Select;
 			ShowRulers = true;
 			Language.CurrentLangugeChanged += Language_CurrentLangugeChanged;
 			UpdateView();
