@@ -26,6 +26,14 @@ namespace SysaVel.Reporting.Designer
 			SetDesignerCaption();
 		}
 
+		/// <summary>The palettes sit in the left tool strip panel: their buttons stack from the top.</summary>
+		protected override void OnHandleCreated(EventArgs e)
+		{
+			base.OnHandleCreated(e);
+			paleteToolStrip.LayoutStyle = ToolStripLayoutStyle.VerticalStackWithOverflow;
+			obsoleteToolStrip.LayoutStyle = ToolStripLayoutStyle.VerticalStackWithOverflow;
+		}
+
 		private ReportControl MainControl
 		{
 			get { return Designer.Selection.Main; }
