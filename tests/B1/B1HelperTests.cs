@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Data;
+using System.Globalization;
 using CALLAREL.Constants;
 using CALLAREL.Data.Salary;
 using CALLAREL.Library;
@@ -81,7 +82,8 @@ namespace CALLAREL.Tests.B1
             for (int i = 0; i < entry.Lines.Count; i++)
             {
                 entry.Lines.SetCurrentLine(i);
-                strLines += entry.Lines.AccountCode + " " + entry.Lines.Debit + "/" + entry.Lines.Credit + " " + entry.Lines.CostingCode + ";";
+                strLines += entry.Lines.AccountCode + " " + entry.Lines.Debit.ToString(CultureInfo.InvariantCulture) + "/"
+                    + entry.Lines.Credit.ToString(CultureInfo.InvariantCulture) + " " + entry.Lines.CostingCode + ";";
             }
             Assert.Equal("5000 6500/0 100;1020 0/5610.25 ;2270 0/889.75 ;", strLines);
         }
