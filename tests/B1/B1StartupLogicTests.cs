@@ -39,8 +39,9 @@ namespace CALLAREL.Tests.B1
             Assert.True(mandate.SynchronizeExternalDB);
             Assert.Equal("DE", this.company.Startup.Language);
 
-            // The next start finds the company's mandate and opens it.
+            // The next start (after the server check that 009 runs first) finds the company's mandate and opens it.
             B1StartupLogic next = this.company.Start();
+            Assert.True(next.CheckSQLServerVersion2005());
             next.PreInstall();
             next.Install();
             Assert.False(next.CopyTemplate);
