@@ -18,6 +18,12 @@ namespace CALLAREL.Tests.B1
         // The mandates database; the demo mandate and the B1 company's mandate are "TestB1Mandates.0999" and ".0001".
         public const string Mandates = "TestB1Mandates";
 
+        // The process-wide context the add-on's start changes, given back when the fixture ends.
+        private readonly General.ApplicationType oldApplicationType = Globals.ApplicationType;
+        private readonly CALLAREL.Library.Config.CALLARELConfig oldConfig = Globals.Config;
+        private readonly string oldRootPath = Globals.RootPath;
+        private readonly global::CALLAREL.Library.Mandate.Mandate oldMandate = Globals.Mandate;
+
         public B1Company()
         {
             TestServer.Ensure();
@@ -71,6 +77,10 @@ namespace CALLAREL.Tests.B1
 
         public void Dispose()
         {
+            Globals.ApplicationType = this.oldApplicationType;
+            Globals.Config = this.oldConfig;
+            Globals.RootPath = this.oldRootPath;
+            Globals.Mandate = this.oldMandate;
             this.Drop();
             Directory.Delete(this.Root, true);
         }
