@@ -128,14 +128,6 @@ namespace CALLAREL.Tests.B1
             SalaryDataset ds = MandateData();
             ds.FillEmployeeActive();
             SalaryDataset.EmployeesRow anna = ds.Employees.FindByEmployeeIDPeriod(1, Globals.Mandate.Period);
-            // The employee screen leaves empty texts where the demo mandate holds none.
-            foreach (string strColumn in new[] { "AdressLine2", "Phone", "CellPhone", "Email" })
-            {
-                if (anna.IsNull(strColumn))
-                {
-                    anna[strColumn] = "";
-                }
-            }
             string strModified = "x";
 
             DataTable onlyB1 = B1Helper.SyncCallarelEmployee(ds.Employees, "", ref strModified);
