@@ -6,17 +6,9 @@ using CALLAREL.Library;
 using CALLAREL.Library.Config;
 using CALLAREL.Library.Translation;
 using CALLAREL.Tests.Data;
-using Xunit;
 
 namespace CALLAREL.Tests.SalaryLogic
 {
-    // The database tests share the server and the program's process-wide context (Globals, the translation
-    // document): they run alone, not beside the other collections.
-    [CollectionDefinition("Database", DisableParallelization = true)]
-    public class DatabaseCollection
-    {
-    }
-
     /// <summary>
     /// The demo mandate 0999 restored into the mandates database "TestLogicMandates" and opened as the program opens
     /// a mandate (Globals: root folder, configuration, translator, mandate with user 000).
