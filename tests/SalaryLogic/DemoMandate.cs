@@ -1,6 +1,7 @@
+using System;
 using System.IO;
+using System.Xml;
 using CALLAREL.Constants;
-using CALLAREL.Data;
 using CALLAREL.Data.Mandate;
 using CALLAREL.Library;
 using CALLAREL.Library.Config;
@@ -11,18 +12,22 @@ namespace CALLAREL.Tests.SalaryLogic
 {
     /// <summary>
     /// The demo mandate 0999 restored into the mandates database "TestLogicMandates" and opened as the program opens
-    /// a mandate (Globals: root folder, configuration, translator, mandate with user 000).
+    /// a mandate (Globals: root folder, configuration, translator, mandate with user 000). Dispose drops the databases
+    /// and gives back the context it changed.
     /// </summary>
-    internal static class DemoMandate
+    internal sealed class DemoMandate : IDisposable
     {
         public const string MandatesDatabase = "TestLogicMandates";
+        private const string SalaryDatabase = MandatesDatabase + ".0999";
 
-        public static string SalaryDatabase
-        {
-            get { return MandatesDatabase + ".0999"; }
-        }
+        private readonly General.ApplicationType oldApplicationType = Globals.ApplicationType;
+        private readonly CALLARELConfig oldConfig = Globals.Config;
+        private readonly string oldRootPath = Globals.RootPath;
+        private readonly CALLAREL.Library.Mandate.Mandate oldMandate = Globals.Mandate;
+        private readonly Translator oldTranslator = Globals.Translator;
+        private readonly XmlDocument oldTranslationDocument = General.TranslationDocument;
 
-        public static CALLAREL.Library.Mandate.Mandate Open()
+        public DemoMandate()
         {
             TestServer.Ensure();
             Drop();
@@ -39,10 +44,21 @@ namespace CALLAREL.Tests.SalaryLogic
             Globals.ApplicationType = General.ApplicationType.Standalone;
             Globals.Translator = Translator.Instance;
             Globals.Translator.Initialize("Salary");
-            return new CALLAREL.Library.Mandate.Mandate("0999", "", "000", "Salary");
+            new CALLAREL.Library.Mandate.Mandate("0999", "", "000", "Salary");
         }
 
-        public static void Drop()
+        public void Dispose()
+        {
+            Drop();
+            Globals.ApplicationType = this.oldApplicationType;
+            Globals.Config = this.oldConfig;
+            Globals.RootPath = this.oldRootPath;
+            Globals.Mandate = this.oldMandate;
+            Globals.Translator = this.oldTranslator;
+            General.TranslationDocument = this.oldTranslationDocument;
+        }
+
+        private static void Drop()
         {
             TestServer.Drop(SalaryDatabase);
             TestServer.Drop(MandatesDatabase);

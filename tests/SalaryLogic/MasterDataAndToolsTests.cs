@@ -15,14 +15,11 @@ namespace CALLAREL.Tests.SalaryLogic
     [Collection("Database")]
     public class MasterDataAndToolsTests : IDisposable
     {
-        public MasterDataAndToolsTests()
-        {
-            DemoMandate.Open();
-        }
+        private readonly DemoMandate demo = new DemoMandate();
 
         public void Dispose()
         {
-            DemoMandate.Drop();
+            this.demo.Dispose();
         }
 
         private static SalaryDataset Salary(string pPeriod)

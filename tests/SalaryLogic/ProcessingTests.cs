@@ -21,14 +21,11 @@ namespace CALLAREL.Tests.SalaryLogic
     {
         private static readonly int[] Staff = { 1, 2, 3 };
 
-        public ProcessingTests()
-        {
-            DemoMandate.Open();
-        }
+        private readonly DemoMandate demo = new DemoMandate();
 
         public void Dispose()
         {
-            DemoMandate.Drop();
+            this.demo.Dispose();
         }
 
         private static SalaryDataset Salary()
