@@ -22,7 +22,6 @@ using Microsoft.Web.Services3;
 
 using CALLAREL.Library.Messages;
 using CALLAREL.Library.Potpourri;
-using CALLAREL.Library.Reports;
 using CALLAREL.Brirelio.ch.itserve.tst;
 using CALLAREL.SalaryLogic;
 using CALLAREL.Data.Salary;
@@ -37,7 +36,7 @@ namespace CALLAREL.Brirelio
 			private DataTable dtPeriods;
 
 			private SalaryDataset.InsurancesDataTable dtJob;
-			private string dllPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().CodeBase).Replace("file:\\", string.Empty);
+			private string dllPath = Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().CodeBase).LocalPath);
 
 			private DateTime		dateFrom;
 			private DateTime		dateTo;
@@ -616,14 +615,14 @@ namespace CALLAREL.Brirelio
 				String output = string.Empty;
 				try
 				{
-					ProcessStartInfo startInfo = new ProcessStartInfo(dllPath + "\\Viewgen.exe");
+					ProcessStartInfo startInfo = new ProcessStartInfo(Type.GetType("Mono.Runtime") != null ? "mono" : Path.Combine(dllPath, "Viewgen.exe"));
 					startInfo.WindowStyle = ProcessWindowStyle.Hidden;
 					startInfo.UseShellExecute = false;
 					startInfo.CreateNoWindow = true;
 					// The expected PDF path is pPdfPath. Success is judged only by whether that
 					// file exists afterwards, because exceptions from this first viewer run are
 					// ignored.
-					startInfo.Arguments = "-p TaxAccountingReport -x \"" + XMLFilePath + "\" -o \"" + Path.GetDirectoryName(pPdfPath);
+					startInfo.Arguments = (Type.GetType("Mono.Runtime") != null ? "\"" + Path.Combine(dllPath, "Viewgen.exe") + "\" " : "") + "-p TaxAccountingReport -x \"" + XMLFilePath + "\" -o \"" + Path.GetDirectoryName(pPdfPath) + "\"";
 					startInfo.RedirectStandardOutput = true;
 
 					Process process = new Process();

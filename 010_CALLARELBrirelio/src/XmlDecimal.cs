@@ -38,7 +38,7 @@ namespace CALLAREL.Brirelio
         {
             // Parsing uses the current culture, so a comma decimal separator can fail or misread
             // "12.50".
-            _value = Decimal.Parse(reader.ReadString());
+            _value = Decimal.Parse(reader.ReadElementString());
         }
 
         public System.Xml.Schema.XmlSchema GetSchema()

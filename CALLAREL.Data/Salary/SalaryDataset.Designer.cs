@@ -959,6 +959,7 @@ namespace CALLAREL.Data.Salary
             private DataColumn columnRelocation;
             private DataColumn columnRelocationAmount;
             private DataColumn columnRemarks;
+            private DataColumn columnCharges;
             private DataColumn columnSingleParent;
             private DataColumn columnVeichleClarify;
             private DataColumn columnVeichleRegulation;
@@ -1090,6 +1091,7 @@ namespace CALLAREL.Data.Salary
             public DataColumn RelocationAmountColumn { get { return this.columnRelocationAmount; } }
 
             public DataColumn RemarksColumn { get { return this.columnRemarks; } }
+            public DataColumn ChargesColumn { get { return this.columnCharges; } }
 
             public DataColumn SingleParentColumn { get { return this.columnSingleParent; } }
 
@@ -1209,6 +1211,7 @@ namespace CALLAREL.Data.Salary
                 this.columnRelocation = base.Columns["Relocation"];
                 this.columnRelocationAmount = base.Columns["RelocationAmount"];
                 this.columnRemarks = base.Columns["Remarks"];
+                this.columnCharges = base.Columns["Charges"];
                 this.columnSingleParent = base.Columns["SingleParent"];
                 this.columnVeichleClarify = base.Columns["VeichleClarify"];
                 this.columnVeichleRegulation = base.Columns["VeichleRegulation"];
@@ -1330,6 +1333,9 @@ namespace CALLAREL.Data.Salary
                 base.Columns.Add(this.columnRelocationAmount);
                 this.columnRemarks = new DataColumn("Remarks", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnRemarks);
+                // The wage certificate's text of other fringe benefits (010 XmlGenerator); no column of the table holds it yet.
+                this.columnCharges = new DataColumn("Charges", typeof(string), null, MappingType.Element);
+                base.Columns.Add(this.columnCharges);
                 this.columnSingleParent = new DataColumn("SingleParent", typeof(bool), null, MappingType.Element);
                 base.Columns.Add(this.columnSingleParent);
                 this.columnVeichleClarify = new DataColumn("VeichleClarify", typeof(bool), null, MappingType.Element);
@@ -5689,6 +5695,12 @@ namespace CALLAREL.Data.Salary
             {
                 get { return (string)GetTyped(this, this.tableEmployees.RemarksColumn); }
                 set { this[this.tableEmployees.RemarksColumn] = value; }
+            }
+
+            public string Charges
+            {
+                get { return (string)GetTyped(this, this.tableEmployees.ChargesColumn); }
+                set { this[this.tableEmployees.ChargesColumn] = value; }
             }
 
             public bool SingleParent

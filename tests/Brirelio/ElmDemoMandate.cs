@@ -1,0 +1,151 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using CALLAREL.Constants;
+using CALLAREL.Data;
+using CALLAREL.Data.Mandate;
+using CALLAREL.Library;
+using CALLAREL.Library.Config;
+using CALLAREL.Library.Translation;
+using CALLAREL.SalaryLogic.Processing;
+using CALLAREL.Tests.Data;
+using MySqlConnector;
+
+namespace CALLAREL.Tests.Brirelio
+{
+    /// <summary>
+    /// The demo mandate 0999 restored into "TestElmMandates" and opened as the program opens it, with the January
+    /// pay slips of its three employees created and posted and the fields of the wage certificate given to its wage types
+    /// (the monthly wage is income, the social contributions are AHV-ALV-NBUV), its employees' certificate flags
+    /// set; the demo client key imported into
+    /// the certificate store (Mono keeps no private key that X509Store.Add is given), and the distributor
+    /// stand-in started on a free port, with WSE_ENDPOINT pointing the client at it.
+    /// </summary>
+    internal sealed class ElmDemoMandate : IDisposable
+    {
+        private const string MandatesDatabase = "TestElmMandates";
+        private static bool lKeyImported;
+        private Process distributor;
+
+        public ElmDemoMandate(bool pWithDistributor)
+        {
+            TestServer.Ensure();
+            Drop();
+            new MandateDatabase(TestServer.Writer).Create(Path.Combine(TestServer.RootPath, "Scripts", "Mandate"), MandatesDatabase, "DE", "");
+            SalaryDatabase database = new SalaryDatabase(TestServer.Writer);
+            database.UpdateDemoData_zi1(Path.Combine(TestServer.RootPath, "Scripts", "Salary"), MandatesDatabase, "DE");
+            database.SetDemoDataLastProgramVersion(MandatesDatabase, Globals.VersionExecutable.ToString());
+            Globals.RootPath = TestServer.RootPath;
+            Globals.Config = new CALLARELConfig();
+            Globals.Config.SQLServer = "127.0.0.1";
+            Globals.Config.MandateDatabase = MandatesDatabase;
+            Globals.ApplicationType = General.ApplicationType.Standalone;
+            Translator.Instance.Initialize("Salary");
+            Globals.Translator = Translator.Instance;
+            new CALLAREL.Library.Mandate.Mandate("0999", "", "000", "Salary");
+
+            using (MySqlConnection connection = SqlServerConnection.Open(Globals.Mandate.SalaryConnectionString))
+            {
+                foreach (string[] code in new[] { new[] { "1000", "1" }, new[] { "5100", "9" }, new[] { "5200", "9" }, new[] { "5300", "9" } })
+                {
+                    MySqlCommand command = new MySqlCommand("UPDATE `WageTypes` SET `WageCertificate` = @code WHERE `WageTypeNumber` = @number", connection);
+                    command.Parameters.AddWithValue("@number", code[0]);
+                    command.Parameters.AddWithValue("@code", code[1]);
+                    command.ExecuteNonQuery();
+                }
+                // The certificate's flags of the demo employees, unset in the backup, as the employee screen saves them.
+                string flags = string.Join(", ", new[] { "SingleParent", "FreeTransport", "LunchCheques", "ExpenseRegulation", "ExpenseGuidance52", "ChildrenCheques", "VeichleClarify", "VeichleRegulation", "Relocation", "IncomesApproved", "IncomesThirdParties", "OtherIncomes", "IncomesRights", "IncomesInterdiction", "IncomesNotValuable", "IncomesNotQuoted" }.Select(f => "`" + f + "` = COALESCE(`" + f + "`, 0)"));
+                new MySqlCommand("UPDATE `Employees` SET " + flags, connection).ExecuteNonQuery();
+                // Social insurance numbers as the screen stores them: digits only (FormatSVNumber puts the dots in).
+                new MySqlCommand("UPDATE `Employees` SET `SVNumber` = REPLACE(`SVNumber`, '.', '')", connection).ExecuteNonQuery();
+            }
+            PrintPaySlipLogic print = new PrintPaySlipLogic();
+            print.ShellWindowSetMonth(General.Months[1]);
+            print.SelectedEmployees.AddRange(new[] { 1, 2, 3 });
+            print.CreateWages();
+            print.SetCheckCreatedEmployees();
+            PostPaySlipLogic post = new PostPaySlipLogic();
+            post.ShellWindowSetMonth(General.Months[1]);
+            post.SelectedEmployees.AddRange(new[] { 1, 2, 3 });
+            post.BookingDate = new DateTime(2025, 1, 25);
+            post.BookingText = "Januar";
+            post.DoAccountingCreationJob(true);
+            post.Update(false);
+
+            ImportDemoKey();
+            if (pWithDistributor)
+            {
+                StartDistributor();
+            }
+        }
+
+        public static string Dir()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "elm-" + Path.GetRandomFileName());
+            Directory.CreateDirectory(dir);
+            return dir;
+        }
+
+        internal static void ImportDemoKey()
+        {
+            if (lKeyImported || Type.GetType("Mono.Runtime") == null)
+            {
+                return;
+            }
+            string p12 = Path.Combine(TestServer.RootPath, "Scripts", "Salary", "Brirelio", "test.p12");
+            Run("certmgr", "-importKey -c -p \"<DEMO_CERTIFICATE_PASSWORD>\" My \"" + p12 + "\"");
+            lKeyImported = true;
+        }
+
+        private void StartDistributor()
+        {
+            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            int port = ((IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+            string exe = Path.Combine(TestServer.RepoRoot, "stubs", "ElmDistributor", "bin", new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory).Parent.Name, "net48", "ElmDistributor.exe");
+            bool mono = Type.GetType("Mono.Runtime") != null;
+            ProcessStartInfo start = new ProcessStartInfo(mono ? "mono" : exe, (mono ? "\"" + exe + "\" " : "") + port);
+            start.UseShellExecute = false;
+            start.RedirectStandardOutput = true;
+            distributor = Process.Start(start);
+            distributor.StandardOutput.ReadLine();
+            Environment.SetEnvironmentVariable("WSE_ENDPOINT", "http://127.0.0.1:" + port);
+        }
+
+        private static void Run(string pFile, string pArguments)
+        {
+            ProcessStartInfo start = new ProcessStartInfo(pFile, pArguments);
+            start.UseShellExecute = false;
+            start.RedirectStandardOutput = true;
+            using (Process process = Process.Start(start))
+            {
+                process.StandardOutput.ReadToEnd();
+                process.WaitForExit();
+            }
+        }
+
+        private static void Drop()
+        {
+            TestServer.Drop(MandatesDatabase + ".0999");
+            TestServer.Drop(MandatesDatabase);
+        }
+
+        public void Dispose()
+        {
+            Environment.SetEnvironmentVariable("WSE_ENDPOINT", null);
+            if (distributor != null)
+            {
+                if (!distributor.HasExited)
+                {
+                    distributor.Kill();
+                }
+                distributor.Dispose();
+            }
+            Drop();
+        }
+    }
+}
