@@ -42,10 +42,10 @@ namespace CALLAREL.Tests.Brirelio
         [Fact]
         public void CreatesTheSignedOfflineElmFileOfTheDemoMandate()
         {
-            using (new ElmDemoMandate(false))
+            using (ElmDemoMandate mandate = new ElmDemoMandate(false))
             {
                 BrirelioLogic logic = OpenScreen();
-                string file = Path.Combine(ElmDemoMandate.Dir(), "ELM with Brirelio cert 2.2");
+                string file = Path.Combine(mandate.Dir(), "ELM with Brirelio cert 2.2");
                 logic.OfflineMode = true;
                 logic.FilePath = file;
                 logic.Send(logic.MinDate, logic.MaxDate, string.Empty);
@@ -64,7 +64,7 @@ namespace CALLAREL.Tests.Brirelio
         [Fact]
         public void SendsTheDeclarationToTheDistributorAndReadsItsStatus()
         {
-            using (new ElmDemoMandate(true))
+            using (ElmDemoMandate mandate = new ElmDemoMandate(true))
             {
                 BrirelioLogic logic = OpenScreen();
                 logic.OfflineMode = false;
@@ -86,7 +86,7 @@ namespace CALLAREL.Tests.Brirelio
         [Fact]
         public void PingsTheDistributorAndChecksTheInteroperability()
         {
-            using (new ElmDemoMandate(true))
+            using (ElmDemoMandate mandate = new ElmDemoMandate(true))
             {
                 BrirelioLogic logic = OpenScreen();
                 Assert.True(logic.Ping("Hello"));
@@ -97,12 +97,12 @@ namespace CALLAREL.Tests.Brirelio
         [Fact]
         public void PrintsTheWageCertificateThroughViewgen()
         {
-            using (new ElmDemoMandate(false))
+            using (ElmDemoMandate mandate = new ElmDemoMandate(false))
             {
                 BrirelioLogic logic = new BrirelioLogic();
                 logic.SelectedEmployees = new ArrayList { 1, 3 };
                 logic.FillXml("Anna Muster", "044 123 45 67", new DateTime(2025, 12, 31), new DateTime(2025, 1, 1), new DateTime(2025, 12, 31));
-                string pdf = Path.Combine(ElmDemoMandate.Dir(), "certificate.pdf");
+                string pdf = Path.Combine(mandate.Dir(), "certificate.pdf");
                 logic.GenerateWageCertificate(pdf, string.Empty);
 
                 ProcessStartInfo start = new ProcessStartInfo("pdftotext", "\"" + pdf + "\" -");

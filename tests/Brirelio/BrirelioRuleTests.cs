@@ -31,13 +31,13 @@ namespace CALLAREL.Tests.Brirelio
         [Fact]
         public void GeneratorTotalsTheDeclaration()
         {
-            using (new ElmDemoMandate(false))
+            using (ElmDemoMandate mandate = new ElmDemoMandate(false))
             {
                 SalaryDataset ds = new SalaryDataset(Globals.Mandate.SalaryConnectionString, Globals.Mandate.Period, Globals.Mandate.Language, Globals.Mandate.User.UserID);
                 ds.FillInsuranceTableByPeriod(ds.Period);
                 XmlGenerator generator = new XmlGenerator(ds);
                 generator.Fill(new DateTime(2025, 1, 1), new DateTime(2025, 12, 31), new ArrayList(), string.Empty, ",AHV,");
-                string file = Path.Combine(ElmDemoMandate.Dir(), "declaration.xml");
+                string file = Path.Combine(mandate.Dir(), "declaration.xml");
                 generator.GenerateXmlFileAsDeclareSalary(file);
                 XmlDocument declaration = new XmlDocument();
                 declaration.Load(file);

@@ -29,6 +29,7 @@ namespace CALLAREL.Tests.Brirelio
         private const string MandatesDatabase = "TestElmMandates";
         private static bool lKeyImported;
         private Process distributor;
+        private string folder;
 
         public ElmDemoMandate(bool pWithDistributor)
         {
@@ -82,11 +83,15 @@ namespace CALLAREL.Tests.Brirelio
             }
         }
 
-        public static string Dir()
+        /// <summary>A folder for the test's files, removed with the mandate.</summary>
+        public string Dir()
         {
-            string dir = Path.Combine(Path.GetTempPath(), "elm-" + Path.GetRandomFileName());
-            Directory.CreateDirectory(dir);
-            return dir;
+            if (folder == null)
+            {
+                folder = Path.Combine(Path.GetTempPath(), "elm-" + Path.GetRandomFileName());
+                Directory.CreateDirectory(folder);
+            }
+            return folder;
         }
 
         internal static void ImportDemoKey()
@@ -144,6 +149,10 @@ namespace CALLAREL.Tests.Brirelio
                     distributor.Kill();
                 }
                 distributor.Dispose();
+            }
+            if (folder != null)
+            {
+                Directory.Delete(folder, true);
             }
             Drop();
         }
