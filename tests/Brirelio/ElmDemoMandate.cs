@@ -18,51 +18,19 @@ namespace CALLAREL.Tests.Brirelio
 {
     /// <summary>
     /// The demo mandate 0999 restored into "TestElmMandates" and opened as the program opens it, with the January
-    /// pay slips of its three employees created and posted and the fields of the wage certificate given to its wage types
-    /// (the monthly wage is income, the social contributions are AHV-ALV-NBUV), its employees' certificate flags
-    /// set; the demo client key imported into
-    /// the certificate store (Mono keeps no private key that X509Store.Add is given), and the distributor
+    /// pay slips of its three employees created and posted; the demo client key imported into the certificate store
+    /// (Mono keeps no private key that X509Store.Add is given), and the distributor
     /// stand-in started on a free port, with WSE_ENDPOINT pointing the client at it.
     /// </summary>
     internal sealed class ElmDemoMandate : IDisposable
     {
-        private const string MandatesDatabase = "TestElmMandates";
         private static bool lKeyImported;
+        private readonly CALLAREL.Tests.SalaryLogic.DemoMandate demo = new CALLAREL.Tests.SalaryLogic.DemoMandate("TestElmMandates");
         private Process distributor;
         private string folder;
 
         public ElmDemoMandate(bool pWithDistributor)
         {
-            TestServer.Ensure();
-            Drop();
-            new MandateDatabase(TestServer.Writer).Create(Path.Combine(TestServer.RootPath, "Scripts", "Mandate"), MandatesDatabase, "DE", "");
-            SalaryDatabase database = new SalaryDatabase(TestServer.Writer);
-            database.UpdateDemoData_zi1(Path.Combine(TestServer.RootPath, "Scripts", "Salary"), MandatesDatabase, "DE");
-            database.SetDemoDataLastProgramVersion(MandatesDatabase, Globals.VersionExecutable.ToString());
-            Globals.RootPath = TestServer.RootPath;
-            Globals.Config = new CALLARELConfig();
-            Globals.Config.SQLServer = "127.0.0.1";
-            Globals.Config.MandateDatabase = MandatesDatabase;
-            Globals.ApplicationType = General.ApplicationType.Standalone;
-            Translator.Instance.Initialize("Salary");
-            Globals.Translator = Translator.Instance;
-            new CALLAREL.Library.Mandate.Mandate("0999", "", "000", "Salary");
-
-            using (MySqlConnection connection = SqlServerConnection.Open(Globals.Mandate.SalaryConnectionString))
-            {
-                foreach (string[] code in new[] { new[] { "1000", "1" }, new[] { "5100", "9" }, new[] { "5200", "9" }, new[] { "5300", "9" } })
-                {
-                    MySqlCommand command = new MySqlCommand("UPDATE `WageTypes` SET `WageCertificate` = @code WHERE `WageTypeNumber` = @number", connection);
-                    command.Parameters.AddWithValue("@number", code[0]);
-                    command.Parameters.AddWithValue("@code", code[1]);
-                    command.ExecuteNonQuery();
-                }
-                // The certificate's flags of the demo employees, unset in the backup, as the employee screen saves them.
-                string flags = string.Join(", ", new[] { "SingleParent", "FreeTransport", "LunchCheques", "ExpenseRegulation", "ExpenseGuidance52", "ChildrenCheques", "VeichleClarify", "VeichleRegulation", "Relocation", "IncomesApproved", "IncomesThirdParties", "OtherIncomes", "IncomesRights", "IncomesInterdiction", "IncomesNotValuable", "IncomesNotQuoted" }.Select(f => "`" + f + "` = COALESCE(`" + f + "`, 0)"));
-                new MySqlCommand("UPDATE `Employees` SET " + flags, connection).ExecuteNonQuery();
-                // Social insurance numbers as the screen stores them: digits only (FormatSVNumber puts the dots in).
-                new MySqlCommand("UPDATE `Employees` SET `SVNumber` = REPLACE(`SVNumber`, '.', '')", connection).ExecuteNonQuery();
-            }
             PrintPaySlipLogic print = new PrintPaySlipLogic();
             print.ShellWindowSetMonth(General.Months[1]);
             print.SelectedEmployees.AddRange(new[] { 1, 2, 3 });
@@ -133,12 +101,6 @@ namespace CALLAREL.Tests.Brirelio
             }
         }
 
-        private static void Drop()
-        {
-            TestServer.Drop(MandatesDatabase + ".0999");
-            TestServer.Drop(MandatesDatabase);
-        }
-
         public void Dispose()
         {
             Environment.SetEnvironmentVariable("WSE_ENDPOINT", null);
@@ -154,7 +116,7 @@ namespace CALLAREL.Tests.Brirelio
             {
                 Directory.Delete(folder, true);
             }
-            Drop();
+            demo.Dispose();
         }
     }
 }

@@ -21,6 +21,7 @@ namespace CALLAREL.Tests.Library
         public void FirstSetupWizardEndsWithTheDemoMandate()
         {
             Globals.Config = null;
+            Globals.Mandate = null;
             using (var wizard = new CALLARELWizard())
             {
                 var first = new Page { Valid = false };

@@ -11,14 +11,13 @@ using CALLAREL.Tests.Data;
 namespace CALLAREL.Tests.SalaryLogic
 {
     /// <summary>
-    /// The demo mandate 0999 restored into the mandates database "TestLogicMandates" and opened as the program opens
+    /// The demo mandate 0999 restored into a mandates database ("TestLogicMandates" unless named) and opened as the program opens
     /// a mandate (Globals: root folder, configuration, translator, mandate with user 000). Dispose drops the databases
     /// and gives back the context it changed.
     /// </summary>
     internal sealed class DemoMandate : IDisposable
     {
-        public const string MandatesDatabase = "TestLogicMandates";
-        private const string SalaryDatabase = MandatesDatabase + ".0999";
+        private readonly string MandatesDatabase;
 
         private readonly General.ApplicationType oldApplicationType = Globals.ApplicationType;
         private readonly CALLARELConfig oldConfig = Globals.Config;
@@ -27,8 +26,9 @@ namespace CALLAREL.Tests.SalaryLogic
         private readonly Translator oldTranslator = Globals.Translator;
         private readonly XmlDocument oldTranslationDocument = General.TranslationDocument;
 
-        public DemoMandate()
+        public DemoMandate(string pMandatesDatabase = "TestLogicMandates")
         {
+            MandatesDatabase = pMandatesDatabase;
             TestServer.Ensure();
             Drop();
             new MandateDatabase(TestServer.Writer).Create(Path.Combine(TestServer.RootPath, "Scripts", "Mandate"), MandatesDatabase, "DE", "");
@@ -58,9 +58,9 @@ namespace CALLAREL.Tests.SalaryLogic
             General.TranslationDocument = this.oldTranslationDocument;
         }
 
-        private static void Drop()
+        private void Drop()
         {
-            TestServer.Drop(SalaryDatabase);
+            TestServer.Drop(MandatesDatabase + ".0999");
             TestServer.Drop(MandatesDatabase);
         }
     }
