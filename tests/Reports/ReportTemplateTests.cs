@@ -10,6 +10,7 @@ using CALLAREL.Library;
 using CALLAREL.SalaryLogic.Master;
 using CALLAREL.SalaryLogic.Processing;
 using CALLAREL.SalaryLogic.Reporting;
+using CALLAREL.SalaryLogic.Tools;
 using CALLAREL.Tests.SalaryLogic;
 using SysaVel.Reporting.Components;
 using SysaVel.Reporting.DOM;
@@ -248,6 +249,191 @@ namespace CALLAREL.Tests.Reports
             text = Print("Salary/WageTypesContributionOnly", Bases(post.PrintWageTypeBases), "WageTypes", post.PrintWageTypes());
             Contains(text, "Beitragslohnarten", "AHV/IV/EO", "-5.3000", "5000 Bruttolohn");
             Assert.DoesNotContain("Stundenlohn", text);
+        }
+
+        // The pay slips of March created and posted (as the post pay slip screen does on booking).
+        private static void PostMarch()
+        {
+            CreateMarch();
+            PostPaySlipLogic post = new PostPaySlipLogic();
+            post.ShellWindowSetMonth(General.Months[3]);
+            post.SelectedEmployees.AddRange(Staff);
+            post.BookingDate = new DateTime(2025, 3, 25);
+            post.BookingText = "Lohn März";
+            post.DoAccountingCreationJob(true);
+            post.Update(false);
+        }
+
+        [Fact]
+        public void PrintsThePostedPaySlipsAndTheTools()
+        {
+            PostMarch();
+            // The posted pay slip screen: the pay slips again, the wage sheet and the booking reports of the posting.
+            PostedPaySlipLogic posted = new PostedPaySlipLogic();
+            posted.SetSelectedEmployees(new ArrayList(Staff));
+            DataRow posting = posted.PostedPaySlip.Rows[0];
+            DateTime valuta = (DateTime)posting[posted.ColumnNameValuta], booking = (DateTime)posting[posted.ColumnNameBookingDate];
+            posted.FillOnlyResults(valuta, booking);
+            posted.SetReportTranslations("CALLAREL.Reports.PaySlip");
+            string text = Print("Salary/PaySlip", PaySlipTexts, "Employees", posted.PrintEmployees("EmployeeNumber", false));
+            Contains(text, "Anna Muster", "6,006.00", "Carla Rossi", "3,843.85");
+            posted.FillWageSheet(valuta, valuta, true, true);
+            SortedList sheet = new SortedList { { "WageSheet", posted.PrintGetWageSheet(string.Empty, false) },
+                { "EmployeesMutations", posted.PrintGetEmployeesMutations() }, { "TotalPrintedMonths", posted.TotalPrintedMonths } };
+            for (int i = 0; posted.TrucatePrintedMonth(i).Count > 0; i++)
+            {
+                sheet.Add("PrintedMonthsHeader" + i, posted.TrucatePrintedMonth(i));
+                sheet.Add("PrintedMonthsDetail" + i, posted.TrucatePrintedMonth(i));
+            }
+            posted.SetReportTranslations("CALLAREL.Reports.WageSheet");
+            text = Print("Salary/PostedSlipsWageSheet", Args("FromDate", "01/03/2025", "ToDate", "31/03/2025", "PrintEmployeeDetails", true, "IndividualText", "Revision"),
+                sheet);
+            Contains(text, "Lohnblatt", "Revision", "100 Muster Anna", "Total Mandant", "16,460.00");
+            posted.FillBookings(valuta, booking);
+            object[] bookingDate = Args("BookingDateText", "25/03/2025", "BookingDate", booking, "PrintType", "0");
+            posted.SetReportTranslations("CALLAREL.Reports.PostPaySlip.SalarySummary");
+            Contains(Print("Salary/PostingSalarySummary_1011100", bookingDate, "SalarySummary", posted.PrintBookingsSalarySummary()), "16,460.00");
+            posted.SetReportTranslations("CALLAREL.Reports.PostPaySlip.Accounting");
+            Contains(Print("Salary/PostingAccounting", bookingDate, "AccountingByEmp", posted.PrintBookingsFinancialAccountingByEmployee(),
+                "AccountingToSend", posted.PrintBookingsFinancialAccountingGeneral(), "CodeList", posted.PrintBookingsGetCostCenters()), "15,209.05");
+            posted.SetReportTranslations("CALLAREL.Reports.PostPaySlip.PersonalInfo");
+            text = Print("Salary/PostingPersonalInfo_01503", bookingDate, "Events", posted.PrintBookingsNextMonthEvents(),
+                "ChildrenAlertsExpiring", posted.PrintBookingsChildrenAlertsExpiring(), "ChildrenAlertsAdvice", posted.PrintBookingsChildrenAlertsAdvice(),
+                "Birthdays", posted.PrintBookingsNextMonthBirthdays(), "AHVCodeChanges", posted.PrintBookingsCodeChanges(valuta));
+            Contains(text, "Kinderzulagen bald zu Ende", "Personalinformationen");
+
+            // The charge-off screen prints the postings it reverses and the changes it restores.
+            ChargeOffLogic chargeOff = new ChargeOffLogic();
+            chargeOff.LoadByEmployee(3);
+            chargeOff.SetReportTranslations("CALLAREL.Reports.PostPaySlip.Accounting");
+            text = Print("Salary/PostingAccounting", Args("BookingDateText", "25/03/2025", "BookingDate", booking, "PrintType", "1"),
+                "AccountingByEmp", chargeOff.PrintGetFinancialAccountingByEmployee(), "AccountingToSend", chargeOff.PrintGetEntriesToSend(),
+                "CodeList", chargeOff.PrintGetCostCenters());
+            Contains(text, "Buchungsjournal Storno", "Mitarbeiter 102", "3,843.85");
+            chargeOff.SetReportTranslations("CALLAREL.Reports.ChargeOff.Mutations");
+            Contains(Print("Salary/ChargeOffMutations", Args("BookingDateText", "25/03/2025"), "Mutations", chargeOff.Mutations),
+                "Durch Storno wiederhergestellte Mutationen", "25/03/2025");
+
+            // A posting to accounts and cost centres the finance doesn't know prints the wrong accounts report.
+            WrongAccountsReportLogic wrong = new WrongAccountsReportLogic(new System.Collections.Generic.List<string> { "5000" }, new System.Collections.Generic.List<int> { 1 });
+            wrong.SetReportTranslations("CALLAREL.Reports.WrongAccounts");
+            text = Print("Salary/WrongAccounts", Args(), "WrongAccountEmp", wrong.WrongAccountEmp, "WrongAccountWageTypes", wrong.WrongAccountWageTypes,
+                "WrongCostCentreEmp", wrong.WrongCostCentreEmp, "WrongCostCentreWageTypes", wrong.WrongCostCentreWageTypes);
+            Contains(text, "Lohnarten mit unbekannten Konten", "Monatslohn", "5000", "Personal");
+
+            // The development list: DevelopmentLogic has no DevelopmentList yet; its list of employees stands for it.
+            DevelopmentLogic development = new DevelopmentLogic();
+            development.SetReportTranslations("CALLAREL.Reports.DevelopmentList");
+            Contains(Print("Salary/Development", Args("PaymentWageType", "6510 Auszahlung", "Valuta", new DateTime(2025, 3, 31)),
+                "DevelopmentList", development.PrintEmployees(string.Empty, false)), "Entwicklung", "Rossi Carla", "31.03.2025");
+        }
+
+        [Fact]
+        public void PrintsTheYearlyReportsAndTheStatistic()
+        {
+            PostMarch();
+            YearlyReportingLogic yearly = new YearlyReportingLogic();
+            yearly.SelectedEmployees = new ArrayList(Staff);
+            object[] period = Args("PeriodFrom", "01/01/2025", "PeriodTo", "31/12/2025");
+            object[] ahv = Args("PeriodFrom", "01/01/2025", "PeriodTo", "31/12/2025", "AHVCustomerId", yearly.GetAHVCustomerId());
+            yearly.SetReportTranslations("CALLAREL.Reports.OldAgeAccount");
+            Contains(Print("Salary/AHVAccount", ahv, yearly.GetOldAgeAccountData(From, To)), "AHV-Lohnbescheinigung", "100.123", "Muster Anna", "16,460.00");
+            Contains(Print("Salary/AHVFree", ahv, yearly.GetOldAgeAccountData(From, To)), "AHV-Freibeträge");
+            Contains(Print("Salary/AHVFak", ahv, yearly.GetOldAgeAccountData(From, To)), "Kanton ZH", "Rossi Carla", "16,460.00");
+            yearly.SetReportTranslations("CALLAREL.Reports.AccidentInsuranceAccount");
+            Contains(Print("Salary/AccidentInsuranceAccount", Args("MaxWage", yearly.GetAccidentMaxWage(), "UVGCustomerID", yearly.GetUVGCustomerID(),
+                "UVGContractID", yearly.GetUVGContractID(), "UVGCompanyName", yearly.GetUVGCompanyName(), "PeriodFrom", "01/01/2025", "PeriodTo", "31/12/2025"),
+                yearly.GetAccidentInsuranceAccount(From, To)), "UVG-Lohnabrechnung", "Suva", "Beispiel Beat", "16,460.00");
+            yearly.SetReportTranslations("CALLAREL.Reports.UVGZAccount");
+            Contains(Print("Salary/UVGZAccount", Args("UVGZCompanyName", yearly.GetCompanyName(yearly.UVGZ), "PeriodFrom", "01/01/2025", "PeriodTo", "31/12/2025"),
+                yearly.GetUVGZAccountData(From, To)), "UVGZ-Lohnabrechnung", "31/12/2025");
+            yearly.SetReportTranslations("CALLAREL.Reports.KTGAccount");
+            Contains(Print("Salary/KTGAccount", period, yearly.GetKTGAccountData(From, To)), "KTG-Lohnabrechnung");
+            yearly.SetReportTranslations("CALLAREL.Reports.BVGAccount");
+            Contains(Print("Salary/BVGAccount_1011100", period, yearly.GetBVGAccountDataYearlyPrinting(From, To)), "BVG-Lohnliste", "Muster Anna");
+            yearly.SetReportTranslations("CALLAREL.Reports.WithHoldTaxCertificate");
+            Contains(Print("Salary/WithHoldTaxCertificate", Args("ControlNumber", "QST-7", "Year", 2025, "PeriodFrom", "01/01/2025", "PeriodTo", "31/12/2025"),
+                yearly.GetWithHoldingTaxCertificate(From, To)), "QST-7");
+            yearly.SetReportTranslations("CALLAREL.Reports.StaffSharesTaxCertificate");
+            Contains(Print("Salary/StaffSharesTaxCertificate", Args("Year", 2025), yearly.GetStaffSharesTaxCertificate(From, To)), "Bescheinigung Mitarbeiterbeteiligungen");
+            yearly.SetReportTranslations("CALLAREL.Reports.WithholTaxAccount");
+            Contains(Print("Salary/WithHoldTaxAccount", Args("Commission1Percent", 2m, "Commission2Percent", 1m, "ByCanton", true),
+                yearly.GetWithHoldingTaxAccount(From, To)), "Quellensteuerabrechnung");
+            yearly.SetReportTranslations("CALLAREL.Reports.YearlyWageSheet");
+            Contains(Print("Salary/YearlyWageSheet", Args(), "Employees", yearly.GetWageSheets()), "Jahreslohnblatt", "Beispiel Beat", "16,460.00");
+            yearly.SetReportTranslations("CALLAREL.Reports.WageCertificate");
+            Contains(Print("Salary/WageCertificate", Args("Year", 2025, "DatePlace", "31/01/2026", "ResponsablePersone", "Hans Muster", "Phone", "044 123 45 67"),
+                yearly.GetWageCertificate(From, To)), "Lohnausweis 2025", "Anna Muster", "Hans Muster");
+
+            StatisticReportLogic statistic = new StatisticReportLogic();
+            statistic.WageType1 = 1;
+            statistic.SetReportTranslations("CALLAREL.Reports.StatisticReport");
+            Contains(Print("Salary/StatisticReport", Args("PeriodFrom", "01/01/2025", "PeriodTo", "31/12/2025", "WageType5Print", "3", "WageType5Description", "Monatslohn"),
+                statistic.StatisticReport(From, To)), "Lohnstatistik", "Rossi Carla", "4,160.00");
+        }
+
+        [Fact]
+        public void PrintsTheMasterDataLists()
+        {
+            // The wage type screen: the classic list (print flags headed by their translated texts), the contribution list, the differences.
+            WageTypeLogic wageTypes = new WageTypeLogic();
+            System.Windows.Forms.BindingSource binding = new System.Windows.Forms.BindingSource { DataSource = wageTypes.GetAllRecords() };
+            wageTypes.SetReportTranslations(true);
+            object[] flags = new object[16];
+            string[] names = { "PrintWT", "PrintDesc", "PrintNr", "PrintSignNr", "PrintBase", "PrintSignBase", "PrintOperator", "PrintResult" };
+            for (int i = 0; i < names.Length; i++)
+            {
+                flags[2 * i] = names[i];
+                flags[2 * i + 1] = Globals.Translator.GetReportFieldTranslation(names[i]);
+            }
+            Contains(Print("Salary/WageTypes_1011120", flags, "WageTypes", binding, "CodeList", wageTypes.GetCostCentres()),
+                "Lohnarten", "KSt", "Stundenlohn", "Personal");
+            wageTypes.SetReportTranslations(false);
+            Contains(Print("Salary/WageTypesContributionOnly", Bases(wageTypes.WageTypeBases), "WageTypes", binding, "CodeList", wageTypes.GetCostCentres()),
+                "Beitragslohnarten", "NBUV", "5000 Bruttolohn");
+            wageTypes.SetReportTranslations(true);
+            Contains(Print("Salary/DifferencesWageTypes", Args(), "WageTypes", wageTypes.PrintDifferences()), "Abweichungen der Lohnarten");
+
+            ContributionsLogic contributions = new ContributionsLogic();
+            contributions.GetAllRecords();
+            contributions.LoadRecord(0);
+            contributions.SetReportTranslations();
+            Contains(Print("Salary/Contributions", Args(), "Contributions", contributions.Contributions, "Insurances", contributions.Insurances,
+                "FAK", contributions.GetFAKtable(), "UVG", contributions.GetUVGtable(), "UVGZ", contributions.GetUVGZtable(),
+                "BVG", contributions.GetBVGtable(), "KTG", contributions.GetKTGtable()), "Beiträge und Versicherungen", "5.30", "Suva", "SVA Zürich", "1.2000");
+
+            AccountingTableLogic accounts = new AccountingTableLogic();
+            accounts.GetAllRecords();
+            accounts.LoadRecord(0);
+            accounts.SetReportTranslations();
+            Contains(Print("Salary/AccountingTable", Args(), "AccountsInUse", accounts.GetAccountsInUse(), "WageTypes", accounts.GetWageTypes().Table),
+                "Kontenplan", "2271", "Monatslohn");
+
+            WithholdLogic withhold = new WithholdLogic();
+            withhold.SetReportTranslations("CALLAREL.Reports.Withhold.Master");
+            Contains(Print("Salary/WithHoldMaster", Args("CantonName", "Zürich", "IssueDate", new DateTime(2025, 1, 1), "CodeId", "A0N"),
+                "List", withhold.GetRecordToPrint("A0N")), "Quellensteuertarif", "A0N", "01.01.2025");
+
+            // The employees screen (its logic, EmployeesLogic, is not in the build yet): the employees and their lists read
+            // from the salary data set as that screen hands them over.
+            CALLAREL.Data.Salary.SalaryDataset ds = new CALLAREL.Data.Salary.SalaryDataset(Globals.Mandate.SalaryConnectionString, Globals.Mandate.Period, "DE", "000");
+            ds.FillEmployeeTable();
+            ds.FillEmployeeAllBancs();
+            ds.TAEmployeesMutations.Fill(ds.EmployeesMutations, Globals.Mandate.Period);
+            ds.FillCodeList();
+            Globals.Translator.GetReportTranslations(ds.ReportTranslations, "CALLAREL.Reports.Employees");
+            DataView employees = new DataView(ds.Employees, "Model = false", "EmployeeNumber", DataViewRowState.CurrentRows);
+            Contains(Print("Salary/EmployeesAddresses", Args(), "Employees", employees, "DepartmentList", ds.GetDepartments(),
+                "Mutations", new DataView(ds.EmployeesMutations)), "Adressliste", "Via Nassa 5, 6900 Lugano");
+            Contains(Print("Salary/Employees", Args("PrintDetails", true), "Employees", employees, "Mutations", new DataView(ds.EmployeesMutations),
+                "Payments", new DataView(ds.EmployeesBancs), "Children", new DataView(ds.EmployeesChildren), "DepartmentList", ds.GetDepartments()),
+                "Personalstamm", "Muster Anna", "7561234567897", "UBS Switzerland AG", "80.00");
+            DataTable message = new DataTable();
+            message.Columns.Add("Title", typeof(string));
+            message.Columns.Add("SubTitle", typeof(string));
+            message.Columns.Add("Message", typeof(string));
+            message.Rows.Add("Lohn", "", "Die Mitarbeiter wurden abgeglichen.");
+            Contains(Print("General/Message", Args(), "Messages", message), "Die Mitarbeiter wurden abgeglichen.");
         }
     }
 }
