@@ -340,9 +340,14 @@ namespace SysaVel.Charts
 			set { propertyName = value ?? string.Empty; }
 		}
 
-		public object Clone()
+		public SeriesBinding Clone()
 		{
 			return new SeriesBinding(seriesValueName, propertyName);
+		}
+
+		object ICloneable.Clone()
+		{
+			return Clone();
 		}
 	}
 

@@ -1,4 +1,5 @@
 using System;
+using System.Windows.Forms;
 using System.Collections;
 using System.ComponentModel;
 using System.Globalization;
@@ -86,6 +87,23 @@ namespace SysaVel.Charts
 			if (listSource != null)
 				source = listSource.GetList();
 			return source as IEnumerable;
+		}
+
+		public static string[] GetPropertyNames(object dataSource)
+		{
+			return GetPropertyNames(dataSource, null);
+		}
+
+		/// <summary>The names of the fields of the rows of a data source (of its member, for a data set).</summary>
+		public static string[] GetPropertyNames(object dataSource, string dataMember)
+		{
+			if (dataSource == null)
+				return new string[0];
+			PropertyDescriptorCollection properties = ListBindingHelper.GetListItemProperties(dataSource, dataMember ?? string.Empty, null);
+			string[] names = new string[properties.Count];
+			for (int i = 0; i < names.Length; i++)
+				names[i] = properties[i].Name;
+			return names;
 		}
 
 		private static object GetField(object row, string name)

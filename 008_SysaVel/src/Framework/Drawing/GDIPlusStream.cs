@@ -29,12 +29,19 @@ namespace SysaVel.Framework.Drawing
 			graphics.PageUnit = GraphicsUnit.Document;
 			graphics.PageScale = 1;
 			if (clip != null)
+			{
+				// The clip is set with no world transform: libgdiplus applies a translation of the
+				// world transform to a clip unscaled by the page unit.
+				Matrix world = graphics.Transform;
+				graphics.ResetTransform();
 				using (Matrix toWorld = WorldToDevice(graphics))
 				{
 					toWorld.Invert();
 					clip.Transform(toWorld);
 					graphics.Clip = clip;
 				}
+				graphics.Transform = world;
+			}
 		}
 
 		/// <summary>The mapping of the graphics' world coordinates to device pixels: the world transform, then the page unit and scale.</summary>

@@ -25,7 +25,7 @@ namespace SysaVel.Framework.Drawing
 		private readonly string shortName;
 		private readonly double k;
 
-		private Unit(string name, string shortName, double k)
+		public Unit(string name, string shortName, double k)
 		{
 			this.name = name;
 			this.shortName = shortName;

@@ -22,6 +22,13 @@ namespace SysaVel.Framework.Export
 		/// <summary>Saves what paintMethod draws on a page of the given size (document units).</summary>
 		public abstract void Save(Stream stream, PaintCallBack paintMethod, Vector size);
 
+		/// <summary>Writes the drawing to a new file.</summary>
+		public void Save(string fileName, PaintCallBack paintMethod, Vector size)
+		{
+			using (FileStream stream = new FileStream(fileName, FileMode.Create, FileAccess.Write))
+				Save(stream, paintMethod, size);
+		}
+
 		protected static string GetAllFilesFilter()
 		{
 			return Language.CurrentLanguage.GetString("SysaVel.Framework.Export", "AllFilesFilter", "All files (*.*)|*.*");

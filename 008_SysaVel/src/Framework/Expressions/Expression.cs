@@ -49,7 +49,9 @@ namespace SysaVel.Framework.Expressions
 
 		private Exception Error(string expected)
 		{
-			return new FormatException(string.Format(CultureInfo.CurrentCulture, "Expression '{0}': {1} expected at {2}.", text, expected, position));
+			FormatException e = new FormatException(string.Format(CultureInfo.CurrentCulture, "Expression '{0}': {1} expected at {2}.", text, expected, position));
+			e.Data["Position"] = position;
+			return e;
 		}
 
 		#region Scanner

@@ -18,6 +18,7 @@ namespace SysaVel.Instrumentation.Model
 	/// Calculate at once; a change of look calls Invalidate, which the instrument passes on to
 	/// whatever shows it.
 	/// </summary>
+	[Designer(typeof(Design.InstrumentationElementDesigner), typeof(SysaVel.Framework.Model.Design.ElementDesigner))]
 	public abstract class Element : IElement, IActiveElement
 	{
 		/// <summary>A kind of element the designer offers in its toolbox, under a category.</summary>
@@ -34,7 +35,7 @@ namespace SysaVel.Instrumentation.Model
 				this.priority = priority;
 			}
 
-			public string Category
+			public string CategoryName
 			{
 				get { return category; }
 			}
@@ -58,6 +59,7 @@ namespace SysaVel.Instrumentation.Model
 		private Fill fill;
 		private Stroke stroke;
 		private Composite parent;
+		private readonly ExpressionBindingCollection expressions = new ExpressionBindingCollection();
 
 		[XSerializable]
 		[DefaultValue("")]
@@ -153,6 +155,14 @@ namespace SysaVel.Instrumentation.Model
 					Invalidate();
 				}
 			}
+		}
+
+		/// <summary>The properties given by expressions.</summary>
+		[XSerializable]
+		[Browsable(false)]
+		public ExpressionBindingCollection Expressions
+		{
+			get { return expressions; }
 		}
 
 		[Browsable(false)]
@@ -257,6 +267,7 @@ namespace SysaVel.Instrumentation.Model
 			calculating = true;
 			try
 			{
+				ApplyExpressions();
 				Calculate();
 			}
 			finally
@@ -275,6 +286,27 @@ namespace SysaVel.Instrumentation.Model
 			Instrument instrument = Instrument;
 			if (instrument != null)
 				instrument.OnInvalidated(rectangle);
+		}
+
+		/// <summary>Sets the bound properties to their expressions' values; one that fails keeps its value.</summary>
+		private void ApplyExpressions()
+		{
+			if (expressions.Count == 0)
+				return;
+			PropertyDescriptorCollection properties = TypeDescriptor.GetProperties(this);
+			foreach (ExpressionBinding binding in expressions)
+			{
+				PropertyDescriptor property = properties[binding.PropertyName];
+				if (property == null || property.IsReadOnly || binding.Expression.Length == 0)
+					continue;
+				try
+				{
+					property.SetValue(this, binding.Evaluate(property.PropertyType, this));
+				}
+				catch (Framework.Expressions.CalculateException)
+				{
+				}
+			}
 		}
 
 		protected virtual void OnParentChanged()

@@ -47,7 +47,44 @@ namespace SysaVel.Instrumentation.Model
 		{
 			DesignerForm designer = new DesignerForm();
 			designer.NewElementType = typeof(Instrument);
+			designer.ToolBarElements.AddRange(GetCategoryTypes());
 			return designer;
+		}
+
+		/// <summary>
+		/// Toolbox contents for the gauge designer, grouped by category name: the scale and its
+		/// elements in every host context, primitives only in Drawing.
+		/// </summary>
+		[ExcludeDocumentation]
+		public static Element.CategoryType[] GetCategoryTypes()
+		{
+			return new Element.CategoryType[]
+			{
+				new Element.CategoryType("Scale", typeof(Scale), (int)HostContext.All),
+				new Element.CategoryType("Scale", typeof(Guide), (int)HostContext.All),
+				new Element.CategoryType("Scale Elements", typeof(ScaleMarks), (int)HostContext.All),
+				new Element.CategoryType("Scale Elements", typeof(Ticks), (int)HostContext.All),
+				new Element.CategoryType("Scale Elements", typeof(ScaleLabels), (int)HostContext.All),
+				new Element.CategoryType("Scale Elements", typeof(ScaleTitle), (int)HostContext.All),
+				new Element.CategoryType("Scale Elements", typeof(Slider), (int)HostContext.All),
+				new Element.CategoryType("Scale Elements", typeof(LinearLevel), (int)HostContext.All),
+				new Element.CategoryType("Scale Elements", typeof(RangedLevel), (int)HostContext.All),
+				new Element.CategoryType("Scale Elements", typeof(Tank), (int)HostContext.All),
+				new Element.CategoryType("Specialized", typeof(Specialized.Digits), (int)HostContext.All),
+				new Element.CategoryType("Specialized", typeof(Frame), (int)HostContext.All),
+				new Element.CategoryType("Specialized", typeof(RingSector), (int)HostContext.All),
+
+				new Element.CategoryType("Primitives", typeof(Rectangle), (int)HostContext.Drawing),
+				new Element.CategoryType("Primitives", typeof(RoundedRectangle), (int)HostContext.Drawing),
+				new Element.CategoryType("Primitives", typeof(Ellipse), (int)HostContext.Drawing),
+				new Element.CategoryType("Primitives", typeof(Circle), (int)HostContext.Drawing),
+				new Element.CategoryType("Primitives", typeof(Arc), (int)HostContext.Drawing),
+				new Element.CategoryType("Primitives", typeof(Pie), (int)HostContext.Drawing),
+				new Element.CategoryType("Primitives", typeof(Line), (int)HostContext.Drawing),
+				new Element.CategoryType("Primitives", typeof(Label), (int)HostContext.Drawing),
+				new Element.CategoryType("Primitives", typeof(Picture), (int)HostContext.Drawing),
+				new Element.CategoryType("Primitives", typeof(Group), (int)HostContext.Drawing)
+			};
 		}
 
 		[XSerializable]
@@ -330,6 +367,16 @@ namespace SysaVel.Instrumentation.Model
 			get { return value; }
 			set { this.value = value; }
 		}
+
+		/// <summary>The element whose property the parameter stands for (it gives the parameter's type).</summary>
+		[XSerializable]
+		[DefaultValue("")]
+		public string ElementName { get; set; }
+
+		/// <summary>The property of <see cref="ElementName"/> the parameter stands for.</summary>
+		[XSerializable]
+		[DefaultValue("")]
+		public string PropertyName { get; set; }
 	}
 
 	public class ParameterCollection : CollectionBase

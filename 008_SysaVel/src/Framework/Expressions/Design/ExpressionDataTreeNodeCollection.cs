@@ -2,8 +2,16 @@ using System.Collections;
 
 namespace SysaVel.Framework.Expressions.Design
 {
-	/// <summary>The entries of one category of the expression editor's tree.</summary>
 	public class ExpressionDataTreeNodeCollection : CollectionBase
 	{
+		public ExpressionDataTreeNode this[int index]
+		{
+			get { return (ExpressionDataTreeNode)List[index]; }
+		}
+
+		public int Add(ExpressionDataTreeNode node)
+		{
+			return List.Add(node);
+		}
 	}
 }

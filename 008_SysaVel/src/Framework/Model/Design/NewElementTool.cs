@@ -28,6 +28,9 @@ namespace SysaVel.Framework.Model.Design
 			get { return elementType; }
 		}
 
+		/// <summary>The tool the view switches to once the element is placed (null: this one stays).</summary>
+		public Tool SwitchedTool { get; set; }
+
 		public override void MouseDown(MouseArguments args)
 		{
 			dragging = true;
@@ -62,6 +65,8 @@ namespace SysaVel.Framework.Model.Design
 			designer.DragNew(Manager.View.ToElement(parent, startPoint), Manager.View.ToElement(parent, endPoint));
 			designer.Add(parent.Elements);
 			Manager.Invalidate();
+			if (SwitchedTool != null)
+				Manager.Tool = SwitchedTool;
 		}
 
 		public override Cursor GetCursor()

@@ -62,8 +62,13 @@ namespace SysaVel.Framework.Model.Viewing
 				origin = ReCalculateOrigin(origin);
 				Manager.Invalidate();
 				Manager.UpdateView();
+				if (ZoomChanged != null)
+					ZoomChanged(this, PropertyEventArgs.Empty);
 			}
 		}
+
+		/// <summary>Raised after <see cref="Zoom"/> was set.</summary>
+		public event PropertyEventHandler ZoomChanged;
 
 		/// <summary>Changes the scale keeping the content under the point (view units) in place.</summary>
 		public void ChangeZoom(Vector point, double scale)

@@ -151,6 +151,44 @@ namespace SysaVel.Instrumentation.Model.Design
 		}
 
 		/// <summary>A line from start to end with an arrow head at the end.</summary>
+		/// <summary>Any composite of the model (the instrument, a group, a scale) may hold the element.</summary>
+		public override bool IsValidParent(ICompositeElement parent)
+		{
+			return parent is Composite;
+		}
+
+		/// <summary>
+		/// Gives the element a name no other element of its instrument has: its type name followed
+		/// by the first free number (Ellipse1, Ellipse2...).
+		/// </summary>
+		public void SetNewName()
+		{
+			Element element = Element as Element;
+			if (element == null)
+				return;
+			DesignerService service = GetService(typeof(DesignerService)) as DesignerService;
+			Composite root = element.Instrument ?? (service != null ? service.RootElement as Composite : null) ?? element.Parent;
+			string prefix = element.GetType().Name;
+			for (int i = 1; ; i++)
+			{
+				string name = prefix + i.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				Element other = root == null ? null : root.GetByName(name);
+				if (other == null || other == element)
+				{
+					element.Name = name;
+					return;
+				}
+			}
+		}
+
+		/// <summary>A new element gets a name of its own.</summary>
+		public override void InitNew()
+		{
+			base.InitNew();
+			if (Element is Element && ((Element)Element).Name.Length == 0)
+				SetNewName();
+		}
+
 		protected static void DrawArrow(GraphicStream stream, Stroke stroke, Vector start, Vector end)
 		{
 			stream.DrawLine(stroke, start, end);

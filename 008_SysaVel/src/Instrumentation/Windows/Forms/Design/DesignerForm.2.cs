@@ -6,13 +6,7 @@ using System.IO;
 using System.Windows.Forms;
 
 using SysaVel.Framework;
-using SysaVel.Framework.Animation;
-using SysaVel.Framework.Configuration;
-using SysaVel.Framework.Configuration.Design;
 using SysaVel.Framework.Drawing;
-using SysaVel.Framework.Drawing.ElementModel;
-using SysaVel.Framework.Drawing.Mappers;
-using SysaVel.Framework.Drawing.Serialization;
 using SysaVel.Framework.Expressions.Design;
 using SysaVel.Framework.Localization;
 using SysaVel.Framework.Model;
@@ -26,7 +20,6 @@ using SysaVel.Instrumentation.Properties;
 using SysaVel.Instrumentation.Windows.Forms.Design;
 
 using Action=SysaVel.Framework.Windows.Forms.Action;
-using SysaVel.Instrumentation.TestExpert.Model;
 
 namespace SysaVel.Instrumentation.Windows.Forms.Design
 {
@@ -38,7 +31,9 @@ namespace SysaVel.Instrumentation.Windows.Forms.Design
 		public event PropertyValueChangingEventHandler PropertyValueChanging;
 
 		#region Private Declaration
+#if REPEATED_MEMBERS // repeats instrument and Instrument of DesignerForm.3.cs, which callers set
 		Instrument instrument;
+#endif
 
 		TreeViewControl treeView1;
 		SysaVel.Instrumentation.Model.Mini.Instrument miniInstrument;
@@ -105,7 +100,7 @@ namespace SysaVel.Instrumentation.Windows.Forms.Design
 			this.newBlankAction.Checked = true;
 			// Starts at the service's smallest zoom; the setter also writes the value into the
 			// zoom combo box.
-			ZoomFactor = instrumentationDesignerService.MinZoom;
+			ZoomFactor = designerService.MinZoom;
 			this.openRecentAction.ImageIndex = newBlankAction.ImageIndex;
 
 			// Attaches event handlers
@@ -148,6 +143,7 @@ namespace SysaVel.Instrumentation.Windows.Forms.Design
 		#endregion
 
 		#region Properties
+#if REPEATED_MEMBERS // repeats instrument and Instrument of DesignerForm.3.cs, which callers set
 		#region public Instrument Instrument
 		public Instrument Instrument
 		{
@@ -158,6 +154,7 @@ namespace SysaVel.Instrumentation.Windows.Forms.Design
 			}
 		}
 		#endregion
+#endif
 
 		#region public int ZoomFactor
 		public int ZoomFactor
@@ -254,6 +251,7 @@ namespace SysaVel.Instrumentation.Windows.Forms.Design
 				zoomFactorToolStripComboBox.Text = viewFrame1.ZoomFactor.ToString();
 		}
 		#endregion
+#if REPEATED_MEMBERS // repeats font handlers of DesignerForm.4.cs, which follow the designer's selection commands
 		#region fontSizeToolStripComboBox_SelectedIndexChanged
 		/// <summary>
 		/// Acts only on the first selected item, and only if it is a TextBox. Enter and Leave also
@@ -286,6 +284,7 @@ namespace SysaVel.Instrumentation.Windows.Forms.Design
 			}
 		}
 		#endregion
+#endif
 		#region fontSizeToolStripComboBox_KeyDown
 		private void fontSizeToolStripComboBox_KeyDown(object sender, KeyEventArgs e)
 		{
@@ -293,6 +292,7 @@ namespace SysaVel.Instrumentation.Windows.Forms.Design
 				fontSizeToolStripComboBox_SelectedIndexChanged(sender, e);
 		}
 		#endregion
+#if REPEATED_MEMBERS // repeats font handlers of DesignerForm.4.cs, which follow the designer's selection commands
 		#region fontNameComboBox_SelectedIndexChanged
 		private void fontNameToolStripComboBox_SelectedIndexChanged(object sender, EventArgs e)
 		{
@@ -329,6 +329,7 @@ namespace SysaVel.Instrumentation.Windows.Forms.Design
 			fontNameToolStripComboBox_SelectedIndexChanged(sender, e);
 		}
 		#endregion
+#endif
 		#region styleNameToolStripComboBox_SelectedIndexChanged
 		/// <summary>
 		/// A new style changes both fill and stroke, so both menus are rebuilt.

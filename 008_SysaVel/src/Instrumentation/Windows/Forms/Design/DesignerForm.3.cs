@@ -13,27 +13,17 @@ using SysaVel.Framework.Drawing;
 using SysaVel.Framework.Expressions;
 using SysaVel.Framework.Expressions.Design;
 using SysaVel.Framework.Localization;
-using SysaVel.Framework.Localization.Windows.Forms;
 using SysaVel.Framework.Model;
 using SysaVel.Framework.Model.CommandsModel;
-using SysaVel.Framework.Model.CommandsModel.Converters;
 using SysaVel.Framework.Model.Design;
 using SysaVel.Framework.Model.Runtime;
-using SysaVel.Framework.Model.Services;
 using SysaVel.Framework.Model.Viewing;
 using SysaVel.Framework.Utilities;
 using SysaVel.Framework.Windows.Forms;
 using SysaVel.Instrumentation.Model;
-using SysaVel.Instrumentation.Model.Command;
 using SysaVel.Instrumentation.Model.Design;
-using SysaVel.Instrumentation.Model.Design.Commands;
-using SysaVel.Instrumentation.Model.Design.CreationWizard;
-using SysaVel.Instrumentation.Model.Elements;
-using SysaVel.Instrumentation.Model.Integration;
-using SysaVel.Instrumentation.Model.Integration.Design;
 using SysaVel.Instrumentation.Properties;
 using SysaVel.Instrumentation.Styles;
-using SysaVel.Instrumentation.Styles.Commands;
 using SysaVel.Framework.Export.Windows.Forms;
 
 namespace SysaVel.Instrumentation.Windows.Forms.Design
@@ -655,6 +645,7 @@ namespace SysaVel.Instrumentation.Windows.Forms.Design
 				button.ImageScaling = ToolStripItemImageScaling.None;
 				button.ToolTipText = GetLocalizeElementName(type.Name);
 				button.Padding = new Padding(0, 0, 1, 0);
+				button.Click += new EventHandler(item_Click);
 				// Priority 1 goes to the first strip and 0 to the second. Any other value throws
 				// after the strips were already cleared, leaving a partial set of buttons.
 				switch (ToolBarElements[i].Priority) {

@@ -5,7 +5,6 @@ using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using SysaVel.Framework;
-using SysaVel.Framework.Design;
 using SysaVel.Framework.Drawing;
 using SysaVel.Framework.Export.Windows.Forms;
 using SysaVel.Framework.Expressions;
@@ -17,7 +16,6 @@ using SysaVel.Framework.Windows.Forms;
 using SysaVel.Instrumentation.Model;
 using SysaVel.Instrumentation.Model.Design;
 using SysaVel.Framework.Localization;
-using IErrorService=System.Windows.Forms.Design.IErrorService;
 using Action = SysaVel.Framework.Windows.Forms.Action;
 
 namespace SysaVel.Instrumentation.Windows.Forms.Design
@@ -165,12 +163,16 @@ namespace SysaVel.Instrumentation.Windows.Forms.Design
         private Action moveBackAction;
         private Action sendForwardAction;
         private Action sendBackAction;
+#if REPEATED_MEMBERS // repeats members of DesignerForm.2.cs and DesignerForm.3.cs
         private TreeViewControl treeView1;
+#endif
         private ViewFrame viewFrame1;
         private Action actualSizeAction;
         private Action openAndMergeAction;
         private Action openWithWizardAndMergeAction;
+#if REPEATED_MEMBERS // repeats members of DesignerForm.2.cs and DesignerForm.3.cs
         private Instrument instrument;
+#endif
         private ListBox errorListBox;
         private Action checkScriptAction;
         private InstrumentationDesignerService designerService;
@@ -182,8 +184,10 @@ namespace SysaVel.Instrumentation.Windows.Forms.Design
         private Panel panel6;
         private Panel panel7;
         private Splitter splitter6;
+#if REPEATED_MEMBERS // repeats members of DesignerForm.2.cs and DesignerForm.3.cs
         private DesignerPropertyGrid expressionsPropertyGrid;
         private ExportDialog exportDialog;
+#endif
         #endregion
 
         public DesignerForm()
@@ -295,6 +299,7 @@ namespace SysaVel.Instrumentation.Windows.Forms.Design
         
         public EventHandler AboutFormShow;
 
+#if REPEATED_MEMBERS // repeats members of DesignerForm.2.cs and DesignerForm.3.cs
         /// <summary>
         /// Stays Vector.Empty until a size is given.
         /// </summary>
@@ -330,6 +335,7 @@ namespace SysaVel.Instrumentation.Windows.Forms.Design
         private string caption = "Instrumentation ModelKit";
 
         private Type wizardType = typeof(WizardForm);       
+#endif
         
         /// <summary>
         /// Static delegates are shared by every DesignerForm in the process, so a value set by one
@@ -349,9 +355,11 @@ namespace SysaVel.Instrumentation.Windows.Forms.Design
 
         Parser parser = new Parser();
 
+#if REPEATED_MEMBERS // repeats members of DesignerForm.2.cs and DesignerForm.3.cs
         IDataContext dataContext;
 
         ToolButtonsDisplayMode toolButtonsDisplayMode;
+#endif
         #endregion
 
     }

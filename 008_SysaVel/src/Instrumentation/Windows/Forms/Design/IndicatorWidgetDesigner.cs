@@ -3,7 +3,6 @@ using System.Windows.Forms.Design.Behavior;
 
 using SysaVel.Framework.Drawing;
 using System.ComponentModel.Design;
-using SysaVel.Framework.Serialization.Design;
 using System.ComponentModel;
 using System.Windows.Forms;
 using SysaVel.Framework.Serialization;

@@ -3,7 +3,6 @@ using System.Drawing.Design;
 using SysaVel.Framework.Drawing;
 using SysaVel.Framework.Drawing.Design;
 using SysaVel.Framework.Model.Design;
-using SysaVel.Framework.Model.Design.Collections;
 using SysaVel.Framework.Expressions.Design;
 using SysaVel.Framework;
 using SysaVel.Instrumentation.Model.Design;
