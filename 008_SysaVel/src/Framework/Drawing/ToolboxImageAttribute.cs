@@ -1,6 +1,4 @@
 using System;
-using System.Drawing;
-using System.IO;
 
 namespace SysaVel.Framework.Drawing
 {
@@ -21,33 +19,20 @@ namespace SysaVel.Framework.Drawing
 		}
 
 		/// <summary>
-		/// The toolbox image of the element type in the size of the mode: the image embedded under
-		/// the attribute's type name (".png" or ".bmp"), else a blank placeholder.
+		/// The toolbox image of the type in the size of the display mode: the embedded bitmap named
+		/// after the type's image type, when there is one, else a blank one.
 		/// </summary>
-		public static Image GetImage(Type elementType, ToolButtonsDisplayMode mode)
+		public static System.Drawing.Image GetImage(Type componentType, ToolButtonsDisplayMode mode)
 		{
 			int size = mode == ToolButtonsDisplayMode.Large ? 32 : mode == ToolButtonsDisplayMode.Medium ? 24 : 16;
-			object[] attributes = elementType.GetCustomAttributes(typeof(ToolboxImageAttribute), true);
-			Type imageType = attributes.Length > 0 ? ((ToolboxImageAttribute)attributes[0]).Type : elementType;
-			foreach (string extension in new string[] { ".png", ".bmp" })
-			{
-				Stream stream = imageType.Assembly.GetManifestResourceStream(imageType.FullName + extension);
-				if (stream != null)
-					using (Image image = Image.FromStream(stream))
-						return new Bitmap(image, size, size);
-			}
-			Bitmap blank = new Bitmap(size, size);
-			using (Graphics g = Graphics.FromImage(blank))
-				g.DrawRectangle(SystemPens.ControlDark, 1, 1, size - 3, size - 3);
-			return blank;
+			object[] attributes = componentType.GetCustomAttributes(typeof(ToolboxImageAttribute), false);
+			Type imageType = attributes.Length > 0 ? ((ToolboxImageAttribute)attributes[0]).Type : componentType;
+			System.IO.Stream stream = imageType.Assembly.GetManifestResourceStream(imageType.FullName + ".bmp");
+			if (stream != null)
+				using (stream)
+				using (System.Drawing.Image image = System.Drawing.Image.FromStream(stream))
+					return new System.Drawing.Bitmap(image, size, size);
+			return new System.Drawing.Bitmap(size, size);
 		}
-	}
-
-	/// <summary>The size of the designer's element buttons: 16, 24 or 32 pixels.</summary>
-	public enum ToolButtonsDisplayMode
-	{
-		Small,
-		Medium,
-		Large
 	}
 }

@@ -16,7 +16,7 @@ namespace SysaVel.Reporting.Components
 	/// by name (ResolveDataSource asks for those it lacks) and the report slots.
 	/// </summary>
 	[ToolboxItem(true)]
-	public class ReportManager : Component, IDataSourceManager
+	public class ReportManager : Component, IDataSourceManager, IResolveSubReport
 	{
 		private ObjectPointerCollection dataSources = new ObjectPointerCollection(new string[0], new object[0]);
 		private readonly ReportSlotCollection reports;
@@ -66,6 +66,24 @@ namespace SysaVel.Reporting.Components
 		{
 			if (GetReportParameter != null)
 				GetReportParameter(sender, e);
+		}
+
+		/// <summary>The names of the manager's reports.</summary>
+		public System.Collections.Specialized.StringCollection GetAvailableTemplateNames()
+		{
+			System.Collections.Specialized.StringCollection names = new System.Collections.Specialized.StringCollection();
+			foreach (ReportSlot slot in reports)
+				names.Add(slot.ReportName);
+			return names;
+		}
+
+		/// <summary>The slot of the report of that name, or null.</summary>
+		public IReportSource GetSubReportSource(string templateName)
+		{
+			foreach (ReportSlot slot in reports)
+				if (slot.ReportName == templateName)
+					return slot;
+			return null;
 		}
 
 		/// <summary>The template of the sub-report: the slot of that name, else what ResolveSubReport gives; null when none.</summary>
@@ -334,6 +352,20 @@ namespace SysaVel.Reporting.Components
 			return template;
 		}
 
+		/// <summary>
+		/// Opens the template in the report designer (the designer of an unregistered copy) and
+		/// keeps what the designer saves (SaveReport); returns when the designer is closed.
+		/// </summary>
+		public void DesignTemplate()
+		{
+			using (SysaVel.Reporting.Designer.DesignerForm form = SysaVel.Reporting.Designer.DesignerForm.CreateUnlicenseDesignerForm())
+			{
+				form.Designer.reportSlot = this;
+				form.Designer.Document = LoadTemplate();
+				form.ShowDialog(manager == null ? null : manager.OwnerForm);
+			}
+		}
+
 		/// <summary>Makes the slot ready to render.</summary>
 		public virtual void Prepare()
 		{
@@ -489,14 +521,5 @@ namespace SysaVel.Reporting.Components
 			documentStream = writer.ToString();
 		}
 
-		/// <summary>
-		/// Opens the template in the report designer and keeps what the designer saves. The designer
-		/// is not part of this build (it waits for its toolkit), so this says so.
-		/// </summary>
-		public void DesignTemplate()
-		{
-			throw new NotSupportedException(SysaVel.Framework.Localization.Language.CurrentLanguage.GetString(
-				"Reporting.Components.InlineReportSlot", "DesignerNotAvailable", "The report designer is not available in this build."));
-		}
 	}
 }
