@@ -66,9 +66,9 @@ namespace SysaVel.Framework.Model.Design
 		/// <summary>Shows the current selection again, with fresh values.</summary>
 		public void UpdateSelectedObject()
 		{
-			foreach (PropertyTab tab in propertyGrid.PropertyTabs)
+			foreach (PropertyTab added in propertyGrid.PropertyTabs)
 			{
-				IDesignerServiceTab serviceTab = tab as IDesignerServiceTab;
+				IDesignerServiceTab serviceTab = added as IDesignerServiceTab;
 				if (serviceTab != null)
 				{
 					serviceTab.DesignerService = designerService;
@@ -76,10 +76,36 @@ namespace SysaVel.Framework.Model.Design
 				}
 			}
 			object[] objects = selection == null ? new object[0] : new ArrayList(selection.SelectedObjects).ToArray();
+			PropertyTab tab = ActiveTab();
+			if (tab != null)
+				for (int i = 0; i < objects.Length; i++)
+					objects[i] = new TabView(objects[i], tab);
 			if (SameObjects(objects, propertyGrid.SelectedObjects))
 				propertyGrid.Refresh();
 			else
 				propertyGrid.SelectedObjects = objects;
+		}
+
+		/// <summary>
+		/// The designer tab whose properties the grid shows: the selected tab, or else the last one
+		/// added (a grid whose own tabs could not be removed keeps showing its properties tab).
+		/// </summary>
+		private PropertyTab ActiveTab()
+		{
+			if (propertyGrid.SelectedTab is IDesignerServiceTab)
+				return propertyGrid.SelectedTab;
+			PropertyTab result = null;
+			foreach (PropertyTab tab in propertyGrid.PropertyTabs)
+				if (tab is IDesignerServiceTab)
+					result = tab;
+			return result;
+		}
+
+		/// <summary>The object a tab is asked about: the selected object itself, not the grid's view of it.</summary>
+		public static object Unwrap(object component)
+		{
+			TabView view = component as TabView;
+			return view != null ? view.Component : component;
 		}
 
 		private static bool SameObjects(object[] a, object[] b)
@@ -87,9 +113,40 @@ namespace SysaVel.Framework.Model.Design
 			if (b == null || a.Length != b.Length)
 				return false;
 			for (int i = 0; i < a.Length; i++)
-				if (!ReferenceEquals(a[i], b[i]))
+				if (!ReferenceEquals(Unwrap(a[i]), Unwrap(b[i])))
 					return false;
 			return true;
+		}
+
+		/// <summary>Shows a selected object with the properties a designer tab gives for it.</summary>
+		private sealed class TabView : ICustomTypeDescriptor
+		{
+			public readonly object Component;
+			private readonly PropertyTab tab;
+
+			public TabView(object component, PropertyTab tab)
+			{
+				Component = component;
+				this.tab = tab;
+			}
+
+			public AttributeCollection GetAttributes() { return TypeDescriptor.GetAttributes(Component); }
+			public string GetClassName() { return TypeDescriptor.GetClassName(Component); }
+			public string GetComponentName() { return TypeDescriptor.GetComponentName(Component); }
+			public TypeConverter GetConverter() { return TypeDescriptor.GetConverter(Component); }
+			public EventDescriptor GetDefaultEvent() { return null; }
+			public PropertyDescriptor GetDefaultProperty() { return TypeDescriptor.GetDefaultProperty(Component); }
+			public object GetEditor(Type editorBaseType) { return TypeDescriptor.GetEditor(Component, editorBaseType); }
+			public EventDescriptorCollection GetEvents() { return EventDescriptorCollection.Empty; }
+			public EventDescriptorCollection GetEvents(Attribute[] attributes) { return EventDescriptorCollection.Empty; }
+			public PropertyDescriptorCollection GetProperties() { return GetProperties(new Attribute[] { BrowsableAttribute.Yes }); }
+			public PropertyDescriptorCollection GetProperties(Attribute[] attributes) { return tab.GetProperties(Component, attributes); }
+			public object GetPropertyOwner(PropertyDescriptor pd) { return Component; }
+
+			public override string ToString()
+			{
+				return Component.ToString();
+			}
 		}
 
 		internal void OnPropertyValueChanging(string propertyName, object oldValue)
@@ -169,12 +226,12 @@ namespace SysaVel.Framework.Model.Design
 
 		public override PropertyDescriptorCollection GetProperties(ITypeDescriptorContext context, object component, Attribute[] attributes)
 		{
-			return Wrap(base.GetProperties(context, component, attributes));
+			return Wrap(TypeDescriptor.GetProperties(DesignerPropertyGrid.Unwrap(component), attributes));
 		}
 
 		public override PropertyDescriptorCollection GetProperties(object component, Attribute[] attributes)
 		{
-			return Wrap(base.GetProperties(component, attributes));
+			return Wrap(TypeDescriptor.GetProperties(DesignerPropertyGrid.Unwrap(component), attributes));
 		}
 
 		private PropertyDescriptorCollection Wrap(PropertyDescriptorCollection properties)

@@ -178,7 +178,7 @@ namespace SysaVel.Instrumentation.Model.Design
 
 		public override PropertyDescriptorCollection GetProperties(object component, Attribute[] attributes)
 		{
-			Element element = component as Element;
+			Element element = DesignerPropertyGrid.Unwrap(component) as Element;
 			ArrayList result = new ArrayList();
 			if (element != null)
 				foreach (PropertyDescriptor property in TypeDescriptor.GetProperties(element, new Attribute[] { BrowsableAttribute.Yes }))

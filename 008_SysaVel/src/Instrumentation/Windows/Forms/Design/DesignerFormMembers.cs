@@ -143,8 +143,14 @@ namespace SysaVel.Instrumentation.Windows.Forms.Design
 			InitStyleNameView();
 			InitFontNameView();
 			InitFontSizeView();
+			FillToolStripMenu();
+			StrokeToolStripMenu();
 			AddInsertMenuItems();
 			AddElementButtons();
+			// The element tool bars sit in the left tool strip panel: their buttons stack from the top.
+			foreach (ToolStrip strip in new ToolStrip[] { elementToolStrip, elementToolStrip2 })
+				if (strip.Items.Count > 0)
+					strip.LayoutStyle = ToolStripLayoutStyle.VerticalStackWithOverflow;
 			UpdateToolStrip();
 		}
 
