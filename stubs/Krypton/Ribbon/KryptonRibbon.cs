@@ -164,8 +164,6 @@ namespace ComponentFactory.Krypton.Ribbon
 		/// <summary>The name of the context whose tabs are shown; null shows the plain tabs only.</summary>
 		public string SelectedContext { get; set; }
 
-		public event EventHandler SelectedTabChanged;
-
 		public KryptonRibbonTab SelectedTab
 		{
 			get { return _selectedTab; }
@@ -179,13 +177,11 @@ namespace ComponentFactory.Krypton.Ribbon
 					_tabs.SelectedTab = value.Page;
 					_syncing = false;
 				}
-				EventHandler h = SelectedTabChanged;
-				if (h != null) h(this, EventArgs.Empty);
 			}
 		}
 
 		/// <summary>With the ribbon minimized only the tab headers show.</summary>
-		public bool MinimizedMode
+		internal bool MinimizedMode
 		{
 			get { return _minimized; }
 			set
@@ -414,7 +410,7 @@ namespace ComponentFactory.Krypton.Ribbon
 		internal KryptonRibbonTab Tab { get; set; }
 
 		/// <summary>Raises DialogBoxLauncherClick as the launcher button does.</summary>
-		public void PerformDialogBoxLauncherClick()
+		internal void PerformDialogBoxLauncherClick()
 		{
 			EventHandler h = DialogBoxLauncherClick;
 			if (h != null) h(this, EventArgs.Empty);

@@ -224,14 +224,12 @@ namespace ComponentFactory.Krypton.Ribbon
 		}
 
 		public event EventHandler Click;
-		public event EventHandler CheckedChanged;
 
 		/// <summary>Raised before the menu of a drop-down or split button drops.</summary>
 		public event EventHandler<ContextMenuArgs> DropDown;
 
 		public string TextLine1 { get { return _textLine1; } set { _textLine1 = value ?? ""; Sync(); } }
 		public string TextLine2 { get { return _textLine2; } set { _textLine2 = value ?? ""; Sync(); } }
-		public string ToolTipTitle { get; set; }
 		public string ToolTipBody { get { return _toolTipBody; } set { _toolTipBody = value ?? ""; Sync(); } }
 		public Image ImageSmall { get { return _imageSmall; } set { _imageSmall = value; Sync(); } }
 		public Keys ShortcutKeys { get; set; }
@@ -251,8 +249,6 @@ namespace ComponentFactory.Krypton.Ribbon
 				if (_checked == value) return;
 				_checked = value;
 				Sync();
-				EventHandler h = CheckedChanged;
-				if (h != null) h(this, EventArgs.Empty);
 			}
 		}
 
@@ -368,7 +364,6 @@ namespace ComponentFactory.Krypton.Ribbon
 		{
 			ButtonType = GroupButtonType.Split;
 			TextLine1 = "Color";
-			MaxRecentColors = 10;
 			_imageSmallSource = ImageSmall;
 			_imageLargeSource = ImageLarge;
 			KryptonContextMenu menu = new KryptonContextMenu();
@@ -410,7 +405,7 @@ namespace ComponentFactory.Krypton.Ribbon
 		public event EventHandler<ColorEventArgs> SelectedColorChanged;
 		public event EventHandler<ColorEventArgs> TrackingColor;
 
-		public int MaxRecentColors { get; set; }
+		private const int MaxRecentColors = 10;
 
 		public Color SelectedColor
 		{
@@ -552,8 +547,6 @@ namespace ComponentFactory.Krypton.Ribbon
 			_view.TextUpdate += (s, e) => Raise(TextUpdate);
 			_view.TextChanged += (s, e) => Raise(TextChanged);
 			_view.LostFocus += (s, e) => Raise(LostFocus);
-			_view.GotFocus += (s, e) => Raise(GotFocus);
-			_view.DropDown += (s, e) => Raise(DropDown);
 			_view.KeyDown += (s, e) => { KeyEventHandler h = KeyDown; if (h != null) h(this, e); };
 			_view.KeyUp += (s, e) => { KeyEventHandler h = KeyUp; if (h != null) h(this, e); };
 		}
@@ -562,8 +555,6 @@ namespace ComponentFactory.Krypton.Ribbon
 		public event EventHandler TextUpdate;
 		public event EventHandler TextChanged;
 		public event EventHandler LostFocus;
-		public event EventHandler GotFocus;
-		public event EventHandler DropDown;
 		public event KeyEventHandler KeyDown;
 		public event KeyEventHandler KeyUp;
 
@@ -573,7 +564,6 @@ namespace ComponentFactory.Krypton.Ribbon
 		public ComboBox.ObjectCollection Items { get { return _view.Items; } }
 		public string Text { get { return _view.Text; } set { _view.Text = value; } }
 		public int SelectedIndex { get { return _view.SelectedIndex; } set { _view.SelectedIndex = value; } }
-		public object SelectedItem { get { return _view.SelectedItem; } set { _view.SelectedItem = value; } }
 		public ComboBoxStyle DropDownStyle { get { return _view.DropDownStyle; } set { _view.DropDownStyle = value; } }
 		public bool Sorted { get { return _view.Sorted; } set { _view.Sorted = value; } }
 		public AutoCompleteMode AutoCompleteMode { get { return _view.AutoCompleteMode; } set { _view.AutoCompleteMode = value; } }

@@ -55,6 +55,7 @@ namespace ComponentFactory.Krypton.Toolkit
 	public class KryptonContextMenu : Component
 	{
 		private ToolStripDropDown _strip;
+		private ContextMenuStrip _shown;
 		private KryptonContextMenuItem _clicked;
 
 		public KryptonContextMenu()
@@ -73,10 +74,12 @@ namespace ComponentFactory.Krypton.Toolkit
 		public bool Show(object caller, Point screenPt)
 		{
 			Close();
-			ContextMenuStrip strip = new ContextMenuStrip();
-			if (!Fill(strip))
+			if (_shown != null)
+				_shown.Dispose();
+			_shown = new ContextMenuStrip();
+			if (!Fill(_shown))
 				return false;
-			strip.Show(screenPt);
+			_shown.Show(screenPt);
 			return true;
 		}
 
@@ -88,7 +91,11 @@ namespace ComponentFactory.Krypton.Toolkit
 		{
 			CancelEventArgs ce = new CancelEventArgs();
 			OnOpening(ce);
+			ToolStripItem[] old = new ToolStripItem[dropDown.Items.Count];
+			dropDown.Items.CopyTo(old, 0);
 			dropDown.Items.Clear();
+			foreach (ToolStripItem item in old)
+				item.Dispose();
 			if (ce.Cancel)
 				return false;
 			Items.AddTo(dropDown.Items, this);
@@ -111,6 +118,13 @@ namespace ComponentFactory.Krypton.Toolkit
 			_clicked = null;
 			if (_strip != null && _strip.Visible)
 				_strip.Close(reason);
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && _shown != null)
+				_shown.Dispose();
+			base.Dispose(disposing);
 		}
 
 		protected virtual void OnOpening(CancelEventArgs e)
@@ -174,20 +188,13 @@ namespace ComponentFactory.Krypton.Toolkit
 		public bool Checked
 		{
 			get { return _checked; }
-			set
-			{
-				if (_checked == value) return;
-				_checked = value;
-				EventHandler h = CheckedChanged;
-				if (h != null) h(this, EventArgs.Empty);
-			}
+			set { _checked = value; }
 		}
 
 		/// <summary>The entries of the item's sub-menu.</summary>
 		public KryptonContextMenuCollection Items { get; private set; }
 
 		public event EventHandler Click;
-		public event EventHandler CheckedChanged;
 
 		/// <summary>Raises Click (toggling the check first when CheckOnClick is set), as a click on the item does.</summary>
 		public void PerformClick()

@@ -46,7 +46,6 @@ namespace ComponentFactory.Krypton.Toolkit
 			_gap = gap;
 			_paintCell = paintCell;
 			SelectedCell = -1;
-			DoubleBuffered = true;
 			BackColor = SystemColors.Menu;
 			int rows = (count + _columns - 1) / _columns;
 			Size = new Size(_columns * (cell.Width + gap) + gap, Math.Max(1, rows) * (cell.Height + gap) + gap);
