@@ -48,6 +48,12 @@ namespace SysaVel.Instrumentation.Model
 			DesignerForm designer = new DesignerForm();
 			designer.NewElementType = typeof(Instrument);
 			designer.ToolBarElements.AddRange(GetCategoryTypes());
+			designer.DefaultExtention = "imk";
+			designer.DefaultInstrumentName = "Instrument";
+			designer.DialogFilter = Language.CurrentLanguage.GetString("Instrumentation.Model.Instrument", "ModelKitFileFilter",
+				"Instrumentation ModelKit (*.imk)|*.imk| All files (*.*)|*.*");
+			designer.Caption = Language.CurrentLanguage.GetString("Instrumentation.Model.Instrument", "ModelKitDesigner", "Instrumentation ModelKit");
+			designer.RegistryPath = @"Instrumentation ModelKit\Settings";
 			return designer;
 		}
 

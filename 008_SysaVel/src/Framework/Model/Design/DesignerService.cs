@@ -379,15 +379,10 @@ namespace SysaVel.Framework.Model.Design
 		/// <summary>The control that shows the model being designed.</summary>
 		public Control Surface { get; set; }
 
-		public event EventHandler Activated;
-
 		public void Activate()
 		{
 			if (Surface != null && Surface.CanFocus)
 				Surface.Focus();
-			EventHandler handler = Activated;
-			if (handler != null)
-				handler(this, EventArgs.Empty);
 		}
 	}
 

@@ -20,7 +20,6 @@ namespace SysaVel.Framework.Windows.Forms
 		private string tooltip = string.Empty;
 		private bool enabled = true;
 		private bool isChecked;
-		private bool visible = true;
 
 		public Action()
 		{
@@ -65,18 +64,7 @@ namespace SysaVel.Framework.Windows.Forms
 			set { if (isChecked != value) { isChecked = value; UpdateItems(); } }
 		}
 
-		public bool Visible
-		{
-			get { return visible; }
-			set { if (visible != value) { visible = value; UpdateItems(); } }
-		}
-
-		/// <summary>The sub-actions of this action, in order.</summary>
-		public IList<Action> Children
-		{
-			get { return children; }
-		}
-
+		/// <summary>Adds a sub-action (a recent file of an open recent action).</summary>
 		public void InsertChild(Action action)
 		{
 			children.Add(action);
@@ -127,13 +115,12 @@ namespace SysaVel.Framework.Windows.Forms
 		}
 
 		/// <summary>
-		/// Enabled, checked and visible always follow the action; an empty text or tooltip
+		/// Enabled and checked always follow the action; an empty text or tooltip
 		/// leaves the item's own.
 		/// </summary>
 		private void UpdateItem(ToolStripItem item)
 		{
 			item.Enabled = enabled;
-			item.Visible = visible || item.Owner == null;
 			if (text.Length > 0)
 				item.Text = text;
 			if (tooltip.Length > 0)
@@ -257,13 +244,6 @@ namespace SysaVel.Framework.Windows.Forms
 				idleAttached = true;
 				Application.Idle += new EventHandler(Application_Idle);
 			}
-		}
-
-		public Action GetAction(object component)
-		{
-			Action action;
-			ToolStripItem item = component as ToolStripItem;
-			return item != null && bindings.TryGetValue(item, out action) ? action : null;
 		}
 
 		/// <summary>Raises <see cref="Update"/>.</summary>
