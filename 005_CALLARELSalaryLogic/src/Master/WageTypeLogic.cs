@@ -292,7 +292,7 @@ namespace CALLAREL.SalaryLogic.Master
           drtCopy[dc] = dr[dc];
       }
       // wagetype number can not be fixed now; wait for copy action 
-      string strNumber = dr.WageTypeNumber;
+      string strNumber = dr.WageTypeNumber.PadRight(dsSalary.WageTypes.WageTypeNumberColumn.MaxLength);
       DataTable dtSWT   = dsSalary.TAWageTypes.GetDataByWageTypeNumber(strNumber, Globals.Mandate.Period);
       // The loop runs only while the candidate number is already taken in this period. Each pass
       // replaces one more character with "*", working from the last position allowed by the
@@ -515,11 +515,11 @@ namespace CALLAREL.SalaryLogic.Master
       switch (pSalaryDuties)
       {
         case SalaryDuties.AHV:      nCumul = oWTCumulBases.AHVBase;      break;      
-        case SalaryDuties.ALV:      nCumul = oWTCumulBases.UVGBase;      break;
+        case SalaryDuties.UVG:      nCumul = oWTCumulBases.UVGBase;      break;
         case SalaryDuties.BVG:      nCumul = oWTCumulBases.BVGBase;      break;
-        case SalaryDuties.W13Lohn:  nCumul = oWTCumulBases.Wage13Base;   break;
-        case SalaryDuties.WithHold: nCumul = oWTCumulBases.WithHoldBase; break;
-        case SalaryDuties.Gross:    nCumul = oWTCumulBases.GrossWagBase; break;
+        case SalaryDuties.Thirteenth:  nCumul = oWTCumulBases.Wage13Base;   break;
+        case SalaryDuties.WithholdTaxes: nCumul = oWTCumulBases.WithHoldBase; break;
+        case SalaryDuties.GrossWage:    nCumul = oWTCumulBases.GrossWagBase; break;
         case SalaryDuties.UVGZ:     nCumul = oWTCumulBases.UVGZBase;     break;
         case SalaryDuties.KTG:      nCumul = oWTCumulBases.KTGBase;      break;
       }
