@@ -321,11 +321,14 @@ namespace CALLAREL.Tests.Reports
                 "WrongCostCentreEmp", wrong.WrongCostCentreEmp, "WrongCostCentreWageTypes", wrong.WrongCostCentreWageTypes);
             Contains(text, "Lohnarten mit unbekannten Konten", "Monatslohn", "5000", "Personal");
 
-            // The development list: DevelopmentLogic has no DevelopmentList yet; its list of employees stands for it.
+            // The development list (DevelopmentLogic.DevelopmentList is not in the build yet): the employees with the cash paid to them.
             DevelopmentLogic development = new DevelopmentLogic();
             development.SetReportTranslations("CALLAREL.Reports.DevelopmentList");
-            Contains(Print("Salary/Development", Args("PaymentWageType", "6510 Auszahlung", "Valuta", new DateTime(2025, 3, 31)),
-                "DevelopmentList", development.PrintEmployees(string.Empty, false)), "Entwicklung", "Rossi Carla", "31.03.2025");
+            DataTable list = development.PrintEmployees(string.Empty, false).ToTable("DevelopmentList");
+            list.Columns.Add("Cash", typeof(decimal)).DefaultValue = 0m;
+            list.Rows[2]["Cash"] = 3843.85m;
+            Contains(Print("Salary/Development", Args("PaymentWageType", "6510 Auszahlung", "Valuta", new DateTime(2025, 3, 31)), "DevelopmentList", list),
+                "Entwicklung", "Rossi Carla", "31.03.2025", "3,843.85");
         }
 
         [Fact]
@@ -414,14 +417,14 @@ namespace CALLAREL.Tests.Reports
             Contains(Print("Salary/WithHoldMaster", Args("CantonName", "Zürich", "IssueDate", new DateTime(2025, 1, 1), "CodeId", "A0N"),
                 "List", withhold.GetRecordToPrint("A0N")), "Quellensteuertarif", "A0N", "01.01.2025");
 
-            // The employees screen (its logic, EmployeesLogic, is not in the build yet): the employees and their lists read
-            // from the salary data set as that screen hands them over.
+            // The employees screen (its logic, EmployeesLogic, is not in the build yet): the employees and their lists as views
+            // of the salary data set's tables, as that logic hands them over.
             CALLAREL.Data.Salary.SalaryDataset ds = new CALLAREL.Data.Salary.SalaryDataset(Globals.Mandate.SalaryConnectionString, Globals.Mandate.Period, "DE", "000");
             ds.FillEmployeeTable();
             ds.FillEmployeeAllBancs();
             ds.TAEmployeesMutations.Fill(ds.EmployeesMutations, Globals.Mandate.Period);
             ds.FillCodeList();
-            Globals.Translator.GetReportTranslations(ds.ReportTranslations, "CALLAREL.Reports.Employees");
+            Globals.Translator.GetReportTranslations(ds.ReportTranslations, "CALLAREL.Reports.ReportEmployees");
             DataView employees = new DataView(ds.Employees, "Model = false", "EmployeeNumber", DataViewRowState.CurrentRows);
             Contains(Print("Salary/EmployeesAddresses", Args(), "Employees", employees, "DepartmentList", ds.GetDepartments(),
                 "Mutations", new DataView(ds.EmployeesMutations)), "Adressliste", "Via Nassa 5, 6900 Lugano");
