@@ -203,7 +203,7 @@ namespace CALLAREL.Tests.Reports
             Contains(text, "101 Beispiel Beat", "5,800.00");
 
             // The payment order: the bank order of Anna and Beat, the cash list of Carla.
-            PrintPaySlipLogic print = CreateMarch();
+            CreateMarch();
             PaymentOrderLogic payment = new PaymentOrderLogic();
             payment.ShellWindowSetMonth(General.Months[3]);
             payment.SelectedEmployees.AddRange(Staff);
@@ -226,12 +226,7 @@ namespace CALLAREL.Tests.Reports
             Contains(text, "Barauszahlungen", "Rossi Carla", "3,843.85", "6510 Auszahlung");
 
             // The posting screen's reports.
-            PostPaySlipLogic post = new PostPaySlipLogic();
-            post.ShellWindowSetMonth(General.Months[3]);
-            post.SelectedEmployees.AddRange(Staff);
-            post.BookingDate = new DateTime(2025, 3, 25);
-            post.BookingText = "Lohn März";
-            post.DoAccountingCreationJob(true);
+            PostPaySlipLogic post = Book();
             object[] booking = Args("BookingDateText", "25/03/2025", "BookingDate", post.BookingDate, "PrintType", "0");
             post.SetReportTranslations("CALLAREL.Reports.PostPaySlip.SalarySummary");
             text = Print("Salary/PostingSalarySummary_1011100", booking, "SalarySummary", post.PrintGetSummary());
@@ -251,17 +246,23 @@ namespace CALLAREL.Tests.Reports
             Assert.DoesNotContain("Stundenlohn", text);
         }
 
-        // The pay slips of March created and posted (as the post pay slip screen does on booking).
-        private static void PostMarch()
+        // The post pay slip screen books the created pay slips on 25 March (its prints run before they are stored).
+        private static PostPaySlipLogic Book()
         {
-            CreateMarch();
             PostPaySlipLogic post = new PostPaySlipLogic();
             post.ShellWindowSetMonth(General.Months[3]);
             post.SelectedEmployees.AddRange(Staff);
             post.BookingDate = new DateTime(2025, 3, 25);
             post.BookingText = "Lohn März";
             post.DoAccountingCreationJob(true);
-            post.Update(false);
+            return post;
+        }
+
+        // The pay slips of March created and posted.
+        private static void PostMarch()
+        {
+            CreateMarch();
+            Book().Update(false);
         }
 
         [Fact]
