@@ -206,14 +206,17 @@ namespace CALLAREL.Data.Salary
                 "@valuta", pValuta);
         }
 
-        /// <summary>The last valuta of an employee's entries up to a date, or (when asked) DateTime.MinValue when none.</summary>
-        public DateTime GetLastRegistrationDateForEmployee(int pEmployeeID, DateTime pUpTo, bool pMinValueWhenNone)
+        /// <summary>
+        /// The last valuta of an employee's entries; without entries DateTime.MinValue (pMinValueWhenNone) or the given
+        /// date. The pay slip checks read from it whether the employee was paid on or after a date, 45 days or more
+        /// before it, or already in its month.
+        /// </summary>
+        public DateTime GetLastRegistrationDateForEmployee(int pEmployeeID, DateTime pWhenNone, bool pMinValueWhenNone)
         {
-            object oValue = this.Scalar("SELECT MAX(`Valuta`) FROM `Entries` WHERE `EmployeeID` = @employee AND `Valuta` > @upTo",
-                "@employee", pEmployeeID, "@upTo", pUpTo);
+            object oValue = this.Scalar("SELECT MAX(`Valuta`) FROM `Entries` WHERE `EmployeeID` = @employee", "@employee", pEmployeeID);
             if (oValue == null || oValue == DBNull.Value)
             {
-                return pMinValueWhenNone ? DateTime.MinValue : pUpTo;
+                return pMinValueWhenNone ? DateTime.MinValue : pWhenNone;
             }
             return (DateTime)oValue;
         }
@@ -256,9 +259,14 @@ namespace CALLAREL.Data.Salary
         }
 
         /// <summary>The first day an employee of the list can be paid: the day after the latest valuta, or the given date.</summary>
-        public DateTime GetFirstAvailableDate(string pEmployeeIDs, DateTime pFirstAvailable)
+        public DateTime GetFirstAvailableDate(ArrayList pEmployeeIDs, DateTime pFirstAvailable)
         {
-            object oValue = this.Scalar("SELECT MAX(`Valuta`) FROM `Entries` WHERE `Period` = @period AND `EmployeeID` IN (" + IdList(pEmployeeIDs) + ")",
+            StringBuilder ids = new StringBuilder();
+            foreach (object oId in pEmployeeIDs)
+            {
+                ids.Append(Convert.ToInt32(oId, CultureInfo.InvariantCulture)).Append(',');
+            }
+            object oValue = this.Scalar("SELECT MAX(`Valuta`) FROM `Entries` WHERE `Period` = @period AND `EmployeeID` IN (" + IdList(ids.ToString()) + ")",
                 "@period", this.strPeriod);
             if (oValue == null || oValue == DBNull.Value || ((DateTime)oValue).AddDays(1) < pFirstAvailable)
             {

@@ -244,10 +244,17 @@ namespace CALLAREL.Data.Salary
             this.Relations.Add(this.relationWageTypes_EmployeesWageTypes);
         }
 
-        /// <summary>Reads a column of a typed row; a DBNull value throws StrongTypingException, as typed rows do.</summary>
+        /// <summary>
+        /// Reads a column of a typed row. A DBNull text reads as an empty string (the salary code trims and compares
+        /// texts without asking for null first); any other DBNull value throws StrongTypingException, as typed rows do.
+        /// </summary>
         private static object GetTyped(DataRow row, DataColumn column)
         {
             object value = row[column];
+            if (value == DBNull.Value && column.DataType == typeof(string))
+            {
+                return String.Empty;
+            }
             if (value == DBNull.Value)
             {
                 throw new StrongTypingException("The value for column '" + column.ColumnName + "' in table '" + column.Table.TableName + "' is DBNull.", new InvalidCastException());
@@ -952,6 +959,7 @@ namespace CALLAREL.Data.Salary
             private DataColumn columnRelocation;
             private DataColumn columnRelocationAmount;
             private DataColumn columnRemarks;
+            private DataColumn columnCharges;
             private DataColumn columnSingleParent;
             private DataColumn columnVeichleClarify;
             private DataColumn columnVeichleRegulation;
@@ -1083,6 +1091,7 @@ namespace CALLAREL.Data.Salary
             public DataColumn RelocationAmountColumn { get { return this.columnRelocationAmount; } }
 
             public DataColumn RemarksColumn { get { return this.columnRemarks; } }
+            public DataColumn ChargesColumn { get { return this.columnCharges; } }
 
             public DataColumn SingleParentColumn { get { return this.columnSingleParent; } }
 
@@ -1202,6 +1211,7 @@ namespace CALLAREL.Data.Salary
                 this.columnRelocation = base.Columns["Relocation"];
                 this.columnRelocationAmount = base.Columns["RelocationAmount"];
                 this.columnRemarks = base.Columns["Remarks"];
+                this.columnCharges = base.Columns["Charges"];
                 this.columnSingleParent = base.Columns["SingleParent"];
                 this.columnVeichleClarify = base.Columns["VeichleClarify"];
                 this.columnVeichleRegulation = base.Columns["VeichleRegulation"];
@@ -1323,6 +1333,9 @@ namespace CALLAREL.Data.Salary
                 base.Columns.Add(this.columnRelocationAmount);
                 this.columnRemarks = new DataColumn("Remarks", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnRemarks);
+                // The wage certificate's text of other fringe benefits (010 XmlGenerator); no column of the table holds it yet.
+                this.columnCharges = new DataColumn("Charges", typeof(string), null, MappingType.Element);
+                base.Columns.Add(this.columnCharges);
                 this.columnSingleParent = new DataColumn("SingleParent", typeof(bool), null, MappingType.Element);
                 base.Columns.Add(this.columnSingleParent);
                 this.columnVeichleClarify = new DataColumn("VeichleClarify", typeof(bool), null, MappingType.Element);
@@ -3905,7 +3918,7 @@ namespace CALLAREL.Data.Salary
                 this.columnWageTypeID.AllowDBNull = false;
                 this.columnPeriod.AllowDBNull = false;
                 this.columnPeriod.MaxLength = 12;
-                this.columnWageTypeNumber.MaxLength = 10;
+                this.columnWageTypeNumber.MaxLength = 5;
                 this.columnDescription.MaxLength = 100;
                 this.columnClassification.MaxLength = 5;
                 this.columnInsuranceCategory.MaxLength = 10;
@@ -4630,6 +4643,10 @@ namespace CALLAREL.Data.Salary
                 this.columnPrintWT.DefaultValue = false;
                 this.columnPrintOnReports.DefaultValue = false;
                 this.columnPrintDescription.DefaultValue = false;
+                this.columnQuantity.DefaultValue = 0m;
+                this.columnBase.DefaultValue = 0m;
+                this.columnResult.DefaultValue = 0m;
+                this.columnMinMax.DefaultValue = 0m;
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
@@ -5678,6 +5695,12 @@ namespace CALLAREL.Data.Salary
             {
                 get { return (string)GetTyped(this, this.tableEmployees.RemarksColumn); }
                 set { this[this.tableEmployees.RemarksColumn] = value; }
+            }
+
+            public string Charges
+            {
+                get { return (string)GetTyped(this, this.tableEmployees.ChargesColumn); }
+                set { this[this.tableEmployees.ChargesColumn] = value; }
             }
 
             public bool SingleParent

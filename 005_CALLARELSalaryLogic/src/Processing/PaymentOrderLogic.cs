@@ -5,13 +5,10 @@ using System.Data;
 using System.Data.SqlClient;
 
 using CALLAREL.Library.Messages;
-using CALLAREL.Library.ClientApplicationManagement;
 using static CALLAREL.Library.Globals;
+using CALLAREL.Library;
 using CALLAREL.Library.Potpourri;
-using CALLAREL.Period;
 using CALLAREL.Constants;
-using CALLAREL.Data.Accounting;
-using CALLAREL.DisplayInformation;
 
 using CALLAREL.Data.Salary;
 using System.Collections;
@@ -28,7 +25,7 @@ namespace CALLAREL.SalaryLogic.Processing
 	/// </summary>
 	public class PaymentOrderLogic : ProcessingLogic
     {
-        public enum ePaymentType { Cash, DTA, EZAG, ISO };
+        public enum ePaymentType { Cash, DTA, EZAG, ISO, CASH = Cash, LSV = DTA, XML = ISO };
 
         private int iPayementWageType;
         private SortedList listCash;
