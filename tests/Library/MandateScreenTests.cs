@@ -17,13 +17,6 @@ using Xunit;
 
 namespace CALLAREL.Tests.Library
 {
-    // The screens share the static context (Globals), the report runtime's language and the
-    // database server: they run alone.
-    [CollectionDefinition("LibraryScreens", DisableParallelization = true)]
-    public class LibraryScreensCollection
-    {
-    }
-
     /// <summary>
     /// The program's main window with the demo mandate 0999 of a mandates database made from the
     /// scripts (and a second mandate whose salary database does not exist), as the program starts.
@@ -80,6 +73,7 @@ namespace CALLAREL.Tests.Library
         }
     }
 
+    // The screens use the static context (Globals), the report runtime's language and the database.
     [Collection("LibraryScreens")]
     public class MandateScreenTests : IClassFixture<DemoMandateShell>, IDisposable
     {
