@@ -2,52 +2,54 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using SysaVel.Framework.Localization;
 using SysaVel.Reporting.Components;
 using SysaVel.Reporting.View;
 
 namespace CALLAREL.Library.Reporting
 {
     /// <summary>
-    /// The window that translation debug mode opens on a report: the report's pages and the
-    /// translations it was printed with. The report designer is not part of this build, so the
-    /// window says so and shows the report as the preview does.
+    /// The window that translation debug mode opens on a report: the rendered report, its field
+    /// texts for editing (the report translations the screen loaded, which the Translator writes
+    /// back to the reports' localisation file) and the report designer on its template.
     /// </summary>
     public class CALLARELReportViewer : Form
     {
         private readonly ReportViewer rvReport = new ReportViewer();
         private readonly DataGridView dgvTranslations = new DataGridView();
-        private readonly Label lblDesigner = new Label();
+        private readonly ToolStrip tsActions = new ToolStrip();
+        private ReportSlot rReport;
 
         public CALLARELReportViewer()
         {
             Size = new Size(1024, 768);
             StartPosition = FormStartPosition.CenterParent;
-            lblDesigner.Dock = DockStyle.Top;
-            lblDesigner.AutoSize = false;
-            lblDesigner.Height = 24;
-            lblDesigner.TextAlign = ContentAlignment.MiddleLeft;
-            lblDesigner.Text = Language.CurrentLanguage.GetString("Reporting.Components.InlineReportSlot", "DesignerNotAvailable", "The report designer is not available in this build.");
             rvReport.Dock = DockStyle.Fill;
             rvReport.ShowDesigner = false;
             rvReport.ShowOpen = false;
             dgvTranslations.Dock = DockStyle.Bottom;
-            dgvTranslations.Height = 160;
-            dgvTranslations.ReadOnly = true;
+            dgvTranslations.Height = 200;
             dgvTranslations.AllowUserToAddRows = false;
+            tsActions.Items.Add("Designer", null, delegate { rReport.DesignTemplate(); RenderReport(); }).Name = "Designer";
+            tsActions.Items.Add("Save translations", null, delegate
+            {
+                dgvTranslations.EndEdit();
+                Globals.Translator.WriteReportTranslations();
+                RenderReport();
+            }).Name = "SaveTranslations";
             Controls.Add(rvReport);
             Controls.Add(dgvTranslations);
-            Controls.Add(lblDesigner);
+            Controls.Add(tsActions);
         }
 
-        /// <summary>The report shown; its rendered document, or a new rendering when it has none.</summary>
+        /// <summary>The report shown and designed.</summary>
         public void SetReport(ReportSlot pReport)
         {
+            rReport = pReport;
             Text = pReport.ReportName;
             rvReport.Source = pReport;
         }
 
-        /// <summary>The report's translations, listed under the report.</summary>
+        /// <summary>The report's field texts, listed for editing under the report.</summary>
         public void SetTranslations(DataView pTranslations)
         {
             dgvTranslations.DataSource = pTranslations;
@@ -57,6 +59,12 @@ namespace CALLAREL.Library.Reporting
         {
             base.OnLoad(e);
             rvReport.RefreshReport();
+        }
+
+        /// <summary>Renders the report again, with the designed template and the edited texts.</summary>
+        private void RenderReport()
+        {
+            rvReport.Document = rReport.RenderDocument();
         }
     }
 }
