@@ -960,6 +960,14 @@ namespace CALLAREL.Data.Salary
             private DataColumn columnRelocationAmount;
             private DataColumn columnRemarks;
             private DataColumn columnCharges;
+            private DataColumn columnTitle;
+            private DataColumn columnOrigin;
+            private DataColumn columnBVGNumber;
+            private DataColumn columnNotes;
+            private DataColumn columnPicture;
+            private DataColumn columnCertificateRental;
+            private DataColumn columnExpatriates;
+            private DataColumn columnTravelCharges;
             private DataColumn columnSingleParent;
             private DataColumn columnVeichleClarify;
             private DataColumn columnVeichleRegulation;
@@ -1093,6 +1101,22 @@ namespace CALLAREL.Data.Salary
             public DataColumn RemarksColumn { get { return this.columnRemarks; } }
             public DataColumn ChargesColumn { get { return this.columnCharges; } }
 
+            public DataColumn TitleColumn { get { return this.columnTitle; } }
+
+            public DataColumn OriginColumn { get { return this.columnOrigin; } }
+
+            public DataColumn BVGNumberColumn { get { return this.columnBVGNumber; } }
+
+            public DataColumn NotesColumn { get { return this.columnNotes; } }
+
+            public DataColumn PictureColumn { get { return this.columnPicture; } }
+
+            public DataColumn CertificateRentalColumn { get { return this.columnCertificateRental; } }
+
+            public DataColumn ExpatriatesColumn { get { return this.columnExpatriates; } }
+
+            public DataColumn TravelChargesColumn { get { return this.columnTravelCharges; } }
+
             public DataColumn SingleParentColumn { get { return this.columnSingleParent; } }
 
             public DataColumn VeichleClarifyColumn { get { return this.columnVeichleClarify; } }
@@ -1212,6 +1236,14 @@ namespace CALLAREL.Data.Salary
                 this.columnRelocationAmount = base.Columns["RelocationAmount"];
                 this.columnRemarks = base.Columns["Remarks"];
                 this.columnCharges = base.Columns["Charges"];
+                this.columnTitle = base.Columns["Title"];
+                this.columnOrigin = base.Columns["Origin"];
+                this.columnBVGNumber = base.Columns["BVGNumber"];
+                this.columnNotes = base.Columns["Notes"];
+                this.columnPicture = base.Columns["Picture"];
+                this.columnCertificateRental = base.Columns["CertificateRental"];
+                this.columnExpatriates = base.Columns["Expatriates"];
+                this.columnTravelCharges = base.Columns["TravelCharges"];
                 this.columnSingleParent = base.Columns["SingleParent"];
                 this.columnVeichleClarify = base.Columns["VeichleClarify"];
                 this.columnVeichleRegulation = base.Columns["VeichleRegulation"];
@@ -1333,9 +1365,25 @@ namespace CALLAREL.Data.Salary
                 base.Columns.Add(this.columnRelocationAmount);
                 this.columnRemarks = new DataColumn("Remarks", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnRemarks);
-                // The wage certificate's text of other fringe benefits (010 XmlGenerator); no column of the table holds it yet.
+                // The wage certificate's text of other fringe benefits (010 XmlGenerator), entered on the employee screen.
                 this.columnCharges = new DataColumn("Charges", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnCharges);
+                this.columnTitle = new DataColumn("Title", typeof(string), null, MappingType.Element);
+                base.Columns.Add(this.columnTitle);
+                this.columnOrigin = new DataColumn("Origin", typeof(string), null, MappingType.Element);
+                base.Columns.Add(this.columnOrigin);
+                this.columnBVGNumber = new DataColumn("BVGNumber", typeof(string), null, MappingType.Element);
+                base.Columns.Add(this.columnBVGNumber);
+                this.columnNotes = new DataColumn("Notes", typeof(string), null, MappingType.Element);
+                base.Columns.Add(this.columnNotes);
+                this.columnPicture = new DataColumn("Picture", typeof(byte[]), null, MappingType.Element);
+                base.Columns.Add(this.columnPicture);
+                this.columnCertificateRental = new DataColumn("CertificateRental", typeof(bool), null, MappingType.Element);
+                base.Columns.Add(this.columnCertificateRental);
+                this.columnExpatriates = new DataColumn("Expatriates", typeof(bool), null, MappingType.Element);
+                base.Columns.Add(this.columnExpatriates);
+                this.columnTravelCharges = new DataColumn("TravelCharges", typeof(bool), null, MappingType.Element);
+                base.Columns.Add(this.columnTravelCharges);
                 this.columnSingleParent = new DataColumn("SingleParent", typeof(bool), null, MappingType.Element);
                 base.Columns.Add(this.columnSingleParent);
                 this.columnVeichleClarify = new DataColumn("VeichleClarify", typeof(bool), null, MappingType.Element);
@@ -1404,6 +1452,13 @@ namespace CALLAREL.Data.Salary
                 this.columnVeichleClarify.DefaultValue = false;
                 this.columnVeichleRegulation.DefaultValue = false;
                 this.columnVeichleRegulationCanton.MaxLength = 2;
+                this.columnTitle.MaxLength = 30;
+                this.columnOrigin.MaxLength = 60;
+                this.columnBVGNumber.MaxLength = 30;
+                this.columnCharges.MaxLength = 200;
+                this.columnCertificateRental.DefaultValue = false;
+                this.columnExpatriates.DefaultValue = false;
+                this.columnTravelCharges.DefaultValue = false;
                 this.columnUserID.MaxLength = 20;
             }
 
@@ -2247,6 +2302,7 @@ namespace CALLAREL.Data.Salary
             private DataColumn columnWithHoldCode;
             private DataColumn columnWorkingCanton;
             private DataColumn columnWorkplaceCity;
+            private DataColumn columnWorkplaceZip;
             private DataColumn columnResidenceCanton;
             private DataColumn columnResidenceZip;
             private DataColumn columnResidenceCity;
@@ -2305,6 +2361,8 @@ namespace CALLAREL.Data.Salary
             public DataColumn WorkingCantonColumn { get { return this.columnWorkingCanton; } }
 
             public DataColumn WorkplaceCityColumn { get { return this.columnWorkplaceCity; } }
+
+            public DataColumn WorkplaceZipColumn { get { return this.columnWorkplaceZip; } }
 
             public DataColumn ResidenceCantonColumn { get { return this.columnResidenceCanton; } }
 
@@ -2386,6 +2444,7 @@ namespace CALLAREL.Data.Salary
                 this.columnWithHoldCode = base.Columns["WithHoldCode"];
                 this.columnWorkingCanton = base.Columns["WorkingCanton"];
                 this.columnWorkplaceCity = base.Columns["WorkplaceCity"];
+                this.columnWorkplaceZip = base.Columns["WorkplaceZip"];
                 this.columnResidenceCanton = base.Columns["ResidenceCanton"];
                 this.columnResidenceZip = base.Columns["ResidenceZip"];
                 this.columnResidenceCity = base.Columns["ResidenceCity"];
@@ -2434,6 +2493,8 @@ namespace CALLAREL.Data.Salary
                 base.Columns.Add(this.columnWorkingCanton);
                 this.columnWorkplaceCity = new DataColumn("WorkplaceCity", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnWorkplaceCity);
+                this.columnWorkplaceZip = new DataColumn("WorkplaceZip", typeof(string), null, MappingType.Element);
+                base.Columns.Add(this.columnWorkplaceZip);
                 this.columnResidenceCanton = new DataColumn("ResidenceCanton", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnResidenceCanton);
                 this.columnResidenceZip = new DataColumn("ResidenceZip", typeof(string), null, MappingType.Element);
@@ -2465,6 +2526,7 @@ namespace CALLAREL.Data.Salary
                 this.columnWithHoldCode.MaxLength = 20;
                 this.columnWorkingCanton.MaxLength = 2;
                 this.columnWorkplaceCity.MaxLength = 60;
+                this.columnWorkplaceZip.MaxLength = 10;
                 this.columnResidenceCanton.MaxLength = 2;
                 this.columnResidenceZip.MaxLength = 10;
                 this.columnResidenceCity.MaxLength = 60;

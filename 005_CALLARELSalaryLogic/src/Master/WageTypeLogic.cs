@@ -406,9 +406,9 @@ namespace CALLAREL.SalaryLogic.Master
     /// Cumulative refreshes the Cumulations for the given WageType the number of cumulations can increase 
     /// or decrease
     /// </summary>
-    public DataRow[] GetCumulationsByID(int pWageTypeID)
+    public List<DataRow> GetCumulationsByID(int pWageTypeID)
     {
-      return dsSalary.GetChildRowsForWTCumulsByID ( pWageTypeID );
+      return new List<DataRow>(dsSalary.GetChildRowsForWTCumulsByID ( pWageTypeID ));
     }
 
     /// <summary>

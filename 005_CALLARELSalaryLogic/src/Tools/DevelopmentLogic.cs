@@ -153,6 +153,28 @@ namespace CALLAREL.SalaryLogic.Tools
 			this.dsSalary.ReportTranslations.AcceptChanges();
 			return new DataView(this.dsSalary.ReportTranslations);
 		}
+		/// <summary>
+		/// The list the development report prints: the selected employees by number, each with the cash paid to him
+		/// (column Cash, 0 when the cash list has none).
+		/// </summary>
+		/// <returns>A DataTable of the selected employees</returns>
+		public virtual DataTable DevelopmentList()
+		{
+			DataTable listTable = this.dsSalary.Employees.Clone();
+			listTable.TableName = "DevelopmentList";
+			listTable.Columns.Add("Cash", typeof(decimal));
+			SortedList cash = this.GetCashList();
+			foreach (DataRowView employee in this.viewEmployees)
+			{
+				if (this.listSelectedEmployees.Contains(employee[this.ColumnEmployeeId]))
+				{
+					listTable.ImportRow(employee.Row);
+					DataRow listRow = listTable.Rows[listTable.Rows.Count - 1];
+					listRow["Cash"] = cash.ContainsKey(employee[this.ColumnEmployeeId]) ? Convert.ToDecimal(cash[employee[this.ColumnEmployeeId]]) : 0m;
+				}
+			}
+			return listTable;
+		}
 		#endregion
 
 		#region CashList

@@ -1,5 +1,7 @@
 -- Update of a salary database from version 10.11.152 to 10.11.160: the archive of the salary
--- declarations (Brirelio) and the users' screen settings (UserSettings).
+-- declarations (Brirelio), the users' screen settings (UserSettings), and the employees' fields of the
+-- employee screen (title, origin, BVG number, notes, picture, wage certificate boxes) and of their change
+-- records (postal code of the workplace).
 
 CREATE TABLE IF NOT EXISTS `Brirelio` (
     `RequestId` INT NOT NULL AUTO_INCREMENT,
@@ -27,5 +29,19 @@ CREATE TABLE IF NOT EXISTS `UserSettings` (
     `Value` LONGTEXT NULL,
     PRIMARY KEY (`UserID`, `NameSpace`, `Object`, `Setting`)
 );
+
+ALTER TABLE `Employees`
+    ADD COLUMN IF NOT EXISTS `Title` VARCHAR(30) NULL,
+    ADD COLUMN IF NOT EXISTS `Origin` VARCHAR(60) NULL,
+    ADD COLUMN IF NOT EXISTS `BVGNumber` VARCHAR(30) NULL,
+    ADD COLUMN IF NOT EXISTS `Notes` LONGTEXT NULL,
+    ADD COLUMN IF NOT EXISTS `Picture` LONGBLOB NULL,
+    ADD COLUMN IF NOT EXISTS `CertificateRental` TINYINT(1) NULL,
+    ADD COLUMN IF NOT EXISTS `Expatriates` TINYINT(1) NULL,
+    ADD COLUMN IF NOT EXISTS `TravelCharges` TINYINT(1) NULL,
+    ADD COLUMN IF NOT EXISTS `Charges` VARCHAR(200) NULL;
+
+ALTER TABLE `EmployeesMutations`
+    ADD COLUMN IF NOT EXISTS `WorkplaceZip` VARCHAR(10) NULL;
 
 UPDATE `DatabaseVersion` SET `Version` = '10.11.160';
