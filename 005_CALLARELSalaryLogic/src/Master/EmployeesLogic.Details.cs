@@ -39,6 +39,11 @@ namespace CALLAREL.SalaryLogic.Master
       dvCostCenter.Sort = ColumnCostCenterDescription;
       dvAccounts = new DataView(dsSalary.EmployeesAccountDistribution);
       dvAccounts.Sort = ColumnAccountsWTNumber;
+    }
+
+    /// <summary>The copy lists hold the stored columns only (they are made before the display columns).</summary>
+    private void InitCopyTables()
+    {
       dtCopyBancs = dsSalary.EmployeesBancs.Clone();
       dtCopyChildren = dsSalary.EmployeesChildren.Clone();
       dtCopyEvents = dsSalary.EmployeesEvents.Clone();

@@ -215,7 +215,7 @@ namespace CALLAREL.SalaryLogic.Master
 
     /// <summary>
     /// What saving the current employee needs for his change records: 0 nothing, 1 his dates don't fit (no entry
-    /// date, leaving before entry, born on or after the entry), 2 he leaves before the month of his last posted pay
+    /// date, leaving before entry, born on or after the entry, coming back before his last record ended), 2 he leaves before the month of his last posted pay
     /// slip, 5 he comes back after leaving (a "ReEntry" record), 6 a changed record with posted pay slips needs a
     /// new record whose month can be chosen, 8 the same with only one month open, 7 the change stays in the current
     /// change record (without postings) and its reason is to be completed.
@@ -227,8 +227,17 @@ namespace CALLAREL.SalaryLogic.Master
       {
         return _MUTATION_OK;
       }
-      if (employee.IsEntryDateNull() || (!employee.IsRetireDateNull() && employee.RetireDate < employee.EntryDate)
-          || (!employee.IsBirthdayNull() && employee.Birthday >= employee.EntryDate))
+      SalaryDataset.EmployeesMutationsRow mutation = CurrentMutation;
+      if (employee.IsEntryDateNull() || (!employee.IsBirthdayNull() && employee.Birthday >= employee.EntryDate))
+      {
+        return _MUTATION_DATES;
+      }
+      // He comes back after the end of his last record; his old leaving date goes with the new record.
+      if (IsReEntry())
+      {
+        return employee.EntryDate > mutation.ToDate ? _MUTATION_REENTRY : _MUTATION_DATES;
+      }
+      if (!employee.IsRetireDateNull() && employee.RetireDate < employee.EntryDate)
       {
         return _MUTATION_DATES;
       }
@@ -237,16 +246,7 @@ namespace CALLAREL.SalaryLogic.Master
       {
         return _MUTATION_RETIREBEFOREPOSTING;
       }
-      SalaryDataset.EmployeesMutationsRow mutation = CurrentMutation;
-      if (mutation == null)
-      {
-        return _MUTATION_OK;
-      }
-      if (IsReEntry())
-      {
-        return _MUTATION_REENTRY;
-      }
-      if (!MutationHasChanges(mutation))
+      if (mutation == null || !MutationHasChanges(mutation))
       {
         return _MUTATION_OK;
       }

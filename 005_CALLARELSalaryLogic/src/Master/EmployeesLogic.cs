@@ -54,6 +54,7 @@ namespace CALLAREL.SalaryLogic.Master
       listPrintEmployees = new ArrayList();
 
       FillData();
+      InitCopyTables();
       AddDisplayColumns();
 
       dvAllRecords = new DataView(dsSalary.Employees);
@@ -916,6 +917,7 @@ namespace CALLAREL.SalaryLogic.Master
           throw new CALLARELErrorException(Translate("B1DeleteFailed"));
         }
       }
+      ArrayList listCreated = phProcessing.GetEmployeesWithCreatedWages(dsSalary.Employees);
       foreach (DataTable dt in new DataTable[] { dsSalary.EmployeesMutations, dsSalary.EmployeesBancs, dsSalary.EmployeesChildren, dsSalary.EmployeesEvents,
                                                  dsSalary.EmployeesCostCentreDistribution, dsSalary.EmployeesAccountDistribution, dsSalary.EmployeesWageTypes })
       {
@@ -926,8 +928,12 @@ namespace CALLAREL.SalaryLogic.Master
       }
       employee.Delete();
       Save(null);
-      ArrayList listCreated = phProcessing.GetEmployeesWithCreatedWages(dsSalary.Employees);
-      phProcessing.SaveEmployeesWithCreatedWages(listCreated, dsSalary);
+      // A created pay slip of the employee goes with him.
+      if (listCreated.Contains(nEmployeeID))
+      {
+        listCreated.Remove(nEmployeeID);
+        phProcessing.SaveEmployeesWithCreatedWages(listCreated, dsSalary);
+      }
       SetCurrentEmployee(0);
     }
 
