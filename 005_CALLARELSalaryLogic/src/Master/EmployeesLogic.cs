@@ -696,7 +696,7 @@ namespace CALLAREL.SalaryLogic.Master
     public ArrayList ValidateRecord(int pBindingPosition)
     {
       ArrayList alColumns = new ArrayList();
-      SalaryDataset.EmployeesRow employee = (SalaryDataset.EmployeesRow)dvAllRecords[pBindingPosition].Row;
+      SalaryDataset.EmployeesRow employee = EditedEmployee(pBindingPosition);
       SalaryDataset.EmployeesDataTable dtEmployees = dsSalary.Employees;
 
       foreach (DataColumn dc in new DataColumn[] { dtEmployees.EmployeeNumberColumn, dtEmployees.FirstNameColumn, dtEmployees.LastNameColumn,
@@ -794,8 +794,8 @@ namespace CALLAREL.SalaryLogic.Master
     /// </summary>
     public void UpdateRecord(int pBindingPosition)
     {
-      dvAllRecords[pBindingPosition].EndEdit();
-      SalaryDataset.EmployeesRow employee = (SalaryDataset.EmployeesRow)dvAllRecords[pBindingPosition].Row;
+      SalaryDataset.EmployeesRow employee = EditedEmployee(pBindingPosition);
+      employee.EndEdit();
       BlankToNull(employee);
       SalaryDataset.EmployeesMutationsRow mutation = GetCurrentMutation(employee.EmployeeID);
       if (mutation != null)
@@ -827,6 +827,16 @@ namespace CALLAREL.SalaryLogic.Master
       {
         CheckAndSynchronize(employee.EmployeeNumber);
       }
+    }
+
+    /// <summary>
+    /// The employee being edited: the one loaded (or added, copied), else the one at the position. Ending an edit
+    /// can move a row in the browser's sorted view, the loaded employee stays the same.
+    /// </summary>
+    private SalaryDataset.EmployeesRow EditedEmployee(int pBindingPosition)
+    {
+      SalaryDataset.EmployeesRow employee = CurrentEmployee;
+      return employee ?? (SalaryDataset.EmployeesRow)dvAllRecords[pBindingPosition].Row;
     }
 
     /// <summary>Blank texts of nullable columns are stored as null.</summary>
