@@ -117,9 +117,9 @@ namespace ComponentFactory.Krypton.Ribbon
 		}
 	}
 
-	public class KryptonRibbon : Control
+	public class KryptonRibbon : Control, ISupportInitialize
 	{
-		private const int StripHeight = 25, GroupsHeight = 104;
+		private const int StripHeight = 25, GroupsHeight = 121;
 		private readonly ToolStrip _top;
 		private readonly ToolStripDropDownButton _appButton;
 		private readonly TabControl _tabs;
@@ -152,6 +152,9 @@ namespace ComponentFactory.Krypton.Ribbon
 			BuildTop();
 		}
 
+		void ISupportInitialize.BeginInit() { }
+		void ISupportInitialize.EndInit() { }
+
 		public RibbonAppButton RibbonAppButton { get; private set; }
 		public RibbonStrings RibbonStrings { get; private set; }
 		public RibbonCollection<KryptonRibbonTab> RibbonTabs { get; private set; }
@@ -178,6 +181,12 @@ namespace ComponentFactory.Krypton.Ribbon
 					_syncing = false;
 				}
 			}
+		}
+
+		/// <summary>The ribbon sizes its height itself (the tab headers, or the groups too); a height set from outside is not kept.</summary>
+		protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
+		{
+			base.SetBoundsCore(x, y, width, _minimized ? StripHeight + 24 : StripHeight + GroupsHeight + 26, specified);
 		}
 
 		/// <summary>With the ribbon minimized only the tab headers show.</summary>

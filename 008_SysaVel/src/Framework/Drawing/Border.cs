@@ -118,6 +118,23 @@ namespace SysaVel.Framework.Drawing
 			set { rightLine = value; }
 		}
 
+		/// <summary>Draws each side that has a line around the rectangle, given in the unit of the graphics.</summary>
+		public void DrawBorder(Graphics g, RectangleF r, Unit unit)
+		{
+			DrawLine(g, topLine, unit, r.Left, r.Top, r.Right, r.Top);
+			DrawLine(g, bottomLine, unit, r.Left, r.Bottom, r.Right, r.Bottom);
+			DrawLine(g, leftLine, unit, r.Left, r.Top, r.Left, r.Bottom);
+			DrawLine(g, rightLine, unit, r.Right, r.Top, r.Right, r.Bottom);
+		}
+
+		private static void DrawLine(Graphics g, BorderLine line, Unit unit, float x1, float y1, float x2, float y2)
+		{
+			if (line == null || line.Style == LineStyle.None || line.Width <= 0)
+				return;
+			using (Pen pen = new SimpleStroke(line.Style, line.Color, Unit.Convert(line.Width, Unit.InternalUnit, unit)).CreatePen())
+				g.DrawLine(pen, x1, y1, x2, y2);
+		}
+
 		public object Clone()
 		{
 			return new Border((BorderLine)topLine.Clone(), (BorderLine)bottomLine.Clone(), (BorderLine)leftLine.Clone(), (BorderLine)rightLine.Clone());

@@ -161,5 +161,10 @@ namespace SysaVel.Reporting.DOM
 		{
 			List.Remove(style);
 		}
+
+		public int IndexOf(Style style)
+		{
+			return List.IndexOf(style);
+		}
 	}
 }

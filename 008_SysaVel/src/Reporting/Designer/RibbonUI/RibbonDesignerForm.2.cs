@@ -6,22 +6,15 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 
-using SysaVel.Framework.ComponentModel;
 using SysaVel.Framework.Drawing;
 using SysaVel.Framework.Drawing.Design;
-using SysaVel.Framework.Xml;
 using SysaVel.Framework.Localization;
-using SysaVel.Reporting.CommandModel;
-using SysaVel.Reporting.DataProcessor;
+using SysaVel.Framework.Model.CommandsModel;
 using SysaVel.Reporting.DOM;
 using SysaVel.Reporting.DOM.Design;
 using SysaVel.Reporting.Designer.RibbonUI.Forms;
-using SysaVel.Reporting.DOM.Serialization;
-using SysaVel.Reporting.Designer.ControlProperties;
-using SysaVel.Reporting.Forms;
-using SysaVel.Reporting.Services;
+using ContainerControl = SysaVel.Reporting.DOM.ContainerControl;
 using SysaVel.Reporting.Designer;
-using SysaVel.Reporting.DataProcessor.ValueTypes;
 namespace SysaVel.Reporting.Designer.RibbonUI
 {
     public partial class RibbonDesignerForm : ComponentFactory.Krypton.Toolkit.KryptonForm, IDesignerTool

@@ -7,20 +7,15 @@ using ComponentFactory.Krypton.Ribbon;
 using ComponentFactory.Krypton.Navigator;
 using ComponentFactory.Krypton.Docking;
 using System.ComponentModel;
-using SysaVel.Reporting.DataVisualization.Design;
-using SysaVel.Reporting.Designer.DataTools;
 using SysaVel.Reporting.DOM;
-using SysaVel.Reporting.CommandModel;
-using SysaVel.Reporting.Settings;
+using SysaVel.Framework.Model.CommandsModel;
 using SysaVel.Framework.Drawing;
+using SysaVel.Reporting.View;
 using SysaVel.Reporting.Designer;
-using SysaVel.Reporting.Designer.Messages;
-using SysaVel.Reporting.Designer.RibbonUI.Tools;
 
 using SysaVel.Framework.Localization;
 using SysaVel.Reporting.Designer.RibbonUI.Forms;
 
-using SysaVel.Reporting.Resources;
 
 
 namespace SysaVel.Reporting.Designer.RibbonUI
@@ -113,6 +108,7 @@ namespace SysaVel.Reporting.Designer.RibbonUI
 
         #region props
 
+#if REPEATED_MEMBERS // repeats Designer and FormCaption of RibbonDesignerForm.cs
         /// <summary>
         /// Designer.
         /// </summary>
@@ -134,6 +130,7 @@ namespace SysaVel.Reporting.Designer.RibbonUI
             }
         }
 
+#endif
         #endregion
 
         #region methods

@@ -10,27 +10,17 @@ using ComponentFactory.Krypton.Docking;
 using ComponentFactory.Krypton.Workspace;
 
 using SysaVel.Framework;
-using SysaVel.Framework.MVC.Actions;
-using SysaVel.Framework.Design;
-using SysaVel.Framework.Xml;
 using SysaVel.Framework.Drawing.Design;
 using SysaVel.Framework.Windows.Forms;
 using SysaVel.Framework.Drawing;
-using SysaVel.Framework.ComponentModel;
-using SysaVel.Framework.Windows.Forms.Resources;
 using SysaVel.Framework.Localization;
 
 using SysaVel.Reporting.DOM.Design;
 using SysaVel.Reporting.DOM;
 using SysaVel.Reporting.Designer;
 using SysaVel.Reporting.Designer.Actions;
-using SysaVel.Reporting.Designer.ActionBinds;
 using SysaVel.Reporting.Designer.Services;
-using SysaVel.Reporting.Designer.Views;
-using SysaVel.Reporting.Designer.Resources;
-using SysaVel.Reporting.Designer.ContextTabs;
 using SysaVel.Reporting.Designer.RibbonUI;
-using SysaVel.Reporting.Designer.LanguageTemplate.DesignerResources;
 using SysaVel.Reporting.Windows.Forms;
 using SysaVel.Reporting.Wizards;
 using SysaVel.Reporting.Designer.RibbonUI.Localization;
@@ -68,7 +58,9 @@ namespace SysaVel.Reporting.Designer.RibbonUI
 		/// Static, so this value is shared by every designer form in the process rather than kept
 		/// per window.
 		/// </summary>
+#if REPEATED_MEMBERS // repeats ignoreObsoleteWarning of RibbonDesignerForm.3.cs
 		private static bool ignoreObsoleteWarning = false;
+#endif
 		private static bool againShow = true;
 
 		#endregion

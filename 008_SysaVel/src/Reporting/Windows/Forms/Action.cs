@@ -125,7 +125,7 @@ namespace SysaVel.Reporting.Windows.Forms
 			ExecutingEventArgs e = new ExecutingEventArgs();
 			if (Executing != null)
 				Executing(this, e);
-			if (e.Cancel)
+			if (e.Cancel || e.Handled)
 				return;
 			if (Execute != null)
 				Execute(this, EventArgs.Empty);
@@ -180,6 +180,8 @@ namespace SysaVel.Reporting.Windows.Forms
 	/// <summary>The arguments of <see cref="Action.Executing"/>: set Cancel to stop the action.</summary>
 	public class ExecutingEventArgs : CancelEventArgs
 	{
+		/// <summary>Set by a handler that did the action's work itself: the action's own Execute is skipped.</summary>
+		public bool Handled { get; set; }
 	}
 
 	/// <summary>Joins an action to one control: copies the action's state onto it (Update) and runs the action on its clicks.</summary>
@@ -342,9 +344,10 @@ namespace SysaVel.Reporting.Windows.Forms
 			list.Add(action);
 		}
 
+		/// <summary>The action with the name, or null.</summary>
 		public Action this[string name]
 		{
-			get { return byName[name]; }
+			get { Action action; byName.TryGetValue(name, out action); return action; }
 		}
 
 		public bool Contains(string name)

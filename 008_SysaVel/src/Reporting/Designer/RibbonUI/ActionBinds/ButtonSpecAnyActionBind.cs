@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 using SysaVel.Reporting.Windows.Forms;
-using SysaVel.Reporting.Actions;
-using SysaVel.Reporting.DocumentDesign.Actions;
 using ComponentFactory.Krypton.Toolkit;
 
 namespace SysaVel.Reporting.Designer.RibbonUI.ActionBinds

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using ComponentFactory.Krypton.Ribbon;
 using SysaVel.Framework.Drawing;
-using SysaVel.Reporting.Designer.Behavior;
 using SysaVel.Reporting.Designer.RibbonUI.Controls;
 using SysaVel.Reporting.Designer.RibbonUI.Localization;
 

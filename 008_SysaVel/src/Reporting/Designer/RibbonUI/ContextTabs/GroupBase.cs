@@ -6,7 +6,7 @@ using ComponentFactory.Krypton.Ribbon;
 using System.Collections.Generic;
 using System.Collections;
 using SysaVel.Reporting.DOM;
-using SysaVel.Reporting.CommandModel;
+using SysaVel.Framework.Model.CommandsModel;
 using SysaVel.Reporting.Designer.RibbonUI.Localization;
 
 namespace SysaVel.Reporting.Designer.RibbonUI.ContextTabs

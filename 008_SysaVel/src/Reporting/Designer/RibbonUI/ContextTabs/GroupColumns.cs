@@ -1,15 +1,10 @@
 using System;
 using System.Text;
 using SysaVel.Reporting.DOM;
-using SysaVel.Reporting.DocumentView;
-using Lib = SysaVel.Reporting.Designer.Lib;
 using SysaVel.Reporting.Designer.Actions;
-using SysaVel.Reporting.Designer.RibbonUI.Properties;
-using CD = SysaVel.Reporting.CommandModel;
 using SysaVel.Framework.Drawing;
 using ComponentFactory.Krypton.Ribbon;
 using ComponentFactory.Krypton.Toolkit;
-using PSU = GarteToUICore.Standard;
 using Unit = SysaVel.Framework.Drawing.Unit;
 
 namespace SysaVel.Reporting.Designer.RibbonUI.ContextTabs

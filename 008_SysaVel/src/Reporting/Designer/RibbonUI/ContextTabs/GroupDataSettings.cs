@@ -5,7 +5,7 @@ using System.Text;
 using System.Windows.Forms;
 using System.IO;
 using SysaVel.Reporting.DOM;
-using SysaVel.Reporting.CommandModel;
+using SysaVel.Framework.Model.CommandsModel;
 using SysaVel.Reporting.DOM.Design;
 using SysaVel.Reporting.DOM.Olap.Design;
 using SysaVel.Framework.Serialization;

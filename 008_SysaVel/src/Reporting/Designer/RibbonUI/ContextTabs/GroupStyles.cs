@@ -286,7 +286,7 @@ namespace SysaVel.Reporting.Designer.RibbonUI.ContextTabs
 					{
 						// The undo command is added before the assignment so it can still capture
 						// the old style sheet as the prior value.
-						_designer.AddCommand(new CommandModel.ChangePropertyCommand(_designer.Document, "StyleSheet", styleSheetForm.StyleSheet, _designer.Document.StyleSheet));
+						_designer.AddCommand(new Framework.Model.CommandsModel.ChangePropertyCommand(_designer.Document, "StyleSheet", styleSheetForm.StyleSheet, _designer.Document.StyleSheet));
 						_designer.Document.StyleSheet = styleSheetForm.StyleSheet;
 
 						// DocumentChanged, not only UpdateView, because replacing the style sheet

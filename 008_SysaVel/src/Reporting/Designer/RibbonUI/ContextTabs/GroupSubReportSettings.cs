@@ -1,13 +1,8 @@
 using System;
 using System.Windows.Forms;
 using ComponentFactory.Krypton.Ribbon;
-using SysaVel.Reporting.Comparers;
-using SysaVel.Reporting.CommandModel;
-using SysaVel.Reporting.Designer.Commands;
+using SysaVel.Framework.Model.CommandsModel;
 using SysaVel.Reporting.Components;
-using SysaVel.Reporting.Components.Documents;
-using SysaVel.Reporting.Design;
-using SysaVel.Reporting.Designer.Documents;
 using SysaVel.Reporting.Designer.RibbonUI;
 using SysaVel.Framework.Drawing;
 using SysaVel.Reporting.DOM;

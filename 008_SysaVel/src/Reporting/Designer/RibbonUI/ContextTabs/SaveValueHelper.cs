@@ -2,7 +2,6 @@ using System.ComponentModel;
 
 using SysaVel.Framework;
 using SysaVel.Framework.Localization;
-using SysaVel.Framework.Design;
 using SysaVel.Framework.Windows.Forms;
 using SysaVel.Reporting.Windows.Forms;
 

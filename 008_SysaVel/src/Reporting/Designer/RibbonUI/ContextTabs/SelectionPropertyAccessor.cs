@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using SysaVel.Reporting.DOM;
-using SysaVel.Reporting.CommandModel;
+using SysaVel.Framework.Model.CommandsModel;
 
 namespace SysaVel.Reporting.Designer.RibbonUI.ContextTabs
 {

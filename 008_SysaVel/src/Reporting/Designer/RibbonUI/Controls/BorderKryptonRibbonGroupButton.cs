@@ -616,7 +616,7 @@ namespace SysaVel.Reporting.Designer.RibbonUI.Controls
 						OnGetBorderValue(this, eventArgs);
 						border = eventArgs.Border;
 					}
-					BorderForm borderForm = new BorderForm(border);
+					BorderForm borderForm = new BorderForm { Border = border };
 					DialogResult dialogResult = borderForm.ShowDialog();
 					// A cancelled dialog leaves the selection unchanged.
 					if (dialogResult == DialogResult.OK)
@@ -705,7 +705,7 @@ namespace SysaVel.Reporting.Designer.RibbonUI.Controls
 
 		public void Localize(string noBorderText)
 		{
-			System.Globalization.CultureInfo language = Framework.Localization.Language.CurrentLanguage;
+			var language = Framework.Localization.Language.CurrentLanguage;
 
 			//Localize LineStyleImageSelect
 			Array lineStyles = Enum.GetValues(typeof(LineStyle));

@@ -266,7 +266,7 @@ namespace SysaVel.Reporting.Designer.RibbonUI.Controls
 			// Suppress the apply-on-close path; the fill is applied below only if the dialog
 			// returns OK, so Cancel changes nothing on the selection.
 			_performClick = false;
-			FillEditorForm fillEditor = new FillEditorForm(_selectedFill);
+			FillEditorForm fillEditor = new FillEditorForm { Fill = _selectedFill };
 			if (fillEditor.ShowDialog() == DialogResult.OK)
 			{
 				SelectedFill = fillEditor.Fill;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using SysaVel.Reporting;
-using SysaVel.Reporting.RibbonUI;
 using SysaVel.Reporting.Designer.RibbonUI;
 using ComponentFactory.Krypton.Ribbon;
 using ComponentFactory.Krypton.Toolkit;
@@ -250,7 +249,7 @@ namespace SysaVel.Reporting.Designer.RibbonUI.Controls
 			// The editor starts from the current fill. Cancel leaves the fill and the selection
 			// untouched.
 			Fill fill = _selectedFill;
-			FillEditorForm dlg = new FillEditorForm(fill);
+			FillEditorForm dlg = new FillEditorForm { Fill = fill };
 			if (dlg.ShowDialog() == DialogResult.OK)
 			{
 				SelectedFill = dlg.Fill;

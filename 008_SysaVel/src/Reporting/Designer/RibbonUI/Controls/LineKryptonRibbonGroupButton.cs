@@ -7,7 +7,6 @@ using ComponentFactory.Krypton.Ribbon;
 using ComponentFactory.Krypton.Toolkit;
 using SysaVel.Framework.Drawing;
 using SysaVel.Framework.Localization;
-using SysaVel.Reporting.Designer.BandTypes;
 using SysaVel.Reporting.Designer.RibbonUI.Localization;
 
 
@@ -483,7 +482,7 @@ namespace SysaVel.Reporting.Designer.RibbonUI.Controls
 		/// </summary>
 		public void Localize(string NoFillText)
 		{
-			string str = Language.CurrentLanguage;
+			var str = Language.CurrentLanguage;
 			Array values = Enum.GetValues(typeof(LineStyle));
 			this._lineStylesImageList.Images.Clear();
 			foreach (LineStyle value in values)

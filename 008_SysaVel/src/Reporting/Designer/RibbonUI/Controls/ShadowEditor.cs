@@ -183,7 +183,7 @@ namespace SysaVel.Reporting.Designer.RibbonUI.Controls
         private void OnMoreFillsClick(object sender, EventArgs e)
         {
             _performClick = false;
-            var fillEditorForm = new FillEditorForm(_editingShadow.Fill);
+            var fillEditorForm = new FillEditorForm { Fill = _editingShadow.Fill };
             if (fillEditorForm.ShowDialog() == DialogResult.OK)
             {
                 _editingShadow.Fill = fillEditorForm.Fill;

@@ -7,7 +7,6 @@ using ComponentFactory.Krypton.Toolkit;
 using FrameworkDrawing = SysaVel.Framework.Drawing;
 using Localizer = SysaVel.Framework.Localization;
 using SysaVel.Framework.Drawing.Design;
-using SysaVel.Reporting.Designer.RibbonUI.Dialogs;
 using SysaVel.Reporting.Designer.RibbonUI.Localization;
 
 
@@ -252,7 +251,7 @@ namespace SysaVel.Reporting.Designer.RibbonUI.Controls
 			ShadowEditor shadowEditor = new ShadowEditor(_designer);
 			// The dialog edits a new Shadow built from the current one, so cancelling leaves the
 			// current one untouched.
-			shadowEditor.Shadow = new FrameworkDrawing.Shadow(SelectedShadow);
+			shadowEditor.Shadow = (FrameworkDrawing.Shadow)SelectedShadow.Clone();
 			shadowEditor.UnitName = _designer.Document.MetricUnit.ShortName;
 			if (shadowEditor.ShowDialog() == DialogResult.OK)
 			{
@@ -375,7 +374,7 @@ namespace SysaVel.Reporting.Designer.RibbonUI.Controls
 			// This keeps the later menu close from applying the shadow again, since the dialog
 			// result is applied directly below.
 			_performClick = false;
-			FillEditorForm fillEditor = new FillEditorForm(SelectedFill);
+			FillEditorForm fillEditor = new FillEditorForm { Fill = SelectedFill };
 			if (fillEditor.ShowDialog() == DialogResult.OK)
 			{
 				SelectedFill = fillEditor.Fill;
@@ -466,7 +465,7 @@ namespace SysaVel.Reporting.Designer.RibbonUI.Controls
 
 		public void Localize()
 		{
-			Localizer.TextLanguage l = Localizer.Language.CurrentLanguage;
+			var l = Localizer.Language.CurrentLanguage;
 		}
 
 		/// <summary>

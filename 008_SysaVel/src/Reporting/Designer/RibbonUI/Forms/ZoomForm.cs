@@ -162,10 +162,10 @@ namespace SysaVel.Reporting.Designer.RibbonUI.Forms
           else
             num = int.Parse(this.zoomCustomTextBox.Text);
           // For example, 150 gives 1.5.
-          this.Zoom = new View.Zoom(View.ZoomMode.Scale, (double) (num/100f));
+          this.Zoom = new View.Zoom((double) (num/100f));
           break;
         default:
-          this.Zoom = new View.Zoom(View.ZoomMode.Scale, (double) (num/100f));
+          this.Zoom = new View.Zoom((double) (num/100f));
           this.zoomCustomRadioButton.Checked = false;
           break;
       }
