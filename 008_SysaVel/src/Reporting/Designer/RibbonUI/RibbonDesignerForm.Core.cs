@@ -55,7 +55,7 @@ namespace SysaVel.Reporting.Designer.RibbonUI
             _selectSameStyleStyle = new KryptonContextMenuItem();
             _useStyleOnlyStyle = new KryptonContextMenuItem();
             _customReportControls = new KryptonRibbonGroup();
-            _customReportControls.TextLine1 = "Custom";
+            _localizer.Add(_customReportControls, "Reporting.Designer.RibbonUI.RibbonDesignerForm", "CustomControls", "TextLine1", "Custom", true);
             _rtInsert.Groups.Add(_customReportControls);
 
             _rgCbFontName.TrackingIndex += _rgCbFontName_TrackingIndex;
@@ -72,7 +72,6 @@ namespace SysaVel.Reporting.Designer.RibbonUI
                 _QATButtons.Buttons.Add(name, button);
                 BindAction(name, null, null, button);
             }
-            _QATButtons.Buttons["Save"].Image = RibbonResources.DocumentSave32;
             InitializeQAT();
             Localize();
             LoadSettings();
