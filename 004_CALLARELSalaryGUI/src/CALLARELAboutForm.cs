@@ -4,7 +4,6 @@ using System.Diagnostics;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
 using CALLAREL.SalaryLogic;
-using CALLAREL.Library.Structures;
 using CALLAREL.Library;
 using CALLAREL.Library.Controls;
 

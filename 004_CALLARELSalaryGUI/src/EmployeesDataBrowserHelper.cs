@@ -8,15 +8,10 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinMaskedEdit;
 
 using CALLAREL.Library.Controls;
-using CALLAREL.Library.Enumerations;
-using CALLAREL.SalaryGUI.Infragistics;
 using CALLAREL.SalaryLogic;
 using CALLAREL.Constants;
-using CALLAREL.Structures;
-using CALLAREL.SalaryGUI.Common;
 using CALLAREL.Library;
 using CALLAREL.Library.Messages;
-using CALLAREL.Library.Structures;
 
 namespace CALLAREL.SalaryGUI
 {
@@ -158,7 +153,7 @@ namespace CALLAREL.SalaryGUI
 			ultraDropDown.DisplayMember = pDisplayMember;
 			ultraDropDown.ValueMember = pValueMember;
 			UltraGridColumn ugc = pDatagrid.DisplayLayout.Bands[0].Columns[pColumnName];
-			ugc.Style = ColumnStyle.DropDownList;
+			ugc.Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DropDownList;
 			ugc.CellButtonAppearance.BackColor = Color.Transparent;
 			ugc.CellButtonAppearance.BorderColor = Color.Transparent;
 			ugc.CellButtonAppearance.ForeColor = Color.Transparent;

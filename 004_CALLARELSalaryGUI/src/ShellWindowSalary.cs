@@ -701,7 +701,7 @@ namespace CALLAREL.SalaryGUI
 			// ValueMember is set after DataSource, and DisplayMember later follows the mandate
 			// language in SetShellWindow.
 			this.tspCmbCurrentMonth.ComboBox.DataSource = Constants.Months.GetMonthList();
-			this.tspCmbCurrentMonth.ComboBox.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
+			this.tspCmbCurrentMonth.ComboBox.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
 			this.tspCmbCurrentMonth.ComboBox.ValueMember = "Key";
 			this.tspCmbCurrentMonth.ComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
 
@@ -1252,7 +1252,7 @@ namespace CALLAREL.SalaryGUI
 				// The administration screen opens only when the current panels could be closed.
 				if (PanelManager.ClearPanels())
 				{
-			        PanelManager.SetRightPanel(typeof(Tools.AdministrativeTools));
+			        PanelManager.SetRightPanel(typeof(Library.Potpourri.AdministrativeTools));
 				}
 			}
 		}

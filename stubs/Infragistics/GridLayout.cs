@@ -377,6 +377,9 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 row.IsPendingAdd = true;
                 row.Editing = item is IEditableObject;
+                foreach (UltraGridColumn c in bands[0].Columns)
+                    if (c.DefaultCellValue != null && c.IsBound)
+                        c.Property.SetValue(item, c.DefaultCellValue);
             }
             return row;
         }
@@ -668,6 +671,8 @@ namespace Infragistics.Win.UltraWinGrid
         public MaskMode MaskDataMode { get; set; }
         public string NullText { get; set; }
         public Control EditorControl { get; set; }
+        /// <summary>The value a bound column's cell takes in a row the grid adds.</summary>
+        public object DefaultCellValue { get; set; }
 
         public bool Hidden { get { return hidden; } set { hidden = value; Notify(); } }
         public Activation CellActivation { get { return cellActivation; } set { cellActivation = value; Notify(); } }
@@ -773,7 +778,7 @@ namespace Infragistics.Win.UltraWinGrid
         }
     }
 
-    public class ColumnsCollection : IEnumerable
+    public class ColumnsCollection : IEnumerable<UltraGridColumn>
     {
         private readonly UltraGridBand band;
         private readonly List<UltraGridColumn> list = new List<UltraGridColumn>();
@@ -805,7 +810,8 @@ namespace Infragistics.Win.UltraWinGrid
 
         public bool Exists(string key) { return Find(key) != null; }
         public int IndexOf(UltraGridColumn column) { return list.IndexOf(column); }
-        public IEnumerator GetEnumerator() { return list.ToArray().GetEnumerator(); }
+        public IEnumerator<UltraGridColumn> GetEnumerator() { return ((IEnumerable<UltraGridColumn>)list.ToArray()).GetEnumerator(); }
+        IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
 
         /// <summary>Adds an unbound column; its values live in the grid's rows.</summary>
         public UltraGridColumn Add()

@@ -6,7 +6,6 @@ using CALLAREL.Library;
 using CALLAREL.Library.Controls;
 using CALLAREL.Constants;
 using CALLAREL.SalaryLogic;
-using CALLAREL.SalaryGUI.Backup;
 using CALLAREL.SalaryGUI.Tools;
 using CALLAREL.SalaryGUI.Master;
 

@@ -6,21 +6,17 @@ using System.ComponentModel;
 using System.Drawing;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 using CALLAREL.Constants;
 using static CALLAREL.Constants.General;
 using CALLAREL.Library;
-using CALLAREL.Library.Common;
 using CALLAREL.Library.Controls;
-using CALLAREL.Library.Export;
 using CALLAREL.Library.Mandate;
 using CALLAREL.Library.Mandate.Logic;
 using CALLAREL.Library.Messages;
-using CALLAREL.Library.Security;
 using CALLAREL.Library.Potpourri;
 using CALLAREL.SalaryLogic.Master;
-using CALLAREL.SalaryLogic.CommonFunctions;
 using CALLAREL.SalaryLogicB1;
-using CALLAREL.SalaryGuiB1.B1; 
 
 namespace CALLAREL.SalaryGUI.Master
 {

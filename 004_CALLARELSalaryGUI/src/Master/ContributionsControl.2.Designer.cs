@@ -7,10 +7,7 @@ using CALLAREL;
 using CALLAREL.Constants;
 
 using CALLAREL.Library;
-using CALLAREL.Library.Logic;
-using CALLAREL.Library.Logic.DS;
 using CALLAREL.Library.Controls;
-using CALLAREL.Library.Printing;
 
 using Infragistics.Win.UltraWinGrid;
 

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Windows.Forms;
 
 using CALLAREL.Library.Controls;
-using CALLAREL.Library.DataSets;
 using static CALLAREL.Library.Globals;
 using CALLAREL.Library.Messages;
 using CALLAREL.Constants;

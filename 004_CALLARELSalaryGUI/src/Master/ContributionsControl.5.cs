@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using CALLAREL.Constants;
-using CALLAREL.Layouter;
 using CALLAREL.Library;
 
 using Infragistics.Win;
@@ -21,7 +20,6 @@ using CALLAREL.Brirelio;
 
 using System.Security;
 
-using CALLAREL.SalaryGUI.Salary;
 using System.Net.Mail;
 
 using System.Net.NetworkInformation;

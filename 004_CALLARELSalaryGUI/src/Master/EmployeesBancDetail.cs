@@ -10,11 +10,9 @@ using Infragistics.Win.UltraWinMaskedEdit;
 using CALLAREL.SalaryLogic.Master;
 
 using CALLAREL.Constants;
-using CALLAREL.Data.Master.Data;
 using CALLAREL.Library;
 using CALLAREL.Library.Controls;
 using CALLAREL.Library.Messages;
-using CALLAREL.SalaryLogic.General;
 using CALLAREL.Data.Potpurri;
 using CALLAREL.Library.Potpourri;
 

@@ -7,8 +7,6 @@ using Infragistics.Win.UltraWinGrid;
 
 using CALLAREL.Constants;
 using CALLAREL.Library;
-using CALLAREL.Library.Controls.Grid;
-using CALLAREL.SalaryGUI.Report;
 using CALLAREL.SalaryLogic;
 using CALLAREL.Brirelio;
 

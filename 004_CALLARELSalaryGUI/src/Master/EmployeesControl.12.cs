@@ -7,13 +7,9 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinMaskedEdit;
 using Infragistics.Win.UltraWinTabControl;
-using CALLAREL.Layouter;
 using CALLAREL.Library;
 using CALLAREL.Library.Controls;
 using CALLAREL.Library.Data;
-using CALLAREL.Library.Data.SqlTypes;
-using CALLAREL.Library.Dialogs;
-using CALLAREL.Library.Utils;
 
 
 namespace CALLAREL.SalaryGUI.Master

@@ -10,11 +10,8 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using CALLAREL.Constants;
 using CALLAREL.Library.Controls;
-using CALLAREL.Library.DataAccess;
 using static CALLAREL.Library.Globals;
 using CALLAREL.Library.Potpourri;
-using CALLAREL.Library.ShellWindow;
-using CALLAREL.SalaryGUI.Properties;
 
 #endregion
 

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 using Infragistics.Win.UltraWinSchedule;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinTree;
@@ -81,7 +82,7 @@ namespace CALLAREL.SalaryGUI.Master
             dgridChildren.DataSource = boEmployeesLogic.ChildrenGetDataTable();
 
             dgridChildren.DisplayLayout.AutoFitStyle = AutoFitStyle.ExtendLastColumn;
-            dgridChildren.DisplayLayout.Override.SelectTypeRow = SelectType.Extended;
+            dgridChildren.DisplayLayout.Override.SelectTypeRow = Infragistics.Win.UltraWinGrid.SelectType.Extended;
             dgridChildren.DisplayLayout.Override.AllowAddNew = AllowAddNew.FixedAddRowOnTop;
             dgridChildren.DisplayLayout.Override.AllowColMoving = AllowColMoving.NotAllowed;
             dgridChildren.DisplayLayout.Override.AllowColSizing = AllowColSizing.None;

@@ -11,26 +11,14 @@ using CALLAREL.Constants;
 using CALLAREL.Library ;
 using CALLAREL.Library.Messages ;
 using CALLAREL.Library.Controls;
-using CALLAREL.Library.Controls.ControlUtil;
-using CALLAREL.Library.Partner ;
-using CALLAREL.Library.Masterdata ;
-using CALLAREL.Library.Filter ;
 using CALLAREL.Library.Potpourri;
 
-using CALLAREL.SalaryLogic.Logic;
-using CALLAREL.SalaryLogic.Masterdata;
-using CALLAREL.SalaryLogic.Business;
 using CALLAREL.SalaryLogic.Master;
 
-using CALLAREL.SalaryGUI.Core;
-using CALLAREL.SalaryGUI.Masterdata;
-using CALLAREL.SalaryGUI.Is;
 using CALLAREL.SalaryGUI.Processing;
 
-using CALLAREL.SalaryGUI.Brirelio;
 
 using CALLAREL.SalaryLogicB1;
-using CALLAREL.SalaryLogicB1.DataSetTableAdapter;
 
 namespace CALLAREL.SalaryGUI.Master
 {

@@ -4,18 +4,15 @@ using System.Windows.Forms;
 
 using CALLAREL.Constants;
 using CALLAREL.Library.Controls;
-using CALLAREL.Available.Logic;
 
 using CALLAREL.SalaryLogic.Master;
 using CALLAREL.Library;
 using CALLAREL.SalaryGUI;
-using CALLAREL.Layouter;
 using CALLAREL.SalaryLogicB1;
 
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 
-using CALLAREL.SalaryGUI.Base;
 
 namespace CALLAREL.SalaryGUI.Master
 {
@@ -119,7 +116,7 @@ namespace CALLAREL.SalaryGUI.Master
 				ddlDefinition.DisplayLayout.Bands[0].Columns[ddlDefinition.DisplayMember].SortIndicator = SortIndicator.Ascending;
 
 				c1 = this.dgridAccounts.DisplayLayout.Bands[0].Columns[this.boEmployeesLogic.ColumnAccountsCredit];
-				c1.Style = ColumnStyle.DropDown;
+				c1.Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DropDown;
 				// One drop-down instance is shared by credit and debit, so the second width
 				// assignment wins. Both columns are 80 wide, which keeps them consistent.
 				ddlDefinition.Width = c1.Width;
@@ -127,7 +124,7 @@ namespace CALLAREL.SalaryGUI.Master
 				c1.CellActivation = Activation.AllowEdit;
 
 				c1 = this.dgridAccounts.DisplayLayout.Bands[0].Columns[this.boEmployeesLogic.ColumnAccountsDebit];
-				c1.Style = ColumnStyle.DropDown;
+				c1.Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DropDown;
 				ddlDefinition.Width = c1.Width;
 				c1.ValueList = ddlDefinition;
 

@@ -7,7 +7,6 @@ using Infragistics.Shared;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
-using CALLAREL.SalaryGUI.DataSetExternalTableAdapters;
 using CALLAREL.SalaryLogic;
 using CALLAREL.Library;
 using CALLAREL.Library.Controls;

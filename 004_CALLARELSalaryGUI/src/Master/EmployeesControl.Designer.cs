@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using CALLAREL.Library.Controls;
-using Constants;
 using CALLAREL.Library;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;

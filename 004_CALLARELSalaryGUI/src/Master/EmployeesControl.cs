@@ -8,18 +8,9 @@ using Infragistics.Win.UltraWinGrid;
 using CALLAREL.Constants;
 using CALLAREL.Library.Controls;
 using CALLAREL.Library.Messages;
-using CALLAREL.Library.Tools;
-using CALLAREL.Library.Util;
-using CALLAREL.Library.Populate;
 using CALLAREL.Library;
-using CALLAREL.Library.Reporting;
 using CALLAREL.Library.Potpourri;
 using CALLAREL.SalaryLogic.Master;
-using CALLAREL.SalaryLogic.ST;
-using CALLAREL.SalaryGUI.Lists;
-using CALLAREL.SalaryGUI.ST;
-using CALLAREL.Library.Security;
-using CALLAREL.Library.Logic;
 using CALLAREL.SalaryGUI.Processing;
 
 namespace CALLAREL.SalaryGUI.Master

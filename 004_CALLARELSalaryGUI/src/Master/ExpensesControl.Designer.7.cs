@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using CALLAREL.SalaryLogic;
 using CALLAREL.Library;
 using CALLAREL.Library.Controls;
-using CALLAREL.Library.DataTraveler;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;

@@ -5,13 +5,12 @@ using System.Drawing;
 using System.Windows.Forms;
 using CALLAREL.Constants;
 using static CALLAREL.Constants.General;
-using CALLAREL.Library.Utils;
 using CALLAREL.Library.Messages;
+using CALLAREL.Library;
 using static CALLAREL.Library.Globals;
 using CALLAREL.Library.Controls;
 using Infragistics.Win.UltraWinGrid;
 using CALLAREL.Library.Potpourri;
-using CALLAREL.Library.Constants;
 using CALLAREL.SalaryLogic;
 using CALLAREL.SalaryGUI.Processing;
 using Infragistics.Win;
@@ -81,7 +80,7 @@ namespace CALLAREL.SalaryGUI.Master
                 cmbCredit.DataBindings.Add("Text", oBindingSource, boWageTypeLogic.CreditColumn);
                 cmbCostCentre.DataBindings.Add("Text", oBindingSource, boWageTypeLogic.CostCenterColumn);
             }
-            else if (Globals.ApplicationType == ApplicationType.CALLAREL_SMART && Mandate.MandateID.Trim() != "0999".Trim())
+            else if (Globals.ApplicationType == General.ApplicationType.CALLAREL_SMART && Mandate.MandateID.Trim() != "0999".Trim())
             {
                 // The cost centres are synchronised before the account lists are loaded. If wrong
                 // accounts are reported, the report is printed and the binding still goes on.
@@ -107,7 +106,7 @@ namespace CALLAREL.SalaryGUI.Master
                 cmbCredit.DataSource = cmbDebit.DataSource;
                 cmbCredit.DataBindings.Add("Value", oBindingSource, boWageTypeLogic.CreditColumn);
             }
-            else if (Globals.ApplicationType == ApplicationType.CALLAREL_CH)
+            else if (Globals.ApplicationType == General.ApplicationType.CALLAREL_CH)
             {
                 try
                 {
@@ -348,7 +347,7 @@ namespace CALLAREL.SalaryGUI.Master
 
             // Setting deletion button for all except Cumulative (first node), which has tag == null
 			trvCumulatives.KeyUp += new KeyEventHandler(trvCumulatives_KeyUp);
-            if (Globals.ApplicationType == ApplicationType.CALLAREL_SMART)
+            if (Globals.ApplicationType == General.ApplicationType.CALLAREL_SMART)
             {
                 //set back colors as  in  the move/nova gui
                 trvCumulatives.BackColor = tabPage2.BackColor;
@@ -490,7 +489,7 @@ namespace CALLAREL.SalaryGUI.Master
                 {
                     // In the CALLAREL_SMART application the shell window is hidden and not
                     // disposed.
-                    if (Globals.ApplicationType != ApplicationType.CALLAREL_SMART)
+                    if (Globals.ApplicationType != General.ApplicationType.CALLAREL_SMART)
                     {
                         this.Dispose(true);
                     }
@@ -517,7 +516,7 @@ namespace CALLAREL.SalaryGUI.Master
             //Determines the sender of the event and specifies the corresponding duty
             if (sender == cbx13Wage)
             {
-                tmpDuties = SalaryDuties.Wage_13;
+                tmpDuties = SalaryDuties.Thirteenth;
             }
             if (sender == cbxAccidentInsurance)
             {
@@ -530,7 +529,7 @@ namespace CALLAREL.SalaryGUI.Master
             }
             if (sender == cbxGrossWage)
             {
-                tmpDuties = SalaryDuties.Brut_Wage;
+                tmpDuties = SalaryDuties.GrossWage;
             }
             if (sender == cbxKTG)
             {
@@ -546,7 +545,7 @@ namespace CALLAREL.SalaryGUI.Master
             }
             if (sender == cbxWitholdTaxes)
             {
-                tmpDuties = SalaryDuties.Source_Tax;
+                tmpDuties = SalaryDuties.WithholdTaxes;
             }
             //if the current wage type has to get the corresponding duty AddCumulative()is called
             if ((sender as CALLARELCheckBox).Checked)

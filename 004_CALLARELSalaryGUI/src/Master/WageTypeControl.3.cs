@@ -3,16 +3,10 @@ using System.Windows.Forms;
 using CALLAREL.Library;
 using static CALLAREL.Library.Globals;
 using CALLAREL.Library.Controls;
-using CALLAREL.Library.Controls.Grids;
-using CALLAREL.Library.Controls.Trees;
 using CALLAREL.SalaryLogic;
-using CALLAREL.SalaryLogic.Methods;
-using CALLAREL.SalaryLogic.Objects;
 using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
-using CALLAREL.Library.SearchQuery;
-using CALLAREL.SalaryLogic.Constants;
 
 namespace CALLAREL.SalaryGUI.Master
 {

@@ -6,27 +6,10 @@ using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
-using CALLAREL.Constants.Archive;
-using CALLAREL.Constants.Misc;
-using CALLAREL.Constants.Salary.FieldNames;
-using CALLAREL.Constants.Salary.TableNames.StammdatenTables;
-using CALLAREL.Constants.SQLStrings;
 using CALLAREL.Data;
-using CALLAREL.Demo;
 using CALLAREL.Library;
 using CALLAREL.Library.Controls;
-using CALLAREL.Library.EventArguments;
-using CALLAREL.Logger;
-using CALLAREL.Resources;
-using CALLAREL.SalaryGUI.Misc;
-using CALLAREL.SalaryGUI.Object;
 using CALLAREL.SalaryLogic;
-using CALLAREL.SalaryLogic.Fields.Base;
-using CALLAREL.SalaryLogic.Fields.EmployeeFields;
-using CALLAREL.SalaryLogic.Fields.EmployeeFields.CalculatedFields;
-using CALLAREL.SalaryLogic.Fields.WageTypeFields;
-using CALLAREL.SalaryLogic.Objects;
-using CALLAREL.SalaryLogic.String;
 
 #endregion
 

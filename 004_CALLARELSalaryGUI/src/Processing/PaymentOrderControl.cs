@@ -369,7 +369,7 @@ namespace CALLAREL.SalaryGUI.Processing
             this.dgridBancs.DisplayLayout.Override.AllowDelete = Infragistics.Win.DefaultableBoolean.True;
             this.dgridBancs.DisplayLayout.Override.AllowAddNew = AllowAddNew.FixedAddRowOnTop;
             this.dgridBancs.DisplayLayout.Override.TemplateAddRowPrompt = Globals.Translator.TranslateMessage(this.GetType().ToString(), "AddBancMessageRow", Globals.Mandate.Language);
-            this.dgridBancs.Error += new ErrorEventHandler(dgridBancs_1011123_Error);
+            this.dgridBancs.Error += new Infragistics.Win.UltraWinGrid.ErrorEventHandler(dgridBancs_1011123_Error);
             this.dgridBancs.DoubleClickCell += new DoubleClickCellEventHandler(dgridBancs_1011123_DoubleClickCell);
             this.dgridBancs.BeforeRowActivate += new RowEventHandler(dgridBancs_1011123_BeforeRowActivate);
             this.dgridBancs.BeforeSelectChange += new BeforeSelectChangeEventHandler(dgridBancs_1011123_BeforeSelectChange);
@@ -483,7 +483,7 @@ namespace CALLAREL.SalaryGUI.Processing
         /// Grid data errors are cancelled so the grid shows no dialog of its own, and they are
         /// reported as debug output only.
         /// </summary>
-        private void dgridBancs_1011123_Error(object sender, ErrorEventArgs e)
+        private void dgridBancs_1011123_Error(object sender, Infragistics.Win.UltraWinGrid.ErrorEventArgs e)
         {
             e.Cancel = true;
             CALLARELMessageBox.ShowDebug("ROM 090414a" + "\n" + e.ErrorText);

@@ -10,12 +10,10 @@ using Infragistics.Win.UltraWinTree;
 
 using CALLAREL.Library;
 using CALLAREL.Library.Controls;
-using CALLAREL.Library.Reporting;
 using CALLAREL.Library.Potpourri;
 using CALLAREL.SalaryLogic.Master;
 using CALLAREL.SalaryLogic.Processing;
 using CALLAREL.Constants;
-using CALLAREL.Library.VO;
 using System.Collections;
 using SysaVel.Reporting.Components;
 using CALLAREL.Library.Messages;
@@ -210,7 +208,7 @@ namespace CALLAREL.SalaryGUI.Processing
 
 
             //Checking dates
-            ArrayList alChecks = boPostingLogic.CheckBeforeToCreate(this.dateCalendar.SelectedDay);
+            ArrayList alChecks = new ArrayList(boPostingLogic.CheckBeforeToCreate(this.dateCalendar.SelectedDay));
             // Every failing entry shows its own message and makes the result false. The calendar
             // colour follows the last entry checked, but allOk stays false once any entry has
             // failed.

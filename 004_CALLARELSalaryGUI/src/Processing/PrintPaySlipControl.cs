@@ -8,7 +8,6 @@ using CALLAREL.Library;
 using CALLAREL.Library.Controls;
 using CALLAREL.Library.Messages;
 using CALLAREL.SalaryLogic;
-using CALLAREL.SalaryLogic.Misc;
 using CALLAREL.SalaryLogic.Processing;
 using CALLAREL.SalaryLogic.Master;
 using CALLAREL.Images;
@@ -139,7 +138,7 @@ namespace CALLAREL.SalaryGUI.Processing
 
             // The Printed column is forced visible, first and shown as a check box after the saved
             // layout is restored, since a restored layout could hide or move it.
-            UltraGridColumn oColumn = ctrDataBrowser.dgridDataGridView.DisplayLayout.Bands[0].Columns[((CALLAREL.Library.Potpourri.ISCSBusinessObject)boPrintLogic).ColumnNamePrinted];
+            UltraGridColumn oColumn = ctrDataBrowser.dgridDataGridView.DisplayLayout.Bands[0].Columns[boPrintLogic.ColumnNamePrinted];
             oColumn.Width = 30;
             ((UltraGridColumn)oColumn).Header.VisiblePosition = 0;
             oColumn.Hidden = false;
@@ -150,7 +149,7 @@ namespace CALLAREL.SalaryGUI.Processing
             // a null value in that column throws here.
             foreach (UltraGridRow oRow in ctrDataBrowser.dgridDataGridView.Rows)
             {
-                if (((bool)(oRow.Cells[((CALLAREL.Library.Potpourri.ISCSBusinessObject)boPrintLogic).ColumnNamePrinted].Value)))
+                if (((bool)(oRow.Cells[boPrintLogic.ColumnNamePrinted].Value)))
                 {
                     oRow.Selected = true;
                 }
@@ -169,7 +168,7 @@ namespace CALLAREL.SalaryGUI.Processing
                     // Rows whose employee number starts with "_" are the artificial "all
                     // employees" record and must never be part of the selection sent to printing
                     // or mailing.
-                    if (oRow.Cells[((CALLAREL.Library.Potpourri.ISCSBusinessObject)boPrintLogic).ColumnNameEmployeeNumber].Value.ToString().Trim().StartsWith("_"))
+                    if (oRow.Cells[boPrintLogic.ColumnNameEmployeeNumber].Value.ToString().Trim().StartsWith("_"))
                         oRow.Selected = false;
                 }
             }
@@ -261,7 +260,7 @@ namespace CALLAREL.SalaryGUI.Processing
             // next output rebuilds them.
             foreach (UltraGridRow oDataRow in ctrDataBrowser.dgridDataGridView.Selected.Rows)
             {
-                boPrintLogic.RemoveFromElaboration((int) oDataRow.Cells[((CALLAREL.Library.Potpourri.ISCSBusinessObject)boPrintLogic).ColumnNameEmployeeId].Value);
+                boPrintLogic.RemoveFromElaboration((int) oDataRow.Cells[boPrintLogic.ColumnNameEmployeeId].Value);
             }
             lSlipsAreToCreate = true;
             oShellwindow.MenuSetProcessingItems(boPrintLogic.HasCreatedEmployees);
@@ -350,7 +349,7 @@ namespace CALLAREL.SalaryGUI.Processing
             oCheckBox.Appearance.ImageHAlign = Infragistics.Win.HAlign.Center;
             oCheckBox.CheckedAppearance.Image = Images.Properties.Resources.Check_datagrids;
 
-            UltraGridColumn oColumn = ctrDataBrowser.dgridDataGridView.DisplayLayout.Bands[0].Columns[((CALLAREL.Library.Potpourri.ISCSBusinessObject)boPrintLogic).ColumnNamePrinted];
+            UltraGridColumn oColumn = ctrDataBrowser.dgridDataGridView.DisplayLayout.Bands[0].Columns[boPrintLogic.ColumnNamePrinted];
             oColumn.Width = 30;
             ((UltraGridColumn)oColumn).Header.VisiblePosition = 0;
             oColumn.Hidden = false;
@@ -359,7 +358,7 @@ namespace CALLAREL.SalaryGUI.Processing
 
             foreach (UltraGridRow oRow in ctrDataBrowser.dgridDataGridView.Rows)
             {
-                if (((bool)(oRow.Cells[((CALLAREL.Library.Potpourri.ISCSBusinessObject)boPrintLogic).ColumnNamePrinted].Value)))
+                if (((bool)(oRow.Cells[boPrintLogic.ColumnNamePrinted].Value)))
                 {
                     oRow.Selected = true;
                 }
@@ -375,7 +374,7 @@ namespace CALLAREL.SalaryGUI.Processing
                 // unselect "all employees" record if present
                 foreach (UltraGridRow oRow in ctrDataBrowser.dgridDataGridView.Rows)
                 {
-                    if (oRow.Cells[((CALLAREL.Library.Potpourri.ISCSBusinessObject)boPrintLogic).ColumnNameEmployeeNumber].Value.ToString().Trim().StartsWith("_"))
+                    if (oRow.Cells[boPrintLogic.ColumnNameEmployeeNumber].Value.ToString().Trim().StartsWith("_"))
                         oRow.Selected = false;
                 }
             }
@@ -399,7 +398,7 @@ namespace CALLAREL.SalaryGUI.Processing
             for (int i = 0; i < ctrDataBrowser.dgridDataGridView.Selected.Rows.Count; i++)
             {
                 UltraGridRow lRow = ctrDataBrowser.dgridDataGridView.Selected.Rows[i];
-                boPrintLogic.SelectedEmployees.Add(lRow.Cells[((CALLAREL.Library.Potpourri.ISCSBusinessObject)boPrintLogic).ColumnNameEmployeeId].Value);
+                boPrintLogic.SelectedEmployees.Add(lRow.Cells[boPrintLogic.ColumnNameEmployeeId].Value);
             }
             // With nothing selected every output channel is disabled, which matches CheckValues
             // returning false on an empty selection.

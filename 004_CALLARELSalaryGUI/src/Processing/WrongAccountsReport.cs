@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using CALLAREL.Library.Controls;
 using CALLAREL.Library;
-using CALLAREL.Library.Database;
 using CALLAREL.SalaryLogic.Processing;
 
 namespace CALLAREL.SalaryGUI.Processing

@@ -5,7 +5,6 @@ using System.IO;
 using CALLAREL.Library;
 using SysaVel.Reporting.Components;
 using CALLAREL.SalaryLogic.Reporting;
-using CALLAREL.Utility;
 using CALLAREL.Library.Controls;
 using CALLAREL.Library.Potpourri;
 using CALLAREL.Library.Messages;

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using CALLAREL.Library;
 using CALLAREL.Library.Controls;
-using CALLAREL.Library.Database;
 using CALLAREL.Library.Messages;
 using CALLAREL.Library.Mandate;
 using CALLAREL.Library.Mandate.Logic;

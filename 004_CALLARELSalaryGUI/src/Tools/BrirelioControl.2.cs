@@ -5,6 +5,7 @@ using System.Diagnostics;
 
 using Infragistics.Win.UltraWinGrid;
 
+using CALLAREL.Library;
 using static CALLAREL.Library.Globals;
 using CALLAREL.Library.Potpourri;
 using CALLAREL.Library.Messages;

@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using CALLAREL.Library.DBTable;
+using CALLAREL.Library;
 using static CALLAREL.Library.Globals;
 using CALLAREL.Library.Controls;
 using CALLAREL.Library.Messages;
@@ -13,7 +13,6 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinMaskedEdit;
 using Infragistics.Win.UltraWinProgressBar;
-using CALLAREL.SalaryGUI.Employees;
 
 namespace CALLAREL.SalaryGUI.Tools
 {
@@ -140,7 +139,7 @@ namespace CALLAREL.SalaryGUI.Tools
             // mandate language.
             dgridResults.DisplayLayout.Bands[0].Columns[boBrirelio.ColumnResultCompleteBefore].Format = "dd/MM/yyyy, HH:mm:ss";
             dgridResults.DisplayLayout.Bands[0].Columns[boBrirelio.ColumnResultCompleted].Header.VisiblePosition = 4;
-            dgridResults.DisplayLayout.Bands[0].Columns[boBrirelio.ColumnResultCompleted].Style = ColumnStyle.CheckBox;
+            dgridResults.DisplayLayout.Bands[0].Columns[boBrirelio.ColumnResultCompleted].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.CheckBox;
             dgridResults.DisableAllDatePickers();
             dgridResults.SetCheckColumnsWithImage();
             dgridResults.PerformLayout();

@@ -8,12 +8,11 @@ using Infragistics.Win.UltraWinEditors;
 using CALLAREL.Library;
 using CALLAREL.Library.Messages;
 using CALLAREL.SalaryLogic.Tools;
-using CALLAREL.Library.Types;
 using SysaVel.Reporting.Components;
 
 namespace CALLAREL.SalaryGUI.Tools
 {
-    public class DevelopmentControl : CALLAREL.Library.Controls.CALLARELDataDetailControl
+    public partial class DevelopmentControl : CALLAREL.Library.Controls.CALLARELDataDetailControl
     {
         #region member variables
         private DevelopmentLogic boDevelopmentLogic;

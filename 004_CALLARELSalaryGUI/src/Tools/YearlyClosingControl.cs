@@ -5,16 +5,11 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using CALLAREL.Library;
 using static CALLAREL.Library.Globals;
-using CALLAREL.Library.Forms;
 using CALLAREL.Library.Controls;
-using CALLAREL.Library.Constants;
 using CALLAREL.Library.Messages;
-using CALLAREL.Library.Enums;
 using CALLAREL.Library.Potpourri;
-using CALLAREL.Library.Preferences;
 using CALLAREL.SalaryLogic.Tools;
 using CALLAREL.SalaryLogic.Processing;
-using CALLAREL.SalaryGUI.Window;
 
 
 namespace CALLAREL.SalaryGUI.Tools
