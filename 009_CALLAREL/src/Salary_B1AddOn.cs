@@ -32,8 +32,6 @@ using SwissAddonFramework.UI;
 using SwissAddonFramework.UI.Components;
 using CALLAREL.Constants;
 using CALLAREL.Library.Messages;
-using CALLAREL.SalaryLogicB1.DataBaseObjects;
-using CALLAREL.SalaryLogicB1.Helper;
 using ComboBox = SwissAddonFramework.UI.Components.ComboBox;
 using Form = SwissAddonFramework.UI.Components.Form;
 using MenuItem = SwissAddonFramework.UI.Components.MenuItem;
@@ -87,7 +85,7 @@ namespace CALLAREL
         private CALLAREL.SalaryLogicB1.B1StartupLogic boStartupLogic;
         private SalaryAddonBinding AddonBinding;
 
-        private string dllPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().CodeBase).Replace("file:\\", String.Empty);
+        private string dllPath = Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().CodeBase).LocalPath);
 
         #endregion
 
@@ -230,7 +228,12 @@ namespace CALLAREL
 
                     CALLAREL.Library.Globals.CurrentB1CoresuiteVersion = CALLAREL.SalaryGUIB1.B1GUIHelper.CoresuiteVersion;
 
+                    CALLAREL.Library.Config.CALLARELConfig configFile = CALLAREL.Library.Globals.Config;
                     boStartupLogic = new CALLAREL.SalaryLogicB1.B1StartupLogic(dllPath + @"\CALLAREL_so.simple");
+                    // The startup logic begins with a blank configuration: the settings file read above stays in
+                    // force (serial, server, test version), in the B1 user's language.
+                    configFile.LastUsedLanguage = CALLAREL.Library.Globals.Config.LastUsedLanguage;
+                    CALLAREL.Library.Globals.Config = configFile;
 
                     SAPbobsCOM.AdminInfo adminInfo = SwissAddonFramework.B1Connector.GetB1Connector().Company.GetCompanyService().GetAdminInfo();
 
