@@ -216,6 +216,13 @@ namespace SysaVel.Reporting.Windows.Forms
 			Unbind();
 		}
 
+		/// <summary>The control's click: runs the action.</summary>
+		protected void Component_Click(object sender, EventArgs e)
+		{
+			if (Action != null)
+				Action.ExecuteAction();
+		}
+
 		/// <summary>Hooks the control's click.</summary>
 		protected abstract void Bind();
 
@@ -240,18 +247,12 @@ namespace SysaVel.Reporting.Windows.Forms
 
 		protected override void Bind()
 		{
-			Item.Click += Item_Click;
+			Item.Click += Component_Click;
 		}
 
 		protected override void Unbind()
 		{
-			Item.Click -= Item_Click;
-		}
-
-		private void Item_Click(object sender, EventArgs e)
-		{
-			if (Action != null)
-				Action.ExecuteAction();
+			Item.Click -= Component_Click;
 		}
 
 		public override void Update()
@@ -298,18 +299,12 @@ namespace SysaVel.Reporting.Windows.Forms
 
 		protected override void Bind()
 		{
-			Button.Click += Button_Click;
+			Button.Click += Component_Click;
 		}
 
 		protected override void Unbind()
 		{
-			Button.Click -= Button_Click;
-		}
-
-		private void Button_Click(object sender, EventArgs e)
-		{
-			if (Action != null)
-				Action.ExecuteAction();
+			Button.Click -= Component_Click;
 		}
 
 		public override void Update()

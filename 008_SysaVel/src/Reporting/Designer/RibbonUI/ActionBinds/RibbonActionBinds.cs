@@ -22,18 +22,12 @@ namespace SysaVel.Reporting.Designer.RibbonUI.ActionBinds
 
         protected override void Bind()
         {
-            Item.Click += Command_Execute;
+            Item.Click += Component_Click;
         }
 
         protected override void Unbind()
         {
-            Item.Click -= Command_Execute;
-        }
-
-        private void Command_Execute(object sender, EventArgs e)
-        {
-            if (Action != null)
-                Action.ExecuteAction();
+            Item.Click -= Component_Click;
         }
 
         public override void Update()
@@ -67,18 +61,12 @@ namespace SysaVel.Reporting.Designer.RibbonUI.ActionBinds
 
         protected override void Bind()
         {
-            Item.Click += Command_Execute;
+            Item.Click += Component_Click;
         }
 
         protected override void Unbind()
         {
-            Item.Click -= Command_Execute;
-        }
-
-        private void Command_Execute(object sender, EventArgs e)
-        {
-            if (Action != null)
-                Action.ExecuteAction();
+            Item.Click -= Component_Click;
         }
 
         /// <summary>The button's visibility is the user's choice (the toolbar's settings), so it is left as it is.</summary>
@@ -123,8 +111,7 @@ namespace SysaVel.Reporting.Designer.RibbonUI.ActionBinds
 
         private void Command_Execute(object sender, EventArgs e)
         {
-            if (Action != null)
-                Action.ExecuteAction();
+            Component_Click(sender, e);
             // The box shows the action's state, whatever the click made of it.
             Update();
         }
@@ -160,18 +147,12 @@ namespace SysaVel.Reporting.Designer.RibbonUI.ActionBinds
 
         protected override void Bind()
         {
-            Item.Click += Command_Execute;
+            Item.Click += Component_Click;
         }
 
         protected override void Unbind()
         {
-            Item.Click -= Command_Execute;
-        }
-
-        private void Command_Execute(object sender, EventArgs e)
-        {
-            if (Action != null)
-                Action.ExecuteAction();
+            Item.Click -= Component_Click;
         }
 
         public override void Update()
