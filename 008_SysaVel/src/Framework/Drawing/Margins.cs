@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using System.Globalization;
 
 namespace SysaVel.Framework.Drawing
 {
@@ -73,30 +72,11 @@ namespace SysaVel.Framework.Drawing
 	}
 
 	/// <summary>Converts <see cref="Margins"/> to and from "top;bottom;left;right".</summary>
-	public class MarginsConverter : TypeConverter
+	public class MarginsConverter : TextConverter<Margins>
 	{
-		public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType)
+		protected override Margins Parse(string text)
 		{
-			return sourceType == typeof(string) || base.CanConvertFrom(context, sourceType);
-		}
-
-		public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType)
-		{
-			return destinationType == typeof(string) || base.CanConvertTo(context, destinationType);
-		}
-
-		public override object ConvertFrom(ITypeDescriptorContext context, CultureInfo culture, object value)
-		{
-			if (value is string)
-				return Margins.Parse((string)value);
-			return base.ConvertFrom(context, culture, value);
-		}
-
-		public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture, object value, Type destinationType)
-		{
-			if (destinationType == typeof(string) && value is Margins)
-				return value.ToString();
-			return base.ConvertTo(context, culture, value, destinationType);
+			return Margins.Parse(text);
 		}
 	}
 }

@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using System.Globalization;
 using SysaVel.Framework.Serialization;
 
 namespace SysaVel.Framework.Drawing
@@ -98,30 +97,11 @@ namespace SysaVel.Framework.Drawing
 	}
 
 	/// <summary>Converts <see cref="CornerRadiuses"/> to and from text.</summary>
-	public class CornerRadiusesConverter : TypeConverter
+	public class CornerRadiusesConverter : TextConverter<CornerRadiuses>
 	{
-		public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType)
+		protected override CornerRadiuses Parse(string text)
 		{
-			return sourceType == typeof(string) || base.CanConvertFrom(context, sourceType);
-		}
-
-		public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType)
-		{
-			return destinationType == typeof(string) || base.CanConvertTo(context, destinationType);
-		}
-
-		public override object ConvertFrom(ITypeDescriptorContext context, CultureInfo culture, object value)
-		{
-			if (value is string)
-				return CornerRadiuses.Parse((string)value);
-			return base.ConvertFrom(context, culture, value);
-		}
-
-		public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture, object value, Type destinationType)
-		{
-			if (destinationType == typeof(string) && value is CornerRadiuses)
-				return value.ToString();
-			return base.ConvertTo(context, culture, value, destinationType);
+			return CornerRadiuses.Parse(text);
 		}
 	}
 }

@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using System.Globalization;
 
 namespace SysaVel.Framework.Drawing
 {
@@ -67,30 +66,11 @@ namespace SysaVel.Framework.Drawing
 	}
 
 	/// <summary>Converts a <see cref="Unit"/> to and from its name.</summary>
-	public class UnitConverter : TypeConverter
+	public class UnitConverter : TextConverter<Unit>
 	{
-		public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType)
+		protected override Unit Parse(string text)
 		{
-			return sourceType == typeof(string) || base.CanConvertFrom(context, sourceType);
-		}
-
-		public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType)
-		{
-			return destinationType == typeof(string) || base.CanConvertTo(context, destinationType);
-		}
-
-		public override object ConvertFrom(ITypeDescriptorContext context, CultureInfo culture, object value)
-		{
-			if (value is string)
-				return Unit.FromName(((string)value).Trim());
-			return base.ConvertFrom(context, culture, value);
-		}
-
-		public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture, object value, Type destinationType)
-		{
-			if (destinationType == typeof(string) && value is Unit)
-				return ((Unit)value).Name;
-			return base.ConvertTo(context, culture, value, destinationType);
+			return Unit.FromName(text.Trim());
 		}
 	}
 }

@@ -317,6 +317,38 @@ namespace SysaVel.Framework.Drawing
 		}
 	}
 
+	/// <summary>
+	/// Converts a T to and from text: the text its ToString writes and <see cref="Parse"/> reads.
+	/// </summary>
+	public abstract class TextConverter<T> : TypeConverter
+	{
+		protected abstract T Parse(string text);
+
+		public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType)
+		{
+			return sourceType == typeof(string) || base.CanConvertFrom(context, sourceType);
+		}
+
+		public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType)
+		{
+			return destinationType == typeof(string) || base.CanConvertTo(context, destinationType);
+		}
+
+		public override object ConvertFrom(ITypeDescriptorContext context, CultureInfo culture, object value)
+		{
+			if (value is string)
+				return Parse((string)value);
+			return base.ConvertFrom(context, culture, value);
+		}
+
+		public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture, object value, Type destinationType)
+		{
+			if (destinationType == typeof(string) && value is T)
+				return value.ToString();
+			return base.ConvertTo(context, culture, value, destinationType);
+		}
+	}
+
 	internal static class DrawingConverters
 	{
 		/// <summary>Reads count numbers written with the invariant culture and separated by ';'.</summary>

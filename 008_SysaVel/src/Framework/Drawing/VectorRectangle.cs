@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
-using System.Globalization;
 
 namespace SysaVel.Framework.Drawing
 {
@@ -181,30 +180,11 @@ namespace SysaVel.Framework.Drawing
 	}
 
 	/// <summary>Converts a <see cref="VectorRectangle"/> to and from "x;y;width;height".</summary>
-	public class VectorRectangleConverter : TypeConverter
+	public class VectorRectangleConverter : TextConverter<VectorRectangle>
 	{
-		public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType)
+		protected override VectorRectangle Parse(string text)
 		{
-			return sourceType == typeof(string) || base.CanConvertFrom(context, sourceType);
-		}
-
-		public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType)
-		{
-			return destinationType == typeof(string) || base.CanConvertTo(context, destinationType);
-		}
-
-		public override object ConvertFrom(ITypeDescriptorContext context, CultureInfo culture, object value)
-		{
-			if (value is string)
-				return VectorRectangle.Parse((string)value);
-			return base.ConvertFrom(context, culture, value);
-		}
-
-		public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture, object value, Type destinationType)
-		{
-			if (destinationType == typeof(string) && value is VectorRectangle)
-				return value.ToString();
-			return base.ConvertTo(context, culture, value, destinationType);
+			return VectorRectangle.Parse(text);
 		}
 	}
 }

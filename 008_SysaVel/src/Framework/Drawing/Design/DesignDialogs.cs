@@ -360,26 +360,11 @@ namespace SysaVel.Framework.Text
 		}
 	}
 
-	public class TextFormatConverter : TypeConverter
+	public class TextFormatConverter : SysaVel.Framework.Drawing.TextConverter<TextFormat>
 	{
-		public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType)
+		protected override TextFormat Parse(string text)
 		{
-			return sourceType == typeof(string) || base.CanConvertFrom(context, sourceType);
-		}
-
-		public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType)
-		{
-			return destinationType == typeof(string) || base.CanConvertTo(context, destinationType);
-		}
-
-		public override object ConvertFrom(ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value)
-		{
-			return value is string ? new TextFormat((string)value) : base.ConvertFrom(context, culture, value);
-		}
-
-		public override object ConvertTo(ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value, Type destinationType)
-		{
-			return destinationType == typeof(string) && value is TextFormat ? value.ToString() : base.ConvertTo(context, culture, value, destinationType);
+			return new TextFormat(text);
 		}
 	}
 }
