@@ -86,7 +86,7 @@ namespace SysaVel.Reporting.View
 			scrollBar.Scroll += delegate { if (frame.View != null) frame.View.VScrollBarPosition = scrollBar.Value; };
 			frame.MouseWheel += delegate(object sender, MouseEventArgs e) { ScrollBy(-e.Delta * 3); };
 			frame.Resize += delegate { UpdateView(); };
-			frame.Manager.View = new BlankView(frame.Manager);
+			frame.Manager.View = new EmptyView(frame.Manager);
 			AddButton("Print", "Print", delegate { PrintReport(); });
 			AddButton("ExportPdf", "PDF", delegate { ExportTo(new PdfExportFilter()); });
 			AddButton("ExportExcel", "Excel", delegate { ExportTo(new ExcelExportFilter()); });
@@ -141,7 +141,7 @@ namespace SysaVel.Reporting.View
 				document = value;
 				pageIndex = 0;
 				// The frame measures itself through its view, so a blank view stands while the page view is made.
-				frame.Manager.View = new BlankView(frame.Manager);
+				frame.Manager.View = new EmptyView(frame.Manager);
 				if (document != null)
 					frame.Manager.View = new ContinuedPageView(new ViewedDocument(document), frame.Manager);
 				UpdateView();
@@ -356,54 +356,6 @@ namespace SysaVel.Reporting.View
 			frame.Invalidate();
 		}
 		#endregion
-
-		/// <summary>The view shown when there is no document: nothing.</summary>
-		private class BlankView : SysaVel.Framework.Model.Viewing.View
-		{
-			public BlankView(ViewManager manager)
-				: base(manager)
-			{
-			}
-
-			protected override Vector LocationToScreen
-			{
-				get { return Vector.Empty; }
-			}
-
-			protected override Vector VisibleAreaSizeToScreen
-			{
-				get { return Vector.Empty; }
-			}
-
-			public override void Paint(PaintArguments args)
-			{
-			}
-
-			public override IElement GetElementAt(Vector point)
-			{
-				return null;
-			}
-
-			public override double HRulerViewLocation
-			{
-				get { return 0; }
-			}
-
-			public override double HRulerViewSize
-			{
-				get { return 0; }
-			}
-
-			public override double VRulerViewLocation
-			{
-				get { return 0; }
-			}
-
-			public override double VRulerViewSize
-			{
-				get { return 0; }
-			}
-		}
 
 		/// <summary>The rendered document as the pages the viewing framework shows.</summary>
 		private class ViewedDocument : IDocument
