@@ -245,50 +245,13 @@ namespace SysaVel.Framework.Model.Design
 		}
 
 		/// <summary>Writes through the wrapped property and records the change.</summary>
-		private class UndoPropertyDescriptor : PropertyDescriptor
+		private class UndoPropertyDescriptor : SysaVel.Framework.Windows.Forms.Design.ForwardingPropertyDescriptor
 		{
-			private readonly PropertyDescriptor inner;
 			private readonly UndoPropertyTab tab;
 
 			public UndoPropertyDescriptor(PropertyDescriptor inner, UndoPropertyTab tab) : base(inner)
 			{
-				this.inner = inner;
 				this.tab = tab;
-			}
-
-			public override Type ComponentType
-			{
-				get { return inner.ComponentType; }
-			}
-
-			public override bool IsReadOnly
-			{
-				get { return inner.IsReadOnly; }
-			}
-
-			public override Type PropertyType
-			{
-				get { return inner.PropertyType; }
-			}
-
-			public override TypeConverter Converter
-			{
-				get { return inner.Converter; }
-			}
-
-			public override bool CanResetValue(object component)
-			{
-				return inner.CanResetValue(component);
-			}
-
-			public override object GetValue(object component)
-			{
-				return inner.GetValue(component);
-			}
-
-			public override object GetEditor(Type editorBaseType)
-			{
-				return inner.GetEditor(editorBaseType);
 			}
 
 			public override PropertyDescriptorCollection GetChildProperties(object instance, Attribute[] filter)
@@ -310,11 +273,6 @@ namespace SysaVel.Framework.Model.Design
 					tab.Grid.OnPropertyValueChanging(inner.Name, old);
 				inner.SetValue(component, value);
 				Record(component, old);
-			}
-
-			public override bool ShouldSerializeValue(object component)
-			{
-				return inner.ShouldSerializeValue(component);
 			}
 
 			private void Record(object component, object old)

@@ -18,35 +18,15 @@ namespace SysaVel.Framework.Windows.Forms.Design
 		}
 	}
 
-	/// <summary>
-	/// Shows a property under the name and description the current language gives it (texts of
-	/// the section, by default the component type's full name, keyed by the property name).
-	/// </summary>
+	/// <summary>A property that reads and writes through another one; subclasses change what differs.</summary>
 	[ExcludeDocumentation]
-	public class LocalizablePropertyDescriptor : PropertyDescriptor
+	public abstract class ForwardingPropertyDescriptor : PropertyDescriptor
 	{
-		private readonly PropertyDescriptor inner;
-		private readonly string section;
+		protected readonly PropertyDescriptor inner;
 
-		public LocalizablePropertyDescriptor(PropertyDescriptor inner, string section) : base(inner)
+		protected ForwardingPropertyDescriptor(PropertyDescriptor inner) : base(inner)
 		{
 			this.inner = inner;
-			this.section = section;
-		}
-
-		private string Section
-		{
-			get { return section ?? (inner.ComponentType == null ? string.Empty : inner.ComponentType.FullName); }
-		}
-
-		public override string DisplayName
-		{
-			get { return Language.CurrentLanguage.GetString(Section, inner.Name, inner.DisplayName); }
-		}
-
-		public override string Description
-		{
-			get { return Language.CurrentLanguage.GetString(Section, inner.Name + ".Description", inner.Description); }
 		}
 
 		public override Type ComponentType
@@ -97,6 +77,36 @@ namespace SysaVel.Framework.Windows.Forms.Design
 		public override bool ShouldSerializeValue(object component)
 		{
 			return inner.ShouldSerializeValue(component);
+		}
+	}
+
+	/// <summary>
+	/// Shows a property under the name and description the current language gives it (texts of
+	/// the section, by default the component type's full name, keyed by the property name).
+	/// </summary>
+	[ExcludeDocumentation]
+	public class LocalizablePropertyDescriptor : ForwardingPropertyDescriptor
+	{
+		private readonly string section;
+
+		public LocalizablePropertyDescriptor(PropertyDescriptor inner, string section) : base(inner)
+		{
+			this.section = section;
+		}
+
+		private string Section
+		{
+			get { return section ?? (inner.ComponentType == null ? string.Empty : inner.ComponentType.FullName); }
+		}
+
+		public override string DisplayName
+		{
+			get { return Language.CurrentLanguage.GetString(Section, inner.Name, inner.DisplayName); }
+		}
+
+		public override string Description
+		{
+			get { return Language.CurrentLanguage.GetString(Section, inner.Name + ".Description", inner.Description); }
 		}
 	}
 }
