@@ -280,7 +280,7 @@ namespace SysaVel.Reporting.Designer
 		}
 
 		/// <summary>The names of the fields of the navigator's records (the columns of a table).</summary>
-		private static IEnumerable<string> GetFieldNames(DataNavigator navigator)
+		internal static IEnumerable<string> GetFieldNames(DataNavigator navigator)
 		{
 			System.Collections.IList list = navigator.GetList();
 			PropertyDescriptorCollection properties = null;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Windows.Forms;
 using SysaVel.Reporting.Data;
 using SysaVel.Reporting.DOM;
@@ -78,19 +77,12 @@ namespace SysaVel.Reporting.Designer.RibbonUI.ContextTabs
             }
             if (!showFields)
                 return;
-            System.Collections.IList list = navigator.GetList();
-            PropertyDescriptorCollection properties = null;
-            if (list is ITypedList)
-                properties = ((ITypedList)list).GetItemProperties(null);
-            else if (list != null && list.Count > 0 && list[0] != null)
-                properties = TypeDescriptor.GetProperties(list[0]);
-            if (properties != null)
-                foreach (PropertyDescriptor pd in properties)
-                {
-                    TreeNode field = new TreeNode(pd.Name);
-                    field.Tag = path + "." + pd.Name;
-                    node.Nodes.Add(field);
-                }
+            foreach (string name in DesignerDataSourcesTree.GetFieldNames(navigator))
+            {
+                TreeNode field = new TreeNode(name);
+                field.Tag = path + "." + name;
+                node.Nodes.Add(field);
+            }
         }
     }
 
