@@ -67,6 +67,19 @@ namespace SysaVel.Framework.Drawing.Design
 			CancelButton = cancel;
 		}
 
+		/// <summary>Lets the user choose the button's colour (its back colour); true when one was chosen.</summary>
+		protected bool ChooseColor(Button button)
+		{
+			using (ColorDialog dialog = new ColorDialog())
+			{
+				dialog.Color = button.BackColor;
+				if (dialog.ShowDialog(this) != DialogResult.OK)
+					return false;
+				button.BackColor = dialog.Color;
+				return true;
+			}
+		}
+
 		protected static Label AddLabel(Control parent, string text, int y)
 		{
 			Label label = new Label();
@@ -151,15 +164,7 @@ namespace SysaVel.Framework.Drawing.Design
 			AddLabel(this, Language.CurrentLanguage.GetString("Framework.Drawing.Design.BorderForm", "Color", "Colour"), 38);
 			color.BackColor = Color.Black;
 			color.SetBounds(130, 38, 60, 22);
-			color.Click += delegate
-			{
-				using (ColorDialog dialog = new ColorDialog())
-				{
-					dialog.Color = color.BackColor;
-					if (dialog.ShowDialog(this) == DialogResult.OK)
-						color.BackColor = dialog.Color;
-				}
-			};
+			color.Click += delegate { ChooseColor(color); };
 			AddLabel(this, Language.CurrentLanguage.GetString("Framework.Drawing.Design.BorderForm", "Width", "Width"), 66);
 			width.DecimalPlaces = 1;
 			width.Value = 3;
@@ -225,15 +230,8 @@ namespace SysaVel.Framework.Drawing.Design
 			color.SetBounds(130, 38, 60, 22);
 			color.Click += delegate
 			{
-				using (ColorDialog dialog = new ColorDialog())
-				{
-					dialog.Color = color.BackColor;
-					if (dialog.ShowDialog(this) == DialogResult.OK)
-					{
-						color.BackColor = dialog.Color;
-						none.Checked = false;
-					}
-				}
+				if (ChooseColor(color))
+					none.Checked = false;
 			};
 			Controls.Add(none);
 			Controls.Add(color);
