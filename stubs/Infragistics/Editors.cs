@@ -165,6 +165,7 @@ namespace Infragistics.Win.UltraWinEditors
         public void EndInit() { }
     }
 
+    [TypeDescriptionProvider(typeof(CheckEditorDescriptionProvider))]
     public class UltraCheckEditor : CheckBox, ISupportInitialize
     {
         private Appearance appearance = new Appearance();  // set before the base constructor, which may read it through an overridden BackColor
