@@ -67,6 +67,19 @@ namespace SysaVel.Framework.Drawing.Design
 			CancelButton = cancel;
 		}
 
+		/// <summary>Lets the user choose the button's colour (its back colour); true when one was chosen.</summary>
+		protected bool ChooseColor(Button button)
+		{
+			using (ColorDialog dialog = new ColorDialog())
+			{
+				dialog.Color = button.BackColor;
+				if (dialog.ShowDialog(this) != DialogResult.OK)
+					return false;
+				button.BackColor = dialog.Color;
+				return true;
+			}
+		}
+
 		protected static Label AddLabel(Control parent, string text, int y)
 		{
 			Label label = new Label();
@@ -151,15 +164,7 @@ namespace SysaVel.Framework.Drawing.Design
 			AddLabel(this, Language.CurrentLanguage.GetString("Framework.Drawing.Design.BorderForm", "Color", "Colour"), 38);
 			color.BackColor = Color.Black;
 			color.SetBounds(130, 38, 60, 22);
-			color.Click += delegate
-			{
-				using (ColorDialog dialog = new ColorDialog())
-				{
-					dialog.Color = color.BackColor;
-					if (dialog.ShowDialog(this) == DialogResult.OK)
-						color.BackColor = dialog.Color;
-				}
-			};
+			color.Click += delegate { ChooseColor(color); };
 			AddLabel(this, Language.CurrentLanguage.GetString("Framework.Drawing.Design.BorderForm", "Width", "Width"), 66);
 			width.DecimalPlaces = 1;
 			width.Value = 3;
@@ -225,15 +230,8 @@ namespace SysaVel.Framework.Drawing.Design
 			color.SetBounds(130, 38, 60, 22);
 			color.Click += delegate
 			{
-				using (ColorDialog dialog = new ColorDialog())
-				{
-					dialog.Color = color.BackColor;
-					if (dialog.ShowDialog(this) == DialogResult.OK)
-					{
-						color.BackColor = dialog.Color;
-						none.Checked = false;
-					}
-				}
+				if (ChooseColor(color))
+					none.Checked = false;
 			};
 			Controls.Add(none);
 			Controls.Add(color);
@@ -360,26 +358,11 @@ namespace SysaVel.Framework.Text
 		}
 	}
 
-	public class TextFormatConverter : TypeConverter
+	public class TextFormatConverter : SysaVel.Framework.Drawing.TextConverter<TextFormat>
 	{
-		public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType)
+		protected override TextFormat Parse(string text)
 		{
-			return sourceType == typeof(string) || base.CanConvertFrom(context, sourceType);
-		}
-
-		public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType)
-		{
-			return destinationType == typeof(string) || base.CanConvertTo(context, destinationType);
-		}
-
-		public override object ConvertFrom(ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value)
-		{
-			return value is string ? new TextFormat((string)value) : base.ConvertFrom(context, culture, value);
-		}
-
-		public override object ConvertTo(ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value, Type destinationType)
-		{
-			return destinationType == typeof(string) && value is TextFormat ? value.ToString() : base.ConvertTo(context, culture, value, destinationType);
+			return new TextFormat(text);
 		}
 	}
 }

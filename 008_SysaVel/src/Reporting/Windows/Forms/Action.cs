@@ -125,7 +125,7 @@ namespace SysaVel.Reporting.Windows.Forms
 			ExecutingEventArgs e = new ExecutingEventArgs();
 			if (Executing != null)
 				Executing(this, e);
-			if (e.Cancel)
+			if (e.Cancel || e.Handled)
 				return;
 			if (Execute != null)
 				Execute(this, EventArgs.Empty);
@@ -180,6 +180,8 @@ namespace SysaVel.Reporting.Windows.Forms
 	/// <summary>The arguments of <see cref="Action.Executing"/>: set Cancel to stop the action.</summary>
 	public class ExecutingEventArgs : CancelEventArgs
 	{
+		/// <summary>Set by a handler that did the action's work itself: the action's own Execute is skipped.</summary>
+		public bool Handled { get; set; }
 	}
 
 	/// <summary>Joins an action to one control: copies the action's state onto it (Update) and runs the action on its clicks.</summary>
@@ -214,6 +216,13 @@ namespace SysaVel.Reporting.Windows.Forms
 			Unbind();
 		}
 
+		/// <summary>The control's click: runs the action.</summary>
+		protected void Component_Click(object sender, EventArgs e)
+		{
+			if (Action != null)
+				Action.ExecuteAction();
+		}
+
 		/// <summary>Hooks the control's click.</summary>
 		protected abstract void Bind();
 
@@ -238,18 +247,12 @@ namespace SysaVel.Reporting.Windows.Forms
 
 		protected override void Bind()
 		{
-			Item.Click += Item_Click;
+			Item.Click += Component_Click;
 		}
 
 		protected override void Unbind()
 		{
-			Item.Click -= Item_Click;
-		}
-
-		private void Item_Click(object sender, EventArgs e)
-		{
-			if (Action != null)
-				Action.ExecuteAction();
+			Item.Click -= Component_Click;
 		}
 
 		public override void Update()
@@ -296,18 +299,12 @@ namespace SysaVel.Reporting.Windows.Forms
 
 		protected override void Bind()
 		{
-			Button.Click += Button_Click;
+			Button.Click += Component_Click;
 		}
 
 		protected override void Unbind()
 		{
-			Button.Click -= Button_Click;
-		}
-
-		private void Button_Click(object sender, EventArgs e)
-		{
-			if (Action != null)
-				Action.ExecuteAction();
+			Button.Click -= Component_Click;
 		}
 
 		public override void Update()
@@ -342,9 +339,10 @@ namespace SysaVel.Reporting.Windows.Forms
 			list.Add(action);
 		}
 
+		/// <summary>The action with the name, or null.</summary>
 		public Action this[string name]
 		{
-			get { return byName[name]; }
+			get { Action action; byName.TryGetValue(name, out action); return action; }
 		}
 
 		public bool Contains(string name)
