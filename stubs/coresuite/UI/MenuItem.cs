@@ -150,6 +150,25 @@ namespace SwissAddonFramework.UI.Components
         {
             return pItem.UID;
         }
+
+        /// <summary>An entry by UID: one of these or, as the client finds its menus, one beneath them.</summary>
+        public new MenuItem this[string pUID]
+        {
+            get
+            {
+                MenuItem item = this.Below(pUID);
+                if (item == null)
+                {
+                    throw new KeyNotFoundException("Menu " + pUID);
+                }
+                return item;
+            }
+        }
+
+        private MenuItem Below(string pUID)
+        {
+            return this.Contains(pUID) ? base[pUID] : this.Select(item => item.SubMenus.MenuItems.Below(pUID)).FirstOrDefault(item => item != null);
+        }
     }
 }
 

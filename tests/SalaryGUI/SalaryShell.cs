@@ -1,0 +1,129 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Globalization;
+using System.Threading;
+using System.Linq;
+using System.Windows.Forms;
+using Timer = System.Windows.Forms.Timer;
+using CALLAREL.Constants;
+using CALLAREL.Data;
+using CALLAREL.Data.Mandate;
+using CALLAREL.Library;
+using CALLAREL.Library.Controls;
+using Infragistics.Win.UltraWinGrid;
+using CALLAREL.SalaryGUI;
+using CALLAREL.SalaryGUI.B1;
+using CALLAREL.Tests.Data;
+using MenuItem = SwissAddonFramework.UI.Components.MenuItem;
+using CALLAREL.Tests.SalaryLogic;
+
+namespace CALLAREL.Tests.SalaryGUI
+{
+    /// <summary>
+    /// The salary add-on's window on the demo mandate as the module's start leaves it behind the serial check (the add-on
+    /// application type) and its Run() creates it: the menu's binding on Globals.ShellWindow. Message boxes shown meanwhile
+    /// are noted and closed, so that a test fails instead of waiting.
+    /// </summary>
+    public sealed class SalaryShell : IDisposable
+    {
+        public const string MandatesDatabase = "TestGuiMasterMandates";
+        private readonly CultureInfo oldCulture = Thread.CurrentThread.CurrentCulture;
+        private readonly DemoMandate demo;
+        private readonly Timer watchdog = new Timer { Interval = 300 };
+        public readonly List<string> Messages = new List<string>();
+        public readonly SalaryAddonBinding Binding;
+
+        public SalaryShell()
+        {
+            // The program runs in its Swiss users' regional settings (the screens read dates in de-CH).
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-CH");
+            demo = new DemoMandate(MandatesDatabase);
+            // The add-on's start binds the mandate to the B1 company it runs in (the SAP stand-in's SBO_DEMO).
+            MandatesDataSet mandates = new MandatesDataSet(SqlServerConnection.SetDatabase(TestServer.Writer, MandatesDatabase), "000");
+            mandates.FillMandates();
+            MandatesDataSet.MandatesRow mandate = mandates.Mandates.Single(m => m.MandateID.Trim() == "0999");
+            mandate.ExternalDBName = "SBO_DEMO";
+            mandates.taMandate.Update(mandate);
+            Globals.ApplicationType = General.ApplicationType.B1AddOn;
+            // The module's processing entries in the client's modules menu, which its start makes before Run() creates the
+            // binding and the window switches (the module's assembly itself stays unloaded: the host tests load it by file).
+            MenuItem processing = MenuItem.CreateNew("CALLAREL_Processing");
+            MenuItem.GetFromUID("43544").SubMenus.AddMenuItem(processing);
+            processing.SubMenus.AddMenuItem(MenuItem.CreateNew("CALLAREL_Processing_PaymentOrder"));
+            processing.SubMenus.AddMenuItem(MenuItem.CreateNew("CALLAREL_Processing_PostPaySlip"));
+            Binding = new SalaryAddonBinding();
+            Globals.ShellWindow.HideSplashScreen();
+            watchdog.Tick += delegate
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                    if (form.GetType().FullName.StartsWith("System.Windows.Forms.MessageBox") || form.GetType().Namespace == "CALLAREL.Library.Messages")
+                    {
+                        Messages.Add(form.Text + ": " + string.Join(" ", form.Controls.Cast<Control>().Select(c => c.Text)));
+                        form.Close();
+                    }
+            };
+            watchdog.Start();
+        }
+
+        public ShellWindowSalary Window => (ShellWindowSalary)Globals.ShellWindow;
+
+        /// <summary>The screen of the given type in the window's right panel.</summary>
+        public T Screen<T>() where T : Control
+        {
+            return Window.PanelManager.RighPanel.Controls.OfType<T>().Single();
+        }
+
+        /// <summary>The records browser of the window's left panel.</summary>
+        public UltraGrid Browser()
+        {
+            return Window.PanelManager.LeftPanel.Controls.OfType<CALLARELDataBrowserControl>().Single().dgridDataGridView;
+        }
+
+        private static Control Find(Control pParent, string pName)
+        {
+            return pParent.Controls.Find(pName, true).Single();
+        }
+
+        /// <summary>Types the text into the field as a user does: enters it, replaces its text, and leaves it.</summary>
+        public void Type(Control pParent, string pField, string pText)
+        {
+            Control field = Find(pParent, pField);
+            Window.Activate();
+            field.Focus();
+            field.Text = pText;
+            pParent.SelectNextControl(field, true, true, true, true);
+            Application.DoEvents();
+        }
+
+        public void Click(Control pParent, string pButton)
+        {
+            ((Button)Find(pParent, pButton)).PerformClick();
+            Application.DoEvents();
+        }
+
+        /// <summary>Runs the window messages until the condition holds, at most the given seconds.</summary>
+        public static void PumpUntil(Func<bool> pDone, double pSeconds = 10)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!pDone() && watch.Elapsed.TotalSeconds < pSeconds)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+        }
+
+        public void Dispose()
+        {
+            watchdog.Dispose();
+            ShellWindowSalary window = Window;
+            window.PanelManager.ForceClearPanels();
+            window.Dispose();
+            Binding.Dispose();
+            Globals.ShellWindow = null;
+            MenuItem.GetFromUID("43544").SubMenus.Remove("CALLAREL_Processing");
+            demo.Dispose();
+            Thread.CurrentThread.CurrentCulture = oldCulture;
+        }
+    }
+}
