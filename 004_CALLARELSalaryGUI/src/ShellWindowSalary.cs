@@ -379,6 +379,15 @@ namespace CALLAREL.SalaryGUI
 			}
 		}
 
+		/// <summary>
+		/// A closing window validates its active control, as Windows Forms does; Mono's close
+		/// validates every control, writing back each bound value the screen shows.
+		/// </summary>
+		public override bool ValidateChildren()
+		{
+			return Validate();
+		}
+
 		protected override void CALLARELShellForm_FormClosing(object sender, FormClosingEventArgs e)
 		{
 			// Every close, including Exit, first shows the mandate activation panel; in the

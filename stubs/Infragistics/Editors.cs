@@ -56,8 +56,7 @@ namespace Infragistics.Win
     /// <summary>
     /// Mono's Binding writes a control's value back at every validation, so a bound row becomes
     /// modified when the user only passes through its fields; .NET writes back only a value that
-    /// changed. An editor holds the bindings whose value is the one it had when it was entered, and
-    /// all of them while it was never entered (Mono validates every control of a form that closes).
+    /// changed. An editor holds the bindings whose value is the one it had when it was entered.
     /// </summary>
     internal static class BindingGuard
     {
@@ -70,7 +69,7 @@ namespace Infragistics.Win
             {
                 Release(held);
                 foreach (Binding b in control.DataBindings)
-                    if (b.DataSourceUpdateMode == DataSourceUpdateMode.OnValidation && (!entered.ContainsKey(b) || Equals(entered[b], Value(control, b))))
+                    if (b.DataSourceUpdateMode == DataSourceUpdateMode.OnValidation && entered.ContainsKey(b) && Equals(entered[b], Value(control, b)))
                     {
                         b.DataSourceUpdateMode = DataSourceUpdateMode.Never;
                         held.Add(b);

@@ -37,7 +37,8 @@ namespace CALLAREL.Tests.SalaryGUI
         public SalaryShell()
         {
             // The program runs in its Swiss users' regional settings (the screens read dates in de-CH).
-            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-CH");
+            // (The tests may run on other threads than the fixture.)
+            CultureInfo.DefaultThreadCurrentCulture = Thread.CurrentThread.CurrentCulture = new CultureInfo("de-CH");
             demo = new DemoMandate(MandatesDatabase);
             // The add-on's start binds the mandate to the B1 company it runs in (the SAP stand-in's SBO_DEMO).
             MandatesDataSet mandates = new MandatesDataSet(SqlServerConnection.SetDatabase(TestServer.Writer, MandatesDatabase), "000");
@@ -96,9 +97,12 @@ namespace CALLAREL.Tests.SalaryGUI
             Application.DoEvents();
         }
 
+        /// <summary>Clicks the button once the screen shows it usable.</summary>
         public void Click(Control pParent, string pButton)
         {
-            ((Button)Find(pParent, pButton)).PerformClick();
+            Button button = (Button)Find(pParent, pButton);
+            PumpUntil(() => button.Enabled && button.Visible, 5);
+            button.PerformClick();
             Application.DoEvents();
         }
 
@@ -123,6 +127,7 @@ namespace CALLAREL.Tests.SalaryGUI
             Globals.ShellWindow = null;
             MenuItem.GetFromUID("43544").SubMenus.Remove("CALLAREL_Processing");
             demo.Dispose();
+            CultureInfo.DefaultThreadCurrentCulture = null;
             Thread.CurrentThread.CurrentCulture = oldCulture;
         }
     }
