@@ -143,9 +143,19 @@ namespace SwissAddonFramework.UI.Components
         }
     }
 
-    /// <summary>Menu entries by UID, in their order.</summary>
+    /// <summary>Menu entries by UID, in their order. As the client's menus, the UID finds an entry at any depth below.</summary>
     public class MenuItemCollection : KeyedCollection<string, MenuItem>
     {
+        public new MenuItem this[string pUID]
+        {
+            get { return this.Find(pUID) ?? base[pUID]; }
+        }
+
+        private MenuItem Find(string pUID)
+        {
+            return this.Contains(pUID) ? base[pUID] : this.Select(item => item.SubMenus.MenuItems.Find(pUID)).FirstOrDefault(item => item != null);
+        }
+
         protected override string GetKeyForItem(MenuItem pItem)
         {
             return pItem.UID;
