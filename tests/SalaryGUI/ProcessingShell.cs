@@ -1,0 +1,182 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using CALLAREL.Data;
+using CALLAREL.Library;
+using CALLAREL.SalaryGUI.B1;
+using CALLAREL.Tests.Data;
+using CALLAREL.Tests.SalaryLogic;
+using Infragistics.Win.UltraWinGrid;
+using Xunit;
+using MenuItem = SwissAddonFramework.UI.Components.MenuItem;
+
+namespace CALLAREL.Tests.SalaryGUI
+{
+    /// <summary>
+    /// The salary add-on's window on the demo mandate as the module's Run() leaves it (the binding made on the opened
+    /// mandate), for the processing, reporting and tools screens. Messages and dialogs the screens show are noted and
+    /// answered by <see cref="Answer"/> (default: Yes where asked, else closed).
+    /// </summary>
+    internal sealed class ProcessingShell : IDisposable
+    {
+        private readonly DemoMandate demo;
+        private readonly Timer watchdog = new Timer { Interval = 200 };
+        public readonly SalaryAddonBinding Binding;
+        public readonly List<string> Messages = new List<string>();
+
+        /// <summary>The names the file dialogs offered, one per file asked for.</summary>
+        public readonly List<string> Printed = new List<string>();
+
+        /// <summary>The files the next file dialogs are given, in turn.</summary>
+        public readonly Queue<string> Files = new Queue<string>();
+
+        /// <summary>A folder of the test's own, removed at the end.</summary>
+        public readonly string Folder = Path.Combine(Path.GetTempPath(), "TestGuiProcessing" + Guid.NewGuid().ToString("N"));
+
+        /// <summary>Answers a modal form other than a message box; returns false to leave it to the default.</summary>
+        public Func<Form, bool> Answer = f => false;
+
+        public ProcessingShell(string pMandates)
+        {
+            this.demo = new DemoMandate(pMandates);
+            Directory.CreateDirectory(this.Folder);
+            // The add-on's start binds the mandate to the B1 company (006 B1StartupLogic.UpdateMandate), which keeps the
+            // add-on's application type when the window opens the mandate.
+            new CALLARELDataAdapter(SqlServerConnection.SetDatabase(TestServer.Writer, pMandates))
+                .ExecuteNonQuery("UPDATE [Mandates] SET [ExternalDBName] = 'SBO_DEMO' WHERE [MandateID] = '0999'");
+            // The module's processing menu under the client's modules menu, with the entries the window switches.
+            MenuItem processing = MenuItem.CreateNew("CALLAREL_Processing");
+            processing.Type = MenuItem.MenuType.mt_POPUP;
+            MenuItem.GetFromUID("43544").SubMenus.AddMenuItem(processing);
+            processing.SubMenus.AddMenuItem(MenuItem.CreateNew("CALLAREL_Processing_PaymentOrder"));
+            processing.SubMenus.AddMenuItem(MenuItem.CreateNew("CALLAREL_Processing_PostPaySlip"));
+            this.watchdog.Tick += delegate
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
+                {
+                    // A file dialog: its name box offers the file's name; it is given the next file of the test.
+                    ComboBox name = form.AcceptButton == null ? null : form.Controls.OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle != ComboBoxStyle.DropDownList);
+                    if (name != null && this.Files.Count > 0)
+                    {
+                        this.Printed.Add(name.Text);
+                        name.Text = this.Files.Dequeue();
+                        form.AcceptButton.PerformClick();
+                        continue;
+                    }
+                    if (this.Answer(form))
+                    {
+                        continue;
+                    }
+                    // Mono's message box keeps its text in a field; the program's own boxes and other dialogs by title.
+                    FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    this.Messages.Add(text != null ? (string)text.GetValue(form) : form.GetType().Name + ": " + form.Text);
+                    IButtonControl yes = form.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == DialogResult.Yes || b.DialogResult == DialogResult.OK);
+                    if (yes != null)
+                    {
+                        yes.PerformClick();
+                    }
+                    else
+                    {
+                        form.DialogResult = DialogResult.Cancel;
+                    }
+                }
+            };
+            this.watchdog.Start();
+            this.Binding = new SalaryAddonBinding();
+        }
+
+        /// <summary>The screen of the type in the window's right panel.</summary>
+        public T Screen<T>() where T : Control
+        {
+            return Globals.ShellWindow.PanelManager.RighPanel.Controls.OfType<T>().Single();
+        }
+
+        private static int ViewIndex(UltraGrid pGrid, UltraGridRow pRow)
+        {
+            MethodInfo rowAt = typeof(UltraGrid).GetMethod("RowAt", BindingFlags.NonPublic | BindingFlags.Instance);
+            return Enumerable.Range(0, pGrid.RowCount).Single(i => rowAt.Invoke(pGrid, new object[] { i }) == pRow);
+        }
+
+        /// <summary>The row alone selected, as a click on it selects it.</summary>
+        public static void Select(UltraGrid pGrid, UltraGridRow pRow)
+        {
+            pGrid.ClearSelection();
+            ((DataGridView)pGrid).Rows[ViewIndex(pGrid, pRow)].Selected = true;
+        }
+
+        /// <summary>A double click on a cell of a row, as the mouse gives it.</summary>
+        public static void DoubleClick(UltraGrid pGrid, UltraGridRow pRow, string pColumn)
+        {
+            int iRow = ViewIndex(pGrid, pRow);
+            typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(pGrid, new object[] { new DataGridViewCellEventArgs(((DataGridView)pGrid).Columns[pColumn].Index, iRow) });
+        }
+
+        /// <summary>The data row whose cell in the column holds the value.</summary>
+        public static UltraGridRow Row(UltraGrid pGrid, string pColumn, object pValue)
+        {
+            UltraGridRow[] rows = pGrid.Rows.Cast<UltraGridRow>().Where(r => r.IsDataRow && Equals(r.Cells[pColumn].Value, pValue)).ToArray();
+            Assert.True(rows.Length == 1, pGrid.Name + ": " + string.Join("; ", pGrid.Rows.Cast<UltraGridRow>().Where(r => r.IsDataRow).Select(r => r.Cells[pColumn].Value)));
+            return rows[0];
+        }
+
+        /// <summary>Runs the window messages until the condition holds, at most the given seconds.</summary>
+        public static void PumpUntil(Func<bool> pDone, double pSeconds = 20)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!pDone() && watch.Elapsed.TotalSeconds < pSeconds)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+        }
+
+        /// <summary>A file of the test's folder for the next file dialog.</summary>
+        public string File(string pName)
+        {
+            string strFile = Path.Combine(this.Folder, pName);
+            this.Files.Enqueue(strFile);
+            return strFile;
+        }
+
+        /// <summary>The text of a PDF file (pdftotext, with its layout), or null when there is no file.</summary>
+        public static string Text(string pPdf)
+        {
+            if (!System.IO.File.Exists(pPdf))
+            {
+                return null;
+            }
+            ProcessStartInfo pdftotext = new ProcessStartInfo("pdftotext", "-layout \"" + pPdf + "\" -") { UseShellExecute = false, RedirectStandardOutput = true };
+            using (Process process = Process.Start(pdftotext))
+            {
+                string strText = process.StandardOutput.ReadToEnd();
+                process.WaitForExit();
+                return strText;
+            }
+        }
+
+        /// <summary>The screen's export to PDF from the window's menu, and the text of the file written.</summary>
+        public string PrintPdf()
+        {
+            string strFile = this.File(Guid.NewGuid().ToString("N") + ".pdf");
+            Globals.ShellWindow.PanelManager.Print(false, false, true, false);
+            return Text(strFile);
+        }
+
+        public void Dispose()
+        {
+            this.watchdog.Dispose();
+            Globals.ShellWindow.PanelManager.ForceClearPanels();
+            this.Binding.Terminate();
+            this.Binding.Dispose();
+            Globals.ShellWindow = null;
+            MenuItem.GetFromUID("43544").SubMenus.Remove("CALLAREL_Processing");
+            this.demo.Dispose();
+            Directory.Delete(this.Folder, true);
+        }
+    }
+}

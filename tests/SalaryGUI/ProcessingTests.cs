@@ -1,0 +1,132 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using CALLAREL.Data.Salary;
+using CALLAREL.Library;
+using CALLAREL.Library.Controls;
+using CALLAREL.SalaryGUI.Processing;
+using Infragistics.Win.UltraWinGrid;
+using Xunit;
+
+namespace CALLAREL.Tests.SalaryGUI
+{
+    /// <summary>
+    /// The monthly processing screens of the salary add-on opened from its menu on the demo mandate (Anna 100: 6500.-,
+    /// Beat 101: 5800.-, Carla 102: 80 % of 5200.-).
+    /// </summary>
+    [Collection("Database")]
+    public class ProcessingTests : IDisposable
+    {
+        private readonly ProcessingShell shell = new ProcessingShell("TestGuiProcessingMandates");
+
+        public void Dispose()
+        {
+            this.shell.Dispose();
+        }
+
+        private static SalaryDataset Salary()
+        {
+            return new SalaryDataset(Globals.Mandate.SalaryConnectionString, Globals.Mandate.Period, "DE", "000");
+        }
+
+        [Fact]
+        public void VariableDataOfAnEmployeeIsSavedAndPrinted()
+        {
+            this.shell.Binding.VariableData();
+            VariableDataControl screen = this.shell.Screen<VariableDataControl>();
+            VariableDataBrowser browser = Globals.ShellWindow.PanelManager.LeftPanel.Controls.OfType<VariableDataBrowser>().Single();
+
+            UltraGrid employees = (UltraGrid)browser.Controls.Find("dgridEmployees", true)[0];
+            ProcessingShell.Select(employees, ProcessingShell.Row(employees, "EmployeeID", 1));
+            // The wage type is added from the add browser, then its value entered.
+            screen.ShowAddBrowser();
+            CALLARELAddBrowser add = Application.OpenForms.OfType<CALLARELAddBrowser>().Single();
+            UltraGridRow wageType = ProcessingShell.Row(add.DataGrid, "WageTypeNumber", "1000");
+            ProcessingShell.Select(add.DataGrid, wageType);
+            ProcessingShell.DoubleClick(add.DataGrid, wageType, "WageTypeNumber");
+            UltraGrid data = (UltraGrid)screen.Controls.Find("dgridData", true)[0];
+            // A click on the base cell edits it (the screen sends the edit actions to the quantity).
+            data.ActiveCell = ProcessingShell.Row(data, "WageTypeNumber", "1000").Cells["Base"];
+            Assert.True(((DataGridView)data).BeginEdit(true));
+            data.EditingControl.Text = "7000";
+            ((DataGridView)data).EndEdit();
+
+            SalaryDataset ds = Salary();
+            ds.FillVariableDataByEmployee(1);
+            Assert.Equal(7000m, ds.EmployeesWageTypes.FindByEmployeeIDWageTypeIDPeriod(1, 1, Globals.Mandate.Period).Base);
+
+            // The print asks whether to print all values or only the modified ones.
+            bool asked = false;
+            this.shell.Answer = form =>
+            {
+                if (!(form is VariableDataPrintOption))
+                {
+                    return false;
+                }
+                asked = true;
+                ((RadioButton)form.Controls.Find("rbtnAll", true)[0]).Checked = true;
+                ((Button)form.Controls.Find("btnOk", true)[0]).PerformClick();
+                return true;
+            };
+            string text = this.shell.PrintPdf();
+            Assert.True(asked);
+            Assert.Equal(new[] { "VariableDataByEmployee" }, this.shell.Printed);
+            Assert.Contains("100 Muster Anna", text);
+            Assert.Matches(@"1000 +Monatslohn +1\.00 +7,000\.00", text);
+            Assert.Empty(this.shell.Messages);
+        }
+
+        [Fact]
+        public void PaySlipsOfTheMonthArePrintedAndMailed()
+        {
+            this.shell.Binding.PrintPaySlips();
+            PrintPaySlipControl screen = this.shell.Screen<PrintPaySlipControl>();
+
+            // All employees are selected when the screen opens: the month's pay slips are created and exported.
+            string text = this.shell.PrintPdf();
+            Assert.Equal(new[] { "PaySlip" }, this.shell.Printed);
+            Assert.Matches(@"100 +Anna Muster", text);
+            Assert.Matches(@"6510 +Auszahlung +1\.00 +6,006\.00 +1\.00 +6,006\.00", text);
+            Assert.Matches(@"102 +Carla Rossi", text);
+            Assert.Matches(@"6510 +Auszahlung +1\.00 +3,843\.85 +1\.00 +3,843\.85", text);
+
+            // The mail asks for subject and text; each employee's pay slip goes out as a PDF through the mail program.
+            string oldData = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", this.shell.Folder);
+            try
+            {
+                this.shell.Answer = form =>
+                {
+                    if (!(form is PrintPaySlipEmailDetail))
+                    {
+                        return false;
+                    }
+                    form.Controls.Find("tbxSubject", true)[0].Text = "Lohn Januar";
+                    form.Controls.Find("tbxMessage", true)[0].Text = "Ihre Lohnabrechnung";
+                    ((Button)form.Controls.Find("btnOk", true)[0]).PerformClick();
+                    return true;
+                };
+                ((Button)screen.Controls.Find("btnMail", true)[0]).PerformClick();
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("XDG_DATA_HOME", oldData);
+            }
+            // One mail per employee (none has an address: the program's placeholder), each with the employee's pay slip.
+            string[] folders = Directory.GetDirectories(Path.Combine(this.shell.Folder, "Outlook", "Outbox"));
+            Assert.Equal(new[] { "Pers.100@xx.yy", "Pers.101@xx.yy", "Pers.102@xx.yy" },
+                folders.Select(f => File.ReadAllLines(Path.Combine(f, "mail.txt"))[0].Substring(4)).OrderBy(a => a));
+            foreach (string folder in folders)
+            {
+                string[] mail = File.ReadAllLines(Path.Combine(folder, "mail.txt"));
+                Assert.Equal(new[] { "Subject: Lohn Januar", "Sent: yes" }, mail.Skip(1).Take(2));
+                Assert.Equal("Ihre Lohnabrechnung", mail.Last());
+                string slip = ProcessingShell.Text(Directory.GetFiles(folder).Single(f => Path.GetFileName(f) != "mail.txt"));
+                Assert.Matches(mail[0].Substring(9, 3) + " +[A-Z][a-z]+ [A-Z][a-z]+", slip);
+                Assert.DoesNotContain("Seite 2", slip);
+            }
+            Assert.Empty(this.shell.Messages);
+        }
+    }
+}
