@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -126,6 +127,71 @@ namespace CALLAREL.Tests.SalaryGUI
                 Assert.Matches(mail[0].Substring(9, 3) + " +[A-Z][a-z]+ [A-Z][a-z]+", slip);
                 Assert.DoesNotContain("Seite 2", slip);
             }
+            Assert.Empty(this.shell.Messages);
+        }
+
+        /// <summary>The month's pay slips created and printed from the pay slip screen, as the later screens need.</summary>
+        private void PrintPaySlips()
+        {
+            this.shell.Binding.PrintPaySlips();
+            Assert.NotNull(this.shell.PrintPdf());
+            this.shell.Printed.Clear();
+        }
+
+        [Fact]
+        public void PaymentOrderWritesThePaymentFileAndPrintsTheOrderAndTheCashList()
+        {
+            this.PrintPaySlips();
+            this.shell.Binding.PaymentOrder();
+            PaymentOrderControl screen = this.shell.Screen<PaymentOrderControl>();
+            ProcessingShell.PumpUntil(() => false, 0.5);
+            screen.Controls.Find("tbxPaymentReason", true)[0].Text = "Lohn Januar";
+
+            // The demo company's bank pays by ISO file: the file is asked for, then the bank order and the cash list print.
+            string strTransfer = this.shell.File("Transfer.xml");
+            string strOrder = this.shell.File("BancOrder.pdf");
+            string strCash = this.shell.File("CashList.pdf");
+            Globals.ShellWindow.PanelManager.Print(false, false, true, false);
+            Assert.Equal(new[] { "Transfer.xml", "BancOrder", "BancOrderCashList_01502" }, this.shell.Printed.Select(Path.GetFileName));
+
+            System.Xml.XmlDocument xml = new System.Xml.XmlDocument();
+            xml.Load(strTransfer);
+            System.Xml.XmlNamespaceManager ns = new System.Xml.XmlNamespaceManager(xml.NameTable);
+            ns.AddNamespace("p", xml.DocumentElement.NamespaceURI);
+            Assert.Equal("2", xml.SelectSingleNode("//p:GrpHdr/p:NbOfTxs", ns).InnerText);
+            Assert.Equal("11365.20", xml.SelectSingleNode("//p:GrpHdr/p:CtrlSum", ns).InnerText);
+            // Anna and Beat by bank, Carla (no bank account) in cash.
+            string order = ProcessingShell.Text(strOrder);
+            Assert.Matches(@"100 +Muster Anna +PostFinance +CH4431999123000889012 +6,006\.00", order);
+            Assert.Matches(@"Total +11,365\.20", order);
+            Assert.Matches(@"102 +Rossi Carla +3,843\.85", ProcessingShell.Text(strCash));
+            Assert.Empty(this.shell.Messages);
+        }
+
+        [Fact]
+        public void PostingJournalIsExportedAndWrongAccountsAreReported()
+        {
+            this.PrintPaySlips();
+            this.shell.Binding.PostPaySlip();
+            ProcessingShell.PumpUntil(() => false, 0.5);
+
+            // The posting screen's reports of the month not yet posted: the salary summary and the journal.
+            string strSummary = this.shell.File("Summary.pdf");
+            string strJournal = this.shell.File("Journal.pdf");
+            Globals.ShellWindow.PanelManager.Print(false, false, true, false);
+            Assert.Equal(new[] { "PostingSalarySummary_1011100", "PostingAccounting" }, this.shell.Printed);
+            Assert.Matches(@"6510 +Auszahlung +15,209\.05", ProcessingShell.Text(strSummary));
+            string journal = ProcessingShell.Text(strJournal);
+            Assert.Matches(@"1020 +6510 +15,209\.05", journal);
+            Assert.Matches(@"5300 +NBUV +2271 +1090 +78\.00", journal);
+
+            // Accounts or cost centres the finance package refuses are reported with the wage types and employees using them.
+            this.shell.Printed.Clear();
+            string strWrong = this.shell.File("Wrong.pdf");
+            new WrongAccountsReport(new List<string> { "2271" }, new List<int>())
+                .PreparePrinting(false, false, true, false);
+            Assert.Equal(new[] { "WrongAccounts" }, this.shell.Printed);
+            Assert.Matches(@"Lohnarten mit unbekannten Konten\s+Lohnart Bezeichnung +Konto\s+5300 +NBUV +2271", ProcessingShell.Text(strWrong));
             Assert.Empty(this.shell.Messages);
         }
     }
