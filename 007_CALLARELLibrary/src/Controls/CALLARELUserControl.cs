@@ -149,6 +149,20 @@ namespace CALLAREL.Library.Controls
 			oOutlookApp = null;
 		}
 
+		/// <summary>
+		/// The control's property of the name; where a control hides an inherited property with its own, its own.
+		/// </summary>
+		private static PropertyInfo Property(Type pType, string pName)
+		{
+			for (Type type = pType; type != null; type = type.BaseType)
+			{
+				PropertyInfo property = type.GetProperty(pName, BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+				if (property != null)
+					return property;
+			}
+			return null;
+		}
+
 		protected void SaveUserPreferences()
 		{
 			string strObject = GetType().FullName;
@@ -163,7 +177,7 @@ namespace CALLAREL.Library.Controls
 				// skipped. Only direct children are scanned.
 				if ((oFirstProperty != null) && oFirstProperty.GetValue(oControl, null).ToString() != string.Empty)
 				{
-					PropertyInfo oProperty = oControl.GetType().GetProperty(oFirstProperty.GetValue(oControl, null).ToString());
+					PropertyInfo oProperty = Property(oControl.GetType(), oFirstProperty.GetValue(oControl, null).ToString());
 					string strValue;
 					try
 					{
@@ -244,7 +258,7 @@ namespace CALLAREL.Library.Controls
                 Control oControl = Controls[oUserPreferences.Object];
 				if (oControl != null)
 				{
-					PropertyInfo oProperty = oControl.GetType().GetProperty(oUserPreferences.Setting);
+					PropertyInfo oProperty = Property(oControl.GetType(), oUserPreferences.Setting);
 					if (oProperty != null)
 					{
 						try
