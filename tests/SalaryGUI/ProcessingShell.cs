@@ -108,6 +108,13 @@ namespace CALLAREL.Tests.SalaryGUI
             ((DataGridView)pGrid).Rows[ViewIndex(pGrid, pRow)].Selected = true;
         }
 
+        /// <summary>All rows selected, as the user selects them.</summary>
+        public static void SelectAll(UltraGrid pGrid)
+        {
+            pGrid.ClearSelection();
+            ((DataGridView)pGrid).SelectAll();
+        }
+
         /// <summary>A double click on a cell of a row, as the mouse gives it.</summary>
         public static void DoubleClick(UltraGrid pGrid, UltraGridRow pRow, string pColumn)
         {
