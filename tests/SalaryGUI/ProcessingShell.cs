@@ -23,7 +23,8 @@ namespace CALLAREL.Tests.SalaryGUI
     /// </summary>
     internal sealed class ProcessingShell : IDisposable
     {
-        private readonly DemoMandate demo;
+        private readonly IDisposable demo;
+        private readonly string oldDesktop = Environment.GetEnvironmentVariable("XDG_DESKTOP_DIR");
         private readonly Timer watchdog = new Timer { Interval = 200 };
         public readonly SalaryAddonBinding Binding;
         public readonly List<string> Messages = new List<string>();
@@ -40,10 +41,13 @@ namespace CALLAREL.Tests.SalaryGUI
         /// <summary>Answers a modal form other than a message box; returns false to leave it to the default.</summary>
         public Func<Form, bool> Answer = f => false;
 
-        public ProcessingShell(string pMandates)
+        /// <summary>The window on the demo mandate of the mandates database, made by the given fixture or else anew.</summary>
+        public ProcessingShell(string pMandates, Func<IDisposable> pDemoMandate = null)
         {
-            this.demo = new DemoMandate(pMandates);
+            this.demo = pDemoMandate != null ? pDemoMandate() : new DemoMandate(pMandates);
             Directory.CreateDirectory(this.Folder);
+            // The user's desktop, where the file dialogs start, is the test's folder.
+            Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", this.Folder);
             // The add-on's start binds the mandate to the B1 company (006 B1StartupLogic.UpdateMandate), which keeps the
             // add-on's application type when the window opens the mandate.
             new CALLARELDataAdapter(SqlServerConnection.SetDatabase(TestServer.Writer, pMandates))
@@ -74,7 +78,9 @@ namespace CALLAREL.Tests.SalaryGUI
                     // Mono's message box keeps its text in a field; the program's own boxes and other dialogs by title.
                     FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                     this.Messages.Add(text != null ? (string)text.GetValue(form) : form.GetType().Name + ": " + form.Text);
-                    IButtonControl yes = form.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == DialogResult.Yes || b.DialogResult == DialogResult.OK);
+                    // Mono's message box buttons carry their answer in their text only.
+                    IButtonControl yes = form.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == DialogResult.Yes || b.DialogResult == DialogResult.OK
+                        || new[] { "OK", "Yes", "&Yes" }.Contains(b.Text));
                     if (yes != null)
                     {
                         yes.PerformClick();
@@ -176,14 +182,30 @@ namespace CALLAREL.Tests.SalaryGUI
 
         public void Dispose()
         {
-            this.watchdog.Dispose();
             Globals.ShellWindow.PanelManager.ForceClearPanels();
             this.Binding.Terminate();
             this.Binding.Dispose();
+            this.watchdog.Dispose();
+            foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f is CALLAREL.Library.Controls.CALLARELAddBrowser).ToList())
+            {
+                form.Dispose();
+            }
             Globals.ShellWindow = null;
             MenuItem.GetFromUID("43544").SubMenus.Remove("CALLAREL_Processing");
             this.demo.Dispose();
-            Directory.Delete(this.Folder, true);
+            Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", this.oldDesktop);
+            // The folder itself stays: the file dialogs go on starting in the last folder they were in.
+            foreach (string strEntry in Directory.GetFileSystemEntries(this.Folder))
+            {
+                if (Directory.Exists(strEntry))
+                {
+                    Directory.Delete(strEntry, true);
+                }
+                else
+                {
+                    System.IO.File.Delete(strEntry);
+                }
+            }
         }
     }
 }
