@@ -43,9 +43,9 @@ namespace CALLAREL.Tests.SalaryGUI
 
             shell.Type(screen, "tbxFirstName", "Annette");
             shell.Click(screen, "btnApply");
+            Assert.Empty(shell.Messages);
             output.WriteLine(string.Join("\n", shell.Messages));
             Assert.Equal("Annette", Stored("100").FirstName);
-            Assert.Empty(shell.Messages);
         }
     }
 }

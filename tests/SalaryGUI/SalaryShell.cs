@@ -12,6 +12,7 @@ using CALLAREL.Data.Mandate;
 using CALLAREL.Library;
 using CALLAREL.Library.Controls;
 using Infragistics.Win.UltraWinGrid;
+using Xunit;
 using CALLAREL.SalaryGUI;
 using CALLAREL.SalaryGUI.B1;
 using CALLAREL.Tests.Data;
@@ -60,11 +61,16 @@ namespace CALLAREL.Tests.SalaryGUI
                 foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
                     if (form.GetType().FullName.StartsWith("System.Windows.Forms.MessageBox") || form.GetType().Namespace == "CALLAREL.Library.Messages")
                     {
-                        Messages.Add(form.Text + ": " + string.Join(" ", form.Controls.Cast<Control>().Select(c => c.Text)));
+                        Messages.Add(form.Text + ": " + string.Join(" ", Texts(form)));
                         form.Close();
                     }
             };
             watchdog.Start();
+        }
+
+        private static IEnumerable<string> Texts(Control pControl)
+        {
+            return pControl.Controls.Cast<Control>().SelectMany(c => new[] { c.Text }.Concat(Texts(c))).Where(t => t != string.Empty);
         }
 
         public ShellWindowSalary Window => (ShellWindowSalary)Globals.ShellWindow;
@@ -73,6 +79,16 @@ namespace CALLAREL.Tests.SalaryGUI
         public T Screen<T>() where T : Control
         {
             return Window.PanelManager.RighPanel.Controls.OfType<T>().Single();
+        }
+
+        /// <summary>Chooses the menu entry and waits, as a user does, until its screen shows its data.</summary>
+        public T Open<T>(Action pMenu) where T : Control
+        {
+            pMenu();
+            PumpUntil(() => Window.PanelManager.RighPanel.Controls.OfType<T>().Any(s => s.Visible), 5);
+            Assert.True(Window.PanelManager.RighPanel.Controls.OfType<T>().Any(), typeof(T).Name + " not opened: " + string.Join(" / ", Messages));
+            PumpUntil(() => false, 0.3);
+            return Screen<T>();
         }
 
         /// <summary>The records browser of the window's left panel.</summary>
@@ -104,6 +120,25 @@ namespace CALLAREL.Tests.SalaryGUI
             PumpUntil(() => button.Enabled && button.Visible, 5);
             button.PerformClick();
             Application.DoEvents();
+        }
+
+        /// <summary>Answers the next file dialog with the file, as a user types its name and accepts.</summary>
+        public Timer AnswerFileDialog(string pFile)
+        {
+            Timer timer = new Timer { Interval = 200 };
+            timer.Tick += delegate
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.AcceptButton != null).ToList())
+                    foreach (ComboBox name in form.Controls.OfType<ComboBox>().Where(c => c.DropDownStyle == ComboBoxStyle.DropDown))
+                    {
+                        timer.Stop();
+                        name.Text = pFile;
+                        form.AcceptButton.PerformClick();
+                        return;
+                    }
+            };
+            timer.Start();
+            return timer;
         }
 
         /// <summary>Runs the window messages until the condition holds, at most the given seconds.</summary>
