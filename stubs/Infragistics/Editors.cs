@@ -57,6 +57,8 @@ namespace Infragistics.Win
     /// Mono's Binding writes a control's value back at every validation, so a bound row becomes
     /// modified when the user only passes through its fields; .NET writes back only a value that
     /// changed. An editor holds the bindings whose value is the one it had when it was entered.
+    /// As .NET does, an edit of the bound item begins before a value typed in is written into it, so
+    /// a row keeps its place in a sorted view until the edit ends (Mono writes it at once).
     /// </summary>
     internal static class BindingGuard
     {
@@ -74,6 +76,8 @@ namespace Infragistics.Win
                         b.DataSourceUpdateMode = DataSourceUpdateMode.Never;
                         held.Add(b);
                     }
+                    else if (entered.ContainsKey(b) && b.IsBinding && b.BindingManagerBase.Count > 0 && b.BindingManagerBase.Current is IEditableObject)
+                        ((IEditableObject)b.BindingManagerBase.Current).BeginEdit();
             };
             control.Validated += delegate { Release(held); };
         }

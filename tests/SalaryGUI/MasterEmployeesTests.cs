@@ -1,51 +1,103 @@
 using System;
 using System.Data;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using CALLAREL.Data.Salary;
 using CALLAREL.Library;
-using CALLAREL.Library.Controls;
 using CALLAREL.SalaryGUI.Master;
 using Infragistics.Win.UltraWinGrid;
 using Xunit;
-using Xunit.Abstractions;
 
 namespace CALLAREL.Tests.SalaryGUI
 {
-    /// <summary>The employees screen as the menu opens it on the demo mandate.</summary>
+    /// <summary>The employees screen as the menu opens it on the demo mandate, with the forms it opens.</summary>
     [Collection("Database")]
     public class MasterEmployeesTests : IClassFixture<SalaryShell>
     {
         private readonly SalaryShell shell;
-        private readonly ITestOutputHelper output;
 
-        public MasterEmployeesTests(SalaryShell pShell, ITestOutputHelper pOutput)
+        public MasterEmployeesTests(SalaryShell pShell)
         {
             shell = pShell;
-            output = pOutput;
         }
 
-        private static SalaryDataset.EmployeesRow Stored(string pNumber)
+        private static SalaryDataset Stored()
         {
             SalaryDataset ds = new SalaryDataset(Globals.Mandate.SalaryConnectionString, Globals.Mandate.Period, "DE", "000");
             ds.FillEmployeeTable();
-            return ds.Employees.Cast<SalaryDataset.EmployeesRow>().SingleOrDefault(e => e.EmployeeNumber == pNumber);
+            ds.FillEmployeeMutationsTable();
+            return ds;
+        }
+
+        private static SalaryDataset.EmployeesRow Employee(SalaryDataset pDs, string pNumber)
+        {
+            return pDs.Employees.Cast<SalaryDataset.EmployeesRow>().SingleOrDefault(e => e.EmployeeNumber == pNumber);
+        }
+
+        private EmployeesControl Open(string pNumber)
+        {
+            EmployeesControl screen = shell.Open<EmployeesControl>(shell.Binding.MasterEmployees);
+            UltraGridRow row = shell.Browser().Rows.Cast<UltraGridRow>().Single(r => !r.IsAddRow && (string)r.Cells["EmployeeNumber"].Value == pNumber);
+            row.Activate();
+            row.Selected = true;
+            SalaryShell.PumpUntil(() => screen.Controls.Find("tbxPersonalNumber", true)[0].Text == pNumber);
+            return screen;
         }
 
         [Fact]
         public void EmployeesAreListedAndAnEditIsSaved()
         {
-            shell.Binding.MasterEmployees();
-            SalaryShell.PumpUntil(() => false, 1);
-            EmployeesControl screen = shell.Screen<EmployeesControl>();
-            UltraGrid browser = shell.Browser();
-            Assert.Equal(new object[] { "Anna", "Beat", "Carla", "Modell" }, browser.Rows.Cast<UltraGridRow>().Where(r => !r.IsAddRow && !r.IsFilteredOut).Select(r => r.Cells["FirstName"].Value));
+            EmployeesControl screen = shell.Open<EmployeesControl>(shell.Binding.MasterEmployees);
+            Assert.Equal(new object[] { "Anna", "Beat", "Carla", "Modell" }, shell.Browser().Rows.Cast<UltraGridRow>().Where(r => !r.IsAddRow && !r.IsFilteredOut).Select(r => r.Cells["FirstName"].Value));
 
             shell.Type(screen, "tbxFirstName", "Annette");
             shell.Click(screen, "btnApply");
             Assert.Empty(shell.Messages);
-            output.WriteLine(string.Join("\n", shell.Messages));
-            Assert.Equal("Annette", Stored("100").FirstName);
+            Assert.Equal("Annette", Employee(Stored(), "100").FirstName);
+        }
+
+        [Fact]
+        public void ANewEmployeeIsSavedWithHisBankAccount()
+        {
+            EmployeesControl screen = shell.Open<EmployeesControl>(shell.Binding.MasterEmployees);
+            shell.Window.ToolStripBindingAddNew.PerformClick();
+            Application.DoEvents();
+            shell.Type(screen, "tbxPersonalNumber", "200");
+            shell.Type(screen, "tbxFirstName", "Dora");
+            shell.Type(screen, "tbxLastName", "Neu");
+            shell.Type(screen, "tbxBirthday", "10.05.1990");
+            shell.Type(screen, "cmbSex", "Weiblich");
+            shell.Type(screen, "tbxSVNumber", "7569217076985");
+            shell.Type(screen, "tbxZip", "8400");
+
+            // The bank details form opens on Insert in the payments list.
+            using (shell.Answer<EmployeesBancDetail>(form =>
+            {
+                shell.Type(form, "tbxBancName", "Raiffeisen");
+                shell.Type(form, "tbxIBAN", "CH9300762011623852957");
+                shell.Type(form, "tbxBeneficiaryName", "Dora Neu");
+                shell.Type(form, "tbxBeneficiaryStreet", "Bahnweg");
+                shell.Type(form, "tbxBeneficiaryBuildingNumber", "7");
+                shell.Type(form, "tbxBeneficiaryZip", "8400");
+                Assert.Equal("Winterthur", form.Controls.Find("tbxBeneficiaryCity", true)[0].Text);
+                shell.Click(form, "btnOk");
+            }))
+                SalaryShell.Press(screen.Controls.Find("dgridBancs", true)[0], Keys.Insert);
+
+            shell.Tab(screen, "tabctrlEmployees", "tabpageEmployer");
+            shell.Type(screen, "tbxEntryDate", "01.03.2025");
+            shell.Click(screen, "btnApply");
+            Assert.Empty(shell.Messages);
+
+            SalaryDataset ds = Stored();
+            SalaryDataset.EmployeesRow dora = Employee(ds, "200");
+            Assert.Equal(new object[] { "Dora", "Neu", new DateTime(1990, 5, 10), "F", "7569217076985", new DateTime(2025, 3, 1), "Winterthur" },
+                new object[] { dora.FirstName, dora.LastName, dora.Birthday, dora.Sex, dora.SVNumber, dora.EntryDate, dora.City });
+            Assert.Equal("7561234567897", Employee(ds, "100").SVNumber);
+            ds.FillEmployeeAllBancs();
+            Assert.Equal(new[] { "Raiffeisen CH9300762011623852957" }, ds.EmployeesBancs.Cast<SalaryDataset.EmployeesBancsRow>().Where(b => b.EmployeeID == dora.EmployeeID).Select(b => b.BancName + " " + b.IBAN));
         }
     }
 }

@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.Globalization;
 using System.Threading;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Timer = System.Windows.Forms.Timer;
 using CALLAREL.Constants;
@@ -106,7 +107,7 @@ namespace CALLAREL.Tests.SalaryGUI
         public void Type(Control pParent, string pField, string pText)
         {
             Control field = Find(pParent, pField);
-            Window.Activate();
+            pParent.FindForm().Activate();
             field.Focus();
             field.Text = pText;
             pParent.SelectNextControl(field, true, true, true, true);
@@ -122,20 +123,40 @@ namespace CALLAREL.Tests.SalaryGUI
             Application.DoEvents();
         }
 
-        /// <summary>Answers the next file dialog with the file, as a user types its name and accepts.</summary>
-        public Timer AnswerFileDialog(string pFile)
+        /// <summary>Shows the tab page of the screen.</summary>
+        public void Tab(Control pParent, string pTabs, string pPage)
+        {
+            TabControl tabs = (TabControl)Find(pParent, pTabs);
+            tabs.SelectedTab = (TabPage)Find(tabs, pPage);
+            Application.DoEvents();
+        }
+
+        /// <summary>Presses the key in the control (it has the focus).</summary>
+        public static void Press(Control pControl, Keys pKey)
+        {
+            pControl.Focus();
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pControl, new object[] { new KeyEventArgs(pKey) });
+            Application.DoEvents();
+        }
+
+        /// <summary>Answers the next dialog of the type, as a user fills it in, once it shows.</summary>
+        public Timer Answer<T>(Action<T> pFill) where T : Form
         {
             Timer timer = new Timer { Interval = 200 };
             timer.Tick += delegate
             {
-                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.AcceptButton != null).ToList())
-                    foreach (ComboBox name in form.Controls.OfType<ComboBox>().Where(c => c.DropDownStyle == ComboBoxStyle.DropDown))
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (form != null)
+                {
+                    timer.Stop();
+                    pFill(form);
+                    // A form that refuses its input is noted and closed, so that the test fails instead of waiting.
+                    if (form.Visible)
                     {
-                        timer.Stop();
-                        name.Text = pFile;
-                        form.AcceptButton.PerformClick();
-                        return;
+                        Messages.Add(form.GetType().Name + " stayed open: " + string.Join(" ", Texts(form)));
+                        form.Close();
                     }
+                }
             };
             timer.Start();
             return timer;
