@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.Globalization;
 using System.Threading;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Timer = System.Windows.Forms.Timer;
 using CALLAREL.Constants;
@@ -12,6 +13,7 @@ using CALLAREL.Data.Mandate;
 using CALLAREL.Library;
 using CALLAREL.Library.Controls;
 using Infragistics.Win.UltraWinGrid;
+using Xunit;
 using CALLAREL.SalaryGUI;
 using CALLAREL.SalaryGUI.B1;
 using CALLAREL.Tests.Data;
@@ -60,11 +62,16 @@ namespace CALLAREL.Tests.SalaryGUI
                 foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
                     if (form.GetType().FullName.StartsWith("System.Windows.Forms.MessageBox") || form.GetType().Namespace == "CALLAREL.Library.Messages")
                     {
-                        Messages.Add(form.Text + ": " + string.Join(" ", form.Controls.Cast<Control>().Select(c => c.Text)));
+                        Messages.Add(form.Text + ": " + string.Join(" ", Texts(form)));
                         form.Close();
                     }
             };
             watchdog.Start();
+        }
+
+        private static IEnumerable<string> Texts(Control pControl)
+        {
+            return pControl.Controls.Cast<Control>().SelectMany(c => new[] { c.Text }.Concat(Texts(c))).Where(t => t != string.Empty);
         }
 
         public ShellWindowSalary Window => (ShellWindowSalary)Globals.ShellWindow;
@@ -73,6 +80,16 @@ namespace CALLAREL.Tests.SalaryGUI
         public T Screen<T>() where T : Control
         {
             return Window.PanelManager.RighPanel.Controls.OfType<T>().Single();
+        }
+
+        /// <summary>Chooses the menu entry and waits, as a user does, until its screen shows its data.</summary>
+        public T Open<T>(Action pMenu) where T : Control
+        {
+            pMenu();
+            PumpUntil(() => Window.PanelManager.RighPanel.Controls.OfType<T>().Any(s => s.Visible), 5);
+            Assert.True(Window.PanelManager.RighPanel.Controls.OfType<T>().Any(), typeof(T).Name + " not opened: " + string.Join(" / ", Messages));
+            PumpUntil(() => false, 0.3);
+            return Screen<T>();
         }
 
         /// <summary>The records browser of the window's left panel.</summary>
@@ -90,7 +107,7 @@ namespace CALLAREL.Tests.SalaryGUI
         public void Type(Control pParent, string pField, string pText)
         {
             Control field = Find(pParent, pField);
-            Window.Activate();
+            pParent.FindForm().Activate();
             field.Focus();
             field.Text = pText;
             pParent.SelectNextControl(field, true, true, true, true);
@@ -104,6 +121,45 @@ namespace CALLAREL.Tests.SalaryGUI
             PumpUntil(() => button.Enabled && button.Visible, 5);
             button.PerformClick();
             Application.DoEvents();
+        }
+
+        /// <summary>Shows the tab page of the screen.</summary>
+        public void Tab(Control pParent, string pTabs, string pPage)
+        {
+            TabControl tabs = (TabControl)Find(pParent, pTabs);
+            tabs.SelectedTab = (TabPage)Find(tabs, pPage);
+            Application.DoEvents();
+        }
+
+        /// <summary>Presses the key in the control (it has the focus).</summary>
+        public static void Press(Control pControl, Keys pKey)
+        {
+            pControl.Focus();
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pControl, new object[] { new KeyEventArgs(pKey) });
+            Application.DoEvents();
+        }
+
+        /// <summary>Answers the next dialog of the type, as a user fills it in, once it shows.</summary>
+        public Timer Answer<T>(Action<T> pFill) where T : Form
+        {
+            Timer timer = new Timer { Interval = 200 };
+            timer.Tick += delegate
+            {
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (form != null)
+                {
+                    timer.Stop();
+                    pFill(form);
+                    // A form that refuses its input is noted and closed, so that the test fails instead of waiting.
+                    if (form.Visible)
+                    {
+                        Messages.Add(form.GetType().Name + " stayed open: " + string.Join(" ", Texts(form)));
+                        form.Close();
+                    }
+                }
+            };
+            timer.Start();
+            return timer;
         }
 
         /// <summary>Runs the window messages until the condition holds, at most the given seconds.</summary>
