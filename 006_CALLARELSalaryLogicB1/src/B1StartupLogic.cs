@@ -502,6 +502,11 @@ namespace CALLAREL.SalaryLogicB1
             {
                 //No mandate exists for this B1 company yet
                 this.lCopyTemplate = true;
+                // Until the first-setup wizard has made the company's mandate, the demo mandate the user was given
+                // rights on above is open (the wizard's pages are built on it).
+                this.dsMandates.FillMandates();
+                MandatesDataSet.MandatesRow rowDemo = this.dsMandates.Mandates.FindByMandateID("0999");
+                B1Helper.SetMandate(rowDemo, this.dsMandates.Users[0].UserID, this.strBaseConnString + ";database=" + rowDemo.DBName);
             }
             else
             {
@@ -769,6 +774,8 @@ namespace CALLAREL.SalaryLogicB1
             try
             {
                 B1Helper.SetMandate(this.rowMandate, this.dsMandates.Users[0].UserID, this.strBaseConnString + ";database=" + this.rowMandate.DBName);
+                // The add-on's shell window opens the mandate for the configuration's last user: the B1 user's.
+                Globals.Config.LastUser = this.dsMandates.Users[0].UserID;
             }
             catch (Exception exe)
             {

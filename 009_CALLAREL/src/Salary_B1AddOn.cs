@@ -449,6 +449,8 @@ namespace CALLAREL
                 // database just created, so an aborted first setup leaves nothing half-built.
                 if (boStartupLogic.CopyTemplate)
                 {
+                    // The wizard's pages take their data as in the setup (the accounting table from the B1 company).
+                    CALLAREL.Library.Globals.ApplicationType = CALLAREL.Constants.General.ApplicationType.Setup;
                     CALLARELWizard Wizard = new CALLARELWizard();
                     Wizard.Name = "WizardFirstSetupMandate";
 
@@ -482,7 +484,9 @@ namespace CALLAREL
                     // table, finish.
                     Wizard.SetActivePage(0);
 
-                    if (Wizard.ShowDialog() == DialogResult.OK)
+                    DialogResult result = Wizard.ShowDialog();
+                    CALLAREL.Library.Globals.ApplicationType = CALLAREL.Constants.General.ApplicationType.B1AddOn;
+                    if (result == DialogResult.OK)
                     {
                         boStartupLogic.CheckUser();
                     }

@@ -75,8 +75,14 @@ namespace B1Host
         /// <summary>The module's start, as the framework runs it, and its entries in the menu.</summary>
         public void Start(IModule pModule)
         {
-            this.Module = pModule;
             pModule.PreInstall();
+            this.Install(pModule);
+        }
+
+        /// <summary>The module's start after its PreInstall: Install, CreateMenu and Run, and its entries in the menu.</summary>
+        public void Install(IModule pModule)
+        {
+            this.Module = pModule;
             pModule.Install();
             pModule.CreateMenu(MenuItem.GetFromUID(ModulesMenuUID));
             pModule.Run();

@@ -10,7 +10,7 @@ namespace SwissAddonFramework
 
         public delegate void MenuEventHandler(ref SAPbouiCOM.MenuEvent pVal, ref bool BubbleEvent);
 
-        /// <summary>Raised for every event of a form of the client (the client's own forms are not part of the stand-in).</summary>
+        /// <summary>Raised for every event of a form of the client.</summary>
         public static event ItemEventHandler ItemEvent;
 
         public static event MenuEventHandler MenuEvent;
@@ -18,6 +18,16 @@ namespace SwissAddonFramework
         public static Version FrameworkVersion
         {
             get { return typeof(Global).Assembly.GetName().Version; }
+        }
+
+        /// <summary>Raises ItemEvent for an event of a form of the client.</summary>
+        internal static void RaiseItemEvent(string pFormUID, SAPbouiCOM.ItemEvent pEvent)
+        {
+            bool lBubble = true;
+            if (ItemEvent != null)
+            {
+                ItemEvent(pFormUID, ref pEvent, ref lBubble);
+            }
         }
 
         /// <summary>Raises MenuEvent for a menu entry; false when a subscriber stops the event.</summary>

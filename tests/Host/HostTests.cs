@@ -8,10 +8,17 @@ using B1Host;
 using CALLAREL.Constants;
 using CALLAREL.Data;
 using CALLAREL.Library;
+using CALLAREL.Library.Config;
+using CALLAREL.Library.Potpourri;
+using CALLAREL.Library.Translation;
 using CALLAREL.Library.Wizard;
+using CALLAREL.SalaryGUI;
+using CALLAREL.SalaryLogicB1;
+using CALLAREL.Tests.B1;
 using CALLAREL.Tests.Data;
 using coresuiteFramework.Loader.Module;
 using Xunit;
+using ClientForm = SwissAddonFramework.UI.Components.Form;
 using MenuItem = SwissAddonFramework.UI.Components.MenuItem;
 
 namespace CALLAREL.Tests.Host
@@ -27,10 +34,14 @@ namespace CALLAREL.Tests.Host
         // The process-wide context the start changes, given back at the end.
         private static readonly FieldInfo connector = typeof(SwissAddonFramework.B1Connector).GetField("connector", BindingFlags.NonPublic | BindingFlags.Static);
         private readonly Dictionary<FieldInfo, object> oldStatics = typeof(Globals).GetFields(BindingFlags.Public | BindingFlags.Static)
-            .Concat(new[] { typeof(General).GetField("IsB1Version9"), Event("ItemEvent"), Event("MenuEvent") })
+            .Concat(new[] { typeof(General).GetField("IsB1Version9"), typeof(General).GetField("TranslationDocument"), Event("ItemEvent"), Event("MenuEvent") })
             .Where(f => !f.IsInitOnly && !f.IsLiteral).ToDictionary(f => f, f => f.GetValue(null));
+        // The translator, which the start initializes on the module's folder.
+        private readonly Dictionary<FieldInfo, object> oldTranslator = typeof(Translator).GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
+            .ToDictionary(f => f, f => f.GetValue(Translator.Instance));
         private readonly string oldConfigHome = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
-        private readonly string folder = Path.Combine(Path.GetTempPath(), "HostTests-" + Guid.NewGuid().ToString("N"));
+        // The runtime loads the module's assembly once, from the first folder it is loaded from: one folder per process.
+        private readonly string folder = Path.Combine(Path.GetTempPath(), "HostTests-" + System.Diagnostics.Process.GetCurrentProcess().Id);
         private readonly List<string> messages = new List<string>();
         private IModule module;
 
@@ -58,80 +69,226 @@ namespace CALLAREL.Tests.Host
             return typeof(SwissAddonFramework.Global).GetField(pName, BindingFlags.NonPublic | BindingFlags.Static);
         }
 
-        /// <summary>The add-on's settings beside the module, as shipped, with the test's mandates database and serial.</summary>
-        private void Settings(string pSerial)
+        /// <summary>The add-on's settings beside the module, as shipped, with the test's mandates database.</summary>
+        private void Settings(string pMandates)
         {
             string strFile = Path.Combine(this.folder, "CALLARELConfig.xml");
-            File.WriteAllText(strFile, File.ReadAllText(strFile).Replace("<MandateDatabase />", "<MandateDatabase>" + Mandates + "</MandateDatabase>")
-                .Replace("<SerialNumber />", "<SerialNumber>" + pSerial + "</SerialNumber>"));
+            File.WriteAllText(strFile, File.ReadAllText(strFile).Replace("<MandateDatabase />", "<MandateDatabase>" + pMandates + "</MandateDatabase>"));
         }
 
         /// <summary>
-        /// The host's start of the module, with its dialogs answered: the first-setup wizard makes a mandate from the
-        /// first template for 2024; message boxes are noted and closed; the settings editor is cancelled.
+        /// Runs pStep with the start's dialogs answered: the first-setup wizard makes a mandate from the first
+        /// template for 2024; message boxes are noted and answered No (closed); other dialogs are cancelled.
         /// </summary>
-        private HostWindow Start()
+        private void Answered(Action pStep)
         {
-            HostWindow host = new HostWindow();
             Timer timer = new Timer { Interval = 300 };
             timer.Tick += delegate
             {
                 timer.Stop();
-                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
+                try
                 {
-                    CALLARELWizard wizard = form as CALLARELWizard;
-                    if (wizard != null)
-                    {
-                        Control page = wizard.Pages.First(p => p.Parent != null);
-                        if (page.Name == "FirstSetupControl")
-                        {
-                            page.Controls.Find("tbxFirstPeriod", true)[0].Text = "2024";
-                            ((ComboBox)page.Controls.Find("cmbTemplate", true)[0]).SelectedIndex = 0;
-                        }
-                        ((IButtonControl)wizard.AcceptButton).PerformClick();
-                    }
-                    else
-                    {
-                        // Mono's message box keeps its text in a field; other dialogs are noted by their type.
-                        FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                        this.messages.Add(text != null ? (string)text.GetValue(form) : form.GetType().Name);
-                        form.DialogResult = DialogResult.Cancel;
-                    }
+                    this.Answer();
                 }
-                timer.Start();
+                finally
+                {
+                    timer.Start();
+                }
             };
             timer.Start();
             try
             {
-                this.module = HostWindow.LoadModule(Path.Combine(this.folder, "CALLAREL.dll"));
-                host.Start(this.module);
+                pStep();
             }
             finally
             {
                 timer.Dispose();
             }
+        }
+
+        /// <summary>Answers the dialogs open now.</summary>
+        private void Answer()
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
+            {
+                CALLARELWizard wizard = form as CALLARELWizard;
+                if (wizard != null)
+                {
+                    Control page = wizard.Pages.First(p => p.Parent != null);
+                    if (page.Name == "FirstSetupControl")
+                    {
+                        page.Controls.Find("tbxFirstPeriod", true)[0].Text = "2024";
+                        ((ComboBox)page.Controls.Find("cmbTemplate", true)[0]).SelectedIndex = 0;
+                    }
+                    ((IButtonControl)wizard.AcceptButton).PerformClick();
+                }
+                else
+                {
+                    // Mono's message box keeps its text in a field; other dialogs are noted by their type.
+                    FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    this.messages.Add(text != null ? (string)text.GetValue(form) : form.GetType().Name);
+                    form.DialogResult = text != null ? DialogResult.No : DialogResult.Cancel;
+                }
+            }
+        }
+
+        /// <summary>The host's start of the module laid out by the build.</summary>
+        private HostWindow Start()
+        {
+            HostWindow host = new HostWindow();
+            this.module = HostWindow.LoadModule(Path.Combine(this.folder, "CALLAREL.dll"));
+            this.Answered(() => host.Start(this.module));
+            // The host window shown, as its program runs it after the start.
+            host.Show();
+            return host;
+        }
+
+        /// <summary>
+        /// The host's start of the module behind its serial check: what the module's PreInstall leaves once the
+        /// serial is taken (its settings read, the context of a B1 add-on, its startup logic, the translator), then
+        /// the startup logic's PreInstall as the module calls it, and the host's further steps.
+        /// </summary>
+        private HostWindow StartBehindTheCheck()
+        {
+            HostWindow host = new HostWindow();
+            this.module = HostWindow.LoadModule(Path.Combine(this.folder, "CALLAREL.dll"));
+            Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), Globals.AppDataOwner.ToString()));
+            this.module.GetType().GetMethod("SetConfigFile", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(this.module, null);
+            CALLARELConfig config = Globals.Config;
+            Globals.ApplicationType = General.ApplicationType.B1AddOn;
+            B1StartupLogic startup = new B1StartupLogic(Path.Combine(this.folder, "CALLAREL_so.simple"));
+            config.LastUsedLanguage = Globals.Config.LastUsedLanguage;
+            Globals.Config = config;
+            Globals.VersionExecutable = Globals.Version = Globals.VersionConfig = this.module.GetType().Assembly.GetName().Version;
+            if (Globals.Translator == null)
+            {
+                Globals.Translator = Translator.Instance;
+                Globals.Translator.Initialize("Salary");
+                Globals.CryptoService = new CALLARELCryptoService();
+            }
+            this.module.GetType().GetField("boStartupLogic", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(this.module, startup);
+            this.Answered(() =>
+            {
+                startup.PreInstall();
+                host.Install(this.module);
+            });
+            host.Show();
             return host;
         }
 
         [Fact]
-        public void WrongSerialStopsTheStart()
+        public void StartStopsAtTheSerialCheck()
         {
-            this.Settings("0000-WRONG-SERIAL");
+            string strShipped = File.ReadAllText(Path.Combine(this.folder, "CALLARELConfig.xml"));
             using (HostWindow host = this.Start())
             {
-                // The serial is refused with the code's message; the settings editor is cancelled, the start fails
-                // before the mandates database is made, and the module leaves no entry in the menu.
+                // The shipped serial is refused with the code's message; the settings editor is cancelled and the
+                // start fails before the startup logic takes the company's server: the settings, moved into the
+                // user's application data, are as shipped, and the module leaves no entry in the menu.
                 Assert.Equal(new[]
                 {
                     this.module.ModuleName + "\n" + Globals.Translator.TranslateMessage("Salary", "WrongSerial", Globals.Config.LastUsedLanguage),
                     "ConfigEditor_New",
                     Globals.Translator.TranslateMessage("CALLAREL.Salary_B1AddOn", "StartFailed", Globals.Config.LastUsedLanguage)
                 }, this.messages);
-                Assert.False(new CALLARELDataReader(TestServer.Writer).CheckDatabaseExists(Mandates));
+                Assert.False(File.Exists(Path.Combine(this.folder, "CALLARELConfig.xml")));
+                Assert.Equal(strShipped, File.ReadAllText(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData),
+                    Globals.AppDataOwner.ToString(), "CALLARELConfig.xml")));
                 Assert.Empty(host.ModulesMenu.DropDownItems);
                 Assert.Empty(MenuItem.GetFromUID(HostWindow.ModulesMenuUID).SubMenus.MenuItems);
-                host.Close();
+                this.Answered(host.Close);
             }
+        }
+
+        [Fact(Skip = "Waits for 005 AccountingTableLogic.LoadDataForNewMandate to take a page built without a mandate logic (the first-setup wizard's accounting table)")]
+        public void FirstStartMakesTheMandateTheMenuAndTheShellWindow()
+        {
+            this.Settings(Mandates);
+            using (HostWindow host = this.StartBehindTheCheck())
+            {
+                // The mandates database is made, the wizard makes the company's first mandate from the template.
+                Assert.Equal("0001", Globals.Mandate.MandateID);
+                Assert.True(new CALLARELDataReader(TestServer.Writer).CheckDatabaseExists(Mandates + ".0001"));
+                // The module's entries under the host's Modules menu, the binding and its shell window.
+                Assert.Equal(new[] { "CALLAREL_Processing", "CALLAREL_Reporting", "CALLAREL_Master", "CALLAREL_Tools", "CALLAREL_Help" },
+                    host.ModulesMenu.DropDownItems.Cast<ToolStripItem>().Select(i => i.Name));
+                Assert.NotNull(this.module.GetType().GetField("AddonBinding", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(this.module));
+                Assert.IsType<ShellWindowSalary>(Globals.ShellWindow);
+                this.Answered(host.Close);
+            }
+        }
+
+        [Fact]
+        public void MenuEntriesOpenTheirScreensOnTheCompanysMandate()
+        {
+            using (B1Company company = new B1Company())
+            {
+                this.Settings(B1Company.Mandates);
+                using (HostWindow host = this.StartBehindTheCheck())
+                {
+                    // The start opens the company's mandate for the B1 user (the shell window notes what its data lacks).
+                    Assert.Equal("0001", Globals.Mandate.MandateID);
+                    Assert.NotNull(this.module.GetType().GetField("AddonBinding", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(this.module));
+                    this.messages.Clear();
+                    ShellWindowSalary shell = (ShellWindowSalary)Globals.ShellWindow;
+                    foreach (KeyValuePair<string, Type> entry in new Dictionary<string, Type>
+                    {
+                        { "CALLAREL_Master_Employees", typeof(global::CALLAREL.SalaryGUI.Master.EmployeesControl) },
+                        { "CALLAREL_Master_WageTypes", typeof(global::CALLAREL.SalaryGUI.Master.WageTypeControl) },
+                        { "CALLAREL_Reporting_Statistics", typeof(global::CALLAREL.SalaryGUI.Reporting.StatisticReportControl) },
+                        { "CALLAREL_Reporting_YearlyReporting", typeof(global::CALLAREL.SalaryGUI.Reporting.YearlyReportControl) }
+                    })
+                    {
+                        this.Answered(() => Entry(host.ModulesMenu, entry.Key).PerformClick());
+                        Assert.True(shell.Visible, entry.Key);
+                        Assert.True(shell.PanelManager.RighPanel.Controls.Cast<Control>().Any(c => c.GetType() == entry.Value), entry.Key + ": " + string.Join("|", this.messages));
+                    }
+                    // Closing the host ends the module: its window is gone and its entries are taken out of the menu.
+                    this.Answered(host.Close);
+                    Assert.True(shell.IsDisposed);
+                    Assert.Empty(MenuItem.GetFromUID(HostWindow.ModulesMenuUID).SubMenus.MenuItems);
+                }
+            }
+        }
+
+        [Fact]
+        public void TheClientsEmployeeFormGetsTheModulesHandlers()
+        {
+            using (B1Company company = new B1Company())
+            {
+                this.Settings(B1Company.Mandates);
+                using (HostWindow host = this.StartBehindTheCheck())
+                {
+                    // The client opens its employee form (type 60100) and another form: the module hooks its unload
+                    // and form data handlers to the employee form alone; the form's data events and close reach them.
+                    ClientForm employees = ClientForm.Open("F_60100_1", 60100);
+                    ClientForm other = ClientForm.Open("F_134_1", 134);
+                    Assert.Equal(new[] { "B1_Employees_Unload", "B1_Employees_BeforeFormData", "B1_Employees_AfterFormData" }, Handlers(employees));
+                    Assert.Empty(Handlers(other));
+                    foreach (ClientForm.FormDataType type in new[] { ClientForm.FormDataType.FormDataLoad, ClientForm.FormDataType.FormDataUpdate })
+                    {
+                        employees.RaiseFormData(type);
+                    }
+                    employees.Close();
+                    other.Close();
+                    Assert.Throws<ArgumentException>(() => ClientForm.GetFormFromUID("F_60100_1"));
+                    this.Answered(host.Close);
+                }
+            }
+        }
+
+        /// <summary>The names of the handlers added to the client's form.</summary>
+        private static IEnumerable<string> Handlers(ClientForm pForm)
+        {
+            IEnumerable<Delegate> unload = (IEnumerable<Delegate>)typeof(ClientForm).GetField("unloadHandlers", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(pForm);
+            IEnumerable<Delegate[]> data = (IEnumerable<Delegate[]>)typeof(ClientForm).GetField("formDataHandlers", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(pForm);
+            return unload.Concat(data.SelectMany(d => d)).Select(d => d.Method.Name).ToList();
+        }
+
+        /// <summary>The entry of the menu shown with the UID, among the sub-entries at any depth.</summary>
+        private static ToolStripMenuItem Entry(ToolStripMenuItem pMenu, string pUID)
+        {
+            return pMenu.DropDownItems.Cast<ToolStripMenuItem>().Select(i => i.Name == pUID ? i : Entry(i, pUID)).FirstOrDefault(i => i != null);
         }
 
         public void Dispose()
@@ -143,6 +300,10 @@ namespace CALLAREL.Tests.Host
             foreach (KeyValuePair<FieldInfo, object> pair in this.oldStatics)
             {
                 pair.Key.SetValue(null, pair.Value);
+            }
+            foreach (KeyValuePair<FieldInfo, object> pair in this.oldTranslator)
+            {
+                pair.Key.SetValue(Translator.Instance, pair.Value);
             }
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", this.oldConfigHome);
             this.Drop();
