@@ -200,7 +200,7 @@ namespace CALLAREL.Tests.Host
             }
         }
 
-        [Fact(Skip = "Waits for 005 AccountingTableLogic.LoadDataForNewMandate to take a page built without a mandate logic (the first-setup wizard's accounting table)")]
+        [Fact]
         public void FirstStartMakesTheMandateTheMenuAndTheShellWindow()
         {
             this.Settings(Mandates);

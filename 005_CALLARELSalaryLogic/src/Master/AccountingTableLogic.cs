@@ -232,7 +232,7 @@ namespace CALLAREL.SalaryLogic.Master
 			if(Globals.ApplicationType != CALLAREL.Constants.General.ApplicationType.Financial)
 			{
 				CALLAREL.Data.Mandate.MandatesDataSet.MandatesRow
-					stdRow = this.boMandateLogic.GetTemplateRow();
+					stdRow = this.boMandateLogic == null ? null : this.boMandateLogic.GetTemplateRow();
 
 				if(stdRow != null)
 				{	
