@@ -59,6 +59,50 @@ namespace CALLAREL.Tests.SalaryGUI
         }
 
         [Fact]
+        public void TheEmployeesChosenArePrintedWithTheirDetails()
+        {
+            shell.Open<EmployeesControl>(shell.Binding.MasterEmployees);
+            ProcessingShell.SelectAll(shell.Browser());
+            // The print asks for the details to print (all information by default), then for the PDF file.
+            string strPdf = Path.Combine(Path.GetTempPath(), "TestGuiEmployees" + Guid.NewGuid().ToString("N") + ".pdf");
+            shell.Files.Enqueue(strPdf);
+            using (shell.Answer<EmployeesPrintOption>(form => shell.Click(form, "btnOk")))
+                shell.Window.PanelManager.Print(false, false, true, false);
+            string strText = ProcessingShell.Text(strPdf);
+            File.Delete(strPdf);
+            Assert.Empty(shell.Messages);
+            Assert.NotNull(strText);
+            Assert.All(new[] { "Beispiel Beat", "Rossi Carla" }, n => Assert.Contains(n, strText));
+            // With details: Anna's bank account among them.
+            Assert.Contains("CH4431999123000889012", strText);
+            // The window takes input again once the options are chosen.
+            Assert.True(shell.Window.Enabled);
+        }
+
+        [Fact]
+        public void AnEventOfTheEmployeeIsSaved()
+        {
+            EmployeesControl screen = Open("100");
+            shell.Tab(screen, "tabctrlEmployees", "tabpageEmployer");
+            // The events form opens on Insert in the events list.
+            using (shell.Answer<EmployeesEventsForm>(form =>
+            {
+                ((CALLAREL.Library.Controls.CALLARELDatePicker)form.Controls.Find("dpickFrom", true)[0]).Value = new DateTime(2025, 6, 2);
+                shell.Type(form, "tbxNote", "Militärdienst");
+                shell.Click(form, "btnOK");
+            }))
+                SalaryShell.Press(screen.Controls.Find("dgridEvents", true)[0], Keys.Insert);
+            shell.Click(screen, "btnApply");
+            Assert.Empty(shell.Messages);
+
+            SalaryDataset ds = Stored();
+            ds.TAEvents.Fill(ds.EmployeesEvents, Globals.Mandate.Period);
+            int iAnna = Employee(ds, "100").EmployeeID;
+            Assert.Equal(new[] { "Militärdienst 02.06.2025" }, ds.EmployeesEvents.Cast<SalaryDataset.EmployeesEventsRow>()
+                .Where(e => e.EmployeeID == iAnna).Select(e => e.Notes + " " + e.FromDate.ToString("dd.MM.yyyy")));
+        }
+
+        [Fact]
         public void ANewEmployeeIsSavedWithHisBankAccount()
         {
             EmployeesControl screen = shell.Open<EmployeesControl>(shell.Binding.MasterEmployees);

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using CALLAREL.Data.Salary;
@@ -9,7 +10,7 @@ using Xunit;
 
 namespace CALLAREL.Tests.SalaryGUI
 {
-    /// <summary>The wage types, contributions and accounting table screens as the menu opens them.</summary>
+    /// <summary>The wage types, contributions, withholding tax and accounting table screens as the menu opens them.</summary>
     [Collection("Database")]
     public class MasterTablesTests : IClassFixture<SalaryShell>
     {
@@ -69,6 +70,47 @@ namespace CALLAREL.Tests.SalaryGUI
             shell.Click(screen, "btnApply");
             Assert.Empty(shell.Messages);
             Assert.Equal(5.35m, Stored().Contributions.FindByPeriodContributionType(Globals.Mandate.Period, "AHVEE").Value);
+        }
+
+        /// <summary>A canton's withholding tax tariff in the tax authorities' fixed-column text format.</summary>
+        private static string Tariff()
+        {
+            // In the temporary folder itself: the file dialog remembers the folder, which must stay.
+            string strFile = Path.Combine(Path.GetTempPath(), "TestGuiTariff" + Guid.NewGuid().ToString("N") + ".txt");
+            // Header: canton, issue date (year, month, day from column 19); a tariff line: code (columns 4-15 and 42),
+            // income limit and step (24-32, 33-41, in hundredths), rate (54-58, in hundredths of a percent).
+            File.WriteAllLines(strFile, new[]
+            {
+                "00ZH".PadRight(19) + "20250101".PadRight(20),
+                "0601" + "A0N".PadRight(12) + "".PadRight(8) + "000500000" + "000010000" + "N" + "".PadRight(11) + "00250" + "    ",
+            });
+            return strFile;
+        }
+
+        [Fact]
+        public void WithholdingTaxImportsACantonsTariffAndSavesItsCommission()
+        {
+            WithholdControl screen = shell.Open<WithholdControl>(shell.Binding.WithHoldTax);
+            UltraGrid status = (UltraGrid)screen.Controls.Find("dgridStatus", true)[0];
+            Assert.Empty(Listed(status, "CantonName"));
+
+            string strTariff = Tariff();
+            shell.Files.Enqueue(strTariff);
+            shell.Click(screen, "btnUpdate");
+            File.Delete(strTariff);
+            Assert.Empty(shell.Files);
+            // The import reports its success in a box (its text is missing from the translations).
+            Assert.EndsWith(": OK", Assert.Single(shell.Messages));
+            shell.Messages.Clear();
+            Assert.Equal(new[] { "Zürich" }, Listed(status, "CantonName"));
+
+            status.Rows[0].Activate();
+            shell.Type(screen, "tbxCommission1", "2.5");
+            shell.Click(screen, "btnApply");
+            Assert.Empty(shell.Messages);
+            SalaryDataset ds = new SalaryDataset(Globals.Mandate.SalaryConnectionString, Globals.Mandate.Period, "DE", "000");
+            ds.FillWithholdStatusByPeriod(Globals.Mandate.Period);
+            Assert.Equal(2.5m, ds.WithholdStatus.FindByCantonIDPeriod("ZH", Globals.Mandate.Period).Commission1);
         }
 
         [Fact]

@@ -62,16 +62,7 @@ namespace CALLAREL.Tests.SalaryGUI
             {
                 foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
                 {
-                    // A file dialog: its name box offers the file's name; it is given the next file of the test.
-                    ComboBox name = form.AcceptButton == null ? null : form.Controls.OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle != ComboBoxStyle.DropDownList);
-                    if (name != null && this.Files.Count > 0)
-                    {
-                        this.Printed.Add(name.Text);
-                        name.Text = this.Files.Dequeue();
-                        form.AcceptButton.PerformClick();
-                        continue;
-                    }
-                    if (this.Answer(form))
+                    if (AnswerFile(form, this.Files, this.Printed) || this.Answer(form))
                     {
                         continue;
                     }
@@ -93,6 +84,23 @@ namespace CALLAREL.Tests.SalaryGUI
             };
             this.watchdog.Start();
             this.Binding = new SalaryAddonBinding();
+        }
+
+        /// <summary>
+        /// A file dialog (its name box offers the file's name) is given the next of the files, as a user types its name and
+        /// accepts; false for another form or when no file is left.
+        /// </summary>
+        internal static bool AnswerFile(Form pForm, Queue<string> pFiles, List<string> pOffered)
+        {
+            ComboBox name = pForm.AcceptButton == null ? null : pForm.Controls.OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle != ComboBoxStyle.DropDownList);
+            if (name == null || pFiles.Count == 0)
+            {
+                return false;
+            }
+            pOffered.Add(name.Text);
+            name.Text = pFiles.Dequeue();
+            pForm.AcceptButton.PerformClick();
+            return true;
         }
 
         /// <summary>The screen of the type in the window's right panel.</summary>

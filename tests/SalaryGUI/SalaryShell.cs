@@ -36,6 +36,9 @@ namespace CALLAREL.Tests.SalaryGUI
         public readonly List<string> Messages = new List<string>();
         public readonly SalaryAddonBinding Binding;
 
+        /// <summary>The files the next file dialogs are given, in turn (see <see cref="ProcessingShell.AnswerFile"/>).</summary>
+        public readonly Queue<string> Files = new Queue<string>();
+
         public SalaryShell()
         {
             // The program runs in its Swiss users' regional settings (the screens read dates in de-CH).
@@ -60,7 +63,9 @@ namespace CALLAREL.Tests.SalaryGUI
             watchdog.Tick += delegate
             {
                 foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
-                    if (form.GetType().FullName.StartsWith("System.Windows.Forms.MessageBox") || form.GetType().Namespace == "CALLAREL.Library.Messages")
+                    if (form.Visible && form.Modal && ProcessingShell.AnswerFile(form, Files, new List<string>()))
+                        continue;
+                    else if (form.GetType().FullName.StartsWith("System.Windows.Forms.MessageBox") || form.GetType().Namespace == "CALLAREL.Library.Messages")
                     {
                         Messages.Add(form.Text + ": " + string.Join(" ", Texts(form)));
                         form.Close();
