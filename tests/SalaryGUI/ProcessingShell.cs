@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using CALLAREL.Data;
 using CALLAREL.Library;
 using CALLAREL.SalaryGUI.B1;
 using CALLAREL.Tests.Data;
@@ -48,16 +47,8 @@ namespace CALLAREL.Tests.SalaryGUI
             Directory.CreateDirectory(this.Folder);
             // The user's desktop, where the file dialogs start, is the test's folder.
             Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", this.Folder);
-            // The add-on's start binds the mandate to the B1 company (006 B1StartupLogic.UpdateMandate), which keeps the
-            // add-on's application type when the window opens the mandate.
-            new CALLARELDataAdapter(SqlServerConnection.SetDatabase(TestServer.Writer, pMandates))
-                .ExecuteNonQuery("UPDATE [Mandates] SET [ExternalDBName] = 'SBO_DEMO' WHERE [MandateID] = '0999'");
-            // The module's processing menu under the client's modules menu, with the entries the window switches.
-            MenuItem processing = MenuItem.CreateNew("CALLAREL_Processing");
-            processing.Type = MenuItem.MenuType.mt_POPUP;
-            MenuItem.GetFromUID("43544").SubMenus.AddMenuItem(processing);
-            processing.SubMenus.AddMenuItem(MenuItem.CreateNew("CALLAREL_Processing_PaymentOrder"));
-            processing.SubMenus.AddMenuItem(MenuItem.CreateNew("CALLAREL_Processing_PostPaySlip"));
+            // The mandate bound to the B1 company keeps the add-on's application type when the window opens it.
+            SalaryShell.AsTheStartLeavesIt(pMandates);
             this.watchdog.Tick += delegate
             {
                 foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
@@ -143,17 +134,6 @@ namespace CALLAREL.Tests.SalaryGUI
             UltraGridRow[] rows = pGrid.Rows.Cast<UltraGridRow>().Where(r => r.IsDataRow && Equals(r.Cells[pColumn].Value, pValue)).ToArray();
             Assert.True(rows.Length == 1, pGrid.Name + ": " + string.Join("; ", pGrid.Rows.Cast<UltraGridRow>().Where(r => r.IsDataRow).Select(r => r.Cells[pColumn].Value)));
             return rows[0];
-        }
-
-        /// <summary>Runs the window messages until the condition holds, at most the given seconds.</summary>
-        public static void PumpUntil(Func<bool> pDone, double pSeconds = 20)
-        {
-            Stopwatch watch = Stopwatch.StartNew();
-            while (!pDone() && watch.Elapsed.TotalSeconds < pSeconds)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(20);
-            }
         }
 
         /// <summary>A file of the test's folder for the next file dialog.</summary>

@@ -144,7 +144,7 @@ namespace CALLAREL.Tests.SalaryGUI
             this.PrintPaySlips();
             this.shell.Binding.PaymentOrder();
             PaymentOrderControl screen = this.shell.Screen<PaymentOrderControl>();
-            ProcessingShell.PumpUntil(() => false, 0.5);
+            SalaryShell.PumpUntil(() => false, 0.5);
             screen.Controls.Find("tbxPaymentReason", true)[0].Text = "Lohn Januar";
 
             // The demo company's bank pays by ISO file: the file is asked for, then the bank order and the cash list print.
@@ -173,7 +173,7 @@ namespace CALLAREL.Tests.SalaryGUI
         {
             this.PrintPaySlips();
             this.shell.Binding.PostPaySlip();
-            ProcessingShell.PumpUntil(() => false, 0.5);
+            SalaryShell.PumpUntil(() => false, 0.5);
 
             // The posting screen's reports of the month not yet posted: the salary summary and the journal.
             string strSummary = this.shell.File("Summary.pdf");

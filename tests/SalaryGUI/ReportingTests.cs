@@ -53,7 +53,7 @@ namespace CALLAREL.Tests.SalaryGUI
         public void PostedPaySlipsArePrintedAgain()
         {
             this.shell.Binding.ReportingPostedPaySlips();
-            ProcessingShell.PumpUntil(() => false, 0.5);
+            SalaryShell.PumpUntil(() => false, 0.5);
             // The employees chosen in the browser; the posted month is the only one.
             ProcessingShell.SelectAll(Employees());
             string text = this.shell.PrintPdf();
@@ -69,7 +69,7 @@ namespace CALLAREL.Tests.SalaryGUI
         public void YearlyOldAgeAccountsArePrinted()
         {
             this.shell.Binding.ReportingYearlyReports();
-            ProcessingShell.PumpUntil(() => false, 0.5);
+            SalaryShell.PumpUntil(() => false, 0.5);
             ProcessingShell.SelectAll(Employees());
             YearlyReportControl screen = this.shell.Screen<YearlyReportControl>();
             ((CheckBox)screen.Controls.Find("cbxOldAge", true)[0]).Checked = true;
@@ -87,7 +87,7 @@ namespace CALLAREL.Tests.SalaryGUI
         public void WageStatisticsArePrinted()
         {
             this.shell.Binding.ReportingStatistics();
-            ProcessingShell.PumpUntil(() => false, 0.5);
+            SalaryShell.PumpUntil(() => false, 0.5);
             ProcessingShell.SelectAll(Employees());
             // The monthly wage (wage type 1000) in the first column, as its amount.
             StatisticReportControl screen = this.shell.Screen<StatisticReportControl>();

@@ -45,19 +45,8 @@ namespace CALLAREL.Tests.SalaryGUI
             // (The tests may run on other threads than the fixture.)
             CultureInfo.DefaultThreadCurrentCulture = Thread.CurrentThread.CurrentCulture = new CultureInfo("de-CH");
             demo = new DemoMandate(MandatesDatabase);
-            // The add-on's start binds the mandate to the B1 company it runs in (the SAP stand-in's SBO_DEMO).
-            MandatesDataSet mandates = new MandatesDataSet(SqlServerConnection.SetDatabase(TestServer.Writer, MandatesDatabase), "000");
-            mandates.FillMandates();
-            MandatesDataSet.MandatesRow mandate = mandates.Mandates.Single(m => m.MandateID.Trim() == "0999");
-            mandate.ExternalDBName = "SBO_DEMO";
-            mandates.taMandate.Update(mandate);
+            AsTheStartLeavesIt(MandatesDatabase);
             Globals.ApplicationType = General.ApplicationType.B1AddOn;
-            // The module's processing entries in the client's modules menu, which its start makes before Run() creates the
-            // binding and the window switches (the module's assembly itself stays unloaded: the host tests load it by file).
-            MenuItem processing = MenuItem.CreateNew("CALLAREL_Processing");
-            MenuItem.GetFromUID("43544").SubMenus.AddMenuItem(processing);
-            processing.SubMenus.AddMenuItem(MenuItem.CreateNew("CALLAREL_Processing_PaymentOrder"));
-            processing.SubMenus.AddMenuItem(MenuItem.CreateNew("CALLAREL_Processing_PostPaySlip"));
             Binding = new SalaryAddonBinding();
             Globals.ShellWindow.HideSplashScreen();
             watchdog.Tick += delegate
@@ -72,6 +61,26 @@ namespace CALLAREL.Tests.SalaryGUI
                     }
             };
             watchdog.Start();
+        }
+
+        /// <summary>
+        /// What the add-on's start leaves before Run() creates the binding: the demo mandate bound to the B1 company it runs
+        /// in (the SAP stand-in's SBO_DEMO; 006 B1StartupLogic.UpdateMandate), and the module's processing menu under the
+        /// client's modules menu with the entries the window switches (the module's assembly itself stays unloaded: the
+        /// host tests load it by file).
+        /// </summary>
+        internal static void AsTheStartLeavesIt(string pMandatesDatabase)
+        {
+            MandatesDataSet mandates = new MandatesDataSet(SqlServerConnection.SetDatabase(TestServer.Writer, pMandatesDatabase), "000");
+            mandates.FillMandates();
+            MandatesDataSet.MandatesRow mandate = mandates.Mandates.Single(m => m.MandateID.Trim() == "0999");
+            mandate.ExternalDBName = "SBO_DEMO";
+            mandates.taMandate.Update(mandate);
+            MenuItem processing = MenuItem.CreateNew("CALLAREL_Processing");
+            processing.Type = MenuItem.MenuType.mt_POPUP;
+            MenuItem.GetFromUID("43544").SubMenus.AddMenuItem(processing);
+            processing.SubMenus.AddMenuItem(MenuItem.CreateNew("CALLAREL_Processing_PaymentOrder"));
+            processing.SubMenus.AddMenuItem(MenuItem.CreateNew("CALLAREL_Processing_PostPaySlip"));
         }
 
         private static IEnumerable<string> Texts(Control pControl)

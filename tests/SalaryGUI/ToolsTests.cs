@@ -94,7 +94,7 @@ namespace CALLAREL.Tests.SalaryGUI
             {
                 shell.Binding.ToolsBrirelio();
                 BrirelioControl screen = shell.Screen<BrirelioControl>();
-                ProcessingShell.PumpUntil(() => false, 0.5);
+                SalaryShell.PumpUntil(() => false, 0.5);
                 screen.Controls.Find("tbxEmail", true)[0].Text = "anna.muster@muster.ch";
                 screen.Controls.Find("tbxRespPerson", true)[0].Text = "Anna Muster";
                 screen.Controls.Find("tbxPhone", true)[0].Text = "044 123 45 67";
