@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using CALLAREL.Data.Salary;
 using CALLAREL.Library;
 using CALLAREL.SalaryGUI.Master;
+using CALLAREL.Tests.SalaryLogic;
 using Infragistics.Win.UltraWinGrid;
 using Xunit;
 
@@ -21,19 +22,6 @@ namespace CALLAREL.Tests.SalaryGUI
         public MasterEmployeesTests(SalaryShell pShell)
         {
             shell = pShell;
-        }
-
-        private static SalaryDataset Stored()
-        {
-            SalaryDataset ds = new SalaryDataset(Globals.Mandate.SalaryConnectionString, Globals.Mandate.Period, "DE", "000");
-            ds.FillEmployeeTable();
-            ds.FillEmployeeMutationsTable();
-            return ds;
-        }
-
-        private static SalaryDataset.EmployeesRow Employee(SalaryDataset pDs, string pNumber)
-        {
-            return pDs.Employees.Cast<SalaryDataset.EmployeesRow>().SingleOrDefault(e => e.EmployeeNumber == pNumber);
         }
 
         private EmployeesControl Open(string pNumber)
@@ -55,7 +43,7 @@ namespace CALLAREL.Tests.SalaryGUI
             shell.Type(screen, "tbxFirstName", "Annette");
             shell.Click(screen, "btnApply");
             Assert.Empty(shell.Messages);
-            Assert.Equal("Annette", Employee(Stored(), "100").FirstName);
+            Assert.Equal("Annette", EmployeesLogicTests.Employee(EmployeesLogicTests.Salary(), "100").FirstName);
         }
 
         [Fact]
@@ -95,9 +83,9 @@ namespace CALLAREL.Tests.SalaryGUI
             shell.Click(screen, "btnApply");
             Assert.Empty(shell.Messages);
 
-            SalaryDataset ds = Stored();
+            SalaryDataset ds = EmployeesLogicTests.Salary();
             ds.TAEvents.Fill(ds.EmployeesEvents, Globals.Mandate.Period);
-            int iAnna = Employee(ds, "100").EmployeeID;
+            int iAnna = EmployeesLogicTests.Employee(ds, "100").EmployeeID;
             Assert.Equal(new[] { "Militärdienst 02.06.2025" }, ds.EmployeesEvents.Cast<SalaryDataset.EmployeesEventsRow>()
                 .Where(e => e.EmployeeID == iAnna).Select(e => e.Notes + " " + e.FromDate.ToString("dd.MM.yyyy")));
         }
@@ -135,11 +123,11 @@ namespace CALLAREL.Tests.SalaryGUI
             shell.Click(screen, "btnApply");
             Assert.Empty(shell.Messages);
 
-            SalaryDataset ds = Stored();
-            SalaryDataset.EmployeesRow dora = Employee(ds, "200");
+            SalaryDataset ds = EmployeesLogicTests.Salary();
+            SalaryDataset.EmployeesRow dora = EmployeesLogicTests.Employee(ds, "200");
             Assert.Equal(new object[] { "Dora", "Neu", new DateTime(1990, 5, 10), "F", "7569217076985", new DateTime(2025, 3, 1), "Winterthur" },
                 new object[] { dora.FirstName, dora.LastName, dora.Birthday, dora.Sex, dora.SVNumber, dora.EntryDate, dora.City });
-            Assert.Equal("7561234567897", Employee(ds, "100").SVNumber);
+            Assert.Equal("7561234567897", EmployeesLogicTests.Employee(ds, "100").SVNumber);
             ds.FillEmployeeAllBancs();
             Assert.Equal(new[] { "Raiffeisen CH9300762011623852957" }, ds.EmployeesBancs.Cast<SalaryDataset.EmployeesBancsRow>().Where(b => b.EmployeeID == dora.EmployeeID).Select(b => b.BancName + " " + b.IBAN));
         }

@@ -27,7 +27,8 @@ namespace CALLAREL.Tests.SalaryLogic
             this.demo.Dispose();
         }
 
-        private static SalaryDataset Salary()
+        /// <summary>The employees of the open mandate's period, with their change records, as stored.</summary>
+        internal static SalaryDataset Salary()
         {
             SalaryDataset ds = new SalaryDataset(Globals.Mandate.SalaryConnectionString, Globals.Mandate.Period, "DE", "000");
             ds.FillEmployeeTable();
@@ -35,7 +36,7 @@ namespace CALLAREL.Tests.SalaryLogic
             return ds;
         }
 
-        private static SalaryDataset.EmployeesRow Employee(SalaryDataset pDs, string pNumber)
+        internal static SalaryDataset.EmployeesRow Employee(SalaryDataset pDs, string pNumber)
         {
             return pDs.Employees.Cast<SalaryDataset.EmployeesRow>().SingleOrDefault(e => e.EmployeeNumber == pNumber);
         }
