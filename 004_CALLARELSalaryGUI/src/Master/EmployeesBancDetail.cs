@@ -335,9 +335,6 @@ namespace CALLAREL.SalaryGUI.Master
             // opens.
             CurrentMethod = pRowData[boEmployeesLogic.ColumnBancsMethod].ToString();
             this.ShowDialog(Globals.ShellWindow);
-            // The form only hides (its closing is cancelled); Mono enables the windows a dialog
-            // disabled only when it closes, so the shell is enabled again, as Windows does.
-            Globals.ShellWindow.Enabled = true;
         }
 
         #region Event handlers

@@ -211,9 +211,6 @@ namespace CALLAREL.SalaryGUI.Master
                 // The chosen option is read further down to pick the report file and to answer the
                 // PrintDetails parameter.
                 oPrintOptions.ShowDialog(oShellWindow);
-                // The options only hide; Mono enables the windows a dialog disabled only when it closes, so the
-                // shell is enabled again, as Windows does.
-                oShellWindow.Enabled = true;
 
                 ArrayList pEmployees = new ArrayList();
                 foreach (UltraGridRow ae in ctrDataBrowser.dgridDataGridView.Selected.Rows)

@@ -126,9 +126,6 @@ namespace CALLAREL.SalaryGUI.Master
             // Reset for each showing because the instance is reused.
             lOkClicked = false;
             DialogResult dlgret = this.ShowDialog(Globals.ShellWindow);
-            // The form only hides (its closing is cancelled); Mono enables the windows a dialog
-            // disabled only when it closes, so the shell is enabled again, as Windows does.
-            Globals.ShellWindow.Enabled = true;
             return dlgret;
         }
 

@@ -513,6 +513,19 @@ namespace CALLAREL.Library.Controls
         /// <summary>
         /// Clean up any resources being used.
         /// </summary>
+        /// <summary>
+        /// A dialog that only hides (its closing cancelled) ends its ShowDialog; Windows then enables the window it
+        /// disabled, Mono only when the dialog closes, so the owner is enabled again here.
+        /// </summary>
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            if (!this.Visible && this.Modal && this.Owner != null)
+            {
+                this.Owner.Enabled = true;
+            }
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && components != null)
