@@ -246,22 +246,31 @@ namespace CALLAREL.Constants
 			// the value 009 sets at start-up: all three name the add-on.
 			SalaryApplicationAddOn = B1,
 			B1AddOn = B1,
+			// The add-on's B1 work is read under these names too: the charge-off's reversal in B1 (005 ChargeOffLogic,
+			// SAP), the company's accounts (004 EmployeesControl, SAP_B1), the employees synchronised with and deleted
+			// in B1 (004 EmployeesControl, PAYROLL and B1UI; PrintPaySlipControl, OfflineB1) and the mandate kept with
+			// its company and write rights "in B1" (007 Mandate, SCSVOInterface).
+			SAP = B1,
+			SAP_B1 = B1,
+			PAYROLL = B1,
+			B1UI = B1,
+			OfflineB1 = B1,
+			SCSVOInterface = B1,
 			None,
 			Setup,
 			Client,
 			Wizard,
 			ManagementApplication,
-			SCSVOInterface,
-			SCSVO,
 			SalaryB1,
-			B1UI,
-			OfflineB1,
-			SAP,
-			SAP_B1,
 			KOB,
 			MANDANTENCENTER,
 			PersonalEdition,
 			PersonalEdition2,
+			// The Personal Edition with a finance firm (004 ShellWindowSalary sets PersonalEdition2 once the month's
+			// finance path is found) is read as SCSVO by the posting (005 PostPaySlipLogic) and as
+			// CALLARELLohnELLELIA by the charge-off (005 ChargeOffLogic): all three name it.
+			SCSVO = PersonalEdition2,
+			CALLARELLohnELLELIA = PersonalEdition2,
 			Financial,
 			ExtendedPrintRequests,
 			CALLAREL_SMART,
@@ -275,7 +284,6 @@ namespace CALLAREL.Constants
 			ASP_IFRAME,
 			Salary,
 			Remarks,
-			PAYROLL,
 			OutlookClient,
 			MDI,
 			Leonardo,
@@ -283,7 +291,6 @@ namespace CALLAREL.Constants
 			ESSModule,
 			CallarelAdmin,
 			CFControl,
-			CALLARELLohnELLELIA
 		}
 
 		public enum ContributionType
