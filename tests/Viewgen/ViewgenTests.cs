@@ -96,6 +96,34 @@ namespace CALLAREL.Tests.Viewgen
         }
 
         [Fact]
+        public void PlainDeclarationGivesTheSameCertificatesAsTheEnvelope()
+        {
+            // decl.xml with a third person, in its envelope and as a plain declaration (root sd:SalaryDeclaration).
+            XmlDocument envelope = new XmlDocument();
+            envelope.Load(Decl);
+            XmlNamespaceManager ns = new XmlNamespaceManager(envelope.NameTable);
+            ns.AddNamespace("sd", VersionUtils.GetSalaryDeclarationNS(Version.sd20051002));
+            XmlNode third = envelope.SelectSingleNode("//sd:Person[2]", ns).CloneNode(true);
+            third.SelectSingleNode(".//sd:Lastname", ns).InnerText = "Keller";
+            third.SelectSingleNode(".//sd:EmployeeNumber", ns).InnerText = "3001";
+            envelope.SelectSingleNode("//sd:Staff", ns).AppendChild(third);
+            XmlDocument plain = new XmlDocument();
+            plain.AppendChild(plain.CreateElement("sd", "SalaryDeclaration", ns.LookupNamespace("sd")))
+                .AppendChild(plain.ImportNode(envelope.SelectSingleNode("//sd:Company", ns), true));
+
+            string[][] certificates = new[] { envelope, plain }.Select(doc =>
+            {
+                string dir = NewDir();
+                doc.Save(Path.Combine(dir, "decl.xml"));
+                Run(dir, "-m", "-o", "out", "-p", "TaxAccountingReport", "-x", "decl.xml");
+                return Directory.GetFiles(Path.Combine(dir, "out")).OrderBy(f => f).Select(f => Path.GetFileName(f) + PdfText(f)).ToArray();
+            }).ToArray();
+            Assert.Equal(3, certificates[1].Length);
+            Assert.Contains("Olivier Keller", certificates[1][2]);
+            Assert.Equal(certificates[0], certificates[1]);
+        }
+
+        [Fact]
         public void MissingXmlFileIsReported()
         {
             string dir = NewDir();
