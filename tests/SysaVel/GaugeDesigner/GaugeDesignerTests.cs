@@ -1,4 +1,5 @@
 using System;
+using Bitmap = System.Drawing.Bitmap;
 using Color = System.Drawing.Color;
 using System.IO;
 using System.Linq;
@@ -67,6 +68,60 @@ namespace CALLAREL.Tests.SysaVel.GaugeDesigner
 				var savedEllipse = (Ellipse)saved.Elements[1];
 				Assert.Equal(new VectorRectangle(200, 200, 400, 300), savedEllipse.Bounds);
 				Assert.Equal(Color.Red.ToArgb(), ((SolidFill)savedEllipse.Fill).Color.ToArgb());
+			}
+			finally
+			{
+				File.Delete(file);
+			}
+		}
+
+		[Fact]
+		public void StarAndDigitalTextArePlacedFromTheInsertMenuAndSaved()
+		{
+			string file = Path.Combine(Path.GetTempPath(), "gauge-" + Guid.NewGuid().ToString("N") + ".imk");
+			XSerializationManager.Write(new Instrument { Name = "Gauge", Size = new Vector(1200, 800) }, file);
+			try
+			{
+				using (DesignerForm form = Instrument.CreateInstrumentDesignerForm())
+				{
+					typeof(DesignerForm).GetMethod("Open", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(bool), typeof(string) }, null)
+						.Invoke(form, new object[] { false, file });
+					ToolStripMenuItem insert = Field<ToolStripMenuItem>(form, "insertToolStripMenuItem");
+					ViewFrame view = Field<ViewFrame>(form, "viewFrame1");
+					Action<string, string, MouseArguments, MouseArguments> place = (category, name, from, to) =>
+					{
+						insert.DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Text == category)
+							.DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Text == name).PerformClick();
+						view.Manager.Tool.MouseDown(from);
+						view.Manager.Tool.MouseUp(to);
+					};
+					// A star dragged from its centre (400, 400) out to its radius, then made red; a digital text from corner to corner.
+					place("Primitives", "Star", At(460, 460), At(460, 160));
+					view.Manager.Tool.MouseDown(At(460, 460));
+					view.Manager.Tool.MouseUp(At(460, 460));
+					Field<ToolStripSplitButton>(form, "fillToolStripSplitButton").DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "Red").PerformClick();
+					place("Specialized", "DigitalText", At(760, 160), At(1160, 460));
+					Field<ToolStripMenuItem>(form, "saveToolStripMenuItem").PerformClick();
+				}
+				var saved = (Instrument)XSerializationManager.Read(file);
+				var star = saved.Elements.OfType<Star>().Single();
+				Assert.Equal(new Vector(400, 400), star.Center);
+				Assert.Equal(300, star.Radius, 6);
+				Assert.Equal(100, star.InternalRadius, 6);
+				var text = saved.Elements.OfType<global::SysaVel.Instrumentation.Model.Specialized.DigitalText>().Single();
+				Assert.Equal(new VectorRectangle(700, 100, 400, 300), text.Bounds);
+				Assert.Equal("Digital Text", text.Text);
+				Assert.Equal(Color.LightBlue.ToArgb(), text.ActiveColor.ToArgb());
+
+				// Document units are 1/300 inch, 96 pixels to the inch: the star's upper point is red, the notch beside it
+				// (within the radius, outside the inner one) is not; the digital text's rectangle is black.
+				Func<Bitmap, double, double, int> pixel = (bitmap, x, y) => bitmap.GetPixel((int)(x * 96 / 300), (int)(y * 96 / 300)).ToArgb();
+				using (Bitmap bitmap = global::CALLAREL.Tests.SysaVel.Instrumentation.GaugeTests.Paint(saved, 384, 256))
+				{
+					Assert.Equal(Color.Red.ToArgb(), pixel(bitmap, 400, 150));
+					Assert.Equal(Color.White.ToArgb(), pixel(bitmap, 547, 198));
+					Assert.Equal(Color.Black.ToArgb(), pixel(bitmap, 1050, 380));
+				}
 			}
 			finally
 			{

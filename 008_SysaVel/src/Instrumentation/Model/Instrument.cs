@@ -77,6 +77,7 @@ namespace SysaVel.Instrumentation.Model
 				new Element.CategoryType("Scale Elements", typeof(RangedLevel), (int)HostContext.All),
 				new Element.CategoryType("Scale Elements", typeof(Tank), (int)HostContext.All),
 				new Element.CategoryType("Specialized", typeof(Specialized.Digits), (int)HostContext.All),
+				new Element.CategoryType("Specialized", typeof(Specialized.DigitalText), (int)HostContext.All),
 				new Element.CategoryType("Specialized", typeof(Frame), (int)HostContext.All),
 				new Element.CategoryType("Specialized", typeof(RingSector), (int)HostContext.All),
 
@@ -84,6 +85,7 @@ namespace SysaVel.Instrumentation.Model
 				new Element.CategoryType("Primitives", typeof(RoundedRectangle), (int)HostContext.Drawing),
 				new Element.CategoryType("Primitives", typeof(Ellipse), (int)HostContext.Drawing),
 				new Element.CategoryType("Primitives", typeof(Circle), (int)HostContext.Drawing),
+				new Element.CategoryType("Primitives", typeof(Star), (int)HostContext.Drawing),
 				new Element.CategoryType("Primitives", typeof(Arc), (int)HostContext.Drawing),
 				new Element.CategoryType("Primitives", typeof(Pie), (int)HostContext.Drawing),
 				new Element.CategoryType("Primitives", typeof(Line), (int)HostContext.Drawing),

@@ -196,6 +196,51 @@ namespace SysaVel.Instrumentation.Model
 		}
 	}
 
+	/// <summary>
+	/// A polygon whose corners lie round Center, the first straight up from it, turned by Angle
+	/// degrees; subclasses give the corners.
+	/// </summary>
+	[Designer(typeof(PolygonDesigner), typeof(ElementDesigner))]
+	public abstract class Polygon : CircularShape
+	{
+		private int sides = 5;
+
+		[XSerializable]
+		[DefaultValue(5)]
+		[Calculable]
+		[Category("Geometry")]
+		public int Sides
+		{
+			get { return sides; }
+			set
+			{
+				if (sides != value)
+				{
+					sides = value;
+					Recalculate();
+					Invalidate();
+				}
+			}
+		}
+
+		/// <summary>The point at the distance from Center in the direction of the corner of the index (a fraction lies between two corners).</summary>
+		protected Vector GetVertex(double radius, double index)
+		{
+			return Center + Vector.FromPolar(radius, Vector.ToRadians(Angle) - Math.PI / 2 + 2 * Math.PI * index / Sides);
+		}
+
+		/// <summary>The corners, in the order they are joined.</summary>
+		protected abstract Vector[] GetVertices();
+
+		public override void OnPaint(PaintArguments args, Fill fill, Stroke stroke)
+		{
+			Vector[] vertices = GetVertices();
+			args.Stream.SetSmoothMode(Smooth);
+			args.Stream.FillPolygon(fill, vertices, FillMode.Alternate);
+			args.Stream.DrawPolygon(stroke, vertices);
+		}
+	}
+
 	/// <summary>An element drawn between two points.</summary>
 	[Designer(typeof(LineElementDesigner), typeof(ElementDesigner))]
 	public abstract class LineElement : Element

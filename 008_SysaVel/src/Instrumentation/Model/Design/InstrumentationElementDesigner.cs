@@ -279,4 +279,16 @@ namespace SysaVel.Instrumentation.Model.Design
 			notches.Radius = (endPoint - startPoint).Length;
 		}
 	}
+
+	/// <summary>A polygon is dragged out from its centre to the circle of its corners.</summary>
+	[ExcludeDocumentation]
+	public class PolygonDesigner : InstrumentationElementDesigner
+	{
+		public override void DragNew(Vector startPoint, Vector endPoint)
+		{
+			Polygon polygon = (Polygon)Element;
+			polygon.Center = startPoint;
+			polygon.Radius = (endPoint - startPoint).Length;
+		}
+	}
 }
