@@ -1,21 +1,27 @@
 using System;
+using System.Collections.Generic;
 using Bitmap = System.Drawing.Bitmap;
 using Color = System.Drawing.Color;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using CALLAREL.Tests.Data;
+using CALLAREL.Tests.SalaryGUI;
+using SysaVel.Charts;
+using SysaVel.Charts.Windows.Forms.Design;
 using SysaVel.Framework.Drawing;
 using SysaVel.Framework.Model;
 using SysaVel.Framework.Model.Windows.Forms;
 using SysaVel.Framework.Serialization;
+using SysaVel.Framework.Utilities;
 using SysaVel.Instrumentation.Model;
 using SysaVel.Instrumentation.Windows.Forms.Design;
 using Xunit;
 
 namespace CALLAREL.Tests.SysaVel.GaugeDesigner
 {
-	/// <summary>The gauge designer (Instrument.CreateInstrumentDesignerForm) on an instrument file, under Xvfb.</summary>
+	/// <summary>The gauge and chart designers (Instrument.CreateInstrumentDesignerForm, Chart.CreateChartDesignerForm), under Xvfb.</summary>
 	[Collection("SysaVelLanguage")]
 	public class GaugeDesignerTests
 	{
@@ -79,13 +85,20 @@ namespace CALLAREL.Tests.SysaVel.GaugeDesigner
 		public void StarAndDigitalTextArePlacedFromTheInsertMenuAndSaved()
 		{
 			string file = Path.Combine(Path.GetTempPath(), "gauge-" + Guid.NewGuid().ToString("N") + ".imk");
-			XSerializationManager.Write(new Instrument { Name = "Gauge", Size = new Vector(1200, 800) }, file);
+			// The save dialog of the new instrument is given the file's name.
+			var files = new Queue<string>(new[] { file });
+			var timer = new Timer { Interval = 200 };
+			timer.Tick += delegate
+			{
+				foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
+					ProcessingShell.AnswerFile(dialog, files, new List<string>());
+			};
 			try
 			{
+				timer.Start();
 				using (DesignerForm form = Instrument.CreateInstrumentDesignerForm())
 				{
-					typeof(DesignerForm).GetMethod("Open", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(bool), typeof(string) }, null)
-						.Invoke(form, new object[] { false, file });
+					Field<ToolStripMenuItem>(form, "blankToolStripMenuItem").PerformClick();
 					ToolStripMenuItem insert = Field<ToolStripMenuItem>(form, "insertToolStripMenuItem");
 					ViewFrame view = Field<ViewFrame>(form, "viewFrame1");
 					Action<string, string, MouseArguments, MouseArguments> place = (category, name, from, to) =>
@@ -100,7 +113,7 @@ namespace CALLAREL.Tests.SysaVel.GaugeDesigner
 					view.Manager.Tool.MouseDown(At(460, 460));
 					view.Manager.Tool.MouseUp(At(460, 460));
 					Field<ToolStripSplitButton>(form, "fillToolStripSplitButton").DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "Red").PerformClick();
-					place("Specialized", "DigitalText", At(760, 160), At(1160, 460));
+					place("Specialized", "DigitalText", At(760, 160), At(1060, 460));
 					Field<ToolStripMenuItem>(form, "saveToolStripMenuItem").PerformClick();
 				}
 				var saved = (Instrument)XSerializationManager.Read(file);
@@ -109,23 +122,65 @@ namespace CALLAREL.Tests.SysaVel.GaugeDesigner
 				Assert.Equal(300, star.Radius, 6);
 				Assert.Equal(100, star.InternalRadius, 6);
 				var text = saved.Elements.OfType<global::SysaVel.Instrumentation.Model.Specialized.DigitalText>().Single();
-				Assert.Equal(new VectorRectangle(700, 100, 400, 300), text.Bounds);
+				Assert.Equal(new VectorRectangle(700, 100, 300, 300), text.Bounds);
 				Assert.Equal("Digital Text", text.Text);
 				Assert.Equal(Color.LightBlue.ToArgb(), text.ActiveColor.ToArgb());
 
 				// Document units are 1/300 inch, 96 pixels to the inch: the star's upper point is red, the notch beside it
 				// (within the radius, outside the inner one) is not; the digital text's rectangle is black.
 				Func<Bitmap, double, double, int> pixel = (bitmap, x, y) => bitmap.GetPixel((int)(x * 96 / 300), (int)(y * 96 / 300)).ToArgb();
-				using (Bitmap bitmap = global::CALLAREL.Tests.SysaVel.Instrumentation.GaugeTests.Paint(saved, 384, 256))
+				using (Bitmap bitmap = global::CALLAREL.Tests.SysaVel.Instrumentation.GaugeTests.Paint(saved, 320, 320))
 				{
 					Assert.Equal(Color.Red.ToArgb(), pixel(bitmap, 400, 150));
 					Assert.Equal(Color.White.ToArgb(), pixel(bitmap, 547, 198));
-					Assert.Equal(Color.Black.ToArgb(), pixel(bitmap, 1050, 380));
+					Assert.Equal(Color.Black.ToArgb(), pixel(bitmap, 950, 380));
 				}
 			}
 			finally
 			{
+				timer.Dispose();
 				File.Delete(file);
+			}
+		}
+
+		[Fact]
+		public void ChartWizardOpensTheChosenTemplateOfTheTemplateFolder()
+		{
+			// The template folder the user chose at the first wizard, kept in the user's registry: the shipped one.
+			const string setting = @"Chart ModelKit\Settings\TemplatesPath";
+			object old = RegistryAccessor.GetValue(setting);
+			RegistryAccessor.SetValue(setting, Path.Combine(TestServer.RootPath, "Reports", "Charts"));
+			string[] offered = null;
+			var timer = new Timer { Interval = 200 };
+			timer.Tick += delegate
+			{
+				WizardForm wizard = Application.OpenForms.OfType<WizardForm>().FirstOrDefault(f => f.Visible);
+				if (wizard == null)
+					return;
+				timer.Stop();
+				ListBox templates = wizard.Controls.OfType<ListBox>().Single();
+				offered = templates.Items.Cast<string>().ToArray();
+				templates.SelectedItem = "Chart";
+				((Button)wizard.AcceptButton).PerformClick();
+			};
+			try
+			{
+				timer.Start();
+				using (DesignerForm form = Chart.CreateChartDesignerForm())
+				{
+					Field<ToolStripMenuItem>(form, "wizardToolStripMenuItem").PerformClick();
+					Assert.Equal(new[] { "Chart" }, offered);
+					ChartArea area = form.Instrument.Elements.OfType<ChartArea>().Single();
+					Assert.Equal(new[] { "Axis1", "Axis2", "Series1" }, area.Elements.Cast<Element>().Select(e => e.Name).ToArray());
+				}
+			}
+			finally
+			{
+				timer.Dispose();
+				if (old == null)
+					RegistryAccessor.DeleteValue(setting);
+				else
+					RegistryAccessor.SetValue(setting, old);
 			}
 		}
 	}

@@ -495,14 +495,6 @@ namespace SysaVel.Instrumentation.Windows.Forms.Design
             mediumIconsToolStripMenuItem.Checked = false;
             largeIconsToolStripMenuItem.Checked = true;
         }
-        /// <summary>
-        /// Accepting the save dialog runs save-as again with the dialog as sender.
-        /// </summary>
-        private void saveFileDialog1_FileOk(object sender, CancelEventArgs e)
-        {
-            saveAsAction_Execute(sender, e);
-        }
-
         #region ElementTobBoxClick
         /// <summary>
         /// Any click on an element strip clears the checks on every drop-down button in both
@@ -1869,7 +1861,6 @@ namespace SysaVel.Instrumentation.Windows.Forms.Design
 			this.saveFileDialog1.DefaultExt = "imk";
 			this.saveFileDialog1.Filter = "Instrumentation ModelKit (*.imk)|*.imk| All files (*.*)|*.*";
 			this.lp.SetLocalization(this.saveFileDialog1, new LocalizationBindCollection(this.lp, new LocalizationBind[0]));
-			this.saveFileDialog1.FileOk += new System.ComponentModel.CancelEventHandler(this.saveFileDialog1_FileOk);
 			// 
 			// saveAsImageFileDialog
 			// 
