@@ -1,12 +1,17 @@
 using System.ComponentModel;
 using System.Drawing;
+using System.Drawing.Design;
 using System.Drawing.Drawing2D;
+using System.Windows.Forms;
 using SysaVel.Framework.Drawing;
 using SysaVel.Framework.Localization;
 using SysaVel.Framework.Model;
+using SysaVel.Framework.Model.CommandsModel;
 using SysaVel.Framework.Serialization;
 using SysaVel.Charts;
 using SysaVel.Instrumentation.Model;
+using SysaVel.Reporting.Designer;
+using DesignerForm = SysaVel.Instrumentation.Windows.Forms.Design.DesignerForm;
 
 namespace SysaVel.Reporting.DOM
 {
@@ -19,6 +24,7 @@ namespace SysaVel.Reporting.DOM
 		[XSerializable]
 		[DefaultValue(null)]
 		[Category("Appearance")]
+		[Editor(typeof(Design.InstrumentEditor), typeof(UITypeEditor))]
 		[LocalizableDescription("Reporting.Descriptions", "Widget.Instrument", "Determines the gauge shown.")]
 		public Instrument Instrument
 		{
@@ -31,6 +37,22 @@ namespace SysaVel.Reporting.DOM
 		{
 			if (instrument != null)
 				instrument.SetParameterValue(name, value);
+		}
+
+		/// <summary>Shows the gauge designer on a copy of the gauge; after OK the designed gauge replaces it.</summary>
+		/// <param name="service">Designer services.</param>
+		public override void RunPropertyDesigner(IReportDesignerService service)
+		{
+			using (DesignerForm dlg = Instrument.CreateInstrumentDesignerForm())
+			{
+				dlg.Instrument = instrument == null ? null : (Instrument)XSerializationManager.Clone(instrument);
+				if (dlg.ShowDialog() == DialogResult.OK)
+				{
+					if (service != null)
+						service.AddCommand(new ChangePropertyCommand(this, "Instrument", dlg.Instrument, instrument));
+					Instrument = dlg.Instrument;
+				}
+			}
 		}
 
 		protected override void PaintContent(PaintArguments args, RectangleF contentRectangle)
@@ -81,6 +103,22 @@ namespace SysaVel.Reporting.DOM
 		protected override void PaintContent(PaintArguments args, RectangleF contentRectangle)
 		{
 			Widget.PaintInstrument(chart, args, contentRectangle);
+		}
+
+		/// <summary>Shows the chart designer on a copy of the chart; after OK the designed chart replaces it.</summary>
+		/// <param name="service">Designer services.</param>
+		public override void RunPropertyDesigner(IReportDesignerService service)
+		{
+			using (DesignerForm dlg = Chart.CreateChartDesignerForm())
+			{
+				dlg.Instrument = chart == null ? null : (Chart)XSerializationManager.Clone(chart);
+				if (dlg.ShowDialog() == DialogResult.OK)
+				{
+					if (service != null)
+						service.AddCommand(new ChangePropertyCommand(this, "Chart", dlg.Instrument as Chart, chart));
+					Chart = dlg.Instrument as Chart;
+				}
+			}
 		}
 
 		/// <summary>The copy shows the chart as it is when the control renders.</summary>

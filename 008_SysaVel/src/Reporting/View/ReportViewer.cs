@@ -102,7 +102,7 @@ namespace SysaVel.Reporting.View
 			openButton = AddButton("Open", "Open", delegate { OpenDocument(); });
 			saveButton = AddButton("Save", "Save", delegate { SaveDocument(); });
 			refreshButton = AddButton("Refresh", "Refresh", delegate { RefreshReport(); });
-			designerButton = AddButton("Designer", "Designer", delegate { });
+			designerButton = AddButton("Designer", "Designer", delegate { DesignReport(); });
 			designerButton.Enabled = false;
 			statusBar.Items.Add(pageLabel);
 			Controls.Add(frame);
@@ -128,7 +128,11 @@ namespace SysaVel.Reporting.View
 		public IReportSource Source
 		{
 			get { return source; }
-			set { source = value; }
+			set
+			{
+				source = value;
+				designerButton.Enabled = source is ReportSlot;
+			}
 		}
 
 		/// <summary>The rendered document shown.</summary>
@@ -265,6 +269,13 @@ namespace SysaVel.Reporting.View
 				return;
 			Document rendered = source.Document ?? source.RenderDocument();
 			Document = rendered;
+		}
+
+		/// <summary>Opens the template of the report shown in the designer, then renders it again and shows it.</summary>
+		private void DesignReport()
+		{
+			((ReportSlot)source).DesignTemplate();
+			Document = source.RenderDocument();
 		}
 
 		/// <summary>Prints the document shown, after the print dialog.</summary>

@@ -54,8 +54,10 @@ namespace SysaVel.Reporting.DOM.Design
 						{
 							instrument = dlg.Instrument;
 							// Passes both the old and the new instrument so the designer can
-							// record the property change.
-							reportDesignerService.ObjectPropertyChanged( context.Instance, "Instrument", value, instrument );							
+							// record the property change; a property grid that offers no designer service
+							// records the value it is given back through its own change event.
+							if( reportDesignerService != null )
+								reportDesignerService.ObjectPropertyChanged( context.Instance, "Instrument", value, instrument );							
 						}
 					}
 					// Returns the edited copy after OK, otherwise the original instance.
