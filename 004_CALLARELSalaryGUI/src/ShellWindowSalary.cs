@@ -184,7 +184,8 @@ namespace CALLAREL.SalaryGUI
 
 			#region statement 3 - initialize screen from regristy, register Menu on form
 
-			switch (Library.Globals.ApplicationType)
+			// The window's own edition: opening the mandate above names a mandate without finance link CALLAREL.
+			switch (pType)
 			{
 				case CALLAREL.Constants.General.ApplicationType.PersonalEdition:
 				case CALLAREL.Constants.General.ApplicationType.PersonalEdition2:

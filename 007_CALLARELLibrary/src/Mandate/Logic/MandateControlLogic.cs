@@ -604,6 +604,7 @@ namespace CALLAREL.Library.Mandate.Logic
             newRow.ContractType = "0";
             newRow.LessonsPerWeek = 0;
             newRow.HoursPerWeek = 0;
+            newRow.SynchronizeExternalDB = false;
             newRow.MutationDate = DateTime.Today;
             newRow.UserID = Globals.Mandate.User.UserID;
             newRow.DBName = "NewDatabase";

@@ -1,0 +1,293 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Windows.Forms;
+using CALLAREL.Constants;
+using CALLAREL.Data;
+using CALLAREL.Data.Mandate;
+using CALLAREL.Library;
+using CALLAREL.Library.Translation;
+using CALLAREL.Library.Wizard;
+using CALLAREL.SalaryGUI;
+using CALLAREL.Tests.Data;
+using CALLAREL.Tests.SalaryGUI;
+using Xunit;
+
+namespace CALLAREL.Tests.PersonalEdition
+{
+    // The salary program's own start (sosimple, the Personal Edition) from a copy of the folder its build lays out, with
+    // the user's application data (its settings) in a folder of the test.
+    [Collection("Database")]
+    public class PersonalEditionTests : IDisposable
+    {
+        private const string Mandates = "TestPEMandates";
+
+        // The process-wide context the start changes, given back at the end.
+        private readonly Dictionary<FieldInfo, object> oldStatics = typeof(Globals).GetFields(BindingFlags.Public | BindingFlags.Static)
+            .Concat(new[] { typeof(General).GetField("TranslationDocument") })
+            .Where(f => !f.IsInitOnly && !f.IsLiteral).ToDictionary(f => f, f => f.GetValue(null));
+        private readonly Dictionary<FieldInfo, object> oldTranslator = typeof(Translator).GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
+            .ToDictionary(f => f, f => f.GetValue(Translator.Instance));
+        private readonly string oldConfigHome = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+        // The runtime loads the program's assembly once, from the first folder it is loaded from: one folder per process.
+        private readonly string folder = Path.Combine(Path.GetTempPath(), "PersonalEditionTests-" + System.Diagnostics.Process.GetCurrentProcess().Id);
+        private readonly List<string> messages = new List<string>();
+        private readonly Type program;
+
+        public PersonalEditionTests()
+        {
+            TestServer.Ensure();
+            this.Drop();
+            // The program's folder without its other assemblies: in the test they are the test's own.
+            string strBuilt = Path.Combine(TestServer.RepoRoot, "sosimple", "bin",
+                new DirectoryInfo(Path.GetDirectoryName(new Uri(typeof(PersonalEditionTests).Assembly.CodeBase).LocalPath)).Parent.Name, "net48");
+            foreach (string strFile in new[] { "sosimple.exe", "CALLARELConfig.xml" }.Select(f => Path.Combine(strBuilt, f))
+                .Concat(Directory.GetFiles(Path.Combine(strBuilt, "CALLAREL_so.simple"), "*", SearchOption.AllDirectories)))
+            {
+                string strCopy = Path.Combine(this.folder, strFile.Substring(strBuilt.Length + 1));
+                Directory.CreateDirectory(Path.GetDirectoryName(strCopy));
+                File.Copy(strFile, strCopy);
+            }
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(this.folder, "AppData"));
+            // As a process starts.
+            Globals.ApplicationType = General.ApplicationType.Standalone;
+            Globals.ShellWindow = null;
+            Globals.StartupCompleted = false;
+            this.program = Assembly.LoadFrom(Path.Combine(this.folder, "sosimple.exe")).GetType("sosimple.Program");
+        }
+
+        private string ConfigFile
+        {
+            get { return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), Globals.AppDataOwner.ToString(), "CALLARELConfig.xml"); }
+        }
+
+        /// <summary>The program's settings beside it, as shipped, with the test's mandates database.</summary>
+        private void Settings()
+        {
+            string strFile = Path.Combine(this.folder, "CALLARELConfig.xml");
+            File.WriteAllText(strFile, File.ReadAllText(strFile).Replace("<MandateDatabase />", "<MandateDatabase>" + Mandates + "</MandateDatabase>"));
+        }
+
+        /// <summary>A step of the program's start (a public method of its class), run as the program runs it.</summary>
+        private void Step(string pName)
+        {
+            try
+            {
+                this.program.GetMethod(pName).Invoke(null, null);
+            }
+            catch (TargetInvocationException ex)
+            {
+                ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
+            }
+        }
+
+        /// <summary>
+        /// Runs pStep with the start's dialogs answered: the first-setup wizard's pages by pPage (then Next), message boxes
+        /// noted and answered No (closed), other dialogs noted by their type and cancelled.
+        /// </summary>
+        private void Answered(Action pStep, Action<Control> pPage = null)
+        {
+            Timer timer = new Timer { Interval = 300 };
+            timer.Tick += delegate
+            {
+                timer.Stop();
+                try
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
+                    {
+                        CALLARELWizard wizard = form as CALLARELWizard;
+                        if (wizard != null)
+                        {
+                            Control page = wizard.Pages.First(p => p.Parent != null);
+                            this.messages.Add(page.Name);
+                            if (pPage != null)
+                            {
+                                pPage(page);
+                            }
+                            ((IButtonControl)wizard.AcceptButton).PerformClick();
+                            continue;
+                        }
+                        // Mono's message box keeps its text in a field.
+                        FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                        this.messages.Add(text != null ? (string)text.GetValue(form) : form.GetType().Name);
+                        form.DialogResult = text != null ? DialogResult.No : DialogResult.Cancel;
+                    }
+                }
+                finally
+                {
+                    timer.Start();
+                }
+            };
+            timer.Start();
+            try
+            {
+                pStep();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// The program's start behind its serial check: what the start leaves once the serial is taken (its steps before
+        /// the check), then the rest of its start, until the salary window, once shown, has done pSteps and is closed.
+        /// </summary>
+        private void StartBehindTheCheck(Action<ShellWindowSalary> pSteps, Action<Control> pPage = null)
+        {
+            Exception failure = null;
+            Timer steps = new Timer { Interval = 500 };
+            steps.Tick += delegate
+            {
+                ShellWindowSalary shell = Globals.ShellWindow as ShellWindowSalary;
+                if (shell == null || !shell.Visible || !Globals.StartupCompleted || Application.OpenForms.Cast<Form>().Any(f => f.Visible && f.Modal))
+                {
+                    return;
+                }
+                steps.Stop();
+                try
+                {
+                    pSteps(shell);
+                }
+                catch (Exception ex)
+                {
+                    failure = ex;
+                }
+                shell.Close();
+            };
+            this.Step("PreInstall");
+            steps.Start();
+            try
+            {
+                this.Answered(() => this.Step("Run"), pPage);
+            }
+            finally
+            {
+                steps.Dispose();
+            }
+            if (failure != null)
+            {
+                ExceptionDispatchInfo.Capture(failure).Throw();
+            }
+        }
+
+        /// <summary>Types the text into the field as a user does: enters it, replaces its text, and leaves it.</summary>
+        private static void Type(Control pParent, string pField, string pText)
+        {
+            Control field = pParent.Controls.Find(pField, true).Single();
+            field.Focus();
+            field.Text = pText;
+            pParent.SelectNextControl(field, true, true, true, true);
+        }
+
+        [Fact]
+        public void StartStopsAtTheSerialCheck()
+        {
+            string strShipped = File.ReadAllText(Path.Combine(this.folder, "CALLARELConfig.xml"));
+            // The shipped serial is refused; the settings editor is cancelled and the start ends before the mandates
+            // database and the window: the settings, moved into the user's application data, are as shipped.
+            this.Answered(() => this.Step("Main"));
+            string[] stopped = new[]
+            {
+                Globals.Translator.TranslateMessage("Salary", "WrongSerial", Globals.Config.LastUsedLanguage),
+                "ConfigEditor_New",
+                Globals.Translator.TranslateMessage("sosimple.Program", "StartFailed", Globals.Config.LastUsedLanguage)
+            };
+            Assert.Equal(stopped, this.messages);
+            Assert.False(File.Exists(Path.Combine(this.folder, "CALLARELConfig.xml")));
+            Assert.Equal(strShipped, File.ReadAllText(this.ConfigFile));
+            Assert.Null(Globals.ShellWindow);
+            // An empty serial is refused as well.
+            File.WriteAllText(this.ConfigFile, strShipped.Replace("<SerialNumber>NO-KEY-ENTER-YOUR-SERIAL</SerialNumber>", "<SerialNumber />"));
+            this.messages.Clear();
+            this.Answered(() => this.Step("Main"));
+            Assert.Equal(stopped, this.messages);
+            Assert.Equal("", Globals.Config.SerialNumber);
+            Assert.Null(Globals.ShellWindow);
+        }
+
+        [Fact]
+        public void FirstStartMakesAUserAndANewMandate()
+        {
+            this.Settings();
+            this.StartBehindTheCheck(shell =>
+            {
+                // The mandates database is made with the demo mandate; the wizard adds the user, makes the mandate from
+                // the demo as template, and the window opens it on its contributions to complete.
+                Assert.Equal(new[] { "Welcome", "UsersControl", "ChooseFirstMandate", "ActivateMandateControl", "AccountingTableControl", "Completed" }, this.messages.Take(6));
+                Assert.Equal("0001", Globals.Mandate.MandateID.Trim());
+                Assert.Equal("Beispiel GmbH", Globals.Mandate.Name);
+                Assert.True(new CALLARELDataReader(TestServer.Writer).CheckDatabaseExists(Mandates + ".0001"));
+                Assert.True(shell.PanelManager.RighPanel.Controls.OfType<CALLAREL.SalaryGUI.Master.ContributionsControl>().Any());
+                MandatesDataSet mandates = new MandatesDataSet(SqlServerConnection.SetDatabase(TestServer.Writer, Mandates), "000");
+                mandates.FillUsers();
+                MandatesDataSet.UsersRow user = mandates.Users.Single(u => u.FirstName == "Anna" && u.LastName == "Muster");
+                Assert.True(mandates.UserRights.FindByUserIDMandateIDRightRule(user.UserID, "0001", "Salary").WriteRight);
+            }, page =>
+            {
+                if (page.Name == "UsersControl")
+                {
+                    Type(page, "tbxFirstName", "Anna");
+                    Type(page, "tbxLastName", "Muster");
+                    ((Button)page.Controls.Find("btnAdd", true)[0]).PerformClick();
+                }
+                if (page.Name == "ActivateMandateControl")
+                {
+                    Type(page, "tbxName", "Beispiel GmbH");
+                    Type(page, "tbxZIP", "3011");
+                    Type(page, "tbxCity", "Bern");
+                    Type(page, "tbxFirstPeriod", "2024");
+                }
+            });
+            // Closing the window ends the program.
+            Assert.True(Globals.ShellWindow.IsDisposed);
+        }
+
+        [Fact]
+        public void FirstStartOnAFreshDatabaseChoosesTheDemoMandate()
+        {
+            this.Settings();
+            this.StartBehindTheCheck(shell =>
+            {
+                // The wizard ends at the choice of the demo mandate, which the window opens.
+                Assert.Equal(new[] { "Welcome", "UsersControl", "ChooseFirstMandate" }, this.messages);
+                Assert.Equal("0999", Globals.Mandate.MandateID.Trim());
+                MandatesDataSet mandates = new MandatesDataSet(SqlServerConnection.SetDatabase(TestServer.Writer, Mandates), "000");
+                mandates.FillMandates();
+                Assert.Equal(new[] { "0999" }, mandates.Mandates.Select(m => m.MandateID.Trim()));
+            }, page =>
+            {
+                if (page.Name == "ChooseFirstMandate")
+                {
+                    ((RadioButton)page.Controls.Find("rdbDemoMandate", true)[0]).Checked = true;
+                }
+            });
+        }
+
+        public void Dispose()
+        {
+            foreach (KeyValuePair<FieldInfo, object> pair in this.oldStatics)
+            {
+                pair.Key.SetValue(null, pair.Value);
+            }
+            foreach (KeyValuePair<FieldInfo, object> pair in this.oldTranslator)
+            {
+                pair.Key.SetValue(Translator.Instance, pair.Value);
+            }
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", this.oldConfigHome);
+            this.Drop();
+            Directory.Delete(this.folder, true);
+        }
+
+        private void Drop()
+        {
+            foreach (string strDatabase in new[] { Mandates + ".0001", Mandates + ".0002", Mandates + ".0999", Mandates })
+            {
+                TestServer.Drop(strDatabase);
+            }
+        }
+    }
+}
