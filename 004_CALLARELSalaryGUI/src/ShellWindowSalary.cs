@@ -399,6 +399,12 @@ namespace CALLAREL.SalaryGUI
             if (Library.Globals.ApplicationType != CALLAREL.Constants.General.ApplicationType.B1)
             {
                 base.CALLARELShellForm_FormClosing(sender, e);
+                // Mono disposes a closed window's controls after emptying their collections, and a screen's list
+                // holding the focus then seeks the next control without end: the screens close while the window stands.
+                if (!e.Cancel)
+                {
+                    PanelManager.ForceClearPanels();
+                }
             }
             else
             {

@@ -8,12 +8,17 @@ using System.Windows.Forms;
 using CALLAREL.Constants;
 using CALLAREL.Data;
 using CALLAREL.Data.Mandate;
+using CALLAREL.Data.Potpurri;
 using CALLAREL.Library;
+using CALLAREL.Library.Mandate.GUI;
 using CALLAREL.Library.Translation;
 using CALLAREL.Library.Wizard;
 using CALLAREL.SalaryGUI;
+using CALLAREL.SalaryGUI.File;
 using CALLAREL.Tests.Data;
 using CALLAREL.Tests.SalaryGUI;
+using CALLAREL.Tests.SalaryLogic;
+using Infragistics.Win.UltraWinGrid;
 using Xunit;
 
 namespace CALLAREL.Tests.PersonalEdition
@@ -157,6 +162,12 @@ namespace CALLAREL.Tests.PersonalEdition
                     failure = ex;
                 }
                 shell.Close();
+                // A close the window refused (it asked to keep a change) fails the test instead of leaving it waiting.
+                if (!shell.IsDisposed)
+                {
+                    failure = failure ?? new InvalidOperationException("The window stayed open: " + string.Join(" | ", this.messages));
+                    shell.Dispose();
+                }
             };
             this.Step("PreInstall");
             steps.Start();
@@ -181,6 +192,49 @@ namespace CALLAREL.Tests.PersonalEdition
             field.Focus();
             field.Text = pText;
             pParent.SelectNextControl(field, true, true, true, true);
+        }
+
+        /// <summary>
+        /// The mandates database with the demo mandate, as the first start makes it, and a second mandate, a copy of the
+        /// demo one, which user 000 reads and writes.
+        /// </summary>
+        private DemoMandate TwoMandates()
+        {
+            DemoMandate demo = new DemoMandate(Mandates);
+            new SqlServerManagement(TestServer.Writer).CopyDatabase(Mandates + ".0999", Mandates + ".0001");
+            MandatesDataSet mandates = new MandatesDataSet(SqlServerConnection.SetDatabase(TestServer.Writer, Mandates), "000");
+            mandates.FillUsers();
+            MandatesDataSet.MandatesRow mandate = MandatesDataSetTests.AddMandate(mandates, "0001", "Beispiel GmbH", Mandates + ".0001");
+            mandate.City = "Bern";
+            mandate.SynchronizeExternalDB = false;
+            MandatesDataSet.UserRightsRow right = mandates.UserRights.NewUserRightsRow();
+            right.UserID = "000";
+            right.MandateID = "0001";
+            right.RightRule = "Salary";
+            right.ReadRight = true;
+            right.WriteRight = true;
+            right.MutationDate = DateTime.Today;
+            right.MutationUserID = "000";
+            mandates.UserRights.AddUserRightsRow(right);
+            mandates.UpdateAll();
+            Globals.ApplicationType = General.ApplicationType.Standalone;
+            return demo;
+        }
+
+        /// <summary>The entry of the window's main menu with the name, among the sub-entries at any depth.</summary>
+        private static ToolStripItem Menu(ShellWindowSalary pShell, string pName)
+        {
+            Func<ToolStripItemCollection, IEnumerable<ToolStripItem>> entries = null;
+            entries = items => items.Cast<ToolStripItem>().SelectMany(i => new[] { i }.Concat(i is ToolStripMenuItem ? entries(((ToolStripMenuItem)i).DropDownItems) : new ToolStripItem[0]));
+            return entries(((MenuStrip)pShell.Controls.Find("mmSalaryMainMenu", true).Single()).Items).Single(i => i.Name == pName);
+        }
+
+        /// <summary>Chooses the menu entry and waits until the window shows the screen of the type.</summary>
+        private static T Open<T>(ShellWindowSalary pShell, string pMenu) where T : Control
+        {
+            Menu(pShell, pMenu).PerformClick();
+            SalaryShell.PumpUntil(() => pShell.PanelManager.RighPanel.Controls.OfType<T>().Any(s => s.Visible), 5);
+            return pShell.PanelManager.RighPanel.Controls.OfType<T>().Single();
         }
 
         [Fact]
@@ -265,6 +319,75 @@ namespace CALLAREL.Tests.PersonalEdition
                     ((RadioButton)page.Controls.Find("rdbDemoMandate", true)[0]).Checked = true;
                 }
             });
+        }
+
+        [Fact]
+        public void MainMenuOpensTheEmployeesAndToolsUsersAddsAUserWithRightsOnTheMandate()
+        {
+            using (this.TwoMandates())
+            {
+                this.Settings();
+                this.StartBehindTheCheck(shell =>
+                {
+                    Open<CALLAREL.SalaryGUI.Master.EmployeesControl>(shell, "tspmiMasterEmployees");
+                    Assert.Equal(new object[] { "Anna", "Beat", "Carla", "Modell" }, Browser(shell).Rows.Cast<UltraGridRow>().Where(r => !r.IsAddRow).Select(r => r.Cells["FirstName"].Value));
+
+                    UsersControl users = Open<UsersControl>(shell, "tspmiToolsUsers");
+                    shell.ToolStripBindingAddNew.PerformClick();
+                    Type(users, "tbxFirstName", "Rita");
+                    Type(users, "tbxLastName", "Lohn");
+                    ((Button)users.Controls.Find("btnApply", true)[0]).PerformClick();
+                    MandatesDataSet mandates = new MandatesDataSet(SqlServerConnection.SetDatabase(TestServer.Writer, Mandates), "000");
+                    mandates.FillUsers();
+                    string strUser = mandates.Users.Single(u => u.FirstName == "Rita" && u.LastName == "Lohn").UserID;
+
+                    // The mandate screen gives her the rights on the second mandate (the closing window then holds it).
+                    ActivateMandateControl screen = ChooseMandate(shell, "0001");
+                    UltraGrid rights = (UltraGrid)screen.Controls.Find("dgrdAuthorizedUsers_1011124", true)[0];
+                    SalaryShell.PumpUntil(() => rights.Rows.Cast<UltraGridRow>().Any(r => r.IsDataRow && (string)r.Cells["UserID"].Value == strUser));
+                    UltraGridRow rita = rights.Rows.Cast<UltraGridRow>().Single(r => r.IsDataRow && (string)r.Cells["UserID"].Value == strUser);
+                    rita.Cells["ReadRight"].Value = true;
+                    rita.Cells["WriteRight"].Value = true;
+                    ((Button)screen.Controls.Find("btnApply", true)[0]).PerformClick();
+                    mandates.FillUsers();
+                    Assert.True(mandates.UserRights.FindByUserIDMandateIDRightRule(strUser, "0001", "Salary").WriteRight);
+                });
+            }
+        }
+
+        [Fact]
+        public void ActivateMandateSwitchesToAnotherMandateAndItsScreensOpen()
+        {
+            using (this.TwoMandates())
+            {
+                this.Settings();
+                this.StartBehindTheCheck(shell =>
+                {
+                    Assert.Equal("0999", Globals.Mandate.MandateID.Trim());
+                    ActivateMandateControl screen = ChooseMandate(shell, "0001");
+                    ((Button)screen.Controls.Find("btnActivateMandate", true)[0]).PerformClick();
+                    Assert.Equal(Mandates + ".0001", Globals.Mandate.DBName);
+                    Assert.StartsWith("Beispiel GmbH", shell.Text);
+                    Open<CALLAREL.SalaryGUI.Master.EmployeesControl>(shell, "tspmiMasterEmployees");
+                    Open<CALLAREL.SalaryGUI.Master.WageTypeControl>(shell, "tspmiMasterWageTypes");
+                });
+            }
+        }
+
+        /// <summary>The records browser of the window's left panel.</summary>
+        private static UltraGrid Browser(ShellWindowSalary pShell)
+        {
+            return pShell.PanelManager.LeftPanel.Controls.OfType<CALLAREL.Library.Controls.CALLARELDataBrowserControl>().Single().dgridDataGridView;
+        }
+
+        /// <summary>File > Activate mandate, and the mandate chosen in its list.</summary>
+        private static ActivateMandateControl ChooseMandate(ShellWindowSalary pShell, string pMandateID)
+        {
+            ActivateMandateControl screen = Open<ActivateMandateControl>(pShell, "tspmiFileActivateMandate");
+            UltraGridRow row = Browser(pShell).Rows.Cast<UltraGridRow>().Single(r => !r.IsAddRow && (string)r.Cells["MandateID"].Value == pMandateID);
+            row.Activate();
+            row.Selected = true;
+            return screen;
         }
 
         public void Dispose()
