@@ -184,7 +184,8 @@ namespace CALLAREL.SalaryGUI
 
 			#region statement 3 - initialize screen from regristy, register Menu on form
 
-			switch (Library.Globals.ApplicationType)
+			// The window's own edition: opening the mandate above names a mandate without finance link CALLAREL.
+			switch (pType)
 			{
 				case CALLAREL.Constants.General.ApplicationType.PersonalEdition:
 				case CALLAREL.Constants.General.ApplicationType.PersonalEdition2:
@@ -398,6 +399,12 @@ namespace CALLAREL.SalaryGUI
             if (Library.Globals.ApplicationType != CALLAREL.Constants.General.ApplicationType.B1)
             {
                 base.CALLARELShellForm_FormClosing(sender, e);
+                // Mono disposes a closed window's controls after emptying their collections, and a screen's list
+                // holding the focus then seeks the next control without end: the screens close while the window stands.
+                if (!e.Cancel)
+                {
+                    PanelManager.ForceClearPanels();
+                }
             }
             else
             {
