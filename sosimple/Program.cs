@@ -123,7 +123,7 @@ namespace sosimple
         /// <summary>The program's login on the settings' server, as the add-on's start uses it once the logins are set.</summary>
         private static string ServerConnectionString()
         {
-            return "Server=" + Globals.Config.SQLServer + ";Integrated Security=" + false.ToString() + ";uid=CALLARELSoftwareWR;pwd=WRITER_PASSWORD";
+            return "Server=" + Globals.Config.SQLServer + ";Integrated Security=" + false.ToString() + ";uid=" + General.DBWriterUser + ";pwd=" + General.DBWriterPassword;
         }
 
         /// <summary>True when the settings' server is reached.</summary>

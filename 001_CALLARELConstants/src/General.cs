@@ -239,7 +239,6 @@ namespace CALLAREL.Constants
 		public enum ApplicationType
 		{
 			Standalone,
-			CALLAREL,
 			B1,
 			// The add-on shell (004 ShellWindowSalary) is built with SalaryApplicationAddOn and sets
 			// itself up in its B1 case; the posting to B1 (005 PostPaySlipLogic) tests B1AddOn,
@@ -265,6 +264,9 @@ namespace CALLAREL.Constants
 			KOB,
 			MANDANTENCENTER,
 			PersonalEdition,
+			// A mandate without finance link is opened as CALLAREL (007 Mandate), the window's month switch falls back to
+			// PersonalEdition (004 ShellWindowSalary): both name the Personal Edition without its finance firm.
+			CALLAREL = PersonalEdition,
 			PersonalEdition2,
 			// The Personal Edition with a finance firm (004 ShellWindowSalary sets PersonalEdition2 once the month's
 			// finance path is found) is read as SCSVO by the posting (005 PostPaySlipLogic) and as

@@ -184,8 +184,7 @@ namespace CALLAREL.SalaryGUI
 
 			#region statement 3 - initialize screen from regristy, register Menu on form
 
-			// The window's own edition: opening the mandate above names a mandate without finance link CALLAREL.
-			switch (pType)
+			switch (Library.Globals.ApplicationType)
 			{
 				case CALLAREL.Constants.General.ApplicationType.PersonalEdition:
 				case CALLAREL.Constants.General.ApplicationType.PersonalEdition2:
