@@ -82,6 +82,8 @@ namespace CALLAREL.SalaryGUI.Reporting
 			dgridPosted.AfterSelectChange += new Infragistics.Win.UltraWinGrid.AfterSelectChangeEventHandler(dgridPosted_AfterSelectChange);
 			this.ctrDataBrowser.dgridDataGridView.AfterSelectChange += new Infragistics.Win.UltraWinGrid.AfterSelectChangeEventHandler(this.dgridDataGridView_AfterSelectChange);
 			this.ctrDataBrowser.dgridDataGridView.SelectAllRows();
+			// The rows were selected before the handler was added: the logic gets the employees selected at the start.
+			boPostedLogic.SetSelectedEmployees(GetSelectedRows(boPostedLogic.ColumnNameEmployeeId));
 
 			rbtnSummaryAndDetails.CheckedChanged += new EventHandler(rbtnSummaryAndDetails_CheckedChanged);
 			rbtnWageSheet.CheckedChanged += new EventHandler(rbtnWageSheet_CheckedChanged);

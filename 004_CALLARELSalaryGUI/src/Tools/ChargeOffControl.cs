@@ -59,6 +59,14 @@ namespace CALLAREL.SalaryGUI.Tools
             // mode, by the shell navigator.
             oBindingEmployees.DataSource = boChargeOff.Employees;
 
+            //
+            // Instantiate own built text panel control (before the browser: its grid selects an employee as soon as
+            // the shell window shows it, which sends the panel back)
+            //
+            oTextPanel = new CALLARELTextPanelControl("Charge Off", "Please select on the left the way you want to work. \n\n" +
+                "It is possibile to charge off wages for a single employee or all the wages booked at a given date.");
+            oTextPanel.TranslationName = this.GetType().FullName;
+
             // Initial the data browser control
             Init_DataBrowser();
 
@@ -69,12 +77,6 @@ namespace CALLAREL.SalaryGUI.Tools
 
             Init_dgridMutations();
 
-            //
-            // Instantiate own built text panel control
-            //
-            oTextPanel = new CALLARELTextPanelControl("Charge Off", "Please select on the left the way you want to work. \n\n" +
-                "It is possibile to charge off wages for a single employee or all the wages booked at a given date.");
-            oTextPanel.TranslationName = this.GetType().FullName;
             //
             // Add the control on the shell window
             //
