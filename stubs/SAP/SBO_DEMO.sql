@@ -29,8 +29,10 @@ CREATE TABLE OACT (AcctCode VARCHAR(15) NOT NULL PRIMARY KEY, AcctName VARCHAR(1
 INSERT INTO OACT VALUES
     ('1000', 'Kasse', 'Y'),
     ('1020', 'Bank', 'Y'),
+    ('1090', 'Lohndurchlaufkonto', 'Y'),
     ('2000', 'Kurzfristiges Fremdkapital', 'N'),
     ('2270', 'Sozialversicherungen', 'Y'),
+    ('2271', 'Unfallversicherung', 'Y'),
     ('2279', 'Quellensteuer', 'Y'),
     ('5000', 'Lohnaufwand', 'Y'),
     ('5700', 'Sozialversicherungsaufwand', 'Y'),

@@ -173,7 +173,7 @@ namespace CALLAREL.Tests.B1
             this.company.Open();
             DataTable accounts = B1Helper.GetB1FianancialAccounts();
             // The empty choice, then the postable accounts.
-            Assert.Equal(7, accounts.Rows.Count);
+            Assert.Equal(9, accounts.Rows.Count);
             Assert.Equal(" ", accounts.Rows[0][B1Helper.DisplayValueColumnName]);
             Assert.Equal("1020 Bank", accounts.Rows[2][B1Helper.DisplayValueColumnName]);
 

@@ -29,7 +29,7 @@ namespace CALLAREL.Tests.Host
     [Collection("Database")]
     public class HostTests : IDisposable
     {
-        private const string Mandates = "TestHostMandates";
+        internal const string Mandates = "TestHostMandates";
 
         // The process-wide context the start changes, given back at the end.
         private static readonly FieldInfo connector = typeof(SwissAddonFramework.B1Connector).GetField("connector", BindingFlags.NonPublic | BindingFlags.Static);
@@ -70,7 +70,7 @@ namespace CALLAREL.Tests.Host
         }
 
         /// <summary>The add-on's settings beside the module, as shipped, with the test's mandates database.</summary>
-        private void Settings(string pMandates)
+        internal void Settings(string pMandates)
         {
             string strFile = Path.Combine(this.folder, "CALLARELConfig.xml");
             File.WriteAllText(strFile, File.ReadAllText(strFile).Replace("<MandateDatabase />", "<MandateDatabase>" + pMandates + "</MandateDatabase>"));
@@ -80,7 +80,7 @@ namespace CALLAREL.Tests.Host
         /// Runs pStep with the start's dialogs answered: the first-setup wizard makes a mandate from the first
         /// template for 2024; message boxes are noted and answered No (closed); other dialogs are cancelled.
         /// </summary>
-        private void Answered(Action pStep)
+        internal void Answered(Action pStep)
         {
             Timer timer = new Timer { Interval = 300 };
             timer.Tick += delegate
@@ -148,7 +148,7 @@ namespace CALLAREL.Tests.Host
         /// serial is taken (its settings read, the context of a B1 add-on, its startup logic, the translator), then
         /// the startup logic's PreInstall as the module calls it, and the host's further steps.
         /// </summary>
-        private HostWindow StartBehindTheCheck()
+        internal HostWindow StartBehindTheCheck()
         {
             HostWindow host = new HostWindow();
             this.module = HostWindow.LoadModule(Path.Combine(this.folder, "CALLAREL.dll"));
@@ -286,7 +286,7 @@ namespace CALLAREL.Tests.Host
         }
 
         /// <summary>The entry of the menu shown with the UID, among the sub-entries at any depth.</summary>
-        private static ToolStripMenuItem Entry(ToolStripMenuItem pMenu, string pUID)
+        internal static ToolStripMenuItem Entry(ToolStripMenuItem pMenu, string pUID)
         {
             return pMenu.DropDownItems.Cast<ToolStripMenuItem>().Select(i => i.Name == pUID ? i : Entry(i, pUID)).FirstOrDefault(i => i != null);
         }

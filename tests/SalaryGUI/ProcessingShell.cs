@@ -1,15 +1,24 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using B1Host;
 using CALLAREL.Library;
+using CALLAREL.Library.Controls;
+using CALLAREL.SalaryGUI;
 using CALLAREL.SalaryGUI.B1;
+using CALLAREL.SalaryGUI.Master;
+using CALLAREL.SalaryGUI.Processing;
 using CALLAREL.Tests.Data;
+using CALLAREL.Tests.Host;
 using CALLAREL.Tests.SalaryLogic;
 using Infragistics.Win.UltraWinGrid;
+using SAPbobsCOM;
+using SwissAddonFramework;
 using Xunit;
 using MenuItem = SwissAddonFramework.UI.Components.MenuItem;
 
@@ -17,12 +26,15 @@ namespace CALLAREL.Tests.SalaryGUI
 {
     /// <summary>
     /// The salary add-on's window on the demo mandate as the module's Run() leaves it (the binding made on the opened
-    /// mandate), for the processing, reporting and tools screens. Messages and dialogs the screens show are noted and
-    /// answered by <see cref="Answer"/> (default: Yes where asked, else closed).
+    /// mandate), or on the company's mandate of the add-on's first start, for the processing, reporting and tools screens.
+    /// Messages and dialogs the screens show are noted and answered by <see cref="Answer"/> (default: Yes where asked, else
+    /// closed).
     /// </summary>
     internal sealed class ProcessingShell : IDisposable
     {
         private readonly IDisposable demo;
+        private readonly HostTests start;
+        private readonly HostWindow host;
         private readonly string oldDesktop = Environment.GetEnvironmentVariable("XDG_DESKTOP_DIR");
         private readonly Timer watchdog = new Timer { Interval = 200 };
         public readonly SalaryAddonBinding Binding;
@@ -44,11 +56,134 @@ namespace CALLAREL.Tests.SalaryGUI
         public ProcessingShell(string pMandates, Func<IDisposable> pDemoMandate = null)
         {
             this.demo = pDemoMandate != null ? pDemoMandate() : new DemoMandate(pMandates);
-            Directory.CreateDirectory(this.Folder);
-            // The user's desktop, where the file dialogs start, is the test's folder.
-            Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", this.Folder);
             // The mandate bound to the B1 company keeps the add-on's application type when the window opens it.
             SalaryShell.AsTheStartLeavesIt(pMandates);
+            this.Watch();
+            this.Binding = new SalaryAddonBinding();
+        }
+
+        /// <summary>
+        /// The add-on's window on the company's mandate that its first start makes behind the serial check (tests/Host), taken
+        /// up from the host's Modules menu as a new user does: the contributions the start shows, two employees entered through
+        /// the employees screen (Eva Keller 1, Marco Brunner 2), their monthly wages (6000.- and 5000.-) entered as variable
+        /// data, and January's pay slips created and printed.
+        /// </summary>
+        public ProcessingShell()
+        {
+            this.start = new HostTests();
+            this.demo = this.start;
+            this.start.Settings(HostTests.Mandates);
+            this.host = this.start.StartBehindTheCheck();
+            this.Binding = (SalaryAddonBinding)this.host.Module.GetType().GetField("AddonBinding", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(this.host.Module);
+            this.Watch();
+            this.Menu("CALLAREL_Master_Contributions");
+            this.Menu("CALLAREL_Master_Employees");
+            this.Employee("1", "Eva", "Keller", "01.05.1990", "Weiblich", "7569217076985", "3011");
+            this.Employee("2", "Marco", "Brunner", "03.03.1985", "Männlich", "7561234567897", "3600");
+            this.Menu("CALLAREL_Processing_VariableData");
+            this.Wage("1", "1000", "6000");
+            this.Wage("2", "1000", "5000");
+            this.Menu("CALLAREL_Processing_PrintPaySlip");
+            // The employees chosen in the browser (none yet on a new mandate) get their pay slips.
+            SelectAll((UltraGrid)Globals.ShellWindow.PanelManager.LeftPanel.Controls.Find("dgridDataGridView", true)[0]);
+            Printer(() => Globals.ShellWindow.PanelManager.Print(false, true, false, false), 1);
+            this.Messages.Clear();
+        }
+
+        /// <summary>The employee added on the employees screen, with the fields the screen requires.</summary>
+        private void Employee(string pNumber, string pFirstName, string pLastName, string pBirthday, string pSex, string pSVNumber, string pZip)
+        {
+            EmployeesControl screen = this.Screen<EmployeesControl>();
+            ((ShellWindowSalary)Globals.ShellWindow).ToolStripBindingAddNew.PerformClick();
+            SalaryShell.Typed(screen, "tbxPersonalNumber", pNumber);
+            SalaryShell.Typed(screen, "tbxFirstName", pFirstName);
+            SalaryShell.Typed(screen, "tbxLastName", pLastName);
+            SalaryShell.Typed(screen, "tbxBirthday", pBirthday);
+            SalaryShell.Typed(screen, "cmbSex", pSex);
+            SalaryShell.Typed(screen, "tbxSVNumber", pSVNumber);
+            SalaryShell.Typed(screen, "tbxZip", pZip);
+            TabControl tabs = (TabControl)screen.Controls.Find("tabctrlEmployees", true)[0];
+            tabs.SelectedTab = (TabPage)tabs.Controls.Find("tabpageEmployer", true)[0];
+            SalaryShell.Typed(screen, "tbxEntryDate", "01.01.2024");
+            SalaryShell.Typed(screen, "cmbWorkingCanton", "Bern");
+            ((Button)screen.Controls.Find("btnApply", true)[0]).PerformClick();
+            tabs.SelectedIndex = 0;
+        }
+
+        /// <summary>The entry of the host's Modules menu chosen, as a user opens the menu and clicks it, and its screen shown.</summary>
+        public void Menu(string pEntry)
+        {
+            // The menu shows the entries as the module left them (enabled or not) when it opens.
+            this.host.ModulesMenu.ShowDropDown();
+            ToolStripMenuItem entry = HostTests.Entry(this.host.ModulesMenu, pEntry);
+            this.host.ModulesMenu.HideDropDown();
+            entry.PerformClick();
+            SalaryShell.PumpUntil(() => false, 0.5);
+        }
+
+        /// <summary>The month posted from the posting screen with its proposed booking date and text.</summary>
+        public void Post()
+        {
+            this.Menu("CALLAREL_Processing_PostPaySlip");
+            ((Button)this.Screen<PostPaySlipControl>().Controls.Find("btnBook", true)[0]).PerformClick();
+        }
+
+        /// <summary>The value entered as the base of a wage type added to the employee on the variable data screen.</summary>
+        public void Wage(string pEmployeeNumber, string pWageType, string pBase)
+        {
+            VariableDataControl screen = this.Screen<VariableDataControl>();
+            VariableDataBrowser browser = Globals.ShellWindow.PanelManager.LeftPanel.Controls.OfType<VariableDataBrowser>().Single();
+            UltraGrid employees = (UltraGrid)browser.Controls.Find("dgridEmployees", true)[0];
+            Select(employees, Row(employees, "EmployeeNumber", pEmployeeNumber));
+            // The wage type is added from the add browser, then its value entered.
+            screen.ShowAddBrowser();
+            CALLARELAddBrowser add = Application.OpenForms.OfType<CALLARELAddBrowser>().Single();
+            UltraGridRow wageType = Row(add.DataGrid, "WageTypeNumber", pWageType);
+            Select(add.DataGrid, wageType);
+            DoubleClick(add.DataGrid, wageType, "WageTypeNumber");
+            UltraGrid data = (UltraGrid)screen.Controls.Find("dgridData", true)[0];
+            // A click on the base cell edits it (the screen sends the edit actions to the quantity).
+            data.ActiveCell = Row(data, "WageTypeNumber", pWageType).Cells["Base"];
+            Assert.True(((DataGridView)data).BeginEdit(true));
+            data.EditingControl.Text = pBase;
+            ((DataGridView)data).EndEdit();
+        }
+
+        /// <summary>
+        /// Runs the step and gives the PDF files that the printer stand-in (stubs/printer/start.sh: its setting PRINTER_OUT, else
+        /// its default folder) wrote meanwhile, waiting for at least the count of them (the print system writes them after
+        /// the jobs).
+        /// </summary>
+        public static string[] Printer(Action pStep, int pCount)
+        {
+            string strFolder = Environment.GetEnvironmentVariable("PRINTER_OUT") ?? "/var/spool/cups-pdf";
+            Func<string[]> files = () => Directory.Exists(strFolder) ? Directory.GetFiles(strFolder, "*.pdf") : new string[0];
+            string[] before = files();
+            pStep();
+            SalaryShell.PumpUntil(() => files().Except(before).Count() >= pCount, 30);
+            return files().Except(before).ToArray();
+        }
+
+        /// <summary>The lines of the B1 company's journal entry (account debit/credit), after its memo.</summary>
+        public static string JournalEntry(int pTransId)
+        {
+            JournalEntries entry = (JournalEntries)B1Connector.GetB1Connector().Company.GetBusinessObject(BoObjectTypes.oJournalEntries);
+            Assert.True(entry.GetByKey(pTransId));
+            string strLines = entry.Memo + ":";
+            for (int i = 0; i < entry.Lines.Count; i++)
+            {
+                entry.Lines.SetCurrentLine(i);
+                strLines += " " + entry.Lines.AccountCode + " " + entry.Lines.Debit.ToString(CultureInfo.InvariantCulture) + "/"
+                    + entry.Lines.Credit.ToString(CultureInfo.InvariantCulture) + ";";
+            }
+            return strLines;
+        }
+
+        /// <summary>The dialogs answered from now on; the user's desktop, where the file dialogs start, is the test's folder.</summary>
+        private void Watch()
+        {
+            Directory.CreateDirectory(this.Folder);
+            Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", this.Folder);
             this.watchdog.Tick += delegate
             {
                 foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
@@ -74,7 +209,6 @@ namespace CALLAREL.Tests.SalaryGUI
                 }
             };
             this.watchdog.Start();
-            this.Binding = new SalaryAddonBinding();
         }
 
         /// <summary>
@@ -171,15 +305,23 @@ namespace CALLAREL.Tests.SalaryGUI
         public void Dispose()
         {
             Globals.ShellWindow.PanelManager.ForceClearPanels();
-            this.Binding.Terminate();
-            this.Binding.Dispose();
             this.watchdog.Dispose();
-            foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f is CALLAREL.Library.Controls.CALLARELAddBrowser).ToList())
+            if (this.host != null)
+            {
+                // Closing the host ends the module: its window and its menu entries.
+                this.start.Answered(this.host.Close);
+            }
+            else
+            {
+                this.Binding.Terminate();
+                this.Binding.Dispose();
+                Globals.ShellWindow = null;
+                MenuItem.GetFromUID("43544").SubMenus.Remove("CALLAREL_Processing");
+            }
+            foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f is CALLARELAddBrowser).ToList())
             {
                 form.Dispose();
             }
-            Globals.ShellWindow = null;
-            MenuItem.GetFromUID("43544").SubMenus.Remove("CALLAREL_Processing");
             this.demo.Dispose();
             Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", this.oldDesktop);
             // The folder itself stays: the file dialogs go on starting in the last folder they were in.

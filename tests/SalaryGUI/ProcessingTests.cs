@@ -5,9 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using CALLAREL.Data.Salary;
 using CALLAREL.Library;
-using CALLAREL.Library.Controls;
 using CALLAREL.SalaryGUI.Processing;
-using Infragistics.Win.UltraWinGrid;
 using Xunit;
 
 namespace CALLAREL.Tests.SalaryGUI
@@ -35,23 +33,7 @@ namespace CALLAREL.Tests.SalaryGUI
         public void VariableDataOfAnEmployeeIsSavedAndPrinted()
         {
             this.shell.Binding.VariableData();
-            VariableDataControl screen = this.shell.Screen<VariableDataControl>();
-            VariableDataBrowser browser = Globals.ShellWindow.PanelManager.LeftPanel.Controls.OfType<VariableDataBrowser>().Single();
-
-            UltraGrid employees = (UltraGrid)browser.Controls.Find("dgridEmployees", true)[0];
-            ProcessingShell.Select(employees, ProcessingShell.Row(employees, "EmployeeID", 1));
-            // The wage type is added from the add browser, then its value entered.
-            screen.ShowAddBrowser();
-            CALLARELAddBrowser add = Application.OpenForms.OfType<CALLARELAddBrowser>().Single();
-            UltraGridRow wageType = ProcessingShell.Row(add.DataGrid, "WageTypeNumber", "1000");
-            ProcessingShell.Select(add.DataGrid, wageType);
-            ProcessingShell.DoubleClick(add.DataGrid, wageType, "WageTypeNumber");
-            UltraGrid data = (UltraGrid)screen.Controls.Find("dgridData", true)[0];
-            // A click on the base cell edits it (the screen sends the edit actions to the quantity).
-            data.ActiveCell = ProcessingShell.Row(data, "WageTypeNumber", "1000").Cells["Base"];
-            Assert.True(((DataGridView)data).BeginEdit(true));
-            data.EditingControl.Text = "7000";
-            ((DataGridView)data).EndEdit();
+            this.shell.Wage("100", "1000", "7000");
 
             SalaryDataset ds = Salary();
             ds.FillVariableDataByEmployee(1);
@@ -193,6 +175,55 @@ namespace CALLAREL.Tests.SalaryGUI
             Assert.Equal(new[] { "WrongAccounts" }, this.shell.Printed);
             Assert.Matches(@"Lohnarten mit unbekannten Konten\s+Lohnart Bezeichnung +Konto\s+5300 +NBUV +2271", ProcessingShell.Text(strWrong));
             Assert.Empty(this.shell.Messages);
+        }
+
+        [Fact]
+        public void AnEmptyBookingTextIsRefused()
+        {
+            this.PrintPaySlips();
+            this.shell.Binding.PostPaySlip();
+            PostPaySlipControl screen = this.shell.Screen<PostPaySlipControl>();
+            Control text = screen.Controls.Find("tbxBookingtext", true)[0];
+            text.Text = "";
+            ((Button)screen.Controls.Find("btnBook", true)[0]).PerformClick();
+
+            // The field is marked, nothing is printed or posted.
+            Assert.Equal(CALLAREL.Constants.General.TextBoxErrorColor, text.BackColor);
+            Assert.Empty(this.shell.Messages);
+            SalaryDataset ds = Salary();
+            Assert.Empty(ds.TAEntries.GetData(Globals.Mandate.Period));
+        }
+    }
+
+    /// <summary>
+    /// The processing screens on the company's mandate of the add-on's first start (two employees, January's pay slips
+    /// created), posting into the SAP stand-in's company.
+    /// </summary>
+    [Collection("Database")]
+    public class CompanyProcessingTests
+    {
+        [Fact]
+        public void TheMonthIsPostedToTheCompany()
+        {
+            using (ProcessingShell shell = new ProcessingShell())
+            {
+                // The salary summary and the journal print before the posting.
+                Assert.True(ProcessingShell.Printer(shell.Post, 2).Length >= 2);
+                Assert.Equal(new[] { "DialogForm: Print" }, shell.Messages);
+
+                // The salary database holds each employee's entries and their accounting, which carries the B1 entry's key.
+                SalaryDataset ds = new SalaryDataset(Globals.Mandate.SalaryConnectionString, Globals.Mandate.Period, "DE", "000");
+                SalaryDataset.EntriesFinancialAccountingRow[] accounting = ds.TAEntriesFinancialAccounting.GetData(Globals.Mandate.Period)
+                    .Cast<SalaryDataset.EntriesFinancialAccountingRow>().ToArray();
+                Assert.Equal(new[] { "1 5544", "2 4620" }, accounting.Where(a => a.WageTypeNumber == "6510").Select(a => a.EmployeeNumber + " " + a.Amount.ToString("0")));
+                string strKey = accounting[0].VoucherNumber;
+                Assert.All(accounting, a => Assert.Equal(strKey, a.VoucherNumber));
+                Assert.NotEmpty(ds.TAEntries.GetData(Globals.Mandate.Period));
+
+                // The company's journal entry: the wages (11000.-) against the payments (10164.-) and the deductions, balanced.
+                Assert.Equal("Lohn Januar: 1020 0/10164; 1090 10164/0; 1090 0/11836; 2270 704/0; 2271 132/0; 5000 11000/0;",
+                    ProcessingShell.JournalEntry(int.Parse(strKey)));
+            }
         }
     }
 }

@@ -100,4 +100,28 @@ namespace CALLAREL.Tests.SalaryGUI
             Assert.Empty(this.shell.Messages);
         }
     }
+
+    /// <summary>The reporting screens on the company's mandate of the add-on's first start, with January posted.</summary>
+    [Collection("Database")]
+    public class CompanyReportingTests
+    {
+        [Fact]
+        public void PostedPaySlipsArePrintedAgain()
+        {
+            using (ProcessingShell shell = new ProcessingShell())
+            {
+                shell.Post();
+                shell.Messages.Clear();
+                // Printed as the screen opens: all employees and the posted month chosen.
+                shell.Menu("CALLAREL_Reporting_PostedPaySlips");
+                string text = shell.PrintPdf();
+                Assert.Matches(@"1 +Eva Keller", text);
+                Assert.Matches(@"1000 +Monatslohn +1\.00 +6,000\.00 +1\.00 +6,000\.00", text);
+                Assert.Matches(@"6510 +Auszahlung +1\.00 +5,544\.00 +1\.00 +5,544\.00", text);
+                Assert.Matches(@"2 +Marco Brunner", text);
+                Assert.Matches(@"6510 +Auszahlung +1\.00 +4,620\.00 +1\.00 +4,620\.00", text);
+                Assert.Empty(shell.Messages);
+            }
+        }
+    }
 }

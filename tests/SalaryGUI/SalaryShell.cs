@@ -120,6 +120,12 @@ namespace CALLAREL.Tests.SalaryGUI
         /// <summary>Types the text into the field as a user does: enters it, replaces its text, and leaves it.</summary>
         public void Type(Control pParent, string pField, string pText)
         {
+            Typed(pParent, pField, pText);
+        }
+
+        /// <summary>As <see cref="Type"/>, for the other shells.</summary>
+        internal static void Typed(Control pParent, string pField, string pText)
+        {
             Control field = Find(pParent, pField);
             pParent.FindForm().Activate();
             field.Focus();

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using CALLAREL.Data.Salary;
 using CALLAREL.Library;
 using CALLAREL.SalaryGUI.Tools;
+using CALLAREL.SalaryLogic.Tools;
 using Infragistics.Win.UltraWinGrid;
 using Xunit;
 
@@ -80,6 +81,38 @@ namespace CALLAREL.Tests.SalaryGUI
             this.shell.Binding.ToolsRestoreDemoData();
             Assert.Equal(new[] { "WantToRestoreDemodata", "DataSuccessfullyRestored" }, this.shell.Messages);
             Assert.Equal("Muster", Anna(new SalaryDataset(Globals.Mandate.SalaryConnectionString, Globals.Mandate.Period, "DE", "000")).LastName);
+        }
+    }
+
+    /// <summary>The tools screens on the company's mandate of the add-on's first start, with January posted into its B1 company.</summary>
+    [Collection("Database")]
+    public class CompanyToolsTests
+    {
+        [Fact]
+        public void ChargeOffReversesThePostedMonth()
+        {
+            using (ProcessingShell shell = new ProcessingShell())
+            {
+                shell.Post();
+                SalaryDataset ds = new SalaryDataset(Globals.Mandate.SalaryConnectionString, Globals.Mandate.Period, "DE", "000");
+                int iPosted = int.Parse(ds.TAEntriesFinancialAccounting.GetData(Globals.Mandate.Period)[0].VoucherNumber);
+                shell.Messages.Clear();
+
+                // The month's posting chosen among the entries; its journal prints before the charge-off.
+                shell.Menu("CALLAREL_Tools_ChargeOff");
+                ChargeOffBrowser browser = Globals.ShellWindow.PanelManager.LeftPanel.Controls.OfType<ChargeOffBrowser>().Single();
+                ((TabControl)browser.Controls.Find("tabctrlDataBrowser", true)[0]).SelectedIndex = 1;
+                Application.DoEvents();
+                Button chargeOff = (Button)shell.Screen<ChargeOffControl>().Controls.Find("btnChargeOff", true)[0];
+                Assert.NotEmpty(ProcessingShell.Printer(chargeOff.PerformClick, 1));
+                Assert.Equal(new[] { "DialogForm: Print" }, shell.Messages);
+
+                // The posting is gone from the salary database; the company's next journal entry reverses it.
+                Assert.Empty(ds.TAEntries.GetData(Globals.Mandate.Period));
+                Assert.Empty(ds.TAEntriesFinancialAccounting.GetData(Globals.Mandate.Period));
+                Assert.Equal(Globals.Translator.TranslateMessage(typeof(ChargeOffLogic).FullName, "ChargeOff", Globals.Mandate.Language)
+                    + ": 1020 0/-10164; 1090 -10164/0; 1090 0/-11836; 2270 -704/0; 2271 -132/0; 5000 -11000/0;", ProcessingShell.JournalEntry(iPosted + 1));
+            }
         }
     }
 
