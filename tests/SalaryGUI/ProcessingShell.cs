@@ -7,6 +7,8 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using B1Host;
+using CALLAREL.Data;
+using CALLAREL.Data.Mandate;
 using CALLAREL.Library;
 using CALLAREL.Library.Controls;
 using CALLAREL.SalaryGUI;
@@ -35,6 +37,7 @@ namespace CALLAREL.Tests.SalaryGUI
         private readonly IDisposable demo;
         private readonly HostTests start;
         private readonly HostWindow host;
+        private readonly ShellWindowSalary window;
         private readonly string oldDesktop = Environment.GetEnvironmentVariable("XDG_DESKTOP_DIR");
         private readonly Timer watchdog = new Timer { Interval = 200 };
         public readonly SalaryAddonBinding Binding;
@@ -88,6 +91,69 @@ namespace CALLAREL.Tests.SalaryGUI
             SelectAll((UltraGrid)Globals.ShellWindow.PanelManager.LeftPanel.Controls.Find("dgridDataGridView", true)[0]);
             Printer(() => Globals.ShellWindow.PanelManager.Print(false, true, false, false), 1);
             this.Messages.Clear();
+        }
+
+        /// <summary>
+        /// The Personal Edition's window (with its own menus) on the demo mandate linked to the firm of the finance package, as
+        /// its start leaves it when the settings name the finance package's firm folder: here the test's folder, with the firm
+        /// list and the firm's accounts and cost centres of 2025 as dBASE tables.
+        /// </summary>
+        public ProcessingShell(string pMandates, string pFirm)
+        {
+            string pFirmFolder = this.Folder;
+            this.demo = new DemoMandate(pMandates);
+            MandatesDataSet mandates = new MandatesDataSet(SqlServerConnection.SetDatabase(TestServer.Writer, pMandates), "000");
+            mandates.FillMandates();
+            MandatesDataSet.MandatesRow mandate = mandates.Mandates.Single(m => m.MandateID.Trim() == "0999");
+            mandate.ExternalDBName = pFirm;
+            mandates.taMandate.Update(mandate);
+            string strYear = Path.Combine(pFirmFolder, "FI", pFirm, "20250101_20251231");
+            Directory.CreateDirectory(strYear);
+            DBase(Path.Combine(pFirmFolder, "00A-FIRM.dbf"), new[] { "NO C10", "FIRMA C40", "DBF_FI C200" },
+                new[] { pFirm, "Muster AG", Path.Combine(pFirmFolder, "FI") + Path.DirectorySeparatorChar });
+            DBase(Path.Combine(strYear, pFirm + "A-CONT.dbf"), new[] { "CTO C10", "DESC C40", "PSEUDO C1", "BLOCKED L1" },
+                new[] { "1020", "Bank", "N", "F" }, new[] { "1090", "Lohndurchlauf", "N", "F" }, new[] { "2270", "Sozialversicherungen", "N", "F" },
+                new[] { "2271", "Unfallversicherung", "N", "F" }, new[] { "5000", "Lohnaufwand", "N", "F" });
+            DBase(Path.Combine(strYear, pFirm + "A-COST.dbf"), new[] { "CTOCOST C10", "DESC C40", "DESC2 C40" },
+                new[] { "100", "Verwaltung", "" }, new[] { "200", "Produktion", "" });
+            Globals.Config.SCSVOFirmPath = pFirmFolder;
+            this.Watch();
+            // With the demo mandate alone, the window offers the first-setup wizard; cancelled, it goes on with the mandate open.
+            this.window = new ShellWindowSalary("0999", CALLAREL.Constants.General.ApplicationType.PersonalEdition);
+            this.window.Show();
+            this.Messages.Clear();
+        }
+
+        /// <summary>A dBASE IV table of the fields ("NAME C10": name, type, length) and records given.</summary>
+        private static void DBase(string pFile, string[] pFields, params string[][] pRecords)
+        {
+            int[] lengths = pFields.Select(f => int.Parse(f.Substring(f.LastIndexOf(' ') + 2))).ToArray();
+            using (BinaryWriter file = new BinaryWriter(System.IO.File.Create(pFile)))
+            {
+                file.Write(new byte[] { 3, 125, 1, 1 });
+                file.Write(pRecords.Length);
+                file.Write((short)(32 + 32 * pFields.Length + 1));
+                file.Write((short)(1 + lengths.Sum()));
+                file.Write(new byte[20]);
+                for (int i = 0; i < pFields.Length; i++)
+                {
+                    file.Write(System.Text.Encoding.ASCII.GetBytes(pFields[i].Split(' ')[0].PadRight(11, '\0')));
+                    file.Write((byte)pFields[i].Split(' ')[1][0]);
+                    file.Write(new byte[4]);
+                    file.Write(new[] { (byte)lengths[i], (byte)0 });
+                    file.Write(new byte[14]);
+                }
+                file.Write((byte)0x0D);
+                foreach (string[] record in pRecords)
+                {
+                    file.Write((byte)' ');
+                    for (int i = 0; i < lengths.Length; i++)
+                    {
+                        file.Write(System.Text.Encoding.ASCII.GetBytes(record[i].PadRight(lengths[i])));
+                    }
+                }
+                file.Write((byte)0x1A);
+            }
         }
 
         /// <summary>The employee added on the employees screen, with the fields the screen requires.</summary>
@@ -310,6 +376,12 @@ namespace CALLAREL.Tests.SalaryGUI
             {
                 // Closing the host ends the module: its window and its menu entries.
                 this.start.Answered(this.host.Close);
+            }
+            else if (this.window != null)
+            {
+                this.window.Dispose();
+                Globals.ShellWindow = null;
+                Globals.SCSVOAutomation = null;
             }
             else
             {

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using CALLAREL.Data.Salary;
 using CALLAREL.Library;
+using CALLAREL.SalaryGUI;
 using CALLAREL.SalaryGUI.Processing;
 using Xunit;
 
@@ -24,7 +25,7 @@ namespace CALLAREL.Tests.SalaryGUI
             this.shell.Dispose();
         }
 
-        private static SalaryDataset Salary()
+        internal static SalaryDataset Salary()
         {
             return new SalaryDataset(Globals.Mandate.SalaryConnectionString, Globals.Mandate.Period, "DE", "000");
         }
@@ -212,7 +213,7 @@ namespace CALLAREL.Tests.SalaryGUI
                 Assert.Equal(new[] { "DialogForm: Print" }, shell.Messages);
 
                 // The salary database holds each employee's entries and their accounting, which carries the B1 entry's key.
-                SalaryDataset ds = new SalaryDataset(Globals.Mandate.SalaryConnectionString, Globals.Mandate.Period, "DE", "000");
+                SalaryDataset ds = ProcessingTests.Salary();
                 SalaryDataset.EntriesFinancialAccountingRow[] accounting = ds.TAEntriesFinancialAccounting.GetData(Globals.Mandate.Period)
                     .Cast<SalaryDataset.EntriesFinancialAccountingRow>().ToArray();
                 Assert.Equal(new[] { "1 5544", "2 4620" }, accounting.Where(a => a.WageTypeNumber == "6510").Select(a => a.EmployeeNumber + " " + a.Amount.ToString("0")));
@@ -223,6 +224,48 @@ namespace CALLAREL.Tests.SalaryGUI
                 // The company's journal entry: the wages (11000.-) against the payments (10164.-) and the deductions, balanced.
                 Assert.Equal("Lohn Januar: 1020 0/10164; 1090 10164/0; 1090 0/11836; 2270 704/0; 2271 132/0; 5000 11000/0;",
                     ProcessingShell.JournalEntry(int.Parse(strKey)));
+            }
+        }
+    }
+
+    /// <summary>
+    /// The Personal Edition's screens on the demo mandate linked to a firm of the finance package (firm 1), posting through
+    /// the finance link: part 003's stand-in writes each entry as a file under the firm folder.
+    /// </summary>
+    [Collection("Database")]
+    public class FinanceFirmTests
+    {
+        [Fact]
+        public void PostingWritesTheEntryToTheFinanceFirmAndTheChargeOffReversesIt()
+        {
+            using (ProcessingShell shell = new ProcessingShell("TestGuiFinanceMandates", "1"))
+            {
+                // The month the window opens on lies in a year of the firm: the window works with the finance link.
+                ShellWindowSalary window = (ShellWindowSalary)Globals.ShellWindow;
+                Assert.Equal(CALLAREL.Constants.General.ApplicationType.PersonalEdition2, Globals.ApplicationType);
+
+                // January's pay slips created and printed, then posted from the posting screen.
+                window.tspmiProcessingPrintPay.PerformClick();
+                Assert.NotNull(shell.PrintPdf());
+                window.tspmiProcessingPostPaySlip.PerformClick();
+                ((Button)shell.Screen<PostPaySlipControl>().Controls.Find("btnBook", true)[0]).PerformClick();
+                string strEntries = Path.Combine(shell.Folder, "WriteToFinance");
+                Assert.Equal(new[] { "1-1.txt" }, Directory.GetFiles(strEntries).Select(Path.GetFileName));
+                Assert.All(ProcessingTests.Salary().TAEntriesFinancialAccounting.GetData(Globals.Mandate.Period).Cast<SalaryDataset.EntriesFinancialAccountingRow>(),
+                    a => Assert.Equal("1", a.VoucherNumber));
+
+                // The charge-off of the posted month from its entry.
+                window.tspmiToolsChargeoff.PerformClick();
+                ((TabControl)Globals.ShellWindow.PanelManager.LeftPanel.Controls.Find("tabctrlDataBrowser", true)[0]).SelectedIndex = 1;
+                Application.DoEvents();
+                ((Button)shell.Screen<CALLAREL.SalaryGUI.Tools.ChargeOffControl>().Controls.Find("btnChargeOff", true)[0]).PerformClick();
+                Assert.Empty(ProcessingTests.Salary().TAEntries.GetData(Globals.Mandate.Period));
+                Assert.Equal(new[] { "DialogForm: Print", "DialogForm: Print" }, shell.Messages);
+
+                // The firm's vouchers: the month's entry (debit/credit account, amount), then the same reversed.
+                Func<string, IEnumerable<string>> lines = f => File.ReadAllLines(Path.Combine(strEntries, f)).Skip(1).Select(l => l.Split('\t')).Select(l => l[0] + "/" + l[1] + " " + l[4]);
+                Assert.Equal(new[] { "/1020 15209.05", "1090/ 15209.05", "/1090 17710.95", "2270/ 1053.45", "2271/ 197.50", "5000/ 16460.00" }, lines("1-1.txt"));
+                Assert.Equal(lines("1-1.txt").Select(l => l.Replace(" ", " -")), lines("1-2.txt"));
             }
         }
     }

@@ -94,7 +94,7 @@ namespace CALLAREL.Tests.SalaryGUI
             using (ProcessingShell shell = new ProcessingShell())
             {
                 shell.Post();
-                SalaryDataset ds = new SalaryDataset(Globals.Mandate.SalaryConnectionString, Globals.Mandate.Period, "DE", "000");
+                SalaryDataset ds = ProcessingTests.Salary();
                 int iPosted = int.Parse(ds.TAEntriesFinancialAccounting.GetData(Globals.Mandate.Period)[0].VoucherNumber);
                 shell.Messages.Clear();
 

@@ -1,7 +1,9 @@
+// The finance package's dBASE tables are read through the OLE DB stand-in (stubs/OleDb).
+extern alias OleDbStandIn;
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.OleDb;
+using OleDbStandIn::System.Data.OleDb;
 using System.IO;
 using System.Globalization;
 using System.Text;
