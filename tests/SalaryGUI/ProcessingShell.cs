@@ -28,9 +28,9 @@ namespace CALLAREL.Tests.SalaryGUI
 {
     /// <summary>
     /// The salary add-on's window on the demo mandate as the module's Run() leaves it (the binding made on the opened
-    /// mandate), or on the company's mandate of the add-on's first start, for the processing, reporting and tools screens.
-    /// Messages and dialogs the screens show are noted and answered by <see cref="Answer"/> (default: Yes where asked, else
-    /// closed).
+    /// mandate), or on the company's mandate of the add-on's first start, or the Personal Edition's window on the demo mandate
+    /// linked to a finance firm, for the processing, reporting and tools screens. Messages and dialogs the screens show are
+    /// noted and answered by <see cref="Answer"/> (default: Yes where asked, else closed).
     /// </summary>
     internal sealed class ProcessingShell : IDisposable
     {
@@ -100,23 +100,23 @@ namespace CALLAREL.Tests.SalaryGUI
         /// </summary>
         public ProcessingShell(string pMandates, string pFirm)
         {
-            string pFirmFolder = this.Folder;
+            string strFirmFolder = this.Folder;
             this.demo = new DemoMandate(pMandates);
             MandatesDataSet mandates = new MandatesDataSet(SqlServerConnection.SetDatabase(TestServer.Writer, pMandates), "000");
             mandates.FillMandates();
             MandatesDataSet.MandatesRow mandate = mandates.Mandates.Single(m => m.MandateID.Trim() == "0999");
             mandate.ExternalDBName = pFirm;
             mandates.taMandate.Update(mandate);
-            string strYear = Path.Combine(pFirmFolder, "FI", pFirm, "20250101_20251231");
+            string strYear = Path.Combine(strFirmFolder, "FI", pFirm, "20250101_20251231");
             Directory.CreateDirectory(strYear);
-            DBase(Path.Combine(pFirmFolder, "00A-FIRM.dbf"), new[] { "NO C10", "FIRMA C40", "DBF_FI C200" },
-                new[] { pFirm, "Muster AG", Path.Combine(pFirmFolder, "FI") + Path.DirectorySeparatorChar });
+            DBase(Path.Combine(strFirmFolder, "00A-FIRM.dbf"), new[] { "NO C10", "FIRMA C40", "DBF_FI C200" },
+                new[] { pFirm, "Muster AG", Path.Combine(strFirmFolder, "FI") + Path.DirectorySeparatorChar });
             DBase(Path.Combine(strYear, pFirm + "A-CONT.dbf"), new[] { "CTO C10", "DESC C40", "PSEUDO C1", "BLOCKED L1" },
                 new[] { "1020", "Bank", "N", "F" }, new[] { "1090", "Lohndurchlauf", "N", "F" }, new[] { "2270", "Sozialversicherungen", "N", "F" },
                 new[] { "2271", "Unfallversicherung", "N", "F" }, new[] { "5000", "Lohnaufwand", "N", "F" });
             DBase(Path.Combine(strYear, pFirm + "A-COST.dbf"), new[] { "CTOCOST C10", "DESC C40", "DESC2 C40" },
                 new[] { "100", "Verwaltung", "" }, new[] { "200", "Produktion", "" });
-            Globals.Config.SCSVOFirmPath = pFirmFolder;
+            Globals.Config.SCSVOFirmPath = strFirmFolder;
             this.Watch();
             // With the demo mandate alone, the window offers the first-setup wizard; cancelled, it goes on with the mandate open.
             this.window = new ShellWindowSalary("0999", CALLAREL.Constants.General.ApplicationType.PersonalEdition);
