@@ -101,11 +101,29 @@ namespace CALLAREL.Data
             return new MySqlConnection(ToMySql(pConnectionString));
         }
 
-        /// <summary>A new, open connection for a SQL Server style connection string.</summary>
+        /// <summary>
+        /// A new, open connection for a SQL Server style connection string. It is opened without its database and then
+        /// changes to it, so that the connections of one login to all the databases of the server share one pool: a pool
+        /// per database would keep an idle connection open on the server for each database the program has read.
+        /// </summary>
         public static MySqlConnection Open(string pConnectionString)
         {
-            MySqlConnection connection = Create(pConnectionString);
+            MySqlConnection connection = Create(SetDatabase(pConnectionString, null));
             connection.Open();
+            string strDatabase = GetDatabase(pConnectionString);
+            if (strDatabase != String.Empty)
+            {
+                try
+                {
+                    connection.ChangeDatabase(strDatabase);
+                }
+                catch
+                {
+                    // A database that is missing or refused gives the connection back, as a failed open does.
+                    connection.Dispose();
+                    throw;
+                }
+            }
             return connection;
         }
 

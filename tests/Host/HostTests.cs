@@ -30,6 +30,8 @@ namespace CALLAREL.Tests.Host
     public class HostTests : IDisposable
     {
         private const string Mandates = "TestHostMandates";
+        // Other databases on the server, which the first start reads for mandates to copy.
+        private static readonly string[] Others = Enumerable.Range(1, 20).Select(i => Mandates + "Other" + i).ToArray();
 
         // The process-wide context the start changes, given back at the end.
         private static readonly FieldInfo connector = typeof(SwissAddonFramework.B1Connector).GetField("connector", BindingFlags.NonPublic | BindingFlags.Static);
@@ -204,8 +206,17 @@ namespace CALLAREL.Tests.Host
         public void FirstStartMakesTheMandateTheMenuAndTheShellWindow()
         {
             this.Settings(Mandates);
+            foreach (string strDatabase in Others)
+            {
+                new CALLARELDataAdapter(TestServer.Writer).ExecuteNonQuery("CREATE DATABASE " + SqlServerConnection.Quote(strDatabase));
+            }
+            // The connections earlier tests left idle are closed: those counted below are the start's.
+            MySqlConnector.MySqlConnection.ClearAllPools();
             using (HostWindow host = this.StartBehindTheCheck())
             {
+                // The start leaves a few connections open, idle in the pools of the logins it uses (one pool for each login
+                // and password), not one for each database it read.
+                Assert.InRange(CALLAREL.Tests.SalaryGUI.ConnectionsTests.OpenConnections(), 0, 10);
                 // The mandates database is made, the wizard makes the company's first mandate from the template.
                 Assert.Equal("0001", Globals.Mandate.MandateID);
                 Assert.True(new CALLARELDataReader(TestServer.Writer).CheckDatabaseExists(Mandates + ".0001"));
@@ -313,7 +324,7 @@ namespace CALLAREL.Tests.Host
 
         private void Drop()
         {
-            foreach (string strDatabase in new[] { Mandates + ".0001", Mandates + ".0999", Mandates, "SBO_DEMO" })
+            foreach (string strDatabase in new[] { Mandates + ".0001", Mandates + ".0999", Mandates, "SBO_DEMO" }.Concat(Others))
             {
                 TestServer.Drop(strDatabase);
             }
