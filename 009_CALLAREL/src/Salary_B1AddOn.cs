@@ -323,29 +323,25 @@ namespace CALLAREL
                                 throw new CALLAREL.Library.Potpourri.CALLARELErrorException(ModuleName + "\n" + CALLAREL.Library.Globals.Translator.TranslateMessage("General", "NoServerVersion", CALLAREL.Library.Globals.Config.LastUsedLanguage), null);
                             }
 
-                            // The serial is checked only when one is configured, so an empty
-                            // serial skips the licence check completely.
-                            if (CALLAREL.Library.Globals.Config.SerialNumber != "")
-                            {
-                                KeyDecrypt keyDecrypt = new KeyDecrypt();
+                            // The serial is checked at every start: an empty serial is refused as a wrong one.
+                            KeyDecrypt keyDecrypt = new KeyDecrypt();
 
-                                // This runs at most once. A key without allowSalary throws, and
-                                // the catch rethrows it as the same WrongSerial error, so the loop
-                                // never repeats.
-                                while (keyDecrypt.allowSalary != true)
+                            // This runs at most once. A key without allowSalary throws, and
+                            // the catch rethrows it as the same WrongSerial error, so the loop
+                            // never repeats.
+                            while (keyDecrypt.allowSalary != true)
+                            {
+                                try
                                 {
-                                    try
-                                    {
-                                        keyDecrypt.Decrypt(CALLAREL.Library.Globals.Config.SerialNumber);
-                                        if (!keyDecrypt.allowSalary)
-                                        {
-                                            throw new CALLAREL.Library.Potpourri.CALLARELErrorException(ModuleName + "\n" + CALLAREL.Library.Globals.Translator.TranslateMessage("Salary", "WrongSerial", CALLAREL.Library.Globals.Config.LastUsedLanguage), null);
-                                        }
-                                    }
-                                    catch
+                                    keyDecrypt.Decrypt(CALLAREL.Library.Globals.Config.SerialNumber);
+                                    if (!keyDecrypt.allowSalary)
                                     {
                                         throw new CALLAREL.Library.Potpourri.CALLARELErrorException(ModuleName + "\n" + CALLAREL.Library.Globals.Translator.TranslateMessage("Salary", "WrongSerial", CALLAREL.Library.Globals.Config.LastUsedLanguage), null);
                                     }
+                                }
+                                catch
+                                {
+                                    throw new CALLAREL.Library.Potpourri.CALLARELErrorException(ModuleName + "\n" + CALLAREL.Library.Globals.Translator.TranslateMessage("Salary", "WrongSerial", CALLAREL.Library.Globals.Config.LastUsedLanguage), null);
                                 }
                             }
 

@@ -182,22 +182,33 @@ namespace CALLAREL.Tests.Host
         public void StartStopsAtTheSerialCheck()
         {
             string strShipped = File.ReadAllText(Path.Combine(this.folder, "CALLARELConfig.xml"));
+            string strConfig = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), Globals.AppDataOwner.ToString(), "CALLARELConfig.xml");
+            string[] stopped = null;
             using (HostWindow host = this.Start())
             {
                 // The shipped serial is refused with the code's message; the settings editor is cancelled and the
                 // start fails before the startup logic takes the company's server: the settings, moved into the
                 // user's application data, are as shipped, and the module leaves no entry in the menu.
-                Assert.Equal(new[]
+                stopped = new[]
                 {
                     this.module.ModuleName + "\n" + Globals.Translator.TranslateMessage("Salary", "WrongSerial", Globals.Config.LastUsedLanguage),
                     "ConfigEditor_New",
                     Globals.Translator.TranslateMessage("CALLAREL.Salary_B1AddOn", "StartFailed", Globals.Config.LastUsedLanguage)
-                }, this.messages);
+                };
+                Assert.Equal(stopped, this.messages);
                 Assert.False(File.Exists(Path.Combine(this.folder, "CALLARELConfig.xml")));
-                Assert.Equal(strShipped, File.ReadAllText(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData),
-                    Globals.AppDataOwner.ToString(), "CALLARELConfig.xml")));
+                Assert.Equal(strShipped, File.ReadAllText(strConfig));
                 Assert.Empty(host.ModulesMenu.DropDownItems);
                 Assert.Empty(MenuItem.GetFromUID(HostWindow.ModulesMenuUID).SubMenus.MenuItems);
+                this.Answered(host.Close);
+            }
+            // An empty serial is refused as well.
+            File.WriteAllText(strConfig, strShipped.Replace("<SerialNumber>NO-KEY-ENTER-YOUR-SERIAL</SerialNumber>", "<SerialNumber />"));
+            this.messages.Clear();
+            using (HostWindow host = this.Start())
+            {
+                Assert.Equal(stopped, this.messages);
+                Assert.Empty(host.ModulesMenu.DropDownItems);
                 this.Answered(host.Close);
             }
         }
