@@ -40,6 +40,8 @@ namespace CALLAREL.Tests.Host
         private readonly Dictionary<FieldInfo, object> oldTranslator = typeof(Translator).GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
             .ToDictionary(f => f, f => f.GetValue(Translator.Instance));
         private readonly string oldConfigHome = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+        // The client's modules menu, which the start fills: the entries of a window of another test are set aside.
+        private readonly List<MenuItem> oldModules = MenuItem.GetFromUID(HostWindow.ModulesMenuUID).SubMenus.MenuItems.ToList();
         // The runtime loads the module's assembly once, from the first folder it is loaded from: one folder per process.
         private readonly string folder = Path.Combine(Path.GetTempPath(), "HostTests-" + System.Diagnostics.Process.GetCurrentProcess().Id);
         private readonly List<string> messages = new List<string>();
@@ -62,6 +64,7 @@ namespace CALLAREL.Tests.Host
                 File.Copy(strFile, strCopy);
             }
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(this.folder, "AppData"));
+            this.oldModules.ForEach(m => MenuItem.GetFromUID(HostWindow.ModulesMenuUID).SubMenus.Remove(m.UID));
         }
 
         private static FieldInfo Event(string pName)
@@ -70,7 +73,7 @@ namespace CALLAREL.Tests.Host
         }
 
         /// <summary>The add-on's settings beside the module, as shipped, with the test's mandates database.</summary>
-        private void Settings(string pMandates)
+        internal void Settings(string pMandates)
         {
             string strFile = Path.Combine(this.folder, "CALLARELConfig.xml");
             File.WriteAllText(strFile, File.ReadAllText(strFile).Replace("<MandateDatabase />", "<MandateDatabase>" + pMandates + "</MandateDatabase>"));
@@ -80,7 +83,7 @@ namespace CALLAREL.Tests.Host
         /// Runs pStep with the start's dialogs answered: the first-setup wizard makes a mandate from the first
         /// template for 2024; message boxes are noted and answered No (closed); other dialogs are cancelled.
         /// </summary>
-        private void Answered(Action pStep)
+        internal void Answered(Action pStep)
         {
             Timer timer = new Timer { Interval = 300 };
             timer.Tick += delegate
@@ -148,7 +151,7 @@ namespace CALLAREL.Tests.Host
         /// serial is taken (its settings read, the context of a B1 add-on, its startup logic, the translator), then
         /// the startup logic's PreInstall as the module calls it, and the host's further steps.
         /// </summary>
-        private HostWindow StartBehindTheCheck()
+        internal HostWindow StartBehindTheCheck()
         {
             HostWindow host = new HostWindow();
             this.module = HostWindow.LoadModule(Path.Combine(this.folder, "CALLAREL.dll"));
@@ -286,7 +289,7 @@ namespace CALLAREL.Tests.Host
         }
 
         /// <summary>The entry of the menu shown with the UID, among the sub-entries at any depth.</summary>
-        private static ToolStripMenuItem Entry(ToolStripMenuItem pMenu, string pUID)
+        internal static ToolStripMenuItem Entry(ToolStripMenuItem pMenu, string pUID)
         {
             return pMenu.DropDownItems.Cast<ToolStripMenuItem>().Select(i => i.Name == pUID ? i : Entry(i, pUID)).FirstOrDefault(i => i != null);
         }
@@ -306,6 +309,7 @@ namespace CALLAREL.Tests.Host
                 pair.Key.SetValue(Translator.Instance, pair.Value);
             }
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", this.oldConfigHome);
+            this.oldModules.ForEach(MenuItem.GetFromUID(HostWindow.ModulesMenuUID).SubMenus.AddMenuItem);
             this.Drop();
             connector.SetValue(null, null);
             Directory.Delete(this.folder, true);

@@ -7,7 +7,10 @@ using System.Windows.Forms;
 using CALLAREL.Data.Salary;
 using CALLAREL.Library;
 using CALLAREL.SalaryGUI.Master;
+using CALLAREL.Tests.B1;
+using CALLAREL.Tests.Host;
 using CALLAREL.Tests.SalaryLogic;
+using B1Host;
 using Infragistics.Win.UltraWinGrid;
 using Xunit;
 
@@ -26,12 +29,47 @@ namespace CALLAREL.Tests.SalaryGUI
 
         private EmployeesControl Open(string pNumber)
         {
-            EmployeesControl screen = shell.Open<EmployeesControl>(shell.Binding.MasterEmployees);
+            return Choose(shell.Open<EmployeesControl>(shell.Binding.MasterEmployees), pNumber);
+        }
+
+        /// <summary>Chooses the employee with the number in the browser.</summary>
+        private EmployeesControl Choose(EmployeesControl pScreen, string pNumber)
+        {
             UltraGridRow row = shell.Browser().Rows.Cast<UltraGridRow>().Single(r => !r.IsAddRow && (string)r.Cells["EmployeeNumber"].Value == pNumber);
             row.Activate();
             row.Selected = true;
-            SalaryShell.PumpUntil(() => screen.Controls.Find("tbxPersonalNumber", true)[0].Text == pNumber);
-            return screen;
+            SalaryShell.PumpUntil(() => pScreen.Controls.Find("tbxPersonalNumber", true)[0].Text == pNumber);
+            return pScreen;
+        }
+
+        /// <summary>
+        /// A new employee entered as a user does: number, name, birthday, sex, insurance number, residence, entry date and
+        /// the workplace where it is not the mandate's.
+        /// </summary>
+        private void New(EmployeesControl pScreen, string pNumber, string pFirstName, string pLastName, string pSVNumber, string pZip, string pEntryDate,
+            string pWorkplaceZip = null)
+        {
+            shell.Window.ToolStripBindingAddNew.PerformClick();
+            Application.DoEvents();
+            shell.Type(pScreen, "tbxPersonalNumber", pNumber);
+            shell.Type(pScreen, "tbxFirstName", pFirstName);
+            shell.Type(pScreen, "tbxLastName", pLastName);
+            shell.Type(pScreen, "tbxBirthday", "10.05.1990");
+            shell.Type(pScreen, "cmbSex", "Weiblich");
+            shell.Type(pScreen, "tbxSVNumber", pSVNumber);
+            shell.Type(pScreen, "tbxZip", pZip);
+            shell.Tab(pScreen, "tabctrlEmployees", "tabpageEmployer");
+            shell.Type(pScreen, "tbxEntryDate", pEntryDate);
+            if (pWorkplaceZip != null)
+                shell.Type(pScreen, "tbxWorkplaceZip", pWorkplaceZip);
+            shell.Tab(pScreen, "tabctrlEmployees", "tabPageEmployee");
+        }
+
+        /// <summary>What the screen shows of the employee: number, name, street, residence and tax canton.</summary>
+        private static string[] Shown(EmployeesControl pScreen)
+        {
+            return new[] { "tbxPersonalNumber", "tbxLastName", "tbxAddressLine1", "tbxZip", "tbxCity" }.Select(f => pScreen.Controls.Find(f, true)[0].Text)
+                .Concat(new[] { (string)((Infragistics.Win.UltraWinEditors.UltraComboEditor)pScreen.Controls.Find("cmbTaxCanton", true)[0]).Value }).ToArray();
         }
 
         [Fact]
@@ -94,15 +132,7 @@ namespace CALLAREL.Tests.SalaryGUI
         public void ANewEmployeeIsSavedWithHisBankAccount()
         {
             EmployeesControl screen = shell.Open<EmployeesControl>(shell.Binding.MasterEmployees);
-            shell.Window.ToolStripBindingAddNew.PerformClick();
-            Application.DoEvents();
-            shell.Type(screen, "tbxPersonalNumber", "200");
-            shell.Type(screen, "tbxFirstName", "Dora");
-            shell.Type(screen, "tbxLastName", "Neu");
-            shell.Type(screen, "tbxBirthday", "10.05.1990");
-            shell.Type(screen, "cmbSex", "Weiblich");
-            shell.Type(screen, "tbxSVNumber", "7569217076985");
-            shell.Type(screen, "tbxZip", "8400");
+            New(screen, "200", "Dora", "Neu", "7569217076985", "8400", "01.03.2025");
 
             // The bank details form opens on Insert in the payments list.
             using (shell.Answer<EmployeesBancDetail>(form =>
@@ -117,9 +147,6 @@ namespace CALLAREL.Tests.SalaryGUI
                 shell.Click(form, "btnOk");
             }))
                 SalaryShell.Press(screen.Controls.Find("dgridBancs", true)[0], Keys.Insert);
-
-            shell.Tab(screen, "tabctrlEmployees", "tabpageEmployer");
-            shell.Type(screen, "tbxEntryDate", "01.03.2025");
             shell.Click(screen, "btnApply");
             Assert.Empty(shell.Messages);
 
@@ -130,6 +157,73 @@ namespace CALLAREL.Tests.SalaryGUI
             Assert.Equal("7561234567897", EmployeesLogicTests.Employee(ds, "100").SVNumber);
             ds.FillEmployeeAllBancs();
             Assert.Equal(new[] { "Raiffeisen CH9300762011623852957" }, ds.EmployeesBancs.Cast<SalaryDataset.EmployeesBancsRow>().Where(b => b.EmployeeID == dora.EmployeeID).Select(b => b.BancName + " " + b.IBAN));
+        }
+
+        /// <summary>
+        /// The job on the screen of the menu entry in the window the add-on's start opens behind the serial check, on the
+        /// B1 company's mandate its first start made (synchronised with the company); the host is closed after it.
+        /// </summary>
+        internal static void OnTheCompanysMandate<T>(SalaryShell pShell, string pEntry, Action<T> pJob) where T : Control
+        {
+            using (HostTests start = new HostTests())
+            using (B1Company company = new B1Company())
+            {
+                start.Settings(B1Company.Mandates);
+                using (HostWindow host = start.StartBehindTheCheck())
+                {
+                    T screen = pShell.Open<T>(() => HostTests.Entry(host.ModulesMenu, pEntry).PerformClick());
+                    pShell.Messages.Clear();
+                    pJob(screen);
+                    start.Answered(host.Close);
+                    pShell.Messages.Clear();
+                }
+            }
+        }
+
+        [Fact]
+        public void TwoNewEmployeesSavedOneAfterTheOtherKeepTheirOwnData()
+        {
+            OnTheCompanysMandate<EmployeesControl>(shell, "CALLAREL_Master_Employees", screen =>
+            {
+                // The company gives each new employee its number; its place (3011 Bern) is missing in the postal codes.
+                New(screen, "1", "Lea", "Meier", "7561234567811", "8001", "01.03.2025", "3000");
+                shell.Click(screen, "btnApply");
+                New(screen, "2", "Marco", "Rossi", "7569876543217", "6900", "01.03.2025", "3000");
+                shell.Click(screen, "btnApply");
+                // The screen shows the employee saved last, the browser too, and an edit stays his.
+                Assert.Equal(new[] { "00202", "Rossi", "", "6900", "Lugano", "TI" }, Shown(screen));
+                Assert.Equal("00202", shell.Browser().ActiveRow.Cells["EmployeeNumber"].Value);
+                shell.Type(screen, "tbxAddressLine1", "Via Nassa 1");
+                shell.Type(screen, "tbxCity", "Paradiso");
+                shell.Click(screen, "btnApply");
+                Choose(screen, "00201");
+                Assert.Equal(new[] { "00201", "Meier", "", "8001", "Zürich", "ZH" }, Shown(screen));
+                shell.Type(screen, "tbxAddressLine1", "Seestrasse 2");
+                shell.Click(screen, "btnApply");
+                Assert.Empty(shell.Messages);
+
+                SalaryDataset ds = EmployeesLogicTests.Salary();
+                Assert.Equal(new[] { "Meier Seestrasse 2 8001 Zürich", "Rossi Via Nassa 1 6900 Paradiso" }, new[] { "00201", "00202" }
+                    .Select(n => EmployeesLogicTests.Employee(ds, n)).Select(e => e.LastName + " " + e.AdressLine1 + " " + e.PostalCode + " " + e.City));
+            });
+        }
+
+        [Fact]
+        public void TheCompanysEmployeesAndAccountsAreOfferedOnItsSynchronisedMandate()
+        {
+            OnTheCompanysMandate<EmployeesControl>(shell, "CALLAREL_Master_Employees", screen =>
+            {
+                // The company's employees are listed under its numbers: the one the salary lacks is taken over first.
+                Assert.Equal(new[] { "00100 Muster", "00200 Meier", "101 Beispiel", "102 Rossi", "900 Monatslohn" }, shell.Browser().Rows.Cast<UltraGridRow>()
+                    .Where(r => !r.IsAddRow && !r.IsFilteredOut).Select(r => r.Cells["EmployeeNumber"].Value + " " + r.Cells["LastName"].Value));
+                // The accounts the cost distribution offers are the company's postable ones.
+                Choose(screen, "00100");
+                shell.Tab(screen, "tabctrlEmployees", "tabPageAccounting");
+                UltraGrid accounts = (UltraGrid)screen.Controls.Find("dgridAccounts", true)[0];
+                accounts.Focus();
+                Assert.Equal(new[] { "", "1000 Kasse", "1020 Bank", "2270 Sozialversicherungen", "2279 Quellensteuer", "5000 Lohnaufwand", "5700 Sozialversicherungsaufwand" },
+                    ((UltraDropDown)accounts.DisplayLayout.Bands[0].Columns["CreditAccount"].ValueList).Entries.Select(e => e.Value.Trim()));
+            });
         }
     }
 }

@@ -311,6 +311,9 @@ namespace CALLAREL.SalaryGUI.Master
 
 				// Update all changes
 				base.UpdateRecord();
+				// The browser sorts the saved employee in by his number: the employee binding
+				// follows him there, as his change records do.
+				oBindingSource.Position = boEmployeesLogic.EmployeesCurrentPosition;
 				// After a save the first dated change becomes current again.
 				oBindingMutation.Position = 0;
 			}

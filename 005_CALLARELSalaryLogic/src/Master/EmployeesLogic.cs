@@ -321,6 +321,12 @@ namespace CALLAREL.SalaryLogic.Master
       return -1;
     }
 
+    /// <summary>Position of the loaded employee in the browser, which sorts a saved employee in by his number.</summary>
+    public int EmployeesCurrentPosition
+    {
+      get { return GetByEmployeeNumber(CurrentEmployee.EmployeeNumber); }
+    }
+
     public void SetEmployeeNumber(int pBindingPosition, string pEmployeeNumber)
     {
       dvAllRecords[pBindingPosition][dsSalary.Employees.EmployeeNumberColumn.ColumnName] = pEmployeeNumber;
