@@ -408,10 +408,10 @@ namespace CALLAREL.Data.Salary
             return ToInt(this.Scalar("SELECT COUNT(*) FROM `WithHoldTaxes` WHERE `Period` = @period", "@period", this.strPeriod)) > 0;
         }
 
-        /// <summary>The tax codes of the period with their canton (columns TaxCode, CantonID).</summary>
+        /// <summary>The tax codes of the period with their canton (columns Value, CantonID).</summary>
         public DataTable GetWithholdAllTaxCodes()
         {
-            return this.Table("SELECT DISTINCT `TaxCode`, `CantonID` FROM `WithHoldTaxes` WHERE `Period` = @period ORDER BY `TaxCode`", "@period", this.strPeriod);
+            return this.Table("SELECT DISTINCT `TaxCode` AS `Value`, `CantonID` FROM `WithHoldTaxes` WHERE `Period` = @period ORDER BY `TaxCode`", "@period", this.strPeriod);
         }
 
         /// <summary>The tariff of a tax code in a period (columns MonthlyLimit, TaxPercentage), the lowest income first.</summary>

@@ -73,16 +73,16 @@ namespace CALLAREL.Tests.SalaryGUI
         }
 
         /// <summary>A canton's withholding tax tariff in the tax authorities' fixed-column text format.</summary>
-        private static string Tariff()
+        private static string Tariff(string pCanton)
         {
             // In the temporary folder itself: the file dialog remembers the folder, which must stay.
             string strFile = Path.Combine(Path.GetTempPath(), "TestGuiTariff" + Guid.NewGuid().ToString("N") + ".txt");
-            // Header: canton, issue date (year, month, day from column 19); a tariff line: code (columns 4-15 and 42),
-            // income limit and step (24-32, 33-41, in hundredths), rate (54-58, in hundredths of a percent).
+            // Header: canton, issue date (year, month, day from column 19); a tariff line: code (columns 4-15, the canton
+            // first, and 42), income limit and step (24-32, 33-41, in hundredths), rate (54-58, in hundredths of a percent).
             File.WriteAllLines(strFile, new[]
             {
-                "00ZH".PadRight(19) + "20250101".PadRight(20),
-                "0601" + "A0N".PadRight(12) + "".PadRight(8) + "000500000" + "000010000" + "N" + "".PadRight(11) + "00250" + "    ",
+                ("00" + pCanton).PadRight(19) + "20250101".PadRight(20),
+                "0601" + (pCanton + "A0N").PadRight(12) + "".PadRight(8) + "000500000" + "000010000" + "N" + "".PadRight(11) + "00250" + "    ",
             });
             return strFile;
         }
@@ -94,7 +94,7 @@ namespace CALLAREL.Tests.SalaryGUI
             UltraGrid status = (UltraGrid)screen.Controls.Find("dgridStatus", true)[0];
             Assert.Empty(Listed(status, "CantonName"));
 
-            string strTariff = Tariff();
+            string strTariff = Tariff("ZH");
             shell.Files.Enqueue(strTariff);
             shell.Click(screen, "btnUpdate");
             File.Delete(strTariff);
@@ -111,6 +111,43 @@ namespace CALLAREL.Tests.SalaryGUI
             SalaryDataset ds = new SalaryDataset(Globals.Mandate.SalaryConnectionString, Globals.Mandate.Period, "DE", "000");
             ds.FillWithholdStatusByPeriod(Globals.Mandate.Period);
             Assert.Equal(2.5m, ds.WithholdStatus.FindByCantonIDPeriod("ZH", Globals.Mandate.Period).Commission1);
+        }
+
+        [Fact]
+        public void EachCantonsTariffOffersAndPrintsItsOwnCodes()
+        {
+            MasterEmployeesTests.OnTheCompanysMandate<WithholdControl>(shell, "CALLAREL_Master_WithHoltTax", screen =>
+            {
+                foreach (string strCanton in new[] { "ZH", "BE" })
+                {
+                    string strTariff = Tariff(strCanton);
+                    shell.Files.Enqueue(strTariff);
+                    shell.Click(screen, "btnUpdate");
+                    File.Delete(strTariff);
+                }
+                shell.Messages.Clear();
+                // Each canton's row is preset with its first code and offers its own codes.
+                UltraGrid status = (UltraGrid)screen.Controls.Find("dgridStatus", true)[0];
+                UltraDropDown codes = (UltraDropDown)status.DisplayLayout.Bands[0].Columns["ToPrint"].ValueList;
+                Assert.Equal(new[] { "Bern: BE fix% / BE fix%, BEA0N       N", "Zürich: ZH fix% / ZH fix%, ZHA0N       N" }, status.Rows.Cast<UltraGridRow>().Select(r =>
+                {
+                    r.Activate();
+                    return r.Cells["CantonName"].Value + ": " + r.Cells["ToPrint"].Value + " / " + string.Join(", ", codes.Entries.Select(e => e.Value));
+                }));
+
+                // Zürich's tariff is printed with its code.
+                UltraGridRow zurich = ProcessingShell.Row(status, "CantonName", "Zürich");
+                zurich.Activate();
+                ProcessingShell.Select(status, zurich);
+                string strPdf = Path.Combine(Path.GetTempPath(), "TestGuiWithhold" + Guid.NewGuid().ToString("N") + ".pdf");
+                shell.Files.Enqueue(strPdf);
+                shell.Window.PanelManager.Print(false, false, true, false);
+                string strText = ProcessingShell.Text(strPdf);
+                File.Delete(strPdf);
+                Assert.Empty(shell.Messages);
+                Assert.Contains("ZH fix%", strText);
+                Assert.DoesNotContain("BE fix%", strText);
+            });
         }
 
         [Fact]

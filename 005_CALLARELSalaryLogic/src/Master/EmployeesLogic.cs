@@ -519,7 +519,7 @@ namespace CALLAREL.SalaryLogic.Master
         case General.ContributionType.QST:
           foreach (DataRow row in drSalary.GetWithholdAllTaxCodes().Rows)
           {
-            dtCodes.Rows.Add(row["TaxCode"].ToString().Trim(), row["TaxCode"].ToString().Trim());
+            dtCodes.Rows.Add(row["Value"].ToString().Trim(), row["Value"].ToString().Trim());
           }
           return dtCodes;
       }
