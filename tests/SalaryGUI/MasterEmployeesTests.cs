@@ -171,11 +171,17 @@ namespace CALLAREL.Tests.SalaryGUI
                 start.Settings(B1Company.Mandates);
                 using (HostWindow host = start.StartBehindTheCheck())
                 {
-                    T screen = pShell.Open<T>(() => HostTests.Entry(host.ModulesMenu, pEntry).PerformClick());
-                    pShell.Messages.Clear();
-                    pJob(screen);
-                    start.Answered(host.Close);
-                    pShell.Messages.Clear();
+                    try
+                    {
+                        T screen = pShell.Open<T>(() => HostTests.Entry(host.ModulesMenu, pEntry).PerformClick());
+                        pShell.Messages.Clear();
+                        pJob(screen);
+                    }
+                    finally
+                    {
+                        start.Answered(host.Close);
+                        pShell.Messages.Clear();
+                    }
                 }
             }
         }
