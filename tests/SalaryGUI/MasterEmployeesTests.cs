@@ -222,7 +222,7 @@ namespace CALLAREL.Tests.SalaryGUI
                 // The company's employees are listed under its numbers: the one the salary lacks is taken over first.
                 Assert.Equal(new[] { "00100 Muster", "00200 Meier", "101 Beispiel", "102 Rossi", "900 Monatslohn" }, shell.Browser().Rows.Cast<UltraGridRow>()
                     .Where(r => !r.IsAddRow && !r.IsFilteredOut).Select(r => r.Cells["EmployeeNumber"].Value + " " + r.Cells["LastName"].Value));
-                // The accounts the cost distribution offers are the company's postable ones.
+                // The user goes into an employee's cost distribution: the accounts it offers are the company's postable ones.
                 Choose(screen, "00100");
                 shell.Tab(screen, "tabctrlEmployees", "tabPageAccounting");
                 UltraGrid accounts = (UltraGrid)screen.Controls.Find("dgridAccounts", true)[0];
