@@ -42,6 +42,8 @@ namespace CALLAREL.Tests.Host
         private readonly Dictionary<FieldInfo, object> oldTranslator = typeof(Translator).GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
             .ToDictionary(f => f, f => f.GetValue(Translator.Instance));
         private readonly string oldConfigHome = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+        // The client's modules menu, which the start fills: the entries of a window of another test are set aside.
+        private readonly List<MenuItem> oldModules = MenuItem.GetFromUID(HostWindow.ModulesMenuUID).SubMenus.MenuItems.ToList();
         // The runtime loads the module's assembly once, from the first folder it is loaded from: one folder per process.
         private readonly string folder = Path.Combine(Path.GetTempPath(), "HostTests-" + System.Diagnostics.Process.GetCurrentProcess().Id);
         private readonly List<string> messages = new List<string>();
@@ -64,6 +66,7 @@ namespace CALLAREL.Tests.Host
                 File.Copy(strFile, strCopy);
             }
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(this.folder, "AppData"));
+            this.oldModules.ForEach(m => MenuItem.GetFromUID(HostWindow.ModulesMenuUID).SubMenus.Remove(m.UID));
         }
 
         private static FieldInfo Event(string pName)
@@ -328,6 +331,7 @@ namespace CALLAREL.Tests.Host
                 pair.Key.SetValue(Translator.Instance, pair.Value);
             }
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", this.oldConfigHome);
+            this.oldModules.ForEach(MenuItem.GetFromUID(HostWindow.ModulesMenuUID).SubMenus.AddMenuItem);
             this.Drop();
             connector.SetValue(null, null);
             Directory.Delete(this.folder, true);

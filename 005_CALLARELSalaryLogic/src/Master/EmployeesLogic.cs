@@ -321,6 +321,12 @@ namespace CALLAREL.SalaryLogic.Master
       return -1;
     }
 
+    /// <summary>Position of the loaded employee in the browser, which sorts a saved employee in by his number.</summary>
+    public int EmployeesCurrentPosition
+    {
+      get { return GetByEmployeeNumber(CurrentEmployee.EmployeeNumber); }
+    }
+
     public void SetEmployeeNumber(int pBindingPosition, string pEmployeeNumber)
     {
       dvAllRecords[pBindingPosition][dsSalary.Employees.EmployeeNumberColumn.ColumnName] = pEmployeeNumber;
@@ -513,7 +519,7 @@ namespace CALLAREL.SalaryLogic.Master
         case General.ContributionType.QST:
           foreach (DataRow row in drSalary.GetWithholdAllTaxCodes().Rows)
           {
-            dtCodes.Rows.Add(row["TaxCode"].ToString().Trim(), row["TaxCode"].ToString().Trim());
+            dtCodes.Rows.Add(row["Value"].ToString().Trim(), row["Value"].ToString().Trim());
           }
           return dtCodes;
       }
