@@ -227,7 +227,7 @@ namespace CALLAREL.Tests.SalaryGUI
                 shell.Tab(screen, "tabctrlEmployees", "tabPageAccounting");
                 UltraGrid accounts = (UltraGrid)screen.Controls.Find("dgridAccounts", true)[0];
                 accounts.Focus();
-                Assert.Equal(new[] { "", "1000 Kasse", "1020 Bank", "2270 Sozialversicherungen", "2279 Quellensteuer", "5000 Lohnaufwand", "5700 Sozialversicherungsaufwand" },
+                Assert.Equal(new[] { "", "1000 Kasse", "1020 Bank", "1090 Lohndurchlaufkonto", "2270 Sozialversicherungen", "2271 Unfallversicherung", "2279 Quellensteuer", "5000 Lohnaufwand", "5700 Sozialversicherungsaufwand" },
                     ((UltraDropDown)accounts.DisplayLayout.Bands[0].Columns["CreditAccount"].ValueList).Entries.Select(e => e.Value.Trim()));
             });
         }
