@@ -256,6 +256,12 @@ namespace CALLAREL.SalaryGUI.Master
 		/// </summary>
 		public override void BindingEndEdit()
 		{
+			// No period is loaded yet (the screen was made while the add-on's window was hidden):
+			// the fields hold nothing to copy.
+			if (boContributionLogic.Contributions == null)
+			{
+				return;
+			}
 			// Contributions
 			if (boContributionLogic.Contributions.AHVDutyAge != int.Parse(tbxAHVPaymentDutyAge.Text))
 			{

@@ -259,7 +259,7 @@ namespace CALLAREL.Library.Controls
 
         void cmsItemCopy_Click(object sender, EventArgs e)
         {
-            dgridDataGridView.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.CopyActiveCellToClipboard);
+            dgridDataGridView.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.Copy);
         }
 
         private void contextMenuStrip_Opening(object sender, System.ComponentModel.CancelEventArgs e)

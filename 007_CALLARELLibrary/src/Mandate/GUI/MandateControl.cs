@@ -489,6 +489,9 @@ namespace CALLAREL.Library.Mandate.GUI
 		public override void LoadRecord()
 		{
             this.LoadingData = true;
+            // Mono's bindings write the values they show in the number boxes (updated on each change)
+            // back into the loaded mandate, which .NET does not: that edit is dropped.
+            oMandatesBindingSource.CancelEdit();
 
             this.SetControlsForNewMandate(false);
             this.SetUserGridColumns();
@@ -802,11 +805,14 @@ namespace CALLAREL.Library.Mandate.GUI
 
 		private void btnActivateMandate_Click(object sender, EventArgs e)
 		{
+            // Taken before a save of the changes reads the mandates anew, which moves the browser
+            // back to its first row.
+            int liPosition = oBindingSource.Position;
             if (CheckCurrentForLeave())
             {
-                // Activates the mandate at the current browser position and then closes this
-                // control.
-                boMandateLogic.ActivateRecord(oBindingSource.Position);
+                // Activates the mandate at the browser position it was chosen at and then closes
+                // this control.
+                boMandateLogic.ActivateRecord(liPosition);
                 Dispose();
             }
 		}
