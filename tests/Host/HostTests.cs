@@ -9,6 +9,7 @@ using CALLAREL.Constants;
 using CALLAREL.Data;
 using CALLAREL.Library;
 using CALLAREL.Library.Config;
+using CALLAREL.Library.Mandate.GUI;
 using CALLAREL.Library.Potpourri;
 using CALLAREL.Library.Translation;
 using CALLAREL.Library.Wizard;
@@ -27,7 +28,7 @@ namespace CALLAREL.Tests.Host
     // the folder the build lays out, on the SAP stand-in's company made anew, with the user's application data (the
     // add-on's settings) in a folder of the test.
     [Collection("Database")]
-    public class HostTests : IDisposable
+    public partial class HostTests : IDisposable
     {
         private const string Mandates = "TestHostMandates";
 
@@ -43,6 +44,8 @@ namespace CALLAREL.Tests.Host
         // The runtime loads the module's assembly once, from the first folder it is loaded from: one folder per process.
         private readonly string folder = Path.Combine(Path.GetTempPath(), "HostTests-" + System.Diagnostics.Process.GetCurrentProcess().Id);
         private readonly List<string> messages = new List<string>();
+        // The answer the message boxes are given.
+        private DialogResult answer = DialogResult.No;
         private IModule module;
 
         public HostTests()
@@ -78,7 +81,8 @@ namespace CALLAREL.Tests.Host
 
         /// <summary>
         /// Runs pStep with the start's dialogs answered: the first-setup wizard makes a mandate from the first
-        /// template for 2024; message boxes are noted and answered No (closed); other dialogs are cancelled.
+        /// template for 2024 (the new-mandate wizard a mandate "Neu AG" in Bern); message boxes are noted and given the
+        /// test's answer (No, closed, unless the test says); other dialogs are cancelled.
         /// </summary>
         private void Answered(Action pStep)
         {
@@ -120,6 +124,17 @@ namespace CALLAREL.Tests.Host
                         page.Controls.Find("tbxFirstPeriod", true)[0].Text = "2024";
                         ((ComboBox)page.Controls.Find("cmbTemplate", true)[0]).SelectedIndex = 0;
                     }
+                    else if (page is MandateControl)
+                    {
+                        // Typed in as a user does: each field entered, filled and left.
+                        foreach (KeyValuePair<string, string> field in new Dictionary<string, string> { { "tbxName", "Neu AG" }, { "tbxZIP", "3000" }, { "tbxCity", "Bern" } })
+                        {
+                            Control box = page.Controls.Find(field.Key, true)[0];
+                            box.Focus();
+                            box.Text = field.Value;
+                            page.SelectNextControl(box, true, true, true, true);
+                        }
+                    }
                     ((IButtonControl)wizard.AcceptButton).PerformClick();
                 }
                 else
@@ -127,7 +142,7 @@ namespace CALLAREL.Tests.Host
                     // Mono's message box keeps its text in a field; other dialogs are noted by their type.
                     FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                     this.messages.Add(text != null ? (string)text.GetValue(form) : form.GetType().Name);
-                    form.DialogResult = text != null ? DialogResult.No : DialogResult.Cancel;
+                    form.DialogResult = text != null ? this.answer : DialogResult.Cancel;
                 }
             }
         }
@@ -313,7 +328,7 @@ namespace CALLAREL.Tests.Host
 
         private void Drop()
         {
-            foreach (string strDatabase in new[] { Mandates + ".0001", Mandates + ".0999", Mandates, "SBO_DEMO" })
+            foreach (string strDatabase in new[] { Mandates + ".0001", Mandates + ".0002", Mandates + ".0999", Mandates, "SBO_DEMO" })
             {
                 TestServer.Drop(strDatabase);
             }

@@ -1,0 +1,183 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using B1Host;
+using CALLAREL.Data;
+using CALLAREL.Data.Mandate;
+using CALLAREL.Data.Salary;
+using CALLAREL.Library;
+using CALLAREL.SalaryGUI;
+using CALLAREL.SalaryGUI.File;
+using CALLAREL.SalaryGUI.Master;
+using CALLAREL.SalaryGUI.Processing;
+using CALLAREL.Tests.Data;
+using CALLAREL.Tests.SalaryGUI;
+using Infragistics.Win.UltraWinGrid;
+using Xunit;
+using ApplicationType = CALLAREL.Constants.General.ApplicationType;
+
+namespace CALLAREL.Tests.Host
+{
+    // The add-on's mandates after its first start behind the serial check, through the screens the host's menu opens:
+    // the first mandate's contributions, the demo mandate and a new mandate activated in the add-on's window, a copy.
+    public partial class HostTests
+    {
+        /// <summary>The screen of the type in the add-on's window, once the menu entry is clicked.</summary>
+        private T Open<T>(HostWindow pHost, string pEntry) where T : Control
+        {
+            this.Answered(() =>
+            {
+                Entry(pHost.ModulesMenu, pEntry).PerformClick();
+                SalaryShell.PumpUntil(() => false, 0.3);
+            });
+            Assert.True(Globals.ShellWindow.Visible, pEntry);
+            T screen = Globals.ShellWindow.PanelManager.RighPanel.Controls.OfType<T>().SingleOrDefault();
+            Assert.True(screen != null, pEntry + ": " + string.Join("|", this.messages));
+            return screen;
+        }
+
+        /// <summary>
+        /// A click on the mandate's row in the browser of the period activation, again when the browser went back to the
+        /// first row (a first look at the demo mandate gives every user his rights on it and reads the list anew).
+        /// </summary>
+        private static void ClickMandate(ActivateMandateControl pScreen, string pMandateID)
+        {
+            UltraGrid browser = pScreen.ctrDataBrowser.dgridDataGridView;
+            for (int i = 0; i < 2 && pScreen.MandateLogic.CurrentMandate != pMandateID; i++)
+            {
+                browser.Focus();
+                browser.Rows.Cast<UltraGridRow>().Single(r => r.IsDataRow && (string)r.Cells["MandateID"].Value == pMandateID).Activate();
+                SalaryShell.PumpUntil(() => false, 0.3);
+            }
+            Assert.Equal(pMandateID, pScreen.MandateLogic.CurrentMandate);
+        }
+
+        /// <summary>
+        /// The host closed, the add-on's screens left first (Mono's window hangs when it disposes a screen whose browser
+        /// holds the focus).
+        /// </summary>
+        private void Close(HostWindow pHost)
+        {
+            this.answer = DialogResult.No;
+            Globals.ShellWindow.PanelManager.ForceClearPanels();
+            this.Answered(pHost.Close);
+        }
+
+        /// <summary>A click on the screen's Activate button.</summary>
+        private void Activate(ActivateMandateControl pScreen)
+        {
+            Button activate = (Button)pScreen.Controls.Find("btnActivateMandate", true)[0];
+            activate.Focus();
+            this.Answered(activate.PerformClick);
+        }
+
+        [Fact]
+        public void FirstMandatesContributionsAreSavedAndItsEmployeesOpen()
+        {
+            this.Settings(Mandates);
+            using (HostWindow host = this.StartBehindTheCheck())
+            {
+                // The window, not shown yet, is on the contributions, which are not completed; it leaves them for another
+                // entry of the menu.
+                Assert.IsType<ContributionsControl>(Globals.ShellWindow.PanelManager.RighPanel.Controls[0]);
+                this.messages.Clear();
+                this.Open<EmployeesControl>(host, "CALLAREL_Master_Employees");
+                ContributionsControl screen = this.Open<ContributionsControl>(host, "CALLAREL_Master_Contributions");
+                // The company's insurers, in place of the template's.
+                foreach (string strField in new[] { "tbxAHVInsuranceID", "tbxAHVCustomerID", "tbxUVGName", "tbxUVGInsuranceID", "tbxUVGCustomerID",
+                    "tbxUVGContractID", "tbxBVGInsuranceName", "tbxBVGInsuranceID", "tbxBVGCusomterID", "tbxBVGContractID" })
+                {
+                    screen.Controls.Find(strField, true)[0].Text = strField.EndsWith("Name") ? "Versicherung Muster" : "4711";
+                }
+                ((Button)screen.Controls.Find("btnApply", true)[0]).PerformClick();
+                SalaryDataset ds = new SalaryDataset(Globals.Mandate.SalaryConnectionString, Globals.Mandate.Period, "DE", "000");
+                ds.FillInsuranceTableByPeriod(Globals.Mandate.Period);
+                Assert.Equal(new[] { "AHV 4711 SVA Zürich", "BVG 4711 Versicherung Muster", "UVG 4711 Versicherung Muster" }, ds.Insurances.Cast<SalaryDataset.InsurancesRow>()
+                    .Where(i => i.InsuranceID == "4711").Select(i => i.InsuranceType.Trim() + " " + i.CustomerID + (i.IsCompanyNameNull() ? "" : " " + i.CompanyName)).OrderBy(i => i));
+                this.Open<EmployeesControl>(host, "CALLAREL_Master_Employees");
+                Assert.Empty(this.messages);
+                this.Close(host);
+            }
+        }
+
+        [Fact]
+        public void DemoMandateIsActivatedAfterItsDataAreRestored()
+        {
+            this.Settings(Mandates);
+            using (HostWindow host = this.StartBehindTheCheck())
+            {
+                this.answer = DialogResult.Yes;
+                this.Answered(() => Entry(host.ModulesMenu, "CALLAREL_Tools_RestoreDemoData").PerformClick());
+                this.messages.Clear();
+                ActivateMandateControl screen = this.Open<ActivateMandateControl>(host, "CALLAREL_Processing_ActivatePeriod");
+                ClickMandate(screen, "0999");
+                // Nothing was changed: the demo mandate, which has no B1 company, is activated without a question, in
+                // the add-on's context.
+                this.Activate(screen);
+                Assert.Empty(this.messages);
+                Assert.Equal("0999", Globals.Mandate.MandateID);
+                Assert.Equal(ApplicationType.B1, Globals.ApplicationType);
+
+                this.Open<WageTypeControl>(host, "CALLAREL_Master_WageTypes");
+                this.Open<EmployeesControl>(host, "CALLAREL_Master_Employees");
+                Assert.Empty(this.messages);
+                this.Open<PrintPaySlipControl>(host, "CALLAREL_Processing_PrintPaySlip");
+                this.Close(host);
+            }
+        }
+
+        [Fact]
+        public void NewMandateOfTheWizardIsActivated()
+        {
+            this.Settings(Mandates);
+            using (HostWindow host = this.StartBehindTheCheck())
+            {
+                this.messages.Clear();
+                ActivateMandateControl screen = this.Open<ActivateMandateControl>(host, "CALLAREL_Processing_ActivatePeriod");
+                // The browser's Add opens the new-mandate wizard; the mandate it makes from the template is activated.
+                this.Answered(screen.ctrDataBrowser.ContextMenuStripDataGrid.cmsItemAdd.PerformClick);
+                Assert.Equal("0002", Globals.Mandate.MandateID);
+                Assert.Equal("Neu AG", Globals.Mandate.Name);
+                Assert.Equal(ApplicationType.B1, Globals.ApplicationType);
+                // The window notes, as on the first start, that the new mandate's contributions are not completed.
+                Assert.Single(this.messages, m => m.StartsWith(Globals.Translator.TranslateMessage(typeof(ShellWindowSalary).ToString(), "ContributionsNotCompleted", Globals.Mandate.Language)));
+                this.messages.Clear();
+
+                this.Open<WageTypeControl>(host, "CALLAREL_Master_WageTypes");
+                this.Open<EmployeesControl>(host, "CALLAREL_Master_Employees");
+                Assert.Empty(this.messages);
+                this.Close(host);
+            }
+        }
+
+        [Fact]
+        public void ContextMenuCopyCopiesTheMandateWhichIsRenamedAndActivated()
+        {
+            this.Settings(Mandates);
+            using (HostWindow host = this.StartBehindTheCheck())
+            {
+                ActivateMandateControl screen = this.Open<ActivateMandateControl>(host, "CALLAREL_Processing_ActivatePeriod");
+                ClickMandate(screen, "0001");
+                this.messages.Clear();
+                this.Answered(screen.ctrDataBrowser.ContextMenuStripDataGrid.cmsItemCopy.PerformClick);
+                // The copy is the next free mandate, with a copy of the first one's database, chosen in the browser.
+                Assert.Empty(this.messages);
+                Assert.Equal("0002", screen.MandateLogic.CurrentMandate);
+                MandatesDataSet mandates = new MandatesDataSet(Globals.Mandate.MandateConnectionString, "000");
+                mandates.FillMandates();
+                Assert.True(new CALLARELDataReader(TestServer.Writer).CheckDatabaseExists(mandates.Mandates.FindByMandateID("0002").DBName));
+
+                // Renamed and activated: the change is saved on the first answer and the copy activated.
+                Control name = screen.Controls.Find("tbxName", true)[0];
+                name.Focus();
+                name.Text = "Muster Filiale AG";
+                screen.SelectNextControl(name, true, true, true, true);
+                this.answer = DialogResult.Yes;
+                this.Activate(screen);
+                Assert.Equal("0002", Globals.Mandate.MandateID);
+                Assert.Equal("Muster Filiale AG", Globals.Mandate.Name);
+                this.Close(host);
+            }
+        }
+    }
+}
