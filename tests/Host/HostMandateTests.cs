@@ -52,14 +52,10 @@ namespace CALLAREL.Tests.Host
             Assert.Equal(pMandateID, pScreen.MandateLogic.CurrentMandate);
         }
 
-        /// <summary>
-        /// The host closed, the add-on's screens left first (Mono's window hangs when it disposes a screen whose browser
-        /// holds the focus).
-        /// </summary>
+        /// <summary>The host closed, with the add-on's screen open.</summary>
         private void Close(HostWindow pHost)
         {
             this.answer = DialogResult.No;
-            Globals.ShellWindow.PanelManager.ForceClearPanels();
             this.Answered(pHost.Close);
         }
 

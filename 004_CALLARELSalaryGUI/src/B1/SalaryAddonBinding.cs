@@ -640,6 +640,9 @@ namespace CALLAREL.SalaryGUI.B1{
         return;
       }
       Globals.ApplicationType = General.ApplicationType.None;
+      // The screens are closed while the window stands: Mono's disposal of a window whose screen's browser holds the
+      // focus seeks a next control without end.
+      Globals.ShellWindow.PanelManager.ForceClearPanels();
       SalaryAddOn.Dispose();
     }
     #endregion
