@@ -9,6 +9,7 @@ using CALLAREL.Constants;
 using CALLAREL.Data;
 using CALLAREL.Library;
 using CALLAREL.Library.Config;
+using CALLAREL.Library.Controls;
 using CALLAREL.Library.Potpourri;
 using CALLAREL.Library.Translation;
 using CALLAREL.Library.Wizard;
@@ -17,6 +18,7 @@ using CALLAREL.SalaryLogicB1;
 using CALLAREL.Tests.B1;
 using CALLAREL.Tests.Data;
 using coresuiteFramework.Loader.Module;
+using Infragistics.Win.UltraWinGrid;
 using Xunit;
 using ClientForm = SwissAddonFramework.UI.Components.Form;
 using MenuItem = SwissAddonFramework.UI.Components.MenuItem;
@@ -226,9 +228,13 @@ namespace CALLAREL.Tests.Host
                 this.Settings(B1Company.Mandates);
                 using (HostWindow host = this.StartBehindTheCheck())
                 {
-                    // The start opens the company's mandate for the B1 user (the shell window notes what its data lacks).
+                    // The start opens the company's mandate for the B1 user; the shell window notes in the mandate's language
+                    // what its data lacks, and the module's entry that activates a period is named in that language.
                     Assert.Equal("0001", Globals.Mandate.MandateID);
                     Assert.NotNull(this.module.GetType().GetField("AddonBinding", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(this.module));
+                    Assert.Equal(new[] { "Die Beiträge sind noch nicht vollständig: Bitte prüfen Sie sie unter Stammdaten > Beiträge.\n"
+                        + "Noch keine Lohnart hat eine Statistik-Kategorie: Bitte ordnen Sie sie unter Stammdaten > Lohnarten zu.\n" }, this.messages);
+                    Assert.Equal("Periode aktivieren", Entry(host.ModulesMenu, "CALLAREL_Processing_ActivatePeriod").Text);
                     this.messages.Clear();
                     ShellWindowSalary shell = (ShellWindowSalary)Globals.ShellWindow;
                     foreach (KeyValuePair<string, Type> entry in new Dictionary<string, Type>
@@ -273,6 +279,33 @@ namespace CALLAREL.Tests.Host
                     other.Close();
                     Assert.Throws<ArgumentException>(() => ClientForm.GetFormFromUID("F_60100_1"));
                     this.Answered(host.Close);
+                }
+            }
+        }
+
+        [Fact]
+        public void TheCopyOfTheCompanysMandateIsNamedInItsLanguage()
+        {
+            using (B1Company company = new B1Company())
+            {
+                this.Settings(B1Company.Mandates);
+                try
+                {
+                    using (HostWindow host = this.StartBehindTheCheck())
+                    {
+                        // Activate period lists the company's mandate; Copy on the list (the grid's action that the tool bar's
+                        // Copy performs) copies the mandate under a name of the mandate's language with its number and the day.
+                        this.Answered(() => Entry(host.ModulesMenu, "CALLAREL_Processing_ActivatePeriod").PerformClick());
+                        UltraGrid mandates = Globals.ShellWindow.PanelManager.LeftPanel.Controls.OfType<CALLARELDataBrowserControl>().Single().dgridDataGridView;
+                        this.Answered(() => mandates.PerformAction(UltraGridAction.Copy));
+                        Assert.Contains("Kopie von 0001, " + DateTime.Today.ToString("dd/MM/yy"),
+                            mandates.Rows.Cast<UltraGridRow>().Where(r => r.IsDataRow).Select(r => r.Cells["Name"].Value.ToString().Trim()));
+                        this.Answered(host.Close);
+                    }
+                }
+                finally
+                {
+                    TestServer.Drop(B1Company.Mandates + ".0002");
                 }
             }
         }

@@ -1,5 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using CALLAREL.Constants;
 using CALLAREL.Library;
@@ -102,6 +106,69 @@ namespace CALLAREL.Tests.Library
             }
             finally
             {
+                General.TranslationDocument = null;
+                Globals.Config = null;
+            }
+        }
+
+        /// <summary>
+        /// Every message that parts 001-010 ask for by a literal name (TranslateMessage, TranslateAndShow) has its text in
+        /// the four languages, under the namespace the call gives: a literal one, else the type the call runs in (the
+        /// class around the call, or the program's classes derived from it).
+        /// </summary>
+        [Fact]
+        public void EveryMessageAskedForByNameHasItsTextInTheFourLanguages()
+        {
+            Globals.RootPath = LibraryPaths.SalaryRoot;
+            // In debug mode a text not found reads "Translation NOT FOUND" (a text may equal its name).
+            Globals.Config = new CALLARELConfig { Debug = true };
+            Translator translator = Translator.Instance;
+            Type[] types = new[] { typeof(global::CALLAREL.SalaryGUIB1.FirstSetupControl), typeof(global::CALLAREL.SalaryGUI.ShellWindowSalary),
+                typeof(global::CALLAREL.SalaryLogic.CheckIntegrity), typeof(global::CALLAREL.SalaryLogicB1.B1Helper), typeof(Translator),
+                typeof(global::CALLAREL.Salary_B1AddOn), typeof(global::CALLAREL.Brirelio.BrirelioLogic) }.SelectMany(t => t.Assembly.GetTypes()).ToArray();
+            List<string> missing = new List<string>();
+            try
+            {
+                translator.Initialize("Salary");
+                foreach (string strFile in Directory.GetDirectories(LibraryPaths.RepoRoot, "0??_*").Where(d => string.CompareOrdinal(Path.GetFileName(d), "011") < 0)
+                    .SelectMany(d => Directory.GetFiles(d, "*.cs", SearchOption.AllDirectories)))
+                {
+                    string strSource = File.ReadAllText(strFile);
+                    string strNamespace = Regex.Match(strSource, @"^[ \t]*namespace\s+([\w.]+)", RegexOptions.Multiline).Groups[1].Value;
+                    Match[] classes = Regex.Matches(strSource, @"^[ \t]*(?:(?:public|internal|private|protected|static|sealed|abstract|partial)\s+)*class\s+(\w+)", RegexOptions.Multiline).Cast<Match>().ToArray();
+                    foreach (Match call in Regex.Matches(strSource, @"\b(?:TranslateMessage|TranslateAndShow)\(\s*([^,]+?)\s*,\s*""([^""]+)"""))
+                    {
+                        string strName = call.Groups[2].Value;
+                        IEnumerable<string> namespaces;
+                        if (call.Groups[1].Value.StartsWith("\""))
+                        {
+                            namespaces = new[] { call.Groups[1].Value.Trim('"') };
+                        }
+                        else
+                        {
+                            string strClass = strNamespace + "." + classes.Last(c => c.Index < call.Index).Groups[1].Value;
+                            Type declared = types.Single(t => t.FullName == strClass);
+                            Type[] derived = types.Where(t => t.IsSubclassOf(declared) && !t.IsAbstract).ToArray();
+                            namespaces = (derived.Length > 0 ? derived : new[] { declared }).Select(t => t.FullName);
+                        }
+                        foreach (string strLookedUp in namespaces)
+                        {
+                            foreach (string strLanguage in new[] { "EN", "DE", "FR", "IT" })
+                            {
+                                if (translator.TranslateMessage(strLookedUp, strName, strLanguage).StartsWith("Translation "))
+                                {
+                                    missing.Add(Path.GetFileName(strFile) + ": " + strLookedUp + " " + strName + " " + strLanguage);
+                                }
+                            }
+                        }
+                    }
+                }
+                Assert.True(missing.Count == 0, string.Join("\n", missing));
+            }
+            finally
+            {
+                Globals.Config = new CALLARELConfig();
+                translator.Initialize("Salary");
                 General.TranslationDocument = null;
                 Globals.Config = null;
             }

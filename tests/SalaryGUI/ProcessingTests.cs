@@ -114,7 +114,8 @@ namespace CALLAREL.Tests.SalaryGUI
             {
                 Environment.SetEnvironmentVariable("XDG_DATA_HOME", oldData);
             }
-            // One mail per employee (none has an address: the program's placeholder), each with the employee's pay slip.
+            // One mail per employee (none has an address: the program's placeholder), each with the employee's pay slip,
+            // named in the mandate's language.
             string[] folders = Directory.GetDirectories(Path.Combine(this.shell.Folder, "Outlook", "Outbox"));
             Assert.Equal(new[] { "Pers.100@xx.yy", "Pers.101@xx.yy", "Pers.102@xx.yy" },
                 folders.Select(f => File.ReadAllLines(Path.Combine(f, "mail.txt"))[0].Substring(4)).OrderBy(a => a));
@@ -123,7 +124,8 @@ namespace CALLAREL.Tests.SalaryGUI
                 string[] mail = File.ReadAllLines(Path.Combine(folder, "mail.txt"));
                 Assert.Equal(new[] { "Subject: Lohn Januar", "Sent: yes" }, mail.Skip(1).Take(2));
                 Assert.Equal("Ihre Lohnabrechnung", mail.Last());
-                string slip = ProcessingShell.Text(Directory.GetFiles(folder).Single(f => Path.GetFileName(f) != "mail.txt"));
+                Assert.Equal(new[] { "Lohnabrechnung.pdf", "mail.txt" }, Directory.GetFiles(folder).Select(Path.GetFileName).OrderBy(f => f));
+                string slip = ProcessingShell.Text(Path.Combine(folder, "Lohnabrechnung.pdf"));
                 Assert.Matches(mail[0].Substring(9, 3) + " +[A-Z][a-z]+ [A-Z][a-z]+", slip);
                 Assert.DoesNotContain("Seite 2", slip);
             }

@@ -35,7 +35,7 @@ namespace CALLAREL.Tests.SalaryGUI
             BackupAndRestoreDataControl screen = this.shell.Screen<BackupAndRestoreDataControl>();
             ((Button)screen.Controls.Find("btnSave", true)[0]).PerformClick();
             Assert.True(File.Exists(strBackup));
-            Assert.Equal(new[] { "OperationCompleted" }, this.shell.Messages);
+            Assert.Equal(new[] { "Die Sicherung wurde gespeichert." }, this.shell.Messages);
 
             SalaryDataset ds = new SalaryDataset(Globals.Mandate.SalaryConnectionString, Globals.Mandate.Period, "DE", "000");
             Anna(ds).LastName = "Geändert";
@@ -49,8 +49,9 @@ namespace CALLAREL.Tests.SalaryGUI
             ((Button)screen.Controls.Find("btnRestore", true)[0]).PerformClick();
             // The backup dialog offers the default name on the user's desktop.
             Assert.Equal(new[] { "Backup0999.zi1", "Muster.zi1" }, this.shell.Printed.Select(Path.GetFileName));
-            Assert.StartsWith("ConfirmOverwrite", this.shell.Messages[0]);
-            Assert.Equal(new[] { "ConfirmRestore", "DataSuccessfullyRestored" }, this.shell.Messages.Skip(1));
+            Assert.StartsWith("Die Sicherung enthält einen bereits vorhandenen Mandanten. Seine Daten werden überschrieben:\n\n0999 Muster AG", this.shell.Messages[0]);
+            Assert.Equal(new[] { "Wollen Sie die Sicherung wirklich wiederherstellen? Die aktuellen Daten des Mandanten gehen verloren.",
+                "Die Daten wurden aus der Sicherung wiederhergestellt." }, this.shell.Messages.Skip(1));
             Assert.Equal("Muster", Anna(new SalaryDataset(Globals.Mandate.SalaryConnectionString, Globals.Mandate.Period, "DE", "000")).LastName);
         }
 
@@ -61,7 +62,7 @@ namespace CALLAREL.Tests.SalaryGUI
             YearlyClosingControl screen = this.shell.Screen<YearlyClosingControl>();
             ((Button)screen.Controls.Find("btnCreate", true)[0]).PerformClick();
             // Asked and confirmed, the year 2026 is made and the mandate works in it.
-            Assert.Equal(new[] { "NewPeriodSure", "NewPeriodSuccesfull" }, this.shell.Messages);
+            Assert.Equal(new[] { "Wollen Sie das Jahr wirklich abschliessen und die neue Periode eröffnen?", "Die neue Periode wurde eröffnet." }, this.shell.Messages);
             Assert.Equal("260101261231", Globals.Mandate.Period);
             Assert.Equal(new DateTime(2026, 1, 1), Globals.Mandate.StartDate);
             Assert.True(Globals.Mandate.ActualPeriod);
@@ -78,7 +79,8 @@ namespace CALLAREL.Tests.SalaryGUI
             ds.TAEmployees.Update(ds.Employees);
             // Asked and confirmed, the demo company is made anew.
             this.shell.Binding.ToolsRestoreDemoData();
-            Assert.Equal(new[] { "WantToRestoreDemodata", "DataSuccessfullyRestored" }, this.shell.Messages);
+            Assert.Equal(new[] { "Wollen Sie die Demodaten wiederherstellen? Die aktuellen Daten des Demo-Mandanten werden ersetzt.", "Die Demodaten wurden wiederhergestellt." },
+                this.shell.Messages);
             Assert.Equal("Muster", Anna(new SalaryDataset(Globals.Mandate.SalaryConnectionString, Globals.Mandate.Period, "DE", "000")).LastName);
         }
     }

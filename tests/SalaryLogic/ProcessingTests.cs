@@ -180,7 +180,7 @@ namespace CALLAREL.Tests.SalaryLogic
                 VariableDataLogic variableData = new VariableDataLogic();
                 variableData.ImportFromTextFile(strFile);
                 DataRowView[] preview = variableData.ImportGetModifications().Cast<DataRowView>().OrderBy(r => (string)r["EmployeeNumber"]).ToArray();
-                Assert.Equal(new[] { "", "WageTypeNotAssigned", "EmployeeNotFound" }, preview.Select(r => (string)r["Error"]));
+                Assert.Equal(new[] { "", "Die Lohnart ist dem Mitarbeiter nicht zugeordnet.", "Der Mitarbeiter wurde nicht gefunden." }, preview.Select(r => (string)r["Error"]));
                 variableData.ImportApplyChanges();
 
                 SalaryDataset ds = Salary();
@@ -233,18 +233,19 @@ namespace CALLAREL.Tests.SalaryLogic
             processing.SelectedEmployees.AddRange(Staff);
             CheckBeforeCreateResultType[] checks = processing.CheckBeforeToCreate(april);
             Assert.Equal(new[] { (int)ProcessingLogic.CreateButtonState.NotPossible }, checks.Select(c => c.Result));
-            Assert.StartsWith("NotYetStarted", checks[0].Message);
+            Assert.StartsWith("Diese Mitarbeiter treten erst nach dem gewählten Datum ein", checks[0].Message);
             Assert.Contains("101, Beispiel Beat", checks[0].Message);
 
             // Anna's last pay is 45 days or more back, Carla was already paid this month: two warnings.
             processing.SelectedEmployees.Remove(2);
             checks = processing.CheckBeforeToCreate(april);
             Assert.Equal(new[] { 1, 1 }, checks.Select(c => c.Result));
-            Assert.Equal(new[] { "daysMore45100, Muster Anna\n", "SecondInAMonth102, Rossi Carla\n" }, checks.Select(c => c.Message));
+            Assert.Equal(new[] { "Die letzte Lohnabrechnung dieser Mitarbeiter liegt mehr als 45 Tage vor dem gewählten Datum. Bitte prüfen Sie, ob kein Monat fehlt:\n100, Muster Anna\n",
+                "Diese Mitarbeiter haben in diesem Monat bereits eine Lohnabrechnung; diese wird eine zweite:\n102, Rossi Carla\n" }, checks.Select(c => c.Message));
 
             // Carla paid after the date: refused; Anna alone in early February: possible.
             processing.SelectedEmployees.Remove(1);
-            Assert.Equal("AlreadyHaveEntries102, Rossi Carla\n", processing.CheckBeforeToCreate(new DateTime(2025, 3, 31)).Single().Message);
+            Assert.Equal("Diese Mitarbeiter haben bereits verbuchte Lohnabrechnungen an oder nach dem gewählten Datum:\n102, Rossi Carla\n", processing.CheckBeforeToCreate(new DateTime(2025, 3, 31)).Single().Message);
             processing.SelectedEmployees.Clear();
             processing.SelectedEmployees.Add(1);
             processing.dateCreationDate = new DateTime(2025, 2, 10);
