@@ -1,9 +1,11 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using CALLAREL.Library;
 using CALLAREL.SalaryGUI;
 using CALLAREL.SalaryGUI.File;
+using CALLAREL.Tests.Data;
 using Infragistics.Win.UltraWinGrid;
 using Xunit;
 
@@ -57,6 +59,38 @@ namespace CALLAREL.Tests.SalaryGUI
             Assert.Equal(Globals.Version.ToString(), about.Controls.Find("lblPgmVersion", true)[0].Text);
             ((Button)about.Controls.Find("btnOK", true)[0]).PerformClick();
             Assert.True(about.IsDisposed);
+        }
+    }
+
+    /// <summary>The add-on window's manual, opened from its Help menu on the demo mandate.</summary>
+    [Collection("Database")]
+    public class HelpTests : IDisposable
+    {
+        private readonly ProcessingShell shell = new ProcessingShell("TestGuiHelpMandates");
+
+        public void Dispose()
+        {
+            this.shell.Dispose();
+        }
+
+        [Fact]
+        public void HelpManualOpensTheManualInTheMandatesLanguage()
+        {
+            // The manual the menu opens, <root>\Documents\SalaryManual<language>.pdf, names the program and its menus in the
+            // mandate's language; the build lays it out beside the module too.
+            string strManual = Path.Combine("Documents", "SalaryManual" + Globals.Mandate.Language + ".pdf");
+            string strText = ProcessingShell.Text(Path.Combine(Globals.RootPath, strManual));
+            Assert.Contains("CALLAREL Salary - Handbuch", strText);
+            Assert.Contains("Verarbeitung:", strText);
+            Assert.Contains("Stammdaten:", strText);
+            Assert.True(File.Exists(Path.Combine(TestServer.RepoRoot, "stubs", "B1Host", "bin",
+                new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory).Parent.Name, "net48", "AddOn", "CALLAREL_so.simple", strManual)));
+
+            // The menu hands the file to the desktop's viewer; where none starts (Mono's shell execute runs no opener for a
+            // document), the window says so in the mandate's language.
+            this.shell.Binding.HelpManual();
+            SalaryShell.PumpUntil(() => false, 0.5);
+            Assert.All(this.shell.Messages, m => Assert.Equal("Das Handbuch konnte nicht geöffnet werden. Bitte installieren Sie ein Programm, das PDF-Dateien anzeigt.", m));
         }
     }
 }
