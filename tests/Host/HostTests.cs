@@ -9,7 +9,6 @@ using CALLAREL.Constants;
 using CALLAREL.Data;
 using CALLAREL.Library;
 using CALLAREL.Library.Config;
-using CALLAREL.Library.Controls;
 using CALLAREL.Library.Potpourri;
 using CALLAREL.Library.Translation;
 using CALLAREL.Library.Wizard;
@@ -18,7 +17,6 @@ using CALLAREL.SalaryLogicB1;
 using CALLAREL.Tests.B1;
 using CALLAREL.Tests.Data;
 using coresuiteFramework.Loader.Module;
-using Infragistics.Win.UltraWinGrid;
 using Xunit;
 using ClientForm = SwissAddonFramework.UI.Components.Form;
 using MenuItem = SwissAddonFramework.UI.Components.MenuItem;
@@ -279,33 +277,6 @@ namespace CALLAREL.Tests.Host
                     other.Close();
                     Assert.Throws<ArgumentException>(() => ClientForm.GetFormFromUID("F_60100_1"));
                     this.Answered(host.Close);
-                }
-            }
-        }
-
-        [Fact]
-        public void TheCopyOfTheCompanysMandateIsNamedInItsLanguage()
-        {
-            using (B1Company company = new B1Company())
-            {
-                this.Settings(B1Company.Mandates);
-                try
-                {
-                    using (HostWindow host = this.StartBehindTheCheck())
-                    {
-                        // Activate period lists the company's mandate; Copy on the list (the grid's action that the tool bar's
-                        // Copy performs) copies the mandate under a name of the mandate's language with its number and the day.
-                        this.Answered(() => Entry(host.ModulesMenu, "CALLAREL_Processing_ActivatePeriod").PerformClick());
-                        UltraGrid mandates = Globals.ShellWindow.PanelManager.LeftPanel.Controls.OfType<CALLARELDataBrowserControl>().Single().dgridDataGridView;
-                        this.Answered(() => mandates.PerformAction(UltraGridAction.Copy));
-                        Assert.Contains("Kopie von 0001, " + DateTime.Today.ToString("dd/MM/yy"),
-                            mandates.Rows.Cast<UltraGridRow>().Where(r => r.IsDataRow).Select(r => r.Cells["Name"].Value.ToString().Trim()));
-                        this.Answered(host.Close);
-                    }
-                }
-                finally
-                {
-                    TestServer.Drop(B1Company.Mandates + ".0002");
                 }
             }
         }

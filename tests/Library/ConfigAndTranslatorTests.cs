@@ -123,9 +123,11 @@ namespace CALLAREL.Tests.Library
             // In debug mode a text not found reads "Translation NOT FOUND" (a text may equal its name).
             Globals.Config = new CALLARELConfig { Debug = true };
             Translator translator = Translator.Instance;
+            // The program's classes; the module (009) stays unloaded (the host tests load it by file), its classes are taken
+            // by their names.
             Type[] types = new[] { typeof(global::CALLAREL.SalaryGUIB1.FirstSetupControl), typeof(global::CALLAREL.SalaryGUI.ShellWindowSalary),
                 typeof(global::CALLAREL.SalaryLogic.CheckIntegrity), typeof(global::CALLAREL.SalaryLogicB1.B1Helper), typeof(Translator),
-                typeof(global::CALLAREL.Salary_B1AddOn), typeof(global::CALLAREL.Brirelio.BrirelioLogic) }.SelectMany(t => t.Assembly.GetTypes()).ToArray();
+                typeof(global::CALLAREL.Brirelio.BrirelioLogic) }.SelectMany(t => t.Assembly.GetTypes()).ToArray();
             List<string> missing = new List<string>();
             try
             {
@@ -147,9 +149,9 @@ namespace CALLAREL.Tests.Library
                         else
                         {
                             string strClass = strNamespace + "." + classes.Last(c => c.Index < call.Index).Groups[1].Value;
-                            Type declared = types.Single(t => t.FullName == strClass);
-                            Type[] derived = types.Where(t => t.IsSubclassOf(declared) && !t.IsAbstract).ToArray();
-                            namespaces = (derived.Length > 0 ? derived : new[] { declared }).Select(t => t.FullName);
+                            Type declared = types.SingleOrDefault(t => t.FullName == strClass);
+                            Type[] derived = types.Where(t => declared != null && t.IsSubclassOf(declared) && !t.IsAbstract).ToArray();
+                            namespaces = derived.Length > 0 ? derived.Select(t => t.FullName) : new[] { strClass };
                         }
                         foreach (string strLookedUp in namespaces)
                         {

@@ -2,6 +2,8 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using CALLAREL.Data;
+using CALLAREL.Data.Mandate;
 using CALLAREL.Library;
 using CALLAREL.SalaryGUI;
 using CALLAREL.SalaryGUI.File;
@@ -62,11 +64,15 @@ namespace CALLAREL.Tests.SalaryGUI
         }
     }
 
-    /// <summary>The add-on window's manual, opened from its Help menu on the demo mandate.</summary>
+    /// <summary>
+    /// The add-on window on the demo mandate of a mandates database of its own: the manual its Help menu opens, and the copy
+    /// of a mandate in Activate period.
+    /// </summary>
     [Collection("Database")]
-    public class HelpTests : IDisposable
+    public class ManualAndCopyTests : IDisposable
     {
-        private readonly ProcessingShell shell = new ProcessingShell("TestGuiHelpMandates");
+        private const string Mandates = "TestGuiCopyMandates";
+        private readonly ProcessingShell shell = new ProcessingShell(Mandates);
 
         public void Dispose()
         {
@@ -91,6 +97,27 @@ namespace CALLAREL.Tests.SalaryGUI
             this.shell.Binding.HelpManual();
             SalaryShell.PumpUntil(() => false, 0.5);
             Assert.All(this.shell.Messages, m => Assert.Equal("Das Handbuch konnte nicht geöffnet werden. Bitte installieren Sie ein Programm, das PDF-Dateien anzeigt.", m));
+        }
+
+        [Fact]
+        public void TheCopyOfAMandateIsNamedInTheMandatesLanguage()
+        {
+            this.shell.Binding.ActivatePeriod();
+            ActivateMandateControl screen = this.shell.Screen<ActivateMandateControl>();
+            try
+            {
+                // The copy the list's Copy asks the screen for (the list offers none for the demo mandate itself), named
+                // with the copied mandate's number and the day.
+                screen.CopyElement(0);
+                MandatesDataSet stored = new MandatesDataSet(SqlServerConnection.SetDatabase(TestServer.Writer, Mandates), "000");
+                stored.FillMandates();
+                Assert.Equal("Kopie von 0999, " + DateTime.Today.ToString("dd/MM/yy"), stored.Mandates.Single(m => m.MandateID.Trim() == "0001").Name.Trim());
+                Assert.Empty(this.shell.Messages);
+            }
+            finally
+            {
+                TestServer.Drop(Mandates + ".0001");
+            }
         }
     }
 }
