@@ -266,9 +266,13 @@ namespace CALLAREL.Tests.Host
                 this.Settings(B1Company.Mandates);
                 using (HostWindow host = this.StartBehindTheCheck())
                 {
-                    // The start opens the company's mandate for the B1 user (the shell window notes what its data lacks).
+                    // The start opens the company's mandate for the B1 user; the shell window notes in the mandate's language
+                    // what its data lacks, and the module's entry that activates a period is named in that language.
                     Assert.Equal("0001", Globals.Mandate.MandateID);
                     Assert.NotNull(this.module.GetType().GetField("AddonBinding", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(this.module));
+                    Assert.Equal(new[] { "Die Beiträge sind noch nicht vollständig: Bitte prüfen Sie sie unter Stammdaten > Beiträge.\n"
+                        + "Noch keine Lohnart hat eine Statistik-Kategorie: Bitte ordnen Sie sie unter Stammdaten > Lohnarten zu.\n" }, this.messages);
+                    Assert.Equal("Periode aktivieren", Entry(host.ModulesMenu, "CALLAREL_Processing_ActivatePeriod").Text);
                     this.messages.Clear();
                     ShellWindowSalary shell = (ShellWindowSalary)Globals.ShellWindow;
                     foreach (KeyValuePair<string, Type> entry in new Dictionary<string, Type>
