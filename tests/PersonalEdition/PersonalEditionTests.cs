@@ -251,6 +251,7 @@ namespace CALLAREL.Tests.PersonalEdition
                 Globals.Translator.TranslateMessage("sosimple.Program", "StartFailed", Globals.Config.LastUsedLanguage)
             };
             Assert.Equal(stopped, this.messages);
+            Assert.DoesNotContain("StartFailed", stopped[2]);
             Assert.False(File.Exists(Path.Combine(this.folder, "CALLARELConfig.xml")));
             Assert.Equal(strShipped, File.ReadAllText(this.ConfigFile));
             Assert.Null(Globals.ShellWindow);
