@@ -43,6 +43,20 @@ namespace CALLAREL.Tests.Data
             return row;
         }
 
+        /// <summary>The user's salary rights on the mandate, read and, as given, write, stamped by the administrator.</summary>
+        internal static void AddRight(MandatesDataSet pDs, string pUserID, string pMandateID, bool pWrite)
+        {
+            MandatesDataSet.UserRightsRow right = pDs.UserRights.NewUserRightsRow();
+            right.UserID = pUserID;
+            right.MandateID = pMandateID;
+            right.RightRule = "Salary";
+            right.ReadRight = true;
+            right.WriteRight = pWrite;
+            right.MutationDate = DateTime.Today;
+            right.MutationUserID = "000";
+            pDs.UserRights.AddUserRightsRow(right);
+        }
+
         [Fact]
         public void MandatesDatabaseFromTheScriptKeepsMandatesUsersAndRights()
         {
@@ -77,15 +91,7 @@ namespace CALLAREL.Tests.Data
             Assert.Equal("0001 Muster AG", ds.Mandates[0][ds.Mandates.DisplayValueColumn]);
             Assert.Equal(false, ds.Users.FindByUserID("001")[ds.UserRights.ReadRightColumn.ColumnName]);
 
-            MandatesDataSet.UserRightsRow right = ds.UserRights.NewUserRightsRow();
-            right.UserID = "001";
-            right.MandateID = "0001";
-            right.RightRule = "Salary";
-            right.ReadRight = true;
-            right.WriteRight = false;
-            right.MutationDate = DateTime.Today;
-            right.MutationUserID = "000";
-            ds.UserRights.AddUserRightsRow(right);
+            AddRight(ds, "001", "0001", false);
             ds.UpdateAll();
 
             MandatesDataSet fresh = new MandatesDataSet(MandatesConnection(db), "001");

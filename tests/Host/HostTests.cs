@@ -91,13 +91,19 @@ namespace CALLAREL.Tests.Host
         /// </summary>
         internal void Answered(Action pStep)
         {
+            Answering(pStep, this.Answer);
+        }
+
+        /// <summary>Runs pStep with pAnswer called every 300 ms meanwhile, to answer the dialogs open then.</summary>
+        internal static void Answering(Action pStep, Action pAnswer)
+        {
             Timer timer = new Timer { Interval = 300 };
             timer.Tick += delegate
             {
                 timer.Stop();
                 try
                 {
-                    this.Answer();
+                    pAnswer();
                 }
                 finally
                 {

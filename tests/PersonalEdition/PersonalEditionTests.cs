@@ -16,6 +16,7 @@ using CALLAREL.Library.Wizard;
 using CALLAREL.SalaryGUI;
 using CALLAREL.SalaryGUI.File;
 using CALLAREL.Tests.Data;
+using CALLAREL.Tests.Host;
 using CALLAREL.Tests.SalaryGUI;
 using CALLAREL.Tests.SalaryLogic;
 using Infragistics.Win.UltraWinGrid;
@@ -95,46 +96,28 @@ namespace CALLAREL.Tests.PersonalEdition
         /// </summary>
         private void Answered(Action pStep, Action<Control> pPage = null)
         {
-            Timer timer = new Timer { Interval = 300 };
-            timer.Tick += delegate
+            HostTests.Answering(pStep, delegate
             {
-                timer.Stop();
-                try
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
                 {
-                    foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
+                    CALLARELWizard wizard = form as CALLARELWizard;
+                    if (wizard != null)
                     {
-                        CALLARELWizard wizard = form as CALLARELWizard;
-                        if (wizard != null)
+                        Control page = wizard.Pages.First(p => p.Parent != null);
+                        this.messages.Add(page.Name);
+                        if (pPage != null)
                         {
-                            Control page = wizard.Pages.First(p => p.Parent != null);
-                            this.messages.Add(page.Name);
-                            if (pPage != null)
-                            {
-                                pPage(page);
-                            }
-                            ((IButtonControl)wizard.AcceptButton).PerformClick();
-                            continue;
+                            pPage(page);
                         }
-                        // Mono's message box keeps its text in a field.
-                        FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                        this.messages.Add(text != null ? (string)text.GetValue(form) : form.GetType().Name);
-                        form.DialogResult = text != null ? DialogResult.No : DialogResult.Cancel;
+                        ((IButtonControl)wizard.AcceptButton).PerformClick();
+                        continue;
                     }
+                    // Mono's message box keeps its text in a field.
+                    FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    this.messages.Add(text != null ? (string)text.GetValue(form) : form.GetType().Name);
+                    form.DialogResult = text != null ? DialogResult.No : DialogResult.Cancel;
                 }
-                finally
-                {
-                    timer.Start();
-                }
-            };
-            timer.Start();
-            try
-            {
-                pStep();
-            }
-            finally
-            {
-                timer.Dispose();
-            }
+            });
         }
 
         /// <summary>
@@ -207,15 +190,7 @@ namespace CALLAREL.Tests.PersonalEdition
             MandatesDataSet.MandatesRow mandate = MandatesDataSetTests.AddMandate(mandates, "0001", "Beispiel GmbH", Mandates + ".0001");
             mandate.City = "Bern";
             mandate.SynchronizeExternalDB = false;
-            MandatesDataSet.UserRightsRow right = mandates.UserRights.NewUserRightsRow();
-            right.UserID = "000";
-            right.MandateID = "0001";
-            right.RightRule = "Salary";
-            right.ReadRight = true;
-            right.WriteRight = true;
-            right.MutationDate = DateTime.Today;
-            right.MutationUserID = "000";
-            mandates.UserRights.AddUserRightsRow(right);
+            MandatesDataSetTests.AddRight(mandates, "000", "0001", true);
             mandates.UpdateAll();
             Globals.ApplicationType = General.ApplicationType.Standalone;
             return demo;
