@@ -511,9 +511,6 @@ namespace CALLAREL.Library.Controls
 
 
         /// <summary>
-        /// Clean up any resources being used.
-        /// </summary>
-        /// <summary>
         /// A dialog that only hides (its closing cancelled) ends its ShowDialog; Windows then enables the window it
         /// disabled, Mono only when the dialog closes, so the owner is enabled again here.
         /// </summary>
@@ -526,6 +523,9 @@ namespace CALLAREL.Library.Controls
             }
         }
 
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
         protected override void Dispose(bool disposing)
         {
             if (disposing && components != null)
