@@ -31,6 +31,12 @@ namespace CALLAREL.Tests.Data
 
         public static string RootPath => Path.Combine(RepoRoot, "CALLAREL_so.simple");
 
+        /// <summary>
+        /// The folder of the files the tests give the file dialogs. It stays: Mono's file dialog starts in the last folder it
+        /// was in and lists it, which the temporary folder itself, full of other programs' entries, makes slow and too wide to draw.
+        /// </summary>
+        public static readonly string DialogFolder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "CALLAREL.Tests")).FullName;
+
         public static void Ensure()
         {
             if (lStarted)

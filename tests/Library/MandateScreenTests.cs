@@ -157,7 +157,7 @@ namespace CALLAREL.Tests.Library
         public void MandatesReportIsExportedToPdfFromTheScreen()
         {
             OpenScreen();
-            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".pdf");
+            string file = Path.Combine(TestServer.DialogFolder, Guid.NewGuid().ToString("N") + ".pdf");
             string asked = null;
             // The export asks for the file in a save dialog, which offers the report's name.
             var timer = new Timer { Interval = 200 };

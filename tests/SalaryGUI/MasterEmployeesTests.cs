@@ -8,6 +8,7 @@ using CALLAREL.Data.Salary;
 using CALLAREL.Library;
 using CALLAREL.SalaryGUI.Master;
 using CALLAREL.Tests.B1;
+using CALLAREL.Tests.Data;
 using CALLAREL.Tests.Host;
 using CALLAREL.Tests.SalaryLogic;
 using B1Host;
@@ -90,7 +91,7 @@ namespace CALLAREL.Tests.SalaryGUI
             shell.Open<EmployeesControl>(shell.Binding.MasterEmployees);
             ProcessingShell.SelectAll(shell.Browser());
             // The print asks for the details to print (all information by default), then for the PDF file.
-            string strPdf = Path.Combine(Path.GetTempPath(), "TestGuiEmployees" + Guid.NewGuid().ToString("N") + ".pdf");
+            string strPdf = Path.Combine(TestServer.DialogFolder, "TestGuiEmployees" + Guid.NewGuid().ToString("N") + ".pdf");
             shell.Files.Enqueue(strPdf);
             using (shell.Answer<EmployeesPrintOption>(form => shell.Click(form, "btnOk")))
                 shell.Window.PanelManager.Print(false, false, true, false);

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using CALLAREL.Data.Salary;
 using CALLAREL.Library;
 using CALLAREL.SalaryGUI.Master;
+using CALLAREL.Tests.Data;
 using Infragistics.Win.UltraWinGrid;
 using Xunit;
 
@@ -75,8 +76,7 @@ namespace CALLAREL.Tests.SalaryGUI
         /// <summary>A canton's withholding tax tariff in the tax authorities' fixed-column text format.</summary>
         private static string Tariff(string pCanton)
         {
-            // In the temporary folder itself: the file dialog remembers the folder, which must stay.
-            string strFile = Path.Combine(Path.GetTempPath(), "TestGuiTariff" + Guid.NewGuid().ToString("N") + ".txt");
+            string strFile = Path.Combine(TestServer.DialogFolder, "TestGuiTariff" + Guid.NewGuid().ToString("N") + ".txt");
             // Header: canton, issue date (year, month, day from column 19); a tariff line: code (columns 4-15, the canton
             // first, and 42), income limit and step (24-32, 33-41, in hundredths), rate (54-58, in hundredths of a percent).
             File.WriteAllLines(strFile, new[]
@@ -139,7 +139,7 @@ namespace CALLAREL.Tests.SalaryGUI
                 UltraGridRow zurich = ProcessingShell.Row(status, "CantonName", "Zürich");
                 zurich.Activate();
                 ProcessingShell.Select(status, zurich);
-                string strPdf = Path.Combine(Path.GetTempPath(), "TestGuiWithhold" + Guid.NewGuid().ToString("N") + ".pdf");
+                string strPdf = Path.Combine(TestServer.DialogFolder, "TestGuiWithhold" + Guid.NewGuid().ToString("N") + ".pdf");
                 shell.Files.Enqueue(strPdf);
                 shell.Window.PanelManager.Print(false, false, true, false);
                 string strText = ProcessingShell.Text(strPdf);

@@ -84,7 +84,7 @@ namespace CALLAREL.Tests.SysaVel.GaugeDesigner
 		[Fact]
 		public void StarAndDigitalTextArePlacedFromTheInsertMenuAndSaved()
 		{
-			string file = Path.Combine(Path.GetTempPath(), "gauge-" + Guid.NewGuid().ToString("N") + ".imk");
+			string file = Path.Combine(TestServer.DialogFolder, "gauge-" + Guid.NewGuid().ToString("N") + ".imk");
 			// The save dialog of the new instrument is given the file's name.
 			var files = new Queue<string>(new[] { file });
 			var timer = new Timer { Interval = 200 };
