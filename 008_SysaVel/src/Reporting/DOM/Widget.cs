@@ -43,15 +43,24 @@ namespace SysaVel.Reporting.DOM
 		/// <param name="service">Designer services.</param>
 		public override void RunPropertyDesigner(IReportDesignerService service)
 		{
-			using (DesignerForm dlg = Instrument.CreateInstrumentDesignerForm())
+			Instrument = RunInstrumentDesigner(Instrument.CreateInstrumentDesignerForm(), this, "Instrument", instrument, service);
+		}
+
+		/// <summary>
+		/// Shows the designer on a copy of a gauge or a chart; after OK the designed one is recorded as the change of the
+		/// control's property and returned, else the one given.
+		/// </summary>
+		internal static T RunInstrumentDesigner<T>(DesignerForm dlg, object control, string property, T current, IReportDesignerService service) where T : Instrument
+		{
+			using (dlg)
 			{
-				dlg.Instrument = instrument == null ? null : (Instrument)XSerializationManager.Clone(instrument);
-				if (dlg.ShowDialog() == DialogResult.OK)
-				{
-					if (service != null)
-						service.AddCommand(new ChangePropertyCommand(this, "Instrument", dlg.Instrument, instrument));
-					Instrument = dlg.Instrument;
-				}
+				dlg.Instrument = current == null ? null : (T)XSerializationManager.Clone(current);
+				if (dlg.ShowDialog() != DialogResult.OK)
+					return current;
+				T designed = dlg.Instrument as T;
+				if (service != null)
+					service.AddCommand(new ChangePropertyCommand(control, property, designed, current));
+				return designed;
 			}
 		}
 
@@ -109,16 +118,7 @@ namespace SysaVel.Reporting.DOM
 		/// <param name="service">Designer services.</param>
 		public override void RunPropertyDesigner(IReportDesignerService service)
 		{
-			using (DesignerForm dlg = Chart.CreateChartDesignerForm())
-			{
-				dlg.Instrument = chart == null ? null : (Chart)XSerializationManager.Clone(chart);
-				if (dlg.ShowDialog() == DialogResult.OK)
-				{
-					if (service != null)
-						service.AddCommand(new ChangePropertyCommand(this, "Chart", dlg.Instrument as Chart, chart));
-					Chart = dlg.Instrument as Chart;
-				}
-			}
+			Chart = Widget.RunInstrumentDesigner(Chart.CreateChartDesignerForm(), this, "Chart", chart, service);
 		}
 
 		/// <summary>The copy shows the chart as it is when the control renders.</summary>

@@ -29,7 +29,7 @@ namespace SysaVel.Charts.Windows.Forms.Design
 				+ "\n" + typeof(Chart).Assembly.GetName().Version;
 			label.SetBounds(10, 10, 300, 50);
 			Button ok = new Button();
-			ok.Text = "OK";
+			ok.Text = Language.CurrentLanguage.GetString("Common.Dialogs", "OK", "OK");
 			ok.DialogResult = DialogResult.OK;
 			ok.SetBounds(235, 75, 75, 25);
 			Controls.Add(label);
@@ -62,11 +62,11 @@ namespace SysaVel.Charts.Windows.Forms.Design
 			templates.SetBounds(10, 10, 300, 205);
 			templates.DoubleClick += delegate { DialogResult = DialogResult.OK; };
 			Button ok = new Button();
-			ok.Text = "OK";
+			ok.Text = Language.CurrentLanguage.GetString("Common.Dialogs", "OK", "OK");
 			ok.DialogResult = DialogResult.OK;
 			ok.SetBounds(154, 225, 75, 25);
 			Button cancel = new Button();
-			cancel.Text = Language.CurrentLanguage.GetString("Charts.Chart", "Cancel", "Cancel");
+			cancel.Text = Language.CurrentLanguage.GetString("Common.Dialogs", "Cancel", "Cancel");
 			cancel.DialogResult = DialogResult.Cancel;
 			cancel.SetBounds(235, 225, 75, 25);
 			Controls.Add(templates);
