@@ -36,17 +36,12 @@ namespace CALLAREL.Tests.Host
 
         // The process-wide context the start changes, given back at the end.
         private static readonly FieldInfo connector = typeof(SwissAddonFramework.B1Connector).GetField("connector", BindingFlags.NonPublic | BindingFlags.Static);
-        private readonly Dictionary<FieldInfo, object> oldStatics = typeof(Globals).GetFields(BindingFlags.Public | BindingFlags.Static)
-            .Concat(new[] { typeof(General).GetField("IsB1Version9"), typeof(General).GetField("TranslationDocument"), Event("ItemEvent"), Event("MenuEvent") })
-            .Where(f => !f.IsInitOnly && !f.IsLiteral).ToDictionary(f => f, f => f.GetValue(null));
-        // The translator, which the start initializes on the module's folder.
-        private readonly Dictionary<FieldInfo, object> oldTranslator = typeof(Translator).GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
-            .ToDictionary(f => f, f => f.GetValue(Translator.Instance));
-        private readonly string oldConfigHome = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+        // The module's folder without its bin/: in the test the assemblies are the test's own.
+        private readonly StartFolder start = new StartFolder("HostTests", Path.Combine("stubs", "B1Host"), "AddOn",
+            f => !f.StartsWith(Path.Combine("CALLAREL_so.simple", "bin") + Path.DirectorySeparatorChar),
+            typeof(General).GetField("IsB1Version9"), Event("ItemEvent"), Event("MenuEvent"));
         // The client's modules menu, which the start fills: the entries of a window of another test are set aside.
         private readonly List<MenuItem> oldModules = MenuItem.GetFromUID(HostWindow.ModulesMenuUID).SubMenus.MenuItems.ToList();
-        // The runtime loads the module's assembly once, from the first folder it is loaded from: one folder per process.
-        private readonly string folder = Path.Combine(Path.GetTempPath(), "HostTests-" + System.Diagnostics.Process.GetCurrentProcess().Id);
         private readonly List<string> messages = new List<string>();
         // The answer the message boxes are given.
         private DialogResult answer = DialogResult.No;
@@ -58,17 +53,6 @@ namespace CALLAREL.Tests.Host
             this.Drop();
             // The SAP stand-in's connection is made anew: it makes the company from its script.
             connector.SetValue(null, null);
-            // The module's folder without its bin/: in the test the assemblies are the test's own.
-            string strBuilt = Path.Combine(TestServer.RepoRoot, "stubs", "B1Host", "bin",
-                new DirectoryInfo(Path.GetDirectoryName(new Uri(typeof(HostTests).Assembly.CodeBase).LocalPath)).Parent.Name, "net48", "AddOn");
-            foreach (string strFile in Directory.GetFiles(strBuilt, "*", SearchOption.AllDirectories)
-                .Where(f => !f.Contains(Path.Combine("CALLAREL_so.simple", "bin") + Path.DirectorySeparatorChar)))
-            {
-                string strCopy = Path.Combine(this.folder, strFile.Substring(strBuilt.Length + 1));
-                Directory.CreateDirectory(Path.GetDirectoryName(strCopy));
-                File.Copy(strFile, strCopy);
-            }
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(this.folder, "AppData"));
             this.oldModules.ForEach(m => MenuItem.GetFromUID(HostWindow.ModulesMenuUID).SubMenus.Remove(m.UID));
         }
 
@@ -80,8 +64,7 @@ namespace CALLAREL.Tests.Host
         /// <summary>The add-on's settings beside the module, as shipped, with the test's mandates database.</summary>
         internal void Settings(string pMandates)
         {
-            string strFile = Path.Combine(this.folder, "CALLARELConfig.xml");
-            File.WriteAllText(strFile, File.ReadAllText(strFile).Replace("<MandateDatabase />", "<MandateDatabase>" + pMandates + "</MandateDatabase>"));
+            this.start.Settings(pMandates);
         }
 
         /// <summary>
@@ -162,7 +145,7 @@ namespace CALLAREL.Tests.Host
         private HostWindow Start()
         {
             HostWindow host = new HostWindow();
-            this.module = HostWindow.LoadModule(Path.Combine(this.folder, "CALLAREL.dll"));
+            this.module = HostWindow.LoadModule(Path.Combine(this.start.Folder, "CALLAREL.dll"));
             this.Answered(() => host.Start(this.module));
             // The host window shown, as its program runs it after the start.
             host.Show();
@@ -177,12 +160,12 @@ namespace CALLAREL.Tests.Host
         internal HostWindow StartBehindTheCheck()
         {
             HostWindow host = new HostWindow();
-            this.module = HostWindow.LoadModule(Path.Combine(this.folder, "CALLAREL.dll"));
+            this.module = HostWindow.LoadModule(Path.Combine(this.start.Folder, "CALLAREL.dll"));
             Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), Globals.AppDataOwner.ToString()));
             this.module.GetType().GetMethod("SetConfigFile", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(this.module, null);
             CALLARELConfig config = Globals.Config;
             Globals.ApplicationType = General.ApplicationType.B1AddOn;
-            B1StartupLogic startup = new B1StartupLogic(Path.Combine(this.folder, "CALLAREL_so.simple"));
+            B1StartupLogic startup = new B1StartupLogic(Path.Combine(this.start.Folder, "CALLAREL_so.simple"));
             config.LastUsedLanguage = Globals.Config.LastUsedLanguage;
             Globals.Config = config;
             Globals.VersionExecutable = Globals.Version = Globals.VersionConfig = this.module.GetType().Assembly.GetName().Version;
@@ -205,7 +188,7 @@ namespace CALLAREL.Tests.Host
         [Fact]
         public void StartStopsAtTheSerialCheck()
         {
-            string strShipped = File.ReadAllText(Path.Combine(this.folder, "CALLARELConfig.xml"));
+            string strShipped = File.ReadAllText(Path.Combine(this.start.Folder, "CALLARELConfig.xml"));
             string strConfig = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), Globals.AppDataOwner.ToString(), "CALLARELConfig.xml");
             string[] stopped = null;
             using (HostWindow host = this.Start())
@@ -220,7 +203,7 @@ namespace CALLAREL.Tests.Host
                     Globals.Translator.TranslateMessage("CALLAREL.Salary_B1AddOn", "StartFailed", Globals.Config.LastUsedLanguage)
                 };
                 Assert.Equal(stopped, this.messages);
-                Assert.False(File.Exists(Path.Combine(this.folder, "CALLARELConfig.xml")));
+                Assert.False(File.Exists(Path.Combine(this.start.Folder, "CALLARELConfig.xml")));
                 Assert.Equal(strShipped, File.ReadAllText(strConfig));
                 Assert.Empty(host.ModulesMenu.DropDownItems);
                 Assert.Empty(MenuItem.GetFromUID(HostWindow.ModulesMenuUID).SubMenus.MenuItems);
@@ -347,19 +330,10 @@ namespace CALLAREL.Tests.Host
             {
                 AppDomain.CurrentDomain.AssemblyResolve -= (ResolveEventHandler)Delegate.CreateDelegate(typeof(ResolveEventHandler), this.module, "currentDomain_AssemblyResolve");
             }
-            foreach (KeyValuePair<FieldInfo, object> pair in this.oldStatics)
-            {
-                pair.Key.SetValue(null, pair.Value);
-            }
-            foreach (KeyValuePair<FieldInfo, object> pair in this.oldTranslator)
-            {
-                pair.Key.SetValue(Translator.Instance, pair.Value);
-            }
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", this.oldConfigHome);
+            this.start.Dispose();
             this.oldModules.ForEach(MenuItem.GetFromUID(HostWindow.ModulesMenuUID).SubMenus.AddMenuItem);
             this.Drop();
             connector.SetValue(null, null);
-            Directory.Delete(this.folder, true);
         }
 
         private void Drop()

@@ -11,7 +11,6 @@ using CALLAREL.Data.Mandate;
 using CALLAREL.Data.Potpurri;
 using CALLAREL.Library;
 using CALLAREL.Library.Mandate.GUI;
-using CALLAREL.Library.Translation;
 using CALLAREL.Library.Wizard;
 using CALLAREL.SalaryGUI;
 using CALLAREL.SalaryGUI.File;
@@ -31,15 +30,9 @@ namespace CALLAREL.Tests.PersonalEdition
     {
         private const string Mandates = "TestPEMandates";
 
-        // The process-wide context the start changes, given back at the end.
-        private readonly Dictionary<FieldInfo, object> oldStatics = typeof(Globals).GetFields(BindingFlags.Public | BindingFlags.Static)
-            .Concat(new[] { typeof(General).GetField("TranslationDocument") })
-            .Where(f => !f.IsInitOnly && !f.IsLiteral).ToDictionary(f => f, f => f.GetValue(null));
-        private readonly Dictionary<FieldInfo, object> oldTranslator = typeof(Translator).GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
-            .ToDictionary(f => f, f => f.GetValue(Translator.Instance));
-        private readonly string oldConfigHome = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
-        // The runtime loads the program's assembly once, from the first folder it is loaded from: one folder per process.
-        private readonly string folder = Path.Combine(Path.GetTempPath(), "PersonalEditionTests-" + System.Diagnostics.Process.GetCurrentProcess().Id);
+        // The program's folder without its other assemblies: in the test they are the test's own.
+        private readonly StartFolder start = new StartFolder("PersonalEditionTests", "sosimple", "",
+            f => f == "sosimple.exe" || f == "CALLARELConfig.xml" || f.StartsWith("CALLAREL_so.simple" + Path.DirectorySeparatorChar));
         private readonly List<string> messages = new List<string>();
         private readonly Type program;
 
@@ -47,34 +40,16 @@ namespace CALLAREL.Tests.PersonalEdition
         {
             TestServer.Ensure();
             this.Drop();
-            // The program's folder without its other assemblies: in the test they are the test's own.
-            string strBuilt = Path.Combine(TestServer.RepoRoot, "sosimple", "bin",
-                new DirectoryInfo(Path.GetDirectoryName(new Uri(typeof(PersonalEditionTests).Assembly.CodeBase).LocalPath)).Parent.Name, "net48");
-            foreach (string strFile in new[] { "sosimple.exe", "CALLARELConfig.xml" }.Select(f => Path.Combine(strBuilt, f))
-                .Concat(Directory.GetFiles(Path.Combine(strBuilt, "CALLAREL_so.simple"), "*", SearchOption.AllDirectories)))
-            {
-                string strCopy = Path.Combine(this.folder, strFile.Substring(strBuilt.Length + 1));
-                Directory.CreateDirectory(Path.GetDirectoryName(strCopy));
-                File.Copy(strFile, strCopy);
-            }
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(this.folder, "AppData"));
             // As a process starts.
             Globals.ApplicationType = General.ApplicationType.Standalone;
             Globals.ShellWindow = null;
             Globals.StartupCompleted = false;
-            this.program = Assembly.LoadFrom(Path.Combine(this.folder, "sosimple.exe")).GetType("sosimple.Program");
+            this.program = Assembly.LoadFrom(Path.Combine(this.start.Folder, "sosimple.exe")).GetType("sosimple.Program");
         }
 
         private string ConfigFile
         {
             get { return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), Globals.AppDataOwner.ToString(), "CALLARELConfig.xml"); }
-        }
-
-        /// <summary>The program's settings beside it, as shipped, with the test's mandates database.</summary>
-        private void Settings()
-        {
-            string strFile = Path.Combine(this.folder, "CALLARELConfig.xml");
-            File.WriteAllText(strFile, File.ReadAllText(strFile).Replace("<MandateDatabase />", "<MandateDatabase>" + Mandates + "</MandateDatabase>"));
         }
 
         /// <summary>A step of the program's start (a public method of its class), run as the program runs it.</summary>
@@ -215,7 +190,7 @@ namespace CALLAREL.Tests.PersonalEdition
         [Fact]
         public void StartStopsAtTheSerialCheck()
         {
-            string strShipped = File.ReadAllText(Path.Combine(this.folder, "CALLARELConfig.xml"));
+            string strShipped = File.ReadAllText(Path.Combine(this.start.Folder, "CALLARELConfig.xml"));
             // The shipped serial is refused; the settings editor is cancelled and the start ends before the mandates
             // database and the window: the settings, moved into the user's application data, are as shipped.
             this.Answered(() => this.Step("Main"));
@@ -227,7 +202,7 @@ namespace CALLAREL.Tests.PersonalEdition
             };
             Assert.Equal(stopped, this.messages);
             Assert.DoesNotContain("StartFailed", stopped[2]);
-            Assert.False(File.Exists(Path.Combine(this.folder, "CALLARELConfig.xml")));
+            Assert.False(File.Exists(Path.Combine(this.start.Folder, "CALLARELConfig.xml")));
             Assert.Equal(strShipped, File.ReadAllText(this.ConfigFile));
             Assert.Null(Globals.ShellWindow);
             // An empty serial is refused as well.
@@ -242,7 +217,7 @@ namespace CALLAREL.Tests.PersonalEdition
         [Fact]
         public void FirstStartMakesAUserAndANewMandate()
         {
-            this.Settings();
+            this.start.Settings(Mandates);
             this.StartBehindTheCheck(shell =>
             {
                 // The mandates database is made with the demo mandate; the wizard adds the user, makes the mandate from
@@ -279,7 +254,7 @@ namespace CALLAREL.Tests.PersonalEdition
         [Fact]
         public void FirstStartOnAFreshDatabaseChoosesTheDemoMandate()
         {
-            this.Settings();
+            this.start.Settings(Mandates);
             this.StartBehindTheCheck(shell =>
             {
                 // The wizard ends at the choice of the demo mandate, which the window opens.
@@ -302,7 +277,7 @@ namespace CALLAREL.Tests.PersonalEdition
         {
             using (this.TwoMandates())
             {
-                this.Settings();
+                this.start.Settings(Mandates);
                 this.StartBehindTheCheck(shell =>
                 {
                     Open<CALLAREL.SalaryGUI.Master.EmployeesControl>(shell, "tspmiMasterEmployees");
@@ -336,7 +311,7 @@ namespace CALLAREL.Tests.PersonalEdition
         {
             using (this.TwoMandates())
             {
-                this.Settings();
+                this.start.Settings(Mandates);
                 this.StartBehindTheCheck(shell =>
                 {
                     Assert.Equal("0999", Globals.Mandate.MandateID.Trim());
@@ -368,17 +343,8 @@ namespace CALLAREL.Tests.PersonalEdition
 
         public void Dispose()
         {
-            foreach (KeyValuePair<FieldInfo, object> pair in this.oldStatics)
-            {
-                pair.Key.SetValue(null, pair.Value);
-            }
-            foreach (KeyValuePair<FieldInfo, object> pair in this.oldTranslator)
-            {
-                pair.Key.SetValue(Translator.Instance, pair.Value);
-            }
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", this.oldConfigHome);
+            this.start.Dispose();
             this.Drop();
-            Directory.Delete(this.folder, true);
         }
 
         private void Drop()
