@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using B1Host;
 using CALLAREL.Data;
@@ -50,6 +51,13 @@ namespace CALLAREL.Tests.Host
                 SalaryShell.PumpUntil(() => false, 0.3);
             }
             Assert.Equal(pMandateID, pScreen.MandateLogic.CurrentMandate);
+        }
+
+        /// <summary>Calls the control's protected method of the name with the arguments.</summary>
+        private static object Invoke(Control pControl, string pMethod, params object[] pArguments)
+        {
+            return pControl.GetType().GetMethod(pMethod, BindingFlags.NonPublic | BindingFlags.Instance, null, pArguments.Select(a => a is Message ? typeof(Message).MakeByRefType() : a.GetType()).ToArray(), null)
+                .Invoke(pControl, pArguments);
         }
 
         /// <summary>The host closed, with the add-on's screen open.</summary>
@@ -172,6 +180,20 @@ namespace CALLAREL.Tests.Host
                 this.Activate(screen);
                 Assert.Equal("0002", Globals.Mandate.MandateID);
                 Assert.Equal("Muster Filiale AG", Globals.Mandate.Name);
+
+                // Ctrl+C in the list copies the mandate too, as Mono hands the keys over: the Ctrl key's KeyDown (its
+                // KeyValue with the modifier bits), Ctrl+C as a command key, then its character and release.
+                screen = this.Open<ActivateMandateControl>(host, "CALLAREL_Processing_ActivatePeriod");
+                ClickMandate(screen, "0001");
+                UltraGrid browser = screen.ctrDataBrowser.dgridDataGridView;
+                browser.Focus();
+                SalaryShell.Press(browser, Keys.Control | Keys.ControlKey);
+                Message key = Message.Create(browser.Handle, 0x100, (IntPtr)Keys.C, IntPtr.Zero);
+                Assert.True((bool)Invoke(browser, "ProcessCmdKey", key, Keys.Control | Keys.C));
+                Invoke(browser, "ProcessKeyEventArgs", Message.Create(browser.Handle, 0x102, (IntPtr)3, IntPtr.Zero));
+                Invoke(browser, "ProcessKeyEventArgs", Message.Create(browser.Handle, 0x101, (IntPtr)Keys.C, IntPtr.Zero));
+                Assert.Equal("0003", screen.MandateLogic.CurrentMandate);
+                Assert.False(browser.ActiveCell.IsInEditMode);
                 this.Close(host);
             }
         }

@@ -527,7 +527,7 @@ namespace CALLAREL.Library.Controls
                 {
                     // KeyValue is a virtual key code. For letters it converts to the uppercase
                     // character, which is lowered when Shift is not held.
-                    string tmp = Convert.ToChar(e.KeyValue).ToString();
+                    string tmp = Convert.ToChar(e.KeyCode).ToString();
                     if (e.Shift == false)
                         tmp = tmp.ToLower();
 
