@@ -168,7 +168,7 @@ namespace CALLAREL.Tests.SalaryGUI
             Assert.Matches(@"6510 +Auszahlung +15,209\.05", ProcessingShell.Text(strSummary));
             string journal = ProcessingShell.Text(strJournal);
             Assert.Matches(@"1020 +6510 +15,209\.05", journal);
-            Assert.Matches(@"5300 +NBUV +2271 +1090 +78\.00", journal);
+            Assert.Matches(@"5300 +NBUV +1090 +2271 +78\.00", journal);
 
             // Accounts or cost centres the finance package refuses are reported with the wage types and employees using them.
             this.shell.Printed.Clear();
@@ -223,8 +223,9 @@ namespace CALLAREL.Tests.SalaryGUI
                 Assert.All(accounting, a => Assert.Equal(strKey, a.VoucherNumber));
                 Assert.NotEmpty(ds.TAEntries.GetData(Globals.Mandate.Period));
 
-                // The company's journal entry: the wages (11000.-) against the payments (10164.-) and the deductions, balanced.
-                Assert.Equal("Lohn Januar: 1020 0/10164; 1090 10164/0; 1090 0/11836; 2270 704/0; 2271 132/0; 5000 11000/0;",
+                // The company's journal entry: the wages (11000.-) against the payments (10164.-) and the deductions credited to
+                // 2270 and 2271, balanced; the clearing account 1090 nets to zero.
+                Assert.Equal("Lohn Januar: 1020 0/10164; 1090 11000/0; 2270 0/704; 2271 0/132; 1090 0/11000; 5000 11000/0;",
                     ProcessingShell.JournalEntry(int.Parse(strKey)));
             }
         }
@@ -264,9 +265,10 @@ namespace CALLAREL.Tests.SalaryGUI
                 Assert.Empty(ProcessingTests.Salary().TAEntries.GetData(Globals.Mandate.Period));
                 Assert.Equal(new[] { "DialogForm: Print", "DialogForm: Print" }, shell.Messages);
 
-                // The firm's vouchers: the month's entry (debit/credit account, amount), then the same reversed.
+                // The firm's vouchers: the month's entry (debit/credit account, amount; 1090 nets to zero, the deductions are
+                // credited to 2270 and 2271), then the same reversed.
                 Func<string, IEnumerable<string>> lines = f => File.ReadAllLines(Path.Combine(strEntries, f)).Skip(1).Select(l => l.Split('\t')).Select(l => l[0] + "/" + l[1] + " " + l[4]);
-                Assert.Equal(new[] { "/1020 15209.05", "1090/ 15209.05", "/1090 17710.95", "2270/ 1053.45", "2271/ 197.50", "5000/ 16460.00" }, lines("1-1.txt"));
+                Assert.Equal(new[] { "/1020 15209.05", "1090/ 16460.00", "/2270 1053.45", "/2271 197.50", "/1090 16460.00", "5000/ 16460.00" }, lines("1-1.txt"));
                 Assert.Equal(lines("1-1.txt").Select(l => l.Replace(" ", " -")), lines("1-2.txt"));
             }
         }

@@ -113,7 +113,7 @@ namespace CALLAREL.Tests.SalaryGUI
                 Assert.Empty(ds.TAEntries.GetData(Globals.Mandate.Period));
                 Assert.Empty(ds.TAEntriesFinancialAccounting.GetData(Globals.Mandate.Period));
                 Assert.Equal(Globals.Translator.TranslateMessage(typeof(ChargeOffLogic).FullName, "ChargeOff", Globals.Mandate.Language)
-                    + ": 1020 0/-10164; 1090 -10164/0; 1090 0/-11836; 2270 -704/0; 2271 -132/0; 5000 -11000/0;", ProcessingShell.JournalEntry(iPosted + 1));
+                    + ": 1020 0/-10164; 1090 -11000/0; 2270 0/-704; 2271 0/-132; 1090 0/-11000; 5000 -11000/0;", ProcessingShell.JournalEntry(iPosted + 1));
             }
         }
     }
