@@ -59,6 +59,20 @@ namespace CALLAREL.SalaryGUI
                 msg = string.Empty;
                 dgridToManage.MouseEnterElement += new UIElementEventHandler(dgridToManage_MouseEnterElement);
                 dgridToManage.MouseLeaveElement += new UIElementEventHandler(dgridToManage_MouseLeaveElement);
+                dgridToManage.Disposed += new EventHandler(dgridToManage_Disposed);
+            }
+        }
+
+        /// <summary>
+        /// The hover ends with the list: a tick after the screen is closed would show the tip on a
+        /// list that no window holds any more.
+        /// </summary>
+        private void dgridToManage_Disposed(object sender, EventArgs e)
+        {
+            this.timer.Dispose();
+            if (this.tooltip != null)
+            {
+                this.tooltip.Dispose();
             }
         }
 

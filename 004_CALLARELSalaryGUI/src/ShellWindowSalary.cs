@@ -393,7 +393,16 @@ namespace CALLAREL.SalaryGUI
 			// Every close, including Exit, first shows the mandate activation panel; in the
 			// embedded ERP mode the close is then cancelled and the window only hidden so it can
 			// be shown again.
-			this.tspmiFileActivateMandate_Click(sender, e);
+			try
+			{
+				this.tspmiFileActivateMandate_Click(sender, e);
+			}
+			catch (Exception ex) when (Library.Globals.ApplicationType == CALLAREL.Constants.General.ApplicationType.B1)
+			{
+				// The embedded window stays, its failure reported as Windows Forms reports a failed closing: Mono's
+				// next close of a window whose closing failed raises no closing event and disposes the window.
+				Application.OnThreadException(ex);
+			}
 
             if (Library.Globals.ApplicationType != CALLAREL.Constants.General.ApplicationType.B1)
             {

@@ -1,15 +1,21 @@
 using System;
+using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
+using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using B1Host;
 using CALLAREL.Data;
 using CALLAREL.Data.Mandate;
 using CALLAREL.Data.Salary;
 using CALLAREL.Library;
+using CALLAREL.Library.Controls;
 using CALLAREL.SalaryGUI;
 using CALLAREL.SalaryGUI.File;
 using CALLAREL.SalaryGUI.Master;
 using CALLAREL.SalaryGUI.Processing;
+using CALLAREL.Tests.B1;
 using CALLAREL.Tests.Data;
 using CALLAREL.Tests.SalaryGUI;
 using Infragistics.Win.UltraWinGrid;
@@ -93,6 +99,44 @@ namespace CALLAREL.Tests.Host
                 this.Open<EmployeesControl>(host, "CALLAREL_Master_Employees");
                 Assert.Empty(this.messages);
                 this.Close(host);
+            }
+        }
+
+        [Fact]
+        public void EmployeesLeftWithThePointerOnTheirListForTheNextScreens()
+        {
+            using (B1Company company = new B1Company())
+            {
+                this.Settings(B1Company.Mandates);
+                using (HostWindow host = this.StartBehindTheCheck())
+                {
+                    this.Open<EmployeesControl>(host, "CALLAREL_Master_Employees");
+                    this.messages.Clear();
+                    // A row clicked and the pointer left on its cell: the list's hover tip is due when the menu's click comes.
+                    UltraGrid list = Globals.ShellWindow.PanelManager.LeftPanel.Controls.OfType<CALLARELDataBrowserControl>().Single().dgridDataGridView;
+                    list.Rows.Cast<UltraGridRow>().First(r => r.IsDataRow).Activate();
+                    SalaryShell.PumpUntil(() => false, 0.3);
+                    Rectangle cell = list.GetCellDisplayRectangle(list.CurrentCell.ColumnIndex, list.CurrentCell.RowIndex, false);
+                    typeof(Control).GetMethod("OnMouseMove", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(list, new object[] { new MouseEventArgs(MouseButtons.None, 0, cell.X + 2, cell.Y + 2, 0) });
+                    Thread.Sleep(200);
+                    List<Exception> thrown = new List<Exception>();
+                    ThreadExceptionEventHandler note = (s, e) => thrown.Add(e.Exception);
+                    Application.ThreadException += note;
+                    try
+                    {
+                        this.Open<WageTypeControl>(host, "CALLAREL_Master_WageTypes");
+                        this.Open<EmployeesControl>(host, "CALLAREL_Master_Employees");
+                        this.Open<ContributionsControl>(host, "CALLAREL_Master_Contributions");
+                    }
+                    finally
+                    {
+                        Application.ThreadException -= note;
+                    }
+                    Assert.Empty(thrown);
+                    Assert.Empty(this.messages);
+                    this.Close(host);
+                }
             }
         }
 
