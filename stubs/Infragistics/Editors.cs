@@ -80,6 +80,21 @@ namespace Infragistics.Win
                         ((IEditableObject)b.BindingManagerBase.Current).BeginEdit();
             };
             control.Validated += delegate { Release(held); };
+            control.DataBindings.CollectionChanged += (s, e) =>
+            {
+                if (e.Action == CollectionChangeAction.Add)
+                    ((Binding)e.Element).Format += FormatDate;
+            };
+        }
+
+        /// <summary>
+        /// A date shows as .NET's Binding formats it without a format string, through the date's
+        /// converter: the date alone when it has no time of day (Mono's shows every date with its time).
+        /// </summary>
+        private static void FormatDate(object sender, ConvertEventArgs e)
+        {
+            if (e.Value is DateTime && e.DesiredType == typeof(string) && string.IsNullOrEmpty(((Binding)sender).FormatString))
+                e.Value = TypeDescriptor.GetConverter(typeof(DateTime)).ConvertToString(e.Value);
         }
 
         private static void Release(List<Binding> held)

@@ -80,9 +80,13 @@ namespace CALLAREL.Tests.SalaryGUI
             Assert.Equal(new object[] { "Anna", "Beat", "Carla", "Modell" }, shell.Browser().Rows.Cast<UltraGridRow>().Where(r => !r.IsAddRow && !r.IsFilteredOut).Select(r => r.Cells["FirstName"].Value));
 
             shell.Type(screen, "tbxFirstName", "Annette");
+            shell.Type(screen, "tbxBirthday", "04.07.1979");
             shell.Click(screen, "btnApply");
             Assert.Empty(shell.Messages);
-            Assert.Equal("Annette", EmployeesLogicTests.Employee(EmployeesLogicTests.Salary(), "100").FirstName);
+            SalaryDataset.EmployeesRow anna = EmployeesLogicTests.Employee(EmployeesLogicTests.Salary(), "100");
+            Assert.Equal(new object[] { "Annette", new DateTime(1979, 7, 4) }, new object[] { anna.FirstName, anna.Birthday });
+            // The saved employee's dates read as dates.
+            Assert.Equal(new[] { "04.07.1979", anna.EntryDate.ToString("dd.MM.yyyy") }, new[] { "tbxBirthday", "tbxEntryDate" }.Select(f => screen.Controls.Find(f, true)[0].Text));
         }
 
         [Fact]
