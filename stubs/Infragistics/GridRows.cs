@@ -294,10 +294,11 @@ namespace Infragistics.Win.UltraWinGrid
             ModifiedByUser = false;
         }
 
+        /// <summary>The cell's value; an empty cell, as the template add row's, holds DBNull.</summary>
         internal virtual object GetValue(UltraGridColumn column)
         {
             if (listObject == null)
-                return null;
+                return DBNull.Value;
             if (column.Property == null)
             {
                 object v;
@@ -372,7 +373,7 @@ namespace Infragistics.Win.UltraWinGrid
         internal override object GetValue(UltraGridColumn column)
         {
             object v;
-            return operands.TryGetValue(column, out v) ? v : null;
+            return operands.TryGetValue(column, out v) ? v : DBNull.Value;
         }
 
         internal override void SetValue(UltraGridColumn column, object value, bool byUser)

@@ -58,6 +58,14 @@ namespace CALLAREL.Tests.Host
             Assert.Equal(pMandateID, pScreen.MandateLogic.CurrentMandate);
         }
 
+        /// <summary>The pointer resting on the list's first cell of the row (its own hit test raises the cell's enter), past the hover tip's delay.</summary>
+        private static void Rest(UltraGrid pList, int pRow)
+        {
+            Rectangle cell = pList.GetCellDisplayRectangle(((DataGridView)pList).Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index, pRow, false);
+            Invoke(pList, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, cell.X + 2, cell.Y + 2, 0));
+            Thread.Sleep(200);
+        }
+
         /// <summary>Calls the control's protected method of the name with the arguments.</summary>
         private static object Invoke(Control pControl, string pMethod, params object[] pArguments)
         {
@@ -123,16 +131,17 @@ namespace CALLAREL.Tests.Host
                     UltraGrid list = Globals.ShellWindow.PanelManager.LeftPanel.Controls.OfType<CALLARELDataBrowserControl>().Single().dgridDataGridView;
                     list.Rows.Cast<UltraGridRow>().First(r => r.IsDataRow).Activate();
                     SalaryShell.PumpUntil(() => false, 0.3);
-                    Rectangle cell = list.GetCellDisplayRectangle(list.CurrentCell.ColumnIndex, list.CurrentCell.RowIndex, false);
-                    typeof(Control).GetMethod("OnMouseMove", BindingFlags.NonPublic | BindingFlags.Instance)
-                        .Invoke(list, new object[] { new MouseEventArgs(MouseButtons.None, 0, cell.X + 2, cell.Y + 2, 0) });
-                    Thread.Sleep(200);
+                    Rest(list, list.CurrentCell.RowIndex);
                     List<Exception> thrown = new List<Exception>();
                     ThreadExceptionEventHandler note = (s, e) => thrown.Add(e.Exception);
                     Application.ThreadException += note;
                     try
                     {
                         this.Open<WageTypeControl>(host, "CALLAREL_Master_WageTypes");
+                        // The wage types' tip on the filter row and on the add row, whose cells hold no value.
+                        list = Globals.ShellWindow.PanelManager.LeftPanel.Controls.OfType<CALLARELDataBrowserControl>().Single().dgridDataGridView;
+                        Rest(list, 0);
+                        Rest(list, ((DataGridView)list).RowCount - 1);
                         this.Open<EmployeesControl>(host, "CALLAREL_Master_Employees");
                         this.Open<ContributionsControl>(host, "CALLAREL_Master_Contributions");
                     }
