@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
+using System.Drawing;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -9,6 +10,8 @@ using System.Threading;
 using SysaVel.Framework.Drawing;
 using SysaVel.Framework.Localization;
 using SysaVel.Framework.Serialization;
+using SysaVel.Instrumentation.Model;
+using SysaVel.Instrumentation.Model.Specialized;
 using SysaVel.Reporting.Components;
 using SysaVel.Reporting.Data.Olap;
 using SysaVel.Reporting.DOM;
@@ -185,6 +188,52 @@ namespace CALLAREL.Tests.SysaVel.Runtime
             }
             foreach (string expected in new[] { "Löhne", "Employee 1", "Employee 3", "3,000.00", "Page 1" })
                 Assert.Contains(expected, text);
+        }
+
+        [Fact]
+        public void BoxWithGrowToBottomReachesTheBottomOfItsBandBesideAGrowingText()
+        {
+            TextBox text = Text("name", 200, 300, "GetData(\"Employees.Name\") + \" has a name that wraps over several lines\"");
+            text.CanGrow = true;
+            Detail detail = Band<Detail>("detail", 0, 80, text, new TextBox { Name = "frame", Location = new Vector(600, 0), Size = new Vector(300, 60), GrowToBottom = true });
+            detail.CanGrow = true;
+
+            Page page = Slot(Template(EmployeesBand(detail)), "Employees", Employees(1)).RenderDocument().Pages[0];
+
+            TextBox name = page.Controls.OfType<TextBox>().Single(t => t.Name == "name");
+            TextBox frame = page.Controls.OfType<TextBox>().Single(t => t.Name == "frame");
+            Assert.True(name.Size.Height > 80);
+            Assert.Equal(name.Location.Y + name.Size.Height, frame.Location.Y + frame.Size.Height, 3);
+        }
+
+        [Fact]
+        public void PdfOfAScaledDigitalTextShowsEachDigitsSegments()
+        {
+            // 4711 in a gauge of 600 x 300 drawn at three quarters: digits of 100 x 200 from (5, 50), 130 apart, in the gauge.
+            var gauge = new Instrument { Size = new Vector(600, 300) };
+            gauge.Elements.Add(new DigitalText { Text = "4711", Center = new Vector(300, 150), Size = new Vector(600, 300), Fill = new SolidFill(Color.Black) });
+            var widget = new Widget { Name = "gauge", Location = new Vector(200, 0), Size = new Vector(450, 225), Instrument = gauge };
+            Document result = Slot(Template(EmployeesBand(Band<Detail>("detail", 0, 300, widget))), "Employees", Employees(1)).RenderDocument();
+            string pdf = Path.GetTempFileName();
+            files.Add(pdf);
+            new PdfExportFilter().Export(result, pdf, false);
+
+            // At 300 dpi a pixel is a document unit.
+            Process.Start(new ProcessStartInfo("pdftoppm", "-r 300 -png -singlefile \"" + pdf + "\" \"" + pdf + "\"") { UseShellExecute = false }).WaitForExit();
+            files.Add(pdf + ".png");
+            Vector at = result.Pages[0].Controls.OfType<Widget>().Single().Location;
+            // The centres of the segments top, bottom, left top, right top, left bottom, right bottom and middle in a
+            // digit, and the segments 4, 7 and 1 light (a bit each, in that order).
+            Vector[] segments = { new Vector(50, 10), new Vector(50, 190), new Vector(10, 50), new Vector(90, 50), new Vector(10, 150), new Vector(90, 150), new Vector(50, 100) };
+            int[] lit = { 0x6C, 0x29, 0x28, 0x28 };
+            using (var page = new Bitmap(pdf + ".png"))
+                for (int digit = 0; digit < 4; digit++)
+                    for (int i = 0; i < 7; i++)
+                    {
+                        Color pixel = page.GetPixel((int)(at.X + 0.75 * (5 + digit * 130 + segments[i].X)), (int)(at.Y + 0.75 * (50 + segments[i].Y)));
+                        Color expected = (lit[digit] >> i & 1) == 1 ? Color.Lime : Color.DarkSlateGray;
+                        Assert.True(Math.Abs(pixel.R - expected.R) + Math.Abs(pixel.G - expected.G) + Math.Abs(pixel.B - expected.B) < 60, "digit " + digit + ", segment " + i + ": " + pixel);
+                    }
         }
 
         [Fact]

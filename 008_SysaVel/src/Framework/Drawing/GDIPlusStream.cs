@@ -79,9 +79,23 @@ namespace SysaVel.Framework.Drawing
 			graphics.Restore((GraphicsState)states.Pop());
 		}
 
+		/// <summary>
+		/// The clip is set again in the new coordinates: libgdiplus otherwise draws a clip set before a
+		/// transform that scales off its place (in page units other than the pixel).
+		/// </summary>
 		public override void Transform(Matrix matrix)
 		{
+			Region clip = graphics.Clip;
+			bool keepClip = !clip.IsInfinite(graphics) && matrix.IsInvertible;
 			graphics.MultiplyTransform(matrix);
+			if (keepClip)
+				using (Matrix inverse = matrix.Clone())
+				{
+					inverse.Invert();
+					clip.Transform(inverse);
+					graphics.Clip = clip;
+				}
+			clip.Dispose();
 		}
 
 		/// <summary>An empty rectangle removes the clip.</summary>

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
@@ -8,6 +9,8 @@ using SysaVel.Framework.Localization;
 using SysaVel.Framework.Model;
 using SysaVel.Framework.Serialization;
 using SysaVel.Framework.Text;
+using SysaVel.Reporting.Layouter;
+using SysaVel.Reporting.Rendering;
 
 namespace SysaVel.Reporting.DOM
 {
@@ -16,9 +19,10 @@ namespace SysaVel.Reporting.DOM
 	/// bold, italic and underlined runs (b, i, u) and font changes (font face, size, color).
 	/// </summary>
 	[ToolboxImage(typeof(AdvancedText))]
-	public class AdvancedText : TextBox
+	public class AdvancedText : TextBox, IBreakable
 	{
 		private bool rightToLeft;
+		private bool canBreak;
 
 		[XSerializable]
 		[DefaultValue(false)]
@@ -28,6 +32,133 @@ namespace SysaVel.Reporting.DOM
 		{
 			get { return rightToLeft; }
 			set { rightToLeft = value; }
+		}
+
+		[XSerializable]
+		[DefaultValue(false)]
+		[Category("Render")]
+		[ReportBindable]
+		[LocalizableDescription("Reporting.Descriptions", "AdvancedText.CanBreak", "Indicates whether the text breaks across pages when its band lets breakable elements break.")]
+		public bool CanBreak
+		{
+			get { return canBreak; }
+			set { canBreak = value; }
+		}
+
+		/// <summary>
+		/// Keeps the lines that end within maxHeight and gives the rest in a copy at the top of its
+		/// part (placed on the next page); null when no line is left over.
+		/// </summary>
+		public ReportControl Break(double maxHeight, RenderEngine engine)
+		{
+			double height = Size.Height;
+			LineSplitter splitter;
+			using (Bitmap bitmap = new Bitmap(1, 1))
+			using (Graphics graphics = Graphics.FromImage(bitmap))
+			{
+				splitter = new LineSplitter(maxHeight - Margins.Top, new GDIPlusFormattedTextBuilder(graphics));
+				GetFormattedText().Build(splitter, ContentRectangle);
+			}
+			Size = new Vector(Size.Width, maxHeight);
+			if (splitter.Rest.Paragraphs.Count == 0)
+				return null;
+			Value = null;
+			Text = splitter.Kept.GetHtmlText();
+			AdvancedText rest = (AdvancedText)CreateBlankControl();
+			PopulateProperties(rest);
+			rest.Text = splitter.Rest.GetHtmlText();
+			rest.Bounds = new VectorRectangle(Location.X, 0, Size.Width, Math.Max(height - maxHeight, splitter.RestHeight + Margins.Top + Margins.Bottom));
+			return rest;
+		}
+
+		/// <summary>Takes the lines the text is laid out in, the lines that end within the height into Kept, the others into Rest.</summary>
+		private class LineSplitter : IFormattedTextBuilder
+		{
+			public readonly FormattedText Kept = new FormattedText();
+			public readonly FormattedText Rest = new FormattedText();
+			public double RestHeight;
+			private readonly double height;
+			private readonly GDIPlusFormattedTextBuilder measure;
+			private readonly List<KeyValuePair<string, TextStyle>> line = new List<KeyValuePair<string, TextStyle>>();
+			private ParagraphStyle paragraph;
+			private FormattedText paragraphIn;
+			private double y, lineHeight;
+
+			public LineSplitter(double height, GDIPlusFormattedTextBuilder measure)
+			{
+				this.height = height;
+				this.measure = measure;
+			}
+
+			public void OutText(string text, TextStyle style, TextMetric metric, double shift)
+			{
+				if (line.Count > 0 && line[line.Count - 1].Value == style)
+					line[line.Count - 1] = new KeyValuePair<string, TextStyle>(line[line.Count - 1].Key + text, style);
+				else
+					line.Add(new KeyValuePair<string, TextStyle>(text, style));
+				lineHeight = Math.Max(lineHeight, metric.Size.Height);
+			}
+
+			public void OutText(string text, TextStyle style, TextMetric metric, double shift, StringFormat format)
+			{
+				OutText(text, style, metric, shift);
+			}
+
+			public void OutLine(Color color, double width, double startX, double endX, double y)
+			{
+			}
+
+			public void NewParagraph(ParagraphStyle style)
+			{
+				paragraph = style;
+				paragraphIn = null;
+			}
+
+			public void NewLine(Vector startPoint, TextMetric lineMetric)
+			{
+				EndLine(lineMetric.Size.Height, lineMetric.IsBreak);
+			}
+
+			/// <summary>Puts the line into its part: Kept while the lines end within the height, then Rest.</summary>
+			private void EndLine(double lineHeight, bool isBreak)
+			{
+				FormattedText part = Rest.Paragraphs.Count == 0 && y + lineHeight <= height ? Kept : Rest;
+				if (part == Rest)
+					RestHeight += lineHeight;
+				if (paragraphIn != part)
+					part.AddParagraph(paragraph);
+				paragraphIn = part;
+				foreach (KeyValuePair<string, TextStyle> run in line)
+					part.AddText(run.Key, run.Value);
+				if (isBreak)
+					part.LineBreak(line.Count > 0 ? line[line.Count - 1].Value : null);
+				line.Clear();
+				y += lineHeight;
+				this.lineHeight = 0;
+			}
+
+			public TextMetric GetTextMetric(string text, TextStyle style)
+			{
+				return measure.GetTextMetric(text, style);
+			}
+
+			public void StartParagraph()
+			{
+			}
+
+			public void EndParagraph()
+			{
+				if (line.Count > 0)
+					EndLine(lineHeight, false);
+			}
+
+			public void StartBuild()
+			{
+			}
+
+			public void EndBuild()
+			{
+			}
 		}
 
 		private static readonly Regex token = new Regex(@"<(/?)(\w+)([^>]*)>|([^<]+)", RegexOptions.Compiled);
@@ -141,6 +272,7 @@ namespace SysaVel.Reporting.DOM
 			base.PopulateProperties(production);
 			AdvancedText text = (AdvancedText)production;
 			text.rightToLeft = rightToLeft;
+			text.canBreak = canBreak;
 			// The PDF adapter reads the font directly, so the copy carries the one drawn.
 			text.Font = GetActualFont();
 		}

@@ -1,19 +1,36 @@
 using System.ComponentModel;
+using SysaVel.Framework.Localization;
+using SysaVel.Framework.Serialization;
 using SysaVel.Framework.Drawing;
 using SysaVel.Reporting.Rendering;
 
 namespace SysaVel.Reporting.DOM
 {
-	/// <summary>A band printed on every page (a page header, footer or overlay), outside the flow of the data bands.</summary>
+	/// <summary>A band printed on every page, or on the odd or the even ones (a page header, footer or overlay), outside the flow of the data bands.</summary>
 	public class PageBand : BandBase
 	{
+		private PageBandMode mode;
+
+		/// <summary>The pages the band is printed on: all, the odd or the even ones.</summary>
+		[XSerializable]
+		[DefaultValue(PageBandMode.AllPages)]
+		[Category("Render")]
+		[ReportBindable]
+		[LocalizableDescription("Reporting.Descriptions", "PageBand.Mode", "Determines the pages the band is printed on.")]
+		public PageBandMode Mode
+		{
+			get { return mode; }
+			set { mode = value; }
+		}
+
 		public override void Render()
 		{
 			RaiseGenerate();
-			if (!Visible)
+			if (!Visible || (mode == PageBandMode.OddPages && Engine.PageNumber % 2 == 0) || (mode == PageBandMode.EvenPages && Engine.PageNumber % 2 == 1))
 				return;
 			PrepareControls();
 			CalculateRenderHeight();
+			GrowControls();
 			CalculateCaretPosition();
 			RenderControls();
 			UpdatePageArea();

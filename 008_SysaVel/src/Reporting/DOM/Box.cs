@@ -18,6 +18,7 @@ namespace SysaVel.Reporting.DOM
 		private int angle;
 		private Fill fill;
 		private Border border;
+		private bool growToBottom;
 
 		public Box()
 		{
@@ -74,6 +75,24 @@ namespace SysaVel.Reporting.DOM
 		{
 			get { return border; }
 			set { border = value; }
+		}
+
+		[XSerializable]
+		[DefaultValue(false)]
+		[Category("Render")]
+		[ReportBindable]
+		[LocalizableDescription("Reporting.Descriptions", "Box.GrowToBottom", "Indicates whether the object reaches down to the bottom of its band when the band is rendered.")]
+		public bool GrowToBottom
+		{
+			get { return growToBottom; }
+			set { growToBottom = value; }
+		}
+
+		/// <summary>With GrowToBottom the control reaches down to the bottom of its band.</summary>
+		protected internal override void GrowRenderHeight(double bandHeight)
+		{
+			if (growToBottom && bandHeight - Location.Y > RenderHeight)
+				RenderHeight = bandHeight - Location.Y;
 		}
 
 		/// <summary>The fill drawn: the style's when the control has a style with one, else its own.</summary>

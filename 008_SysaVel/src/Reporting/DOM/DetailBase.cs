@@ -189,9 +189,9 @@ namespace SysaVel.Reporting.DOM
                     VectorRectangle pageArea = Engine.PageRenderArea;
                     double pageTop = pageArea.Height;
                     double zz = control.Location.Y + Engine.UsedHeight + shift;
-                    // A breakable control is rendered if its top fits; its overflow is cut off
+                    // A breakable control that can break is rendered if its top fits; its overflow is cut off
                     // later by GetSplitControls.
-                    if (zz + control.RenderHeight <= pageTop || (control is IBreakable && zz <= pageTop))
+                    if (zz + control.RenderHeight <= pageTop || (control is IBreakable && ((IBreakable)control).CanBreak && zz <= pageTop))
                     {
                         control.Render();
                     }

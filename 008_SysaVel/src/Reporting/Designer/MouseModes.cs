@@ -118,6 +118,17 @@ namespace SysaVel.Reporting.Designer
 
 		public override void MouseDown(MouseModeArgs e)
 		{
+			if (e.Button == MouseButtons.Right)
+			{
+				// The context menu is built for the selection: a right click selects the control under
+				// the pointer unless it is selected already.
+				ReportControl target = ViewController.GetObjectAt(new Point(e.X, e.Y));
+				if (target != null && !(target is Page) && !Selection.Contains(target))
+				{
+					Selection.Select(target);
+					Designer.UpdateView();
+				}
+			}
 			if (e.Button != MouseButtons.Left)
 				return;
 			dragStartX = dragX = e.X;

@@ -186,7 +186,8 @@ namespace SysaVel.Reporting.Designer
 			ViewController = new NullViewController();
 			ShowRulers = true;
 			Language.CurrentLangugeChanged += Language_CurrentLangugeChanged;
-			UpdateView();
+			// The actions take their texts in the current language (the context menu's Edit sets none of its own).
+			Localize();
 		}
 
 		/// <summary>Asks the licence provider for the designer's licence; throws when it grants none.</summary>
