@@ -338,7 +338,7 @@ namespace CALLAREL.Tests.Host
 
         private void Drop()
         {
-            foreach (string strDatabase in new[] { Mandates + ".0001", Mandates + ".0002", Mandates + ".0999", Mandates, "SBO_DEMO" }.Concat(Others))
+            foreach (string strDatabase in new[] { Mandates + ".0001", Mandates + ".0002", Mandates + ".0003", Mandates + ".0999", Mandates, "SBO_DEMO" }.Concat(Others))
             {
                 TestServer.Drop(strDatabase);
             }
