@@ -209,10 +209,11 @@ namespace CALLAREL.Data.Mandate
             public UsersDataTable() : base("Users")
             {
                 this.AddColumn("UserID", typeof(string), false);
-                this.AddColumn("FirstName", typeof(string), false);
-                this.AddColumn("LastName", typeof(string), false);
+                // The names and the password with their lengths in the database, which the users screen's boxes take.
+                this.AddColumn("FirstName", typeof(string), false).MaxLength = 50;
+                this.AddColumn("LastName", typeof(string), false).MaxLength = 50;
                 this.AddColumn("Language", typeof(string), false);
-                this.AddColumn("Password", typeof(string), true);
+                this.AddColumn("Password", typeof(string), true).MaxLength = 100;
                 this.AddColumn("B1UserID", typeof(int), true);
                 this.AddColumn("MutationDate", typeof(DateTime), false);
                 this.AddColumn("MutationUserID", typeof(string), false);

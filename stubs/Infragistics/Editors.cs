@@ -451,7 +451,12 @@ namespace Infragistics.Win.UltraWinEditors
         {
             ValueListItem item = valueList.FindByDataValue(value);
             if (item != null)
+            {
                 base.SelectedItem = item;
+                // The item already selected is not selected again: a text cleared meanwhile shows it again.
+                if (base.Text != item.DisplayText)
+                    base.Text = item.DisplayText;
+            }
             else
             {
                 base.SelectedIndex = -1;

@@ -143,12 +143,16 @@ namespace CALLAREL.Tests.PersonalEdition
             }
         }
 
-        /// <summary>Types the text into the field as a user does: enters it, replaces its text, and leaves it.</summary>
+        /// <summary>
+        /// Types the text into the field as a user does: enters it, replaces its text (a text box takes no more than its
+        /// MaxLength, which under Mono is nothing when it is negative), and leaves it.
+        /// </summary>
         private static void Type(Control pParent, string pField, string pText)
         {
             Control field = pParent.Controls.Find(pField, true).Single();
+            TextBoxBase box = field as TextBoxBase;
             field.Focus();
-            field.Text = pText;
+            field.Text = box != null && box.MaxLength < pText.Length ? pText.Substring(0, Math.Max(box.MaxLength, 0)) : pText;
             pParent.SelectNextControl(field, true, true, true, true);
         }
 
@@ -215,12 +219,12 @@ namespace CALLAREL.Tests.PersonalEdition
         }
 
         [Fact]
-        public void FirstStartMakesAUserAndANewMandate()
+        public void FirstStartMakesTwoUsersAndANewMandate()
         {
             this.start.Settings(Mandates);
             this.StartBehindTheCheck(shell =>
             {
-                // The mandates database is made with the demo mandate; the wizard adds the user, makes the mandate from
+                // The mandates database is made with the demo mandate; the wizard adds the users, makes the mandate from
                 // the demo as template, and the window opens it on its contributions to complete.
                 Assert.Equal(new[] { "Welcome", "UsersControl", "ChooseFirstMandate", "ActivateMandateControl", "AccountingTableControl", "Completed" }, this.messages.Take(6));
                 Assert.Equal("0001", Globals.Mandate.MandateID.Trim());
@@ -229,15 +233,20 @@ namespace CALLAREL.Tests.PersonalEdition
                 Assert.True(shell.PanelManager.RighPanel.Controls.OfType<CALLAREL.SalaryGUI.Master.ContributionsControl>().Any());
                 MandatesDataSet mandates = new MandatesDataSet(SqlServerConnection.SetDatabase(TestServer.Writer, Mandates), "000");
                 mandates.FillUsers();
-                MandatesDataSet.UsersRow user = mandates.Users.Single(u => u.FirstName == "Anna" && u.LastName == "Muster");
+                Assert.Equal(new[] { "Anna", "Beat" }, mandates.Users.Where(u => u.LastName == "Muster").Select(u => u.FirstName));
+                MandatesDataSet.UsersRow user = mandates.Users.Single(u => u.FirstName == "Anna");
                 Assert.True(mandates.UserRights.FindByUserIDMandateIDRightRule(user.UserID, "0001", "Salary").WriteRight);
             }, page =>
             {
                 if (page.Name == "UsersControl")
                 {
-                    Type(page, "tbxFirstName", "Anna");
-                    Type(page, "tbxLastName", "Muster");
-                    ((Button)page.Controls.Find("btnAdd", true)[0]).PerformClick();
+                    // Two users, one after the other.
+                    foreach (string strFirstName in new[] { "Anna", "Beat" })
+                    {
+                        Type(page, "tbxFirstName", strFirstName);
+                        Type(page, "tbxLastName", "Muster");
+                        ((Button)page.Controls.Find("btnAdd", true)[0]).PerformClick();
+                    }
                 }
                 if (page.Name == "ActivateMandateControl")
                 {
