@@ -67,7 +67,8 @@ namespace CALLAREL.Tests.PersonalEdition
 
         /// <summary>
         /// Runs pStep with the start's dialogs answered: the first-setup wizard's pages by pPage (then Next), message boxes
-        /// noted and answered No (closed), other dialogs noted by their type and cancelled.
+        /// noted and answered No (closed), the print dialog accepted (the printer stand-in prints), other dialogs noted by
+        /// their type and cancelled.
         /// </summary>
         private void Answered(Action pStep, Action<Control> pPage = null)
         {
@@ -85,6 +86,11 @@ namespace CALLAREL.Tests.PersonalEdition
                             pPage(page);
                         }
                         ((IButtonControl)wizard.AcceptButton).PerformClick();
+                        continue;
+                    }
+                    if (form.Text == "Print")
+                    {
+                        ((IButtonControl)form.AcceptButton).PerformClick();
                         continue;
                     }
                     // Mono's message box keeps its text in a field.
@@ -330,6 +336,41 @@ namespace CALLAREL.Tests.PersonalEdition
                     Assert.StartsWith("Beispiel GmbH", shell.Text);
                     Open<CALLAREL.SalaryGUI.Master.EmployeesControl>(shell, "tspmiMasterEmployees");
                     Open<CALLAREL.SalaryGUI.Master.WageTypeControl>(shell, "tspmiMasterWageTypes");
+                });
+            }
+        }
+
+        [Fact]
+        public void AFirmChosenInTheMandateScreenIsSavedAndTheMonthPostsThroughTheFinanceStandIn()
+        {
+            using (this.TwoMandates())
+            {
+                string strFirmFolder = Path.Combine(this.start.Folder, "Firm");
+                ProcessingShell.FinanceFirm(strFirmFolder, "1");
+                this.start.Settings(Mandates);
+                this.StartBehindTheCheck(shell =>
+                {
+                    // Tools > Settings, Data access: the finance package's firm folder; the second mandate activated.
+                    Globals.Config.SCSVOFirmPath = strFirmFolder;
+                    ((Button)ChooseMandate(shell, "0001").Controls.Find("btnActivateMandate", true)[0]).PerformClick();
+
+                    // The screen opens on the active mandate; the firm chosen in its combo, the combo left, and applied.
+                    ActivateMandateControl screen = Open<ActivateMandateControl>(shell, "tspmiFileActivateMandate");
+                    Infragistics.Win.UltraWinEditors.UltraComboEditor firm = (Infragistics.Win.UltraWinEditors.UltraComboEditor)screen.Controls.Find("cmbMandateSCSVO", true)[0];
+                    firm.Focus();
+                    firm.SelectedItem = firm.Items.Cast<Infragistics.Win.ValueListItem>().Single(i => (string)i.DataValue == "1");
+                    screen.SelectNextControl(firm, true, true, true, true);
+                    ((Button)screen.Controls.Find("btnApply", true)[0]).PerformClick();
+                    MandatesDataSet mandates = new MandatesDataSet(SqlServerConnection.SetDatabase(TestServer.Writer, Mandates), "000");
+                    mandates.FillMandates();
+                    Assert.Equal("1", mandates.Mandates.FindByMandateID("0001").ExternalDBName);
+
+                    // The mandate, activated again by the save, posts its month (its pay slips made) through the finance stand-in.
+                    Assert.Equal(General.ApplicationType.PersonalEdition2, Globals.ApplicationType);
+                    Open<CALLAREL.SalaryGUI.Processing.PrintPaySlipControl>(shell, "tspmiProcessingPrintPay");
+                    shell.PanelManager.Print(false, true, false, false);
+                    ((Button)Open<CALLAREL.SalaryGUI.Processing.PostPaySlipControl>(shell, "tspmiProcessingPostPaySlip").Controls.Find("btnBook", true)[0]).PerformClick();
+                    Assert.NotEmpty(Directory.GetFiles(Path.Combine(strFirmFolder, "WriteToFinance")));
                 });
             }
         }

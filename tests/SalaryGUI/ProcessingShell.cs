@@ -107,6 +107,18 @@ namespace CALLAREL.Tests.SalaryGUI
             MandatesDataSet.MandatesRow mandate = mandates.Mandates.Single(m => m.MandateID.Trim() == "0999");
             mandate.ExternalDBName = pFirm;
             mandates.taMandate.Update(mandate);
+            FinanceFirm(strFirmFolder, pFirm);
+            Globals.Config.SCSVOFirmPath = strFirmFolder;
+            this.Watch();
+            // With the demo mandate alone, the window offers the first-setup wizard; cancelled, it goes on with the mandate open.
+            this.window = new ShellWindowSalary("0999", CALLAREL.Constants.General.ApplicationType.PersonalEdition);
+            this.window.Show();
+            this.Messages.Clear();
+        }
+
+        /// <summary>The finance package's firm folder: the firm list and the firm's accounts and cost centres of 2025 as dBASE tables.</summary>
+        internal static void FinanceFirm(string strFirmFolder, string pFirm)
+        {
             string strYear = Path.Combine(strFirmFolder, "FI", pFirm, "20250101_20251231");
             Directory.CreateDirectory(strYear);
             DBase(Path.Combine(strFirmFolder, "00A-FIRM.dbf"), new[] { "NO C10", "FIRMA C40", "DBF_FI C200" },
@@ -116,12 +128,6 @@ namespace CALLAREL.Tests.SalaryGUI
                 new[] { "2271", "Unfallversicherung", "N", "F" }, new[] { "5000", "Lohnaufwand", "N", "F" });
             DBase(Path.Combine(strYear, pFirm + "A-COST.dbf"), new[] { "CTOCOST C10", "DESC C40", "DESC2 C40" },
                 new[] { "100", "Verwaltung", "" }, new[] { "200", "Produktion", "" });
-            Globals.Config.SCSVOFirmPath = strFirmFolder;
-            this.Watch();
-            // With the demo mandate alone, the window offers the first-setup wizard; cancelled, it goes on with the mandate open.
-            this.window = new ShellWindowSalary("0999", CALLAREL.Constants.General.ApplicationType.PersonalEdition);
-            this.window.Show();
-            this.Messages.Clear();
         }
 
         /// <summary>A dBASE IV table of the fields ("NAME C10": name, type, length) and records given.</summary>
