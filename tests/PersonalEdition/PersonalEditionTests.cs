@@ -375,6 +375,47 @@ namespace CALLAREL.Tests.PersonalEdition
             }
         }
 
+        [Fact]
+        public void BrowsingTheMandateListAddsNoRightAndATickInTheRightsGridAddsOne()
+        {
+            using (this.TwoMandates())
+            {
+                this.start.Settings(Mandates);
+                this.StartBehindTheCheck(shell =>
+                {
+                    UsersControl users = Open<UsersControl>(shell, "tspmiToolsUsers");
+                    shell.ToolStripBindingAddNew.PerformClick();
+                    Type(users, "tbxFirstName", "Rita");
+                    Type(users, "tbxLastName", "Lohn");
+                    ((Button)users.Controls.Find("btnApply", true)[0]).PerformClick();
+                    MandatesDataSet mandates = new MandatesDataSet(SqlServerConnection.SetDatabase(TestServer.Writer, Mandates), "000");
+                    mandates.FillUsers();
+                    string strRights = string.Join(", ", mandates.UserRights.Select(r => r.UserID + "/" + r.MandateID));
+
+                    // The mandate screen opens on the window's demo mandate; its list is moved to the second one, back and again.
+                    ActivateMandateControl screen = ChooseMandate(shell, "0001");
+                    foreach (string strMandate in new[] { "0999", "0001" })
+                    {
+                        Browser(shell).Rows.Cast<UltraGridRow>().Single(r => !r.IsAddRow && (string)r.Cells["MandateID"].Value == strMandate).Activate();
+                    }
+                    mandates.FillUsers();
+                    Assert.Equal(strRights, string.Join(", ", mandates.UserRights.Select(r => r.UserID + "/" + r.MandateID)));
+
+                    // Her read right ticked in the rights grid, as a click on its cell does, and applied.
+                    UltraGrid rights = (UltraGrid)screen.Controls.Find("dgrdAuthorizedUsers_1011124", true)[0];
+                    rights.Focus();
+                    rights.ActiveCell = rights.Rows.Cast<UltraGridRow>().Single(r => r.IsDataRow && (string)r.Cells["FirstName"].Value == "Rita").Cells["ReadRight"];
+                    ((DataGridView)rights).CurrentCell.Value = true;
+                    Button apply = (Button)screen.Controls.Find("btnApply", true)[0];
+                    apply.Focus();
+                    apply.PerformClick();
+                    mandates.FillUsers();
+                    MandatesDataSet.UserRightsRow right = mandates.UserRights.Single(r => !strRights.Contains(r.UserID + "/" + r.MandateID));
+                    Assert.Equal("0001 True False", right.MandateID + " " + right.ReadRight + " " + right.WriteRight);
+                });
+            }
+        }
+
         /// <summary>The records browser of the window's left panel.</summary>
         private static UltraGrid Browser(ShellWindowSalary pShell)
         {
