@@ -197,6 +197,8 @@ namespace Infragistics.Win.UltraWinGrid
         private CurrencyManager currencyManager;
         private IBindingList bindingList;
         internal IList List;
+        /// <summary>The data source's current record as the owner last heard of it (none while it had no row).</summary>
+        private object current;
 
         internal UltraGridLayout(IGridOwner owner)
         {
@@ -297,6 +299,8 @@ namespace Infragistics.Win.UltraWinGrid
             bands[0].SetKey(List is System.Data.DataView && ((System.Data.DataView)List).Table != null ? ((System.Data.DataView)List).Table.TableName : dataMember);
             bands[0].Columns.SetBoundColumns(props);
             bands[0].Rows.Rebuild();
+            if (currencyManager != null)
+                Moved();
             NotifyColumns();
             if (Owner != null)
                 Owner.OnRowsChanged();
@@ -325,8 +329,21 @@ namespace Infragistics.Win.UltraWinGrid
 
         private void CurrencyManager_PositionChanged(object sender, EventArgs e)
         {
-            if (Owner != null)
+            if (Moved() && Owner != null)
                 Owner.OnPositionChanged();
+        }
+
+        /// <summary>
+        /// Whether the current record changed since last asked: Mono's currency manager raises both events at each reset of
+        /// the list, also when the same record stays current. A record without its row yet (the list tells of it after the
+        /// position) is asked of again.
+        /// </summary>
+        private bool Moved()
+        {
+            object item = currencyManager.Position >= 0 && currencyManager.Position < currencyManager.Count ? currencyManager.Current : null;
+            bool moved = item != current;
+            current = bands[0].Rows.RowOf(item) != null ? item : null;
+            return moved;
         }
 
         private void List_ListChanged(object sender, ListChangedEventArgs e)

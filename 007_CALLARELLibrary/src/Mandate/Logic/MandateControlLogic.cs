@@ -1107,9 +1107,7 @@ namespace CALLAREL.Library.Mandate.Logic
                             row.Row[dsMandates.Mandates.MandateIDColumn.ColumnName] = lMandateRow.MandateID;
                             row.Row[dsMandates.Mandates.NameColumn.ColumnName] = lMandateRow.Name;
                         }
-                        // The list is not accepted here: that resets the browser, whose row activation loads
-                        // the mandate anew and drops its changes before they are written. LoadAllRecords
-                        // reads the list anew after the save.
+                        dtMandatesPeriod.AcceptChanges();
                     }
                 }
                 // Outside SalaryB1, each changed user row is turned into a "Salary" rights row for
