@@ -389,17 +389,23 @@ namespace CALLAREL.Tests.PersonalEdition
                     Type(users, "tbxLastName", "Lohn");
                     ((Button)users.Controls.Find("btnApply", true)[0]).PerformClick();
                     MandatesDataSet mandates = new MandatesDataSet(SqlServerConnection.SetDatabase(TestServer.Writer, Mandates), "000");
-                    mandates.FillUsers();
-                    string strRights = string.Join(", ", mandates.UserRights.Select(r => r.UserID + "/" + r.MandateID));
+                    Func<List<string>> granted = () =>
+                    {
+                        mandates.FillUsers();
+                        return mandates.UserRights.Select(r => r.UserID + "/" + r.MandateID + " " + r.ReadRight + " " + r.WriteRight).OrderBy(r => r).ToList();
+                    };
+                    List<string> before = granted();
 
-                    // The mandate screen opens on the window's demo mandate; its list is moved to the second one, back and again.
+                    // The mandate screen opens on the window's demo mandate, which is open to every user (its rule gives each
+                    // full rights); its list is moved to the second mandate, back and again: the other mandates gain no right.
                     ActivateMandateControl screen = ChooseMandate(shell, "0001");
                     foreach (string strMandate in new[] { "0999", "0001" })
                     {
                         Browser(shell).Rows.Cast<UltraGridRow>().Single(r => !r.IsAddRow && (string)r.Cells["MandateID"].Value == strMandate).Activate();
                     }
-                    mandates.FillUsers();
-                    Assert.Equal(strRights, string.Join(", ", mandates.UserRights.Select(r => r.UserID + "/" + r.MandateID)));
+                    List<string> browsed = granted();
+                    Assert.Equal(before.Where(r => !r.Contains("/0999 ")), browsed.Where(r => !r.Contains("/0999 ")));
+                    Assert.Equal(mandates.Users.Select(u => u.UserID + "/0999 True True").OrderBy(r => r), browsed.Where(r => r.Contains("/0999 ")));
 
                     // Her read right ticked in the rights grid, as a click on its cell does, and applied.
                     UltraGrid rights = (UltraGrid)screen.Controls.Find("dgrdAuthorizedUsers_1011124", true)[0];
@@ -409,9 +415,7 @@ namespace CALLAREL.Tests.PersonalEdition
                     Button apply = (Button)screen.Controls.Find("btnApply", true)[0];
                     apply.Focus();
                     apply.PerformClick();
-                    mandates.FillUsers();
-                    MandatesDataSet.UserRightsRow right = mandates.UserRights.Single(r => !strRights.Contains(r.UserID + "/" + r.MandateID));
-                    Assert.Equal("0001 True False", right.MandateID + " " + right.ReadRight + " " + right.WriteRight);
+                    Assert.Equal(new[] { mandates.Users.Single(u => u.FirstName == "Rita").UserID + "/0001 True False" }, granted().Except(browsed));
                 });
             }
         }

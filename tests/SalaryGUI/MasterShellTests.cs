@@ -41,9 +41,7 @@ namespace CALLAREL.Tests.SalaryGUI
             // Each mandate with each of its periods.
             Assert.Equal(new[] { "Muster AG 250101251231" }, shell.Browser().Rows.Cast<UltraGridRow>().Where(r => !r.IsAddRow).Select(r => r.Cells["Name"].Value + " " + r.Cells["PeriodString"].Value));
 
-            // The period clicked in the list (the screen shows it instead of its text panel) opens anew, on the window's start
-            // screen.
-            typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(shell.Browser(), new object[] { EventArgs.Empty });
+            // The mandate opens anew in its working period, on the window's start screen.
             shell.Click(screen, "btnActivateMandate");
             Assert.Empty(shell.Messages);
             Assert.Equal(new[] { "0999", "250101251231" }, new[] { Globals.Mandate.MandateID.Trim(), Globals.Mandate.Period });

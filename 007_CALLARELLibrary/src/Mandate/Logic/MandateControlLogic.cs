@@ -987,8 +987,8 @@ namespace CALLAREL.Library.Mandate.Logic
                 strCurrentMandate = dsMandates.Mandates[0].MandateID;
                 bool lsave = false;
 
-                // For mandate 0999 all users are shown with full rights; the rows are accepted, not saved,
-                // so that loading a mandate writes no rights.
+                // For mandate 0999 all users are given full rights, and the change is saved right
+                // away through UpdateRecord.
                 if (strCurrentMandate.Trim() == "0999")
                 {
                     foreach (MandatesDataSet.UsersRow userRow in this.dsMandates.Users)
@@ -1008,7 +1008,7 @@ namespace CALLAREL.Library.Mandate.Logic
 
                     if (lsave)
                     {
-                        this.dsMandates.Users.AcceptChanges();
+                        this.UpdateRecord(pBindingPosition);
                     }
                 }
 
