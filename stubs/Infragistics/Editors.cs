@@ -539,6 +539,10 @@ namespace Infragistics.Win.UltraWinEditors
 
         protected override void OnDropDown(EventArgs e)
         {
+            // As Windows' combo box, one whose list is opened takes the focus: under Mono the click that selects it keeps
+            // none when it leaves a grid cell's edit, whose editor, removed, takes the focus with it.
+            if (!Focused)
+                Focus();
             base.OnDropDown(e);
             if (readOnly && IsHandleCreated)
                 BeginInvoke(new Action(() => { if (!IsDisposed) DroppedDown = false; }));

@@ -354,11 +354,15 @@ namespace CALLAREL.Tests.PersonalEdition
                     Globals.Config.SCSVOFirmPath = strFirmFolder;
                     ((Button)ChooseMandate(shell, "0001").Controls.Find("btnActivateMandate", true)[0]).PerformClick();
 
-                    // The screen opens on the active mandate; the firm chosen in its combo, the combo left, and applied.
+                    // The screen opens on the active mandate, the cell of its list's filter row edited; the firm chosen in its
+                    // combo's list, opened by a click (which selects the combo first), the combo left, and applied.
                     ActivateMandateControl screen = Open<ActivateMandateControl>(shell, "tspmiFileActivateMandate");
                     Infragistics.Win.UltraWinEditors.UltraComboEditor firm = (Infragistics.Win.UltraWinEditors.UltraComboEditor)screen.Controls.Find("cmbMandateSCSVO", true)[0];
-                    firm.Focus();
+                    SalaryShell.PumpUntil(() => Browser(shell).IsCurrentCellInEditMode);
+                    typeof(Control).GetMethod("Select", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(bool), typeof(bool) }, null).Invoke(firm, new object[] { true, true });
+                    firm.DroppedDown = true;
                     firm.SelectedItem = firm.Items.Cast<Infragistics.Win.ValueListItem>().Single(i => (string)i.DataValue == "1");
+                    firm.DroppedDown = false;
                     screen.SelectNextControl(firm, true, true, true, true);
                     ((Button)screen.Controls.Find("btnApply", true)[0]).PerformClick();
                     MandatesDataSet mandates = new MandatesDataSet(SqlServerConnection.SetDatabase(TestServer.Writer, Mandates), "000");
