@@ -466,7 +466,12 @@ namespace Infragistics.Win.UltraWinEditors
         {
             ValueListItem item = valueList.FindByDataValue(value);
             if (item != null)
+            {
                 base.SelectedItem = item;
+                // The item already selected is not selected again: a text cleared meanwhile shows it again.
+                if (base.Text != item.DisplayText)
+                    base.Text = item.DisplayText;
+            }
             else
             {
                 base.SelectedIndex = -1;
@@ -549,6 +554,10 @@ namespace Infragistics.Win.UltraWinEditors
 
         protected override void OnDropDown(EventArgs e)
         {
+            // As Windows' combo box, one whose list is opened takes the focus: under Mono the click that selects it keeps
+            // none when it leaves a grid cell's edit, whose editor, removed, takes the focus with it.
+            if (!Focused)
+                Focus();
             base.OnDropDown(e);
             if (readOnly && IsHandleCreated)
                 BeginInvoke(new Action(() => { if (!IsDisposed) DroppedDown = false; }));

@@ -67,7 +67,8 @@ namespace CALLAREL.Tests.PersonalEdition
 
         /// <summary>
         /// Runs pStep with the start's dialogs answered: the first-setup wizard's pages by pPage (then Next), message boxes
-        /// noted and answered No (closed), other dialogs noted by their type and cancelled.
+        /// noted and answered No (closed), the print dialog accepted (the printer stand-in prints), other dialogs noted by
+        /// their type and cancelled.
         /// </summary>
         private void Answered(Action pStep, Action<Control> pPage = null)
         {
@@ -85,6 +86,11 @@ namespace CALLAREL.Tests.PersonalEdition
                             pPage(page);
                         }
                         ((IButtonControl)wizard.AcceptButton).PerformClick();
+                        continue;
+                    }
+                    if (form.Text == "Print")
+                    {
+                        ((IButtonControl)form.AcceptButton).PerformClick();
                         continue;
                     }
                     // Mono's message box keeps its text in a field.
@@ -143,12 +149,16 @@ namespace CALLAREL.Tests.PersonalEdition
             }
         }
 
-        /// <summary>Types the text into the field as a user does: enters it, replaces its text, and leaves it.</summary>
+        /// <summary>
+        /// Types the text into the field as a user does: enters it, replaces its text (a text box takes no more than its
+        /// MaxLength, which under Mono is nothing when it is negative), and leaves it.
+        /// </summary>
         private static void Type(Control pParent, string pField, string pText)
         {
             Control field = pParent.Controls.Find(pField, true).Single();
+            TextBoxBase box = field as TextBoxBase;
             field.Focus();
-            field.Text = pText;
+            field.Text = box != null && box.MaxLength < pText.Length ? pText.Substring(0, Math.Max(box.MaxLength, 0)) : pText;
             pParent.SelectNextControl(field, true, true, true, true);
         }
 
@@ -215,12 +225,12 @@ namespace CALLAREL.Tests.PersonalEdition
         }
 
         [Fact]
-        public void FirstStartMakesAUserAndANewMandate()
+        public void FirstStartMakesTwoUsersAndANewMandate()
         {
             this.start.Settings(Mandates);
             this.StartBehindTheCheck(shell =>
             {
-                // The mandates database is made with the demo mandate; the wizard adds the user, makes the mandate from
+                // The mandates database is made with the demo mandate; the wizard adds the users, makes the mandate from
                 // the demo as template, and the window opens it on its contributions to complete.
                 Assert.Equal(new[] { "Welcome", "UsersControl", "ChooseFirstMandate", "ActivateMandateControl", "AccountingTableControl", "Completed" }, this.messages.Take(6));
                 Assert.Equal("0001", Globals.Mandate.MandateID.Trim());
@@ -229,15 +239,20 @@ namespace CALLAREL.Tests.PersonalEdition
                 Assert.True(shell.PanelManager.RighPanel.Controls.OfType<CALLAREL.SalaryGUI.Master.ContributionsControl>().Any());
                 MandatesDataSet mandates = new MandatesDataSet(SqlServerConnection.SetDatabase(TestServer.Writer, Mandates), "000");
                 mandates.FillUsers();
-                MandatesDataSet.UsersRow user = mandates.Users.Single(u => u.FirstName == "Anna" && u.LastName == "Muster");
+                Assert.Equal(new[] { "Anna", "Beat" }, mandates.Users.Where(u => u.LastName == "Muster").Select(u => u.FirstName));
+                MandatesDataSet.UsersRow user = mandates.Users.Single(u => u.FirstName == "Anna");
                 Assert.True(mandates.UserRights.FindByUserIDMandateIDRightRule(user.UserID, "0001", "Salary").WriteRight);
             }, page =>
             {
                 if (page.Name == "UsersControl")
                 {
-                    Type(page, "tbxFirstName", "Anna");
-                    Type(page, "tbxLastName", "Muster");
-                    ((Button)page.Controls.Find("btnAdd", true)[0]).PerformClick();
+                    // Two users, one after the other.
+                    foreach (string strFirstName in new[] { "Anna", "Beat" })
+                    {
+                        Type(page, "tbxFirstName", strFirstName);
+                        Type(page, "tbxLastName", "Muster");
+                        ((Button)page.Controls.Find("btnAdd", true)[0]).PerformClick();
+                    }
                 }
                 if (page.Name == "ActivateMandateControl")
                 {
@@ -321,6 +336,90 @@ namespace CALLAREL.Tests.PersonalEdition
                     Assert.StartsWith("Beispiel GmbH", shell.Text);
                     Open<CALLAREL.SalaryGUI.Master.EmployeesControl>(shell, "tspmiMasterEmployees");
                     Open<CALLAREL.SalaryGUI.Master.WageTypeControl>(shell, "tspmiMasterWageTypes");
+                });
+            }
+        }
+
+        [Fact]
+        public void AFirmChosenInTheMandateScreenIsSavedAndTheMonthPostsThroughTheFinanceStandIn()
+        {
+            using (this.TwoMandates())
+            {
+                string strFirmFolder = Path.Combine(this.start.Folder, "Firm");
+                ProcessingShell.FinanceFirm(strFirmFolder, "1");
+                this.start.Settings(Mandates);
+                this.StartBehindTheCheck(shell =>
+                {
+                    // Tools > Settings, Data access: the finance package's firm folder; the second mandate activated.
+                    Globals.Config.SCSVOFirmPath = strFirmFolder;
+                    ((Button)ChooseMandate(shell, "0001").Controls.Find("btnActivateMandate", true)[0]).PerformClick();
+
+                    // The screen opens on the active mandate, the cell of its list's filter row edited; the firm chosen in its
+                    // combo's list, opened by a click (which selects the combo first), the combo left, and applied.
+                    ActivateMandateControl screen = Open<ActivateMandateControl>(shell, "tspmiFileActivateMandate");
+                    Infragistics.Win.UltraWinEditors.UltraComboEditor firm = (Infragistics.Win.UltraWinEditors.UltraComboEditor)screen.Controls.Find("cmbMandateSCSVO", true)[0];
+                    SalaryShell.PumpUntil(() => Browser(shell).IsCurrentCellInEditMode);
+                    typeof(Control).GetMethod("Select", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(bool), typeof(bool) }, null).Invoke(firm, new object[] { true, true });
+                    firm.DroppedDown = true;
+                    firm.SelectedItem = firm.Items.Cast<Infragistics.Win.ValueListItem>().Single(i => (string)i.DataValue == "1");
+                    firm.DroppedDown = false;
+                    screen.SelectNextControl(firm, true, true, true, true);
+                    ((Button)screen.Controls.Find("btnApply", true)[0]).PerformClick();
+                    MandatesDataSet mandates = new MandatesDataSet(SqlServerConnection.SetDatabase(TestServer.Writer, Mandates), "000");
+                    mandates.FillMandates();
+                    Assert.Equal("1", mandates.Mandates.FindByMandateID("0001").ExternalDBName);
+
+                    // The mandate, activated again by the save, posts its month (its pay slips made) through the finance stand-in.
+                    Assert.Equal(General.ApplicationType.PersonalEdition2, Globals.ApplicationType);
+                    Open<CALLAREL.SalaryGUI.Processing.PrintPaySlipControl>(shell, "tspmiProcessingPrintPay");
+                    shell.PanelManager.Print(false, true, false, false);
+                    ((Button)Open<CALLAREL.SalaryGUI.Processing.PostPaySlipControl>(shell, "tspmiProcessingPostPaySlip").Controls.Find("btnBook", true)[0]).PerformClick();
+                    Assert.NotEmpty(Directory.GetFiles(Path.Combine(strFirmFolder, "WriteToFinance")));
+                });
+            }
+        }
+
+        [Fact]
+        public void BrowsingTheMandateListAddsNoRightAndATickInTheRightsGridAddsOne()
+        {
+            using (this.TwoMandates())
+            {
+                this.start.Settings(Mandates);
+                this.StartBehindTheCheck(shell =>
+                {
+                    UsersControl users = Open<UsersControl>(shell, "tspmiToolsUsers");
+                    shell.ToolStripBindingAddNew.PerformClick();
+                    Type(users, "tbxFirstName", "Rita");
+                    Type(users, "tbxLastName", "Lohn");
+                    ((Button)users.Controls.Find("btnApply", true)[0]).PerformClick();
+                    MandatesDataSet mandates = new MandatesDataSet(SqlServerConnection.SetDatabase(TestServer.Writer, Mandates), "000");
+                    Func<List<string>> granted = () =>
+                    {
+                        mandates.FillUsers();
+                        return mandates.UserRights.Select(r => r.UserID + "/" + r.MandateID + " " + r.ReadRight + " " + r.WriteRight).OrderBy(r => r).ToList();
+                    };
+                    List<string> before = granted();
+
+                    // The mandate screen opens on the window's demo mandate, which is open to every user (its rule gives each
+                    // full rights); its list is moved to the second mandate, back and again: the other mandates gain no right.
+                    ActivateMandateControl screen = ChooseMandate(shell, "0001");
+                    foreach (string strMandate in new[] { "0999", "0001" })
+                    {
+                        Browser(shell).Rows.Cast<UltraGridRow>().Single(r => !r.IsAddRow && (string)r.Cells["MandateID"].Value == strMandate).Activate();
+                    }
+                    List<string> browsed = granted();
+                    Assert.Equal(before.Where(r => !r.Contains("/0999 ")), browsed.Where(r => !r.Contains("/0999 ")));
+                    Assert.Equal(mandates.Users.Select(u => u.UserID + "/0999 True True").OrderBy(r => r), browsed.Where(r => r.Contains("/0999 ")));
+
+                    // Her read right ticked in the rights grid, as a click on its cell does, and applied.
+                    UltraGrid rights = (UltraGrid)screen.Controls.Find("dgrdAuthorizedUsers_1011124", true)[0];
+                    rights.Focus();
+                    rights.ActiveCell = rights.Rows.Cast<UltraGridRow>().Single(r => r.IsDataRow && (string)r.Cells["FirstName"].Value == "Rita").Cells["ReadRight"];
+                    ((DataGridView)rights).CurrentCell.Value = true;
+                    Button apply = (Button)screen.Controls.Find("btnApply", true)[0];
+                    apply.Focus();
+                    apply.PerformClick();
+                    Assert.Equal(new[] { mandates.Users.Single(u => u.FirstName == "Rita").UserID + "/0001 True False" }, granted().Except(browsed));
                 });
             }
         }
