@@ -375,8 +375,8 @@ namespace Infragistics.Win.UltraWinGrid
             }
             if (row != null)
             {
+                // Until the user types in it, the row is dropped when it is left or saved.
                 row.IsPendingAdd = true;
-                row.Editing = item is IEditableObject;
                 foreach (UltraGridColumn c in bands[0].Columns)
                     if (c.DefaultCellValue != null && c.IsBound)
                         c.Property.SetValue(item, c.DefaultCellValue);

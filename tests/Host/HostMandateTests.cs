@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using B1Host;
 using CALLAREL.Data;
@@ -67,8 +70,54 @@ namespace CALLAREL.Tests.Host
             this.Answered(activate.PerformClick);
         }
 
+        private static readonly MethodInfo WndProc = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
+
+        /// <summary>
+        /// Keys pressed as the program's message loop hands them on (Application.Run; the tests' DoEvents does not):
+        /// each to the focused control's pre-processing (the grid's Tab and Return), else to the control itself and then
+        /// its character. "\t" is Tab, "\r" Return.
+        /// </summary>
+        private static void Press(string pKeys)
+        {
+            foreach (char c in pKeys)
+            {
+                Keys key = c == '\t' ? Keys.Tab : c == '\r' ? Keys.Enter : c == ' ' ? Keys.Space : c == '.' ? Keys.OemPeriod : (Keys)char.ToUpperInvariant(c);
+                Control focused = Application.OpenForms.Cast<Control>().SelectMany(Descendants).Single(f => f.Focused);
+                foreach (Message m in new[] { Message.Create(focused.Handle, 0x100, (IntPtr)key, IntPtr.Zero), Message.Create(focused.Handle, 0x102, (IntPtr)c, IntPtr.Zero) })
+                {
+                    Message msg = m;
+                    if (focused.PreProcessControlMessage(ref msg) == PreProcessControlState.MessageProcessed)
+                    {
+                        break;
+                    }
+                    WndProc.Invoke(focused, new object[] { msg });
+                }
+                SalaryShell.PumpUntil(() => false, 0.05);
+            }
+        }
+
+        private static IEnumerable<Control> Descendants(Control pControl)
+        {
+            return new[] { pControl }.Concat(pControl.Controls.Cast<Control>().SelectMany(Descendants));
+        }
+
+        /// <summary>A left click on the table's cell (in the row shown at the index) on its tab page, as the window system hands it on.</summary>
+        private static void Click(ContributionsControl pScreen, string pTable, int pRow, string pColumn)
+        {
+            DataGridView table = (DataGridView)pScreen.Controls.Find(pTable, true)[0];
+            TabControl tabs = (TabControl)pScreen.Controls.Find("tabctrlContributions", true)[0];
+            tabs.SelectedTab = (TabPage)table.Parent;
+            SalaryShell.PumpUntil(() => table.Visible);
+            Rectangle cell = table.GetCellDisplayRectangle(table.Columns[pColumn].Index, pRow, true);
+            foreach (int iMsg in new[] { 0x201, 0x202 })
+            {
+                WndProc.Invoke(table, new object[] { Message.Create(table.Handle, iMsg, (IntPtr)(iMsg == 0x201 ? 1 : 0), (IntPtr)(((cell.Y + 4) << 16) | (cell.X + 4))) });
+            }
+            SalaryShell.PumpUntil(() => false, 0.3);
+        }
+
         [Fact]
-        public void FirstMandatesContributionsAreSavedAndItsEmployeesOpen()
+        public void FirstMandatesContributionsWithAKtgInsurerTypedThroughItsTableAreSavedAndShownAgain()
         {
             this.Settings(Mandates);
             using (HostWindow host = this.StartBehindTheCheck())
@@ -79,17 +128,44 @@ namespace CALLAREL.Tests.Host
                 this.messages.Clear();
                 this.Open<EmployeesControl>(host, "CALLAREL_Master_Employees");
                 ContributionsControl screen = this.Open<ContributionsControl>(host, "CALLAREL_Master_Contributions");
-                // The company's insurers, in place of the template's.
+                // The company's insurers, in place of the template's, and a daily sickness benefit (KTG) insurer, whose
+                // codes are typed into its table from the new-entry row: Tab from cell to cell, Return at a row's end.
                 foreach (string strField in new[] { "tbxAHVInsuranceID", "tbxAHVCustomerID", "tbxUVGName", "tbxUVGInsuranceID", "tbxUVGCustomerID",
-                    "tbxUVGContractID", "tbxBVGInsuranceName", "tbxBVGInsuranceID", "tbxBVGCusomterID", "tbxBVGContractID" })
+                    "tbxUVGContractID", "tbxBVGInsuranceName", "tbxBVGInsuranceID", "tbxBVGCusomterID", "tbxBVGContractID",
+                    "tbxKTGInsuranceName", "tbxKTGInsuranceID", "tbxKTGCustomerID", "tbxKTGContractID" })
                 {
                     screen.Controls.Find(strField, true)[0].Text = strField.EndsWith("Name") ? "Versicherung Muster" : "4711";
                 }
+                Click(screen, "dgridKTG", 0, "ContributionType");
+                Press("00\tnicht versichert\t0\t0\t0\t0\r01\tKader\t0\t300000\t1.2\t1.3\r");
                 ((Button)screen.Controls.Find("btnApply", true)[0]).PerformClick();
                 SalaryDataset ds = new SalaryDataset(Globals.Mandate.SalaryConnectionString, Globals.Mandate.Period, "DE", "000");
                 ds.FillInsuranceTableByPeriod(Globals.Mandate.Period);
-                Assert.Equal(new[] { "AHV 4711 SVA Zürich", "BVG 4711 Versicherung Muster", "UVG 4711 Versicherung Muster" }, ds.Insurances.Cast<SalaryDataset.InsurancesRow>()
+                Assert.Equal(new[] { "AHV 4711 SVA Zürich", "BVG 4711 Versicherung Muster", "KTG 4711 Versicherung Muster", "UVG 4711 Versicherung Muster" }, ds.Insurances.Cast<SalaryDataset.InsurancesRow>()
                     .Where(i => i.InsuranceID == "4711").Select(i => i.InsuranceType.Trim() + " " + i.CustomerID + (i.IsCompanyNameNull() ? "" : " " + i.CompanyName)).OrderBy(i => i));
+                this.Open<EmployeesControl>(host, "CALLAREL_Master_Employees");
+                Assert.Empty(this.messages);
+                // Shown again.
+                screen = this.Open<ContributionsControl>(host, "CALLAREL_Master_Contributions");
+                Assert.Equal("Versicherung Muster", screen.Controls.Find("tbxKTGInsuranceName", true)[0].Text);
+                Assert.Equal(new[] { "00 nicht versichert 0.00 0.0000 0.0000", "01 Kader 300,000.00 1.2000 1.3000" }, ((UltraGrid)screen.Controls.Find("dgridKTG", true)[0]).Rows
+                    .Cast<UltraGridRow>().Select(r => string.Join(" ", new[] { "ContributionType", "Description", "MaxWage", "Value", "ValueSecond" }.Select(c => r.Cells[c].Text))).OrderBy(r => r));
+                this.Close(host);
+            }
+        }
+
+        [Fact]
+        public void ContributionsOpenedAndLeftUnchangedAskNothing()
+        {
+            this.Settings(Mandates);
+            using (HostWindow host = this.StartBehindTheCheck())
+            {
+                this.Open<EmployeesControl>(host, "CALLAREL_Master_Employees");
+                ContributionsControl screen = this.Open<ContributionsControl>(host, "CALLAREL_Master_Contributions");
+                // A look into the family allowance's rate and into the new-entry row of the KTG table, typing nothing.
+                Click(screen, "dgridFAK", 0, "Value");
+                Click(screen, "dgridKTG", 0, "ContributionType");
+                this.messages.Clear();
                 this.Open<EmployeesControl>(host, "CALLAREL_Master_Employees");
                 Assert.Empty(this.messages);
                 this.Close(host);
