@@ -190,6 +190,16 @@ namespace CALLAREL.Tests.PersonalEdition
         }
 
         /// <summary>Chooses the menu entry and waits until the window shows the screen of the type.</summary>
+        /// <summary>Tools > Users adds the user Rita Lohn, with no rights.</summary>
+        private static void AddRitaLohn(ShellWindowSalary pShell)
+        {
+            UsersControl users = Open<UsersControl>(pShell, "tspmiToolsUsers");
+            pShell.ToolStripBindingAddNew.PerformClick();
+            Type(users, "tbxFirstName", "Rita");
+            Type(users, "tbxLastName", "Lohn");
+            ((Button)users.Controls.Find("btnApply", true)[0]).PerformClick();
+        }
+
         private static T Open<T>(ShellWindowSalary pShell, string pMenu) where T : Control
         {
             Menu(pShell, pMenu).PerformClick();
@@ -298,11 +308,7 @@ namespace CALLAREL.Tests.PersonalEdition
                     Open<CALLAREL.SalaryGUI.Master.EmployeesControl>(shell, "tspmiMasterEmployees");
                     Assert.Equal(new object[] { "Anna", "Beat", "Carla", "Modell" }, Browser(shell).Rows.Cast<UltraGridRow>().Where(r => !r.IsAddRow).Select(r => r.Cells["FirstName"].Value));
 
-                    UsersControl users = Open<UsersControl>(shell, "tspmiToolsUsers");
-                    shell.ToolStripBindingAddNew.PerformClick();
-                    Type(users, "tbxFirstName", "Rita");
-                    Type(users, "tbxLastName", "Lohn");
-                    ((Button)users.Controls.Find("btnApply", true)[0]).PerformClick();
+                    AddRitaLohn(shell);
                     MandatesDataSet mandates = new MandatesDataSet(SqlServerConnection.SetDatabase(TestServer.Writer, Mandates), "000");
                     mandates.FillUsers();
                     string strUser = mandates.Users.Single(u => u.FirstName == "Rita" && u.LastName == "Lohn").UserID;
@@ -387,11 +393,7 @@ namespace CALLAREL.Tests.PersonalEdition
                 this.start.Settings(Mandates);
                 this.StartBehindTheCheck(shell =>
                 {
-                    UsersControl users = Open<UsersControl>(shell, "tspmiToolsUsers");
-                    shell.ToolStripBindingAddNew.PerformClick();
-                    Type(users, "tbxFirstName", "Rita");
-                    Type(users, "tbxLastName", "Lohn");
-                    ((Button)users.Controls.Find("btnApply", true)[0]).PerformClick();
+                    AddRitaLohn(shell);
                     MandatesDataSet mandates = new MandatesDataSet(SqlServerConnection.SetDatabase(TestServer.Writer, Mandates), "000");
                     Func<List<string>> granted = () =>
                     {
