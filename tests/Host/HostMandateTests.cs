@@ -88,8 +88,6 @@ namespace CALLAREL.Tests.Host
             this.Answered(activate.PerformClick);
         }
 
-        private static readonly MethodInfo WndProc = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
-
         /// <summary>
         /// Keys pressed as the program's message loop hands them on (Application.Run; the tests' DoEvents does not):
         /// each to the focused control's pre-processing (the grid's Tab and Return), else to the control itself and then
@@ -108,7 +106,7 @@ namespace CALLAREL.Tests.Host
                     {
                         break;
                     }
-                    WndProc.Invoke(focused, new object[] { msg });
+                    Invoke(focused, "WndProc", msg);
                 }
                 SalaryShell.PumpUntil(() => false, 0.05);
             }
@@ -129,7 +127,7 @@ namespace CALLAREL.Tests.Host
             Rectangle cell = table.GetCellDisplayRectangle(table.Columns[pColumn].Index, pRow, true);
             foreach (int iMsg in new[] { 0x201, 0x202 })
             {
-                WndProc.Invoke(table, new object[] { Message.Create(table.Handle, iMsg, (IntPtr)(iMsg == 0x201 ? 1 : 0), (IntPtr)(((cell.Y + 4) << 16) | (cell.X + 4))) });
+                Invoke(table, "WndProc", Message.Create(table.Handle, iMsg, (IntPtr)(iMsg == 0x201 ? 1 : 0), (IntPtr)(((cell.Y + 4) << 16) | (cell.X + 4))));
             }
             SalaryShell.PumpUntil(() => false, 0.3);
         }

@@ -189,7 +189,6 @@ namespace CALLAREL.Tests.PersonalEdition
             return entries(((MenuStrip)pShell.Controls.Find("mmSalaryMainMenu", true).Single()).Items).Single(i => i.Name == pName);
         }
 
-        /// <summary>Chooses the menu entry and waits until the window shows the screen of the type.</summary>
         /// <summary>Tools > Users adds the user Rita Lohn, with no rights.</summary>
         private static void AddRitaLohn(ShellWindowSalary pShell)
         {
@@ -200,6 +199,7 @@ namespace CALLAREL.Tests.PersonalEdition
             ((Button)users.Controls.Find("btnApply", true)[0]).PerformClick();
         }
 
+        /// <summary>Chooses the menu entry and waits until the window shows the screen of the type.</summary>
         private static T Open<T>(ShellWindowSalary pShell, string pMenu) where T : Control
         {
             Menu(pShell, pMenu).PerformClick();
