@@ -83,9 +83,52 @@ namespace CALLAREL.Tests.Host
         /// <summary>A click on the screen's Activate button.</summary>
         private void Activate(ActivateMandateControl pScreen)
         {
-            Button activate = (Button)pScreen.Controls.Find("btnActivateMandate", true)[0];
-            activate.Focus();
-            this.Answered(activate.PerformClick);
+            this.Answered(() => ClickInside((Button)pScreen.Controls.Find("btnActivateMandate", true)[0]));
+        }
+
+        /// <summary>The button's place in its window, where it lies inside the window and each control around it.</summary>
+        internal static bool Inside(Control pButton, out Rectangle pPlace)
+        {
+            Form window = pButton.FindForm();
+            pPlace = window.RectangleToClient(pButton.RectangleToScreen(pButton.ClientRectangle));
+            for (Control around = pButton.Parent; around != null; around = around.Parent)
+            {
+                if (!window.RectangleToClient(around.RectangleToScreen(around.ClientRectangle)).Contains(pPlace))
+                {
+                    return false;
+                }
+            }
+            return true;
+        }
+
+        /// <summary>The shown buttons of the window that do not lie inside it, by name and place.</summary>
+        internal static List<string> ButtonsOutside(Form pWindow)
+        {
+            Rectangle place;
+            return Descendants(pWindow).OfType<Button>().Where(b => b.Visible && b.Parent.Visible && !Inside(b, out place))
+                .Select(b => b.Name + " " + b.Bounds + " of " + b.Parent.Name).ToList();
+        }
+
+        /// <summary>
+        /// A left click in the middle of the button as the window system hands it on, once the button is found there: inside
+        /// its window and each control around it, and the control the window shows at that point.
+        /// </summary>
+        internal static void ClickInside(Button pButton)
+        {
+            Rectangle place;
+            Assert.True(Inside(pButton, out place), pButton.Name + " " + place + " lies outside its window " + pButton.FindForm().ClientSize);
+            Form window = pButton.FindForm();
+            Point middle = window.PointToScreen(new Point(place.X + place.Width / 2, place.Y + place.Height / 2));
+            Control shown = window;
+            for (Control child; (child = shown.GetChildAtPoint(shown.PointToClient(middle), GetChildAtPointSkip.Invisible)) != null; )
+            {
+                shown = child;
+            }
+            Assert.Same(pButton, shown);
+            IntPtr point = (IntPtr)(((place.Height / 2) << 16) | (place.Width / 2));
+            Invoke(pButton, "WndProc", Message.Create(pButton.Handle, 0x201, (IntPtr)1, point));
+            Invoke(pButton, "WndProc", Message.Create(pButton.Handle, 0x202, IntPtr.Zero, point));
+            SalaryShell.PumpUntil(() => false, 0.3);
         }
 
         /// <summary>
@@ -93,7 +136,7 @@ namespace CALLAREL.Tests.Host
         /// each to the focused control's pre-processing (the grid's Tab and Return), else to the control itself and then
         /// its character. "\t" is Tab, "\r" Return.
         /// </summary>
-        private static void Press(string pKeys)
+        internal static void Press(string pKeys)
         {
             foreach (char c in pKeys)
             {
@@ -112,22 +155,28 @@ namespace CALLAREL.Tests.Host
             }
         }
 
-        private static IEnumerable<Control> Descendants(Control pControl)
+        internal static IEnumerable<Control> Descendants(Control pControl)
         {
             return new[] { pControl }.Concat(pControl.Controls.Cast<Control>().SelectMany(Descendants));
         }
 
-        /// <summary>A left click on the table's cell (in the row shown at the index) on its tab page, as the window system hands it on.</summary>
-        private static void Click(ContributionsControl pScreen, string pTable, int pRow, string pColumn)
+        /// <summary>
+        /// A left click in the middle of the table's cell (in the row shown at the index), its tab page shown where it lies on
+        /// one, as the window system hands it on.
+        /// </summary>
+        private static void Click(Control pScreen, string pTable, int pRow, string pColumn)
         {
             DataGridView table = (DataGridView)pScreen.Controls.Find(pTable, true)[0];
-            TabControl tabs = (TabControl)pScreen.Controls.Find("tabctrlContributions", true)[0];
-            tabs.SelectedTab = (TabPage)table.Parent;
+            TabPage page = table.Parent as TabPage;
+            if (page != null)
+            {
+                ((TabControl)page.Parent).SelectedTab = page;
+            }
             SalaryShell.PumpUntil(() => table.Visible);
             Rectangle cell = table.GetCellDisplayRectangle(table.Columns[pColumn].Index, pRow, true);
             foreach (int iMsg in new[] { 0x201, 0x202 })
             {
-                Invoke(table, "WndProc", Message.Create(table.Handle, iMsg, (IntPtr)(iMsg == 0x201 ? 1 : 0), (IntPtr)(((cell.Y + 4) << 16) | (cell.X + 4))));
+                Invoke(table, "WndProc", Message.Create(table.Handle, iMsg, (IntPtr)(iMsg == 0x201 ? 1 : 0), (IntPtr)(((cell.Y + cell.Height / 2) << 16) | (cell.X + cell.Width / 2))));
             }
             SalaryShell.PumpUntil(() => false, 0.3);
         }
@@ -224,6 +273,88 @@ namespace CALLAREL.Tests.Host
                     Assert.Empty(this.messages);
                     this.Close(host);
                 }
+            }
+        }
+
+        [Fact]
+        public void MandateScreensApplyClickedInTheWindowSavesATypedAddressLineAndARightsTick()
+        {
+            this.Settings(Mandates);
+            using (HostWindow host = this.StartBehindTheCheck())
+            {
+                // The screen, on the first mandate, shows Activate, Apply and Cancel inside the add-on's window.
+                ActivateMandateControl screen = this.Open<ActivateMandateControl>(host, "CALLAREL_Processing_ActivatePeriod");
+                UltraGrid list = screen.ctrDataBrowser.dgridDataGridView;
+                list.Focus();
+                list.Rows.Cast<UltraGridRow>().Single(r => r.IsDataRow && (string)r.Cells["MandateID"].Value == "0001").Activate();
+                SalaryShell.PumpUntil(() => false, 0.3);
+                Assert.All(new[] { "btnActivateMandate", "btnApply", "btnCancel" }, b => Assert.True(screen.Controls.Find(b, true)[0].Visible, b));
+                Assert.Empty(ButtonsOutside(Globals.ShellWindow));
+                // A second address line typed, the read right of a user without rights ticked by a click, and applied.
+                screen.Controls.Find("tbxAddressLine2", true)[0].Focus();
+                Press("Postfach 7");
+                DataGridView rights = (DataGridView)screen.Controls.Find("dgrdAuthorizedUsers_1011124", true)[0];
+                DataGridViewRow user = rights.Rows.Cast<DataGridViewRow>().First(r => r.Cells["UserID"].Value is string && false.Equals(r.Cells["ReadRight"].Value));
+                string strUser = (string)user.Cells["UserID"].Value;
+                Click(screen, rights.Name, user.Index, "ReadRight");
+                this.Answered(() => ClickInside((Button)screen.Controls.Find("btnApply", true)[0]));
+                MandatesDataSet mandates = new MandatesDataSet(SqlServerConnection.SetDatabase(TestServer.Writer, Mandates), "000");
+                mandates.FillMandates();
+                mandates.FillUsers();
+                Assert.Equal("Postfach 7", mandates.Mandates.FindByMandateID("0001").AddressLine2);
+                Assert.True(mandates.UserRights.FindByUserIDMandateIDRightRule(strUser, "0001", "Salary").ReadRight);
+                this.Close(host);
+            }
+        }
+
+        [Fact]
+        public void ReturnInAFieldOfTheMandateScreenOpenedAfterTheEmployeesLeavesTheWindowRunning()
+        {
+            this.Settings(Mandates);
+            using (HostWindow host = this.StartBehindTheCheck())
+            {
+                // The employees make their Apply the window's accept button; the mandate screen, which has none, follows.
+                this.Open<EmployeesControl>(host, "CALLAREL_Master_Employees");
+                ActivateMandateControl screen = this.Open<ActivateMandateControl>(host, "CALLAREL_Processing_ActivatePeriod");
+                screen.Controls.Find("tbxCity", true)[0].Focus();
+                this.Answered(() => Press("\r"));
+                Assert.True(Globals.ShellWindow.Visible);
+                Assert.Same(screen, Globals.ShellWindow.PanelManager.RighPanel.Controls.OfType<ActivateMandateControl>().Single());
+                this.Close(host);
+            }
+        }
+
+        [Fact]
+        public void EveryScreenOfTheModulesMenuHasItsButtonsInsideTheWindow()
+        {
+            this.Settings(Mandates);
+            using (HostWindow host = this.StartBehindTheCheck())
+            {
+                List<string> outside = new List<string>();
+                foreach (string strEntry in new[] { "Processing_ActivatePeriod", "Processing_VariableData", "Processing_PrintPaySlip", "Processing_PaymentOrder",
+                    "Processing_PostPaySlip", "Reporting_PostedPaySlips", "Reporting_YearlyReporting", "Reporting_Statistics", "Master_Employees", "Master_WageTypes",
+                    "Master_Contributions", "Master_WithHoltTax", "Master_AccTable", "Tools_BackupData", "Tools_RestoreData", "Tools_Brirelio", "Tools_ChargeOff",
+                    "Tools_YearlyClosing" })
+                {
+                    this.Answered(() =>
+                    {
+                        Entry(host.ModulesMenu, "CALLAREL_" + strEntry).PerformClick();
+                        SalaryShell.PumpUntil(() => false, 0.5);
+                        // A screen with a records list shows its first record (it opens on its text panel).
+                        UltraGrid list = Globals.ShellWindow.PanelManager.LeftPanel.Controls.OfType<CALLARELDataBrowserControl>().Select(b => b.dgridDataGridView).SingleOrDefault();
+                        UltraGridRow first = list == null ? null : list.Rows.Cast<UltraGridRow>().FirstOrDefault(r => r.IsDataRow);
+                        if (first != null)
+                        {
+                            list.Focus();
+                            first.Activate();
+                            SalaryShell.PumpUntil(() => false, 0.5);
+                        }
+                    });
+                    Assert.True(Globals.ShellWindow.PanelManager.RighPanel.Controls.Cast<Control>().Any(c => c.Visible && c.GetType() != typeof(CALLARELTextPanelControl)), strEntry);
+                    outside.AddRange(ButtonsOutside(Globals.ShellWindow).Select(b => strEntry + ": " + b));
+                }
+                Assert.Empty(outside);
+                this.Close(host);
             }
         }
 

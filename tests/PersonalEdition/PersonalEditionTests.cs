@@ -337,7 +337,7 @@ namespace CALLAREL.Tests.PersonalEdition
                 {
                     Assert.Equal("0999", Globals.Mandate.MandateID.Trim());
                     ActivateMandateControl screen = ChooseMandate(shell, "0001");
-                    ((Button)screen.Controls.Find("btnActivateMandate", true)[0]).PerformClick();
+                    HostTests.ClickInside((Button)screen.Controls.Find("btnActivateMandate", true)[0]);
                     Assert.Equal(Mandates + ".0001", Globals.Mandate.DBName);
                     Assert.StartsWith("Beispiel GmbH", shell.Text);
                     Open<CALLAREL.SalaryGUI.Master.EmployeesControl>(shell, "tspmiMasterEmployees");
@@ -370,7 +370,7 @@ namespace CALLAREL.Tests.PersonalEdition
                     firm.SelectedItem = firm.Items.Cast<Infragistics.Win.ValueListItem>().Single(i => (string)i.DataValue == "1");
                     firm.DroppedDown = false;
                     screen.SelectNextControl(firm, true, true, true, true);
-                    ((Button)screen.Controls.Find("btnApply", true)[0]).PerformClick();
+                    HostTests.ClickInside((Button)screen.Controls.Find("btnApply", true)[0]);
                     MandatesDataSet mandates = new MandatesDataSet(SqlServerConnection.SetDatabase(TestServer.Writer, Mandates), "000");
                     mandates.FillMandates();
                     Assert.Equal("1", mandates.Mandates.FindByMandateID("0001").ExternalDBName);
@@ -418,10 +418,99 @@ namespace CALLAREL.Tests.PersonalEdition
                     rights.Focus();
                     rights.ActiveCell = rights.Rows.Cast<UltraGridRow>().Single(r => r.IsDataRow && (string)r.Cells["FirstName"].Value == "Rita").Cells["ReadRight"];
                     ((DataGridView)rights).CurrentCell.Value = true;
-                    Button apply = (Button)screen.Controls.Find("btnApply", true)[0];
-                    apply.Focus();
-                    apply.PerformClick();
+                    HostTests.ClickInside((Button)screen.Controls.Find("btnApply", true)[0]);
                     Assert.Equal(new[] { mandates.Users.Single(u => u.FirstName == "Rita").UserID + "/0001 True False" }, granted().Except(browsed));
+                });
+            }
+        }
+
+        [Fact]
+        public void TheDemoMandatesScreenShowsItsButtonsInsideTheWindowAndApplySavesATypedAddressLine()
+        {
+            this.start.Settings(Mandates);
+            this.StartBehindTheCheck(shell =>
+            {
+                // File > Activate mandate on the demo mandate the first start chose, its record shown: Activate, Apply and
+                // Cancel lie inside the window.
+                ActivateMandateControl screen = ChooseMandate(shell, "0999");
+                SalaryShell.PumpUntil(() => screen.Visible);
+                Assert.All(new[] { "btnActivateMandate", "btnApply", "btnCancel" }, b => Assert.True(screen.Controls.Find(b, true)[0].Visible, b));
+                Assert.Empty(HostTests.ButtonsOutside(shell));
+                // A second address line typed into the shipped demo mandate, applied by a click.
+                screen.Controls.Find("tbxAddressLine2", true)[0].Focus();
+                HostTests.Press("Postfach 12");
+                HostTests.ClickInside((Button)screen.Controls.Find("btnApply", true)[0]);
+                MandatesDataSet mandates = new MandatesDataSet(SqlServerConnection.SetDatabase(TestServer.Writer, Mandates), "000");
+                mandates.FillMandates();
+                Assert.Equal("Postfach 12", mandates.Mandates.FindByMandateID("0999").AddressLine2);
+            }, page =>
+            {
+                if (page.Name == "ChooseFirstMandate")
+                {
+                    ((RadioButton)page.Controls.Find("rdbDemoMandate", true)[0]).Checked = true;
+                }
+            });
+        }
+
+        [Fact]
+        public void ReturnAppliesTheUsersAndLeavesTheProgramRunningInTheMandateScreenOpenedAfterThem()
+        {
+            this.start.Settings(Mandates);
+            this.StartBehindTheCheck(shell =>
+            {
+                // Tools > Users after the first start's wizard: the toolbar's Add new, a user typed, and Return, which applies.
+                UsersControl users = Open<UsersControl>(shell, "tspmiToolsUsers");
+                shell.ToolStripBindingAddNew.PerformClick();
+                SalaryShell.PumpUntil(() => false, 0.5);
+                users.Controls.Find("tbxFirstName", true)[0].Focus();
+                HostTests.Press("Rita\tLohn\r");
+                MandatesDataSet mandates = new MandatesDataSet(SqlServerConnection.SetDatabase(TestServer.Writer, Mandates), "000");
+                mandates.FillUsers();
+                Assert.Single(mandates.Users, u => u.FirstName == "Rita" && u.LastName == "Lohn");
+                // Return in the City of the mandate screen, which has no Apply of the window's.
+                ActivateMandateControl screen = ChooseMandate(shell, "0999");
+                screen.Controls.Find("tbxCity", true)[0].Focus();
+                HostTests.Press("\r");
+                Assert.True(shell.Visible);
+                Assert.Same(screen, shell.PanelManager.RighPanel.Controls.OfType<ActivateMandateControl>().Single());
+            }, page =>
+            {
+                if (page.Name == "ChooseFirstMandate")
+                {
+                    ((RadioButton)page.Controls.Find("rdbDemoMandate", true)[0]).Checked = true;
+                }
+            });
+        }
+
+        [Fact]
+        public void EveryScreenOfTheMainMenuHasItsButtonsInsideTheWindow()
+        {
+            using (this.TwoMandates())
+            {
+                this.start.Settings(Mandates);
+                this.StartBehindTheCheck(shell =>
+                {
+                    List<string> outside = new List<string>();
+                    foreach (string strEntry in new[] { "tspmiFileActivateMandate", "tspmiMasterEmployees", "tspmiMasterWageTypes", "tspmiMasterContributions",
+                        "tspmiMasterWithholdTax", "tspmiAaccountingTable", "tspmiProcessingVariableData", "tspmiProcessingPrintPay", "tspmiProcessingPaymentOrder",
+                        "tspmiProcessingBackupData", "tspmiProcessingPostPaySlip", "tspmiReportingPayslips", "tspmiReportingYearlyReporting", "tspmiReportingStatistics",
+                        "tspmiToolsChargeoff", "tspmiToolsYearlyClosing", "tspmiToolsBrirelio", "tspmiToolsUsers", "tspmiToolsRestoreData" })
+                    {
+                        Menu(shell, strEntry).PerformClick();
+                        SalaryShell.PumpUntil(() => false, 0.5);
+                        // A screen with a records list shows its first record (it opens on its text panel).
+                        UltraGrid list = shell.PanelManager.LeftPanel.Controls.OfType<CALLAREL.Library.Controls.CALLARELDataBrowserControl>().Select(b => b.dgridDataGridView).SingleOrDefault();
+                        UltraGridRow first = list == null ? null : list.Rows.Cast<UltraGridRow>().FirstOrDefault(r => r.IsDataRow);
+                        if (first != null)
+                        {
+                            list.Focus();
+                            first.Activate();
+                            SalaryShell.PumpUntil(() => false, 0.5);
+                        }
+                        Assert.True(shell.PanelManager.RighPanel.Controls.Cast<Control>().Any(c => c.Visible && c.GetType() != typeof(CALLAREL.Library.Controls.CALLARELTextPanelControl)), strEntry);
+                        outside.AddRange(HostTests.ButtonsOutside(shell).Select(b => strEntry + ": " + b));
+                    }
+                    Assert.Empty(outside);
                 });
             }
         }

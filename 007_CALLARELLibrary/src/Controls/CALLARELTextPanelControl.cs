@@ -84,6 +84,7 @@ namespace CALLAREL.Library.Controls
             this.lblText.Size = new Size(566, 156);
             this.lblText.TabIndex = 1;
             // btnClose
+            this.btnClose.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             this.btnClose.Location = new Point(570, 10);
             this.btnClose.Name = "btnClose";
             this.btnClose.Size = new Size(20, 20);

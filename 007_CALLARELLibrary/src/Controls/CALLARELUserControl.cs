@@ -62,6 +62,7 @@ namespace CALLAREL.Library.Controls
         protected bool ExcelExport = false;
         protected bool PdfExport = false;
         SaveFileDialog fileDialogSave;
+		private bool lScalingDeferred;
 		#endregion
 
 		#region constructor
@@ -79,6 +80,11 @@ namespace CALLAREL.Library.Controls
 			DoubleClick += Event_DoubleClick;
 			Load += CALLARELUserControl_Load;
 
+			// Mono scales a control anew, with the controls scaled before, each time a class of its chain sets
+			// AutoScaleDimensions in its InitializeComponent; .NET scales each bound once. The layout stays
+			// suspended until the control is created, so that the design of the whole chain is scaled once, then.
+			SuspendLayout();
+			lScalingDeferred = true;
 			ResumeLayout(false);
 
 			strTranslationName = string.Empty;
@@ -87,6 +93,16 @@ namespace CALLAREL.Library.Controls
 			{
 				BackColor = System.Drawing.Color.FromArgb(Globals.DefaultFormBackGroundColor);
 			}
+		}
+
+		protected override void OnCreateControl()
+		{
+			if (lScalingDeferred)
+			{
+				lScalingDeferred = false;
+				ResumeLayout();
+			}
+			base.OnCreateControl();
 		}
 
 		private void CALLARELUserControl_KeyPress(object sender, KeyPressEventArgs e)

@@ -500,6 +500,11 @@ namespace CALLAREL.Library.Controls
                 catch {}
             }
             splRightPanel.Controls.Clear();
+            // A closed screen's Apply leaves the window's accept button: Mono's window would activate the
+            // disposed button on Return.
+            Form oForm = splRightPanel.FindForm();
+            if (oForm != null)
+                oForm.AcceptButton = null;
 
             while (splLeftPanel.Controls.Count > 0)
             {

@@ -79,6 +79,20 @@ namespace CALLAREL.Library.Wizard
             this.DialogResult = DialogResult.Cancel;
         }
 
+        /// <summary>
+        /// Disposes the pages with the wizard (a page that stays in use is taken out of Pages first), so that a page that
+        /// hooked the shell window's buttons lets them go.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                foreach (CALLARELUserControl page in lstPages)
+                    page.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
         private void InitializeComponent()
         {
             this.pnlPage = new Panel();
