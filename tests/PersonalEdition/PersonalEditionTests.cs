@@ -238,6 +238,7 @@ namespace CALLAREL.Tests.PersonalEdition
         public void FirstStartMakesTwoUsersAndANewMandate()
         {
             this.start.Settings(Mandates);
+            List<string> outside = new List<string>();
             this.StartBehindTheCheck(shell =>
             {
                 // The mandates database is made with the demo mandate; the wizard adds the users, makes the mandate from
@@ -254,6 +255,8 @@ namespace CALLAREL.Tests.PersonalEdition
                 Assert.True(mandates.UserRights.FindByUserIDMandateIDRightRule(user.UserID, "0001", "Salary").WriteRight);
             }, page =>
             {
+                // Each page lies inside the wizard with its buttons.
+                outside.AddRange(HostTests.ButtonsOutside(page.FindForm()).Select(b => page.Name + ": " + b));
                 if (page.Name == "UsersControl")
                 {
                     // Two users, one after the other.
@@ -274,6 +277,7 @@ namespace CALLAREL.Tests.PersonalEdition
             });
             // Closing the window ends the program.
             Assert.True(Globals.ShellWindow.IsDisposed);
+            Assert.Empty(outside);
         }
 
         [Fact]

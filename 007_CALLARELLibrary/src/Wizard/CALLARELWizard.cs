@@ -126,6 +126,7 @@ namespace CALLAREL.Library.Wizard
             this.btnCancel.Text = "Cancel";
             this.btnCancel.Click += new EventHandler(this.btnCancel_Click);
             // CALLARELWizard
+            this.AutoScaleDimensions = new SizeF(6F, 13F);
             this.AcceptButton = this.btnNext;
             this.CancelButton = this.btnCancel;
             this.ClientSize = new Size(600, 466);
