@@ -110,6 +110,23 @@ namespace CALLAREL.Tests.Host
         }
 
         /// <summary>
+        /// The first record of the window's records list shown, where there is one (a screen with such a list opens on its
+        /// text panel), and the window's screen shown.
+        /// </summary>
+        internal static void ShowFirstRecord(CALLARELShellForm pWindow)
+        {
+            UltraGrid list = pWindow.PanelManager.LeftPanel.Controls.OfType<CALLARELDataBrowserControl>().Select(b => b.dgridDataGridView).SingleOrDefault();
+            UltraGridRow first = list == null ? null : list.Rows.Cast<UltraGridRow>().FirstOrDefault(r => r.IsDataRow);
+            if (first != null)
+            {
+                list.Focus();
+                first.Activate();
+                SalaryShell.PumpUntil(() => false, 0.5);
+            }
+            Assert.Contains(pWindow.PanelManager.RighPanel.Controls.Cast<Control>(), c => c.Visible && c.GetType() != typeof(CALLARELTextPanelControl));
+        }
+
+        /// <summary>
         /// A left click in the middle of the button as the window system hands it on, once the button is found there: inside
         /// its window and each control around it, and the control the window shows at that point.
         /// </summary>
@@ -340,17 +357,8 @@ namespace CALLAREL.Tests.Host
                     {
                         Entry(host.ModulesMenu, "CALLAREL_" + strEntry).PerformClick();
                         SalaryShell.PumpUntil(() => false, 0.5);
-                        // A screen with a records list shows its first record (it opens on its text panel).
-                        UltraGrid list = Globals.ShellWindow.PanelManager.LeftPanel.Controls.OfType<CALLARELDataBrowserControl>().Select(b => b.dgridDataGridView).SingleOrDefault();
-                        UltraGridRow first = list == null ? null : list.Rows.Cast<UltraGridRow>().FirstOrDefault(r => r.IsDataRow);
-                        if (first != null)
-                        {
-                            list.Focus();
-                            first.Activate();
-                            SalaryShell.PumpUntil(() => false, 0.5);
-                        }
+                        ShowFirstRecord(Globals.ShellWindow);
                     });
-                    Assert.True(Globals.ShellWindow.PanelManager.RighPanel.Controls.Cast<Control>().Any(c => c.Visible && c.GetType() != typeof(CALLARELTextPanelControl)), strEntry);
                     outside.AddRange(ButtonsOutside(Globals.ShellWindow).Select(b => strEntry + ": " + b));
                 }
                 Assert.Empty(outside);

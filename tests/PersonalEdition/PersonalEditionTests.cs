@@ -292,13 +292,7 @@ namespace CALLAREL.Tests.PersonalEdition
                 MandatesDataSet mandates = new MandatesDataSet(SqlServerConnection.SetDatabase(TestServer.Writer, Mandates), "000");
                 mandates.FillMandates();
                 Assert.Equal(new[] { "0999" }, mandates.Mandates.Select(m => m.MandateID.Trim()));
-            }, page =>
-            {
-                if (page.Name == "ChooseFirstMandate")
-                {
-                    ((RadioButton)page.Controls.Find("rdbDemoMandate", true)[0]).Checked = true;
-                }
-            });
+            }, ChooseTheDemoMandate);
         }
 
         [Fact]
@@ -447,13 +441,7 @@ namespace CALLAREL.Tests.PersonalEdition
                 MandatesDataSet mandates = new MandatesDataSet(SqlServerConnection.SetDatabase(TestServer.Writer, Mandates), "000");
                 mandates.FillMandates();
                 Assert.Equal("Postfach 12", mandates.Mandates.FindByMandateID("0999").AddressLine2);
-            }, page =>
-            {
-                if (page.Name == "ChooseFirstMandate")
-                {
-                    ((RadioButton)page.Controls.Find("rdbDemoMandate", true)[0]).Checked = true;
-                }
-            });
+            }, ChooseTheDemoMandate);
         }
 
         [Fact]
@@ -477,13 +465,7 @@ namespace CALLAREL.Tests.PersonalEdition
                 HostTests.Press("\r");
                 Assert.True(shell.Visible);
                 Assert.Same(screen, shell.PanelManager.RighPanel.Controls.OfType<ActivateMandateControl>().Single());
-            }, page =>
-            {
-                if (page.Name == "ChooseFirstMandate")
-                {
-                    ((RadioButton)page.Controls.Find("rdbDemoMandate", true)[0]).Checked = true;
-                }
-            });
+            }, ChooseTheDemoMandate);
         }
 
         [Fact]
@@ -502,20 +484,20 @@ namespace CALLAREL.Tests.PersonalEdition
                     {
                         Menu(shell, strEntry).PerformClick();
                         SalaryShell.PumpUntil(() => false, 0.5);
-                        // A screen with a records list shows its first record (it opens on its text panel).
-                        UltraGrid list = shell.PanelManager.LeftPanel.Controls.OfType<CALLAREL.Library.Controls.CALLARELDataBrowserControl>().Select(b => b.dgridDataGridView).SingleOrDefault();
-                        UltraGridRow first = list == null ? null : list.Rows.Cast<UltraGridRow>().FirstOrDefault(r => r.IsDataRow);
-                        if (first != null)
-                        {
-                            list.Focus();
-                            first.Activate();
-                            SalaryShell.PumpUntil(() => false, 0.5);
-                        }
-                        Assert.True(shell.PanelManager.RighPanel.Controls.Cast<Control>().Any(c => c.Visible && c.GetType() != typeof(CALLAREL.Library.Controls.CALLARELTextPanelControl)), strEntry);
+                        HostTests.ShowFirstRecord(shell);
                         outside.AddRange(HostTests.ButtonsOutside(shell).Select(b => strEntry + ": " + b));
                     }
                     Assert.Empty(outside);
                 });
+            }
+        }
+
+        /// <summary>The first-setup wizard's page answered: the demo mandate chosen.</summary>
+        private static void ChooseTheDemoMandate(Control pPage)
+        {
+            if (pPage.Name == "ChooseFirstMandate")
+            {
+                ((RadioButton)pPage.Controls.Find("rdbDemoMandate", true)[0]).Checked = true;
             }
         }
 
