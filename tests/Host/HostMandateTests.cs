@@ -104,8 +104,7 @@ namespace CALLAREL.Tests.Host
         /// <summary>The shown buttons of the window that do not lie inside it, by name and place.</summary>
         internal static List<string> ButtonsOutside(Form pWindow)
         {
-            Rectangle place;
-            return Descendants(pWindow).OfType<Button>().Where(b => b.Visible && b.Parent.Visible && !Inside(b, out place))
+            return Descendants(pWindow).OfType<Button>().Where(b => b.Visible && b.Parent.Visible && !Inside(b, out _))
                 .Select(b => b.Name + " " + b.Bounds + " of " + b.Parent.Name).ToList();
         }
 
@@ -132,9 +131,9 @@ namespace CALLAREL.Tests.Host
         /// </summary>
         internal static void ClickInside(Button pButton)
         {
-            Rectangle place;
-            Assert.True(Inside(pButton, out place), pButton.Name + " " + place + " lies outside its window " + pButton.FindForm().ClientSize);
             Form window = pButton.FindForm();
+            Rectangle place;
+            Assert.True(Inside(pButton, out place), pButton.Name + " " + place + " lies outside its window " + window.ClientSize);
             Point middle = window.PointToScreen(new Point(place.X + place.Width / 2, place.Y + place.Height / 2));
             Control shown = window;
             for (Control child; (child = shown.GetChildAtPoint(shown.PointToClient(middle), GetChildAtPointSkip.Invisible)) != null; )
@@ -172,7 +171,7 @@ namespace CALLAREL.Tests.Host
             }
         }
 
-        internal static IEnumerable<Control> Descendants(Control pControl)
+        private static IEnumerable<Control> Descendants(Control pControl)
         {
             return new[] { pControl }.Concat(pControl.Controls.Cast<Control>().SelectMany(Descendants));
         }
