@@ -180,7 +180,7 @@ namespace CALLAREL.Tests.Host
         /// A left click in the middle of the table's cell (in the row shown at the index), its tab page shown where it lies on
         /// one, as the window system hands it on.
         /// </summary>
-        private static void Click(Control pScreen, string pTable, int pRow, string pColumn)
+        internal static void Click(Control pScreen, string pTable, int pRow, string pColumn)
         {
             DataGridView table = (DataGridView)pScreen.Controls.Find(pTable, true)[0];
             TabPage page = table.Parent as TabPage;
@@ -190,7 +190,8 @@ namespace CALLAREL.Tests.Host
             }
             SalaryShell.PumpUntil(() => table.Visible);
             Rectangle cell = table.GetCellDisplayRectangle(table.Columns[pColumn].Index, pRow, true);
-            foreach (int iMsg in new[] { 0x201, 0x202 })
+            // A press that closed the screen leaves no table for the release.
+            foreach (int iMsg in new[] { 0x201, 0x202 }.TakeWhile(m => !table.IsDisposed))
             {
                 Invoke(table, "WndProc", Message.Create(table.Handle, iMsg, (IntPtr)(iMsg == 0x201 ? 1 : 0), (IntPtr)(((cell.Y + cell.Height / 2) << 16) | (cell.X + cell.Width / 2))));
             }
@@ -399,8 +400,10 @@ namespace CALLAREL.Tests.Host
             {
                 this.messages.Clear();
                 ActivateMandateControl screen = this.Open<ActivateMandateControl>(host, "CALLAREL_Processing_ActivatePeriod");
-                // The browser's Add opens the new-mandate wizard; the mandate it makes from the template is activated.
-                this.Answered(screen.ctrDataBrowser.ContextMenuStripDataGrid.cmsItemAdd.PerformClick);
+                // A click on the browser's empty last row opens the new-mandate wizard, as its Add does; the mandate it makes
+                // from the template is activated.
+                SalaryShell.PumpUntil(() => false, 0.5);
+                this.Answered(() => Click(screen.ctrDataBrowser, "dgridDataGridView", ((DataGridView)screen.ctrDataBrowser.dgridDataGridView).RowCount - 1, "Name"));
                 Assert.Equal("0002", Globals.Mandate.MandateID);
                 Assert.Equal("Neu AG", Globals.Mandate.Name);
                 Assert.Equal(ApplicationType.B1, Globals.ApplicationType);

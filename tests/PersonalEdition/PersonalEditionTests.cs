@@ -85,7 +85,11 @@ namespace CALLAREL.Tests.PersonalEdition
                         {
                             pPage(page);
                         }
-                        ((IButtonControl)wizard.AcceptButton).PerformClick();
+                        // A page may have cancelled the wizard.
+                        if (wizard.DialogResult == DialogResult.None)
+                        {
+                            ((IButtonControl)wizard.AcceptButton).PerformClick();
+                        }
                         continue;
                     }
                     if (form.Text == "Print")
@@ -492,6 +496,101 @@ namespace CALLAREL.Tests.PersonalEdition
             }
         }
 
+        [Fact]
+        public void AClickOnTheUsersEmptyLastRowStartsAUserWhichApplyAddsAndAClickOnAnotherRowShowsIt()
+        {
+            this.start.Settings(Mandates);
+            this.StartBehindTheCheck(shell =>
+            {
+                // Tools > Users on the administrator: a click on the list's empty last row shows an empty user in the
+                // mandate's language; a name typed there and applied by a click.
+                UsersControl users = Open<UsersControl>(shell, "tspmiToolsUsers");
+                ClickRow(shell, "FirstName");
+                Assert.Equal(new[] { "", "" }, new[] { "tbxFirstName", "tbxLastName" }.Select(f => users.Controls.Find(f, true)[0].Text));
+                Assert.Equal(Globals.Mandate.Language, ((Infragistics.Win.UltraWinEditors.UltraComboEditor)users.Controls.Find("cmbLanguage", true)[0]).Value);
+                HostTests.Press("Ola\tBerg");
+                HostTests.ClickInside((Button)users.Controls.Find("btnApply", true)[0]);
+                MandatesDataSet mandates = new MandatesDataSet(SqlServerConnection.SetDatabase(TestServer.Writer, Mandates), "000");
+                mandates.FillUsers();
+                Assert.Equal(new[] { "000 CALLAREL Administrator", "Ola Berg" }, mandates.Users.Select(u => (u.UserID == "000" ? "000 " : "") + u.FirstName + " " + u.LastName).OrderBy(u => u));
+                ClickRow(shell, "FirstName", "CALLAREL");
+                Assert.Equal("Administrator", users.Controls.Find("tbxLastName", true)[0].Text);
+            }, ChooseTheDemoMandate);
+        }
+
+        [Fact]
+        public void AClickOnTheEmployeesEmptyLastRowStartsANewEmployeeAndLeavesTheOneShownBefore()
+        {
+            this.start.Settings(Mandates);
+            this.StartBehindTheCheck(shell =>
+            {
+                // Master > Employees on Anna Muster; a click on the list's empty last row shows an empty employee.
+                CALLAREL.SalaryGUI.Master.EmployeesControl screen = Open<CALLAREL.SalaryGUI.Master.EmployeesControl>(shell, "tspmiMasterEmployees");
+                ClickRow(shell, "FirstName", "Anna");
+                ClickRow(shell, "FirstName");
+                Assert.Equal(new[] { "", "", "" }, new[] { "tbxPersonalNumber", "tbxFirstName", "tbxLastName" }.Select(f => screen.Controls.Find(f, true)[0].Text));
+                // A new employee typed there and applied by a click is saved beside her.
+                foreach (string[] field in new[] { new[] { "tbxPersonalNumber", "103" }, new[] { "tbxFirstName", "Ola" }, new[] { "tbxLastName", "Berg" },
+                    new[] { "tbxBirthday", "10.05.1990" }, new[] { "cmbSex", "Male" }, new[] { "tbxSVNumber", "7569217076985" }, new[] { "tbxZip", "8001" } })
+                {
+                    Type(screen, field[0], field[1]);
+                }
+                TabControl tabs = (TabControl)screen.Controls.Find("tabctrlEmployees", true)[0];
+                tabs.SelectedIndex = 2;
+                Type(screen, "tbxEntryDate", "01.03.2025");
+                tabs.SelectedIndex = 0;
+                HostTests.ClickInside((Button)screen.Controls.Find("btnApply", true)[0]);
+                CALLAREL.Data.Salary.SalaryDataset ds = SalaryGUI.ProcessingTests.Salary();
+                ds.FillEmployeeTable();
+                Assert.Equal(new[] { "100 Anna Muster", "103 Ola Berg" }, ds.Employees.Cast<CALLAREL.Data.Salary.SalaryDataset.EmployeesRow>().Where(e => e.EmployeeNumber == "100" || e.EmployeeNumber == "103").Select(e => e.EmployeeNumber + " " + e.FirstName + " " + e.LastName).OrderBy(e => e));
+                // Her row clicked again shows her.
+                ClickRow(shell, "FirstName", "Anna");
+                Assert.Equal("Muster", screen.Controls.Find("tbxLastName", true)[0].Text);
+            }, ChooseTheDemoMandate);
+        }
+
+        [Fact]
+        public void AClickOnTheMandatesEmptyLastRowOpensTheNewMandateWizardWhichLeavesNothingWhenCancelledAndMakesTheMandateWhenFinished()
+        {
+            this.start.Settings(Mandates);
+            bool lCancel = true;
+            this.StartBehindTheCheck(shell =>
+            {
+                ChooseMandate(shell, "0999");
+                MandatesDataSet mandates = new MandatesDataSet(SqlServerConnection.SetDatabase(TestServer.Writer, Mandates), "000");
+                Func<IEnumerable<string>> listed = () => Browser(shell).Rows.Cast<UltraGridRow>().Where(r => r.IsDataRow).Select(r => (string)r.Cells["MandateID"].Value);
+                // Cancelled on its first page: the list and the mandates are as before.
+                this.messages.Clear();
+                ClickRow(shell, "Name");
+                Assert.Equal(new[] { "WelcomeNewMandate" }, this.messages);
+                Assert.Equal(new[] { "0999" }, listed());
+                mandates.FillMandates();
+                Assert.Equal(new[] { "0999" }, mandates.Mandates.Select(m => m.MandateID.Trim()));
+                // Finished with the demo mandate as template: the mandate and its database are made, and it is activated.
+                lCancel = false;
+                ClickRow(shell, "Name");
+                Assert.Equal("0001", Globals.Mandate.MandateID.Trim());
+                Assert.Equal("Neu AG", Globals.Mandate.Name);
+                Assert.True(new CALLARELDataReader(TestServer.Writer).CheckDatabaseExists(Mandates + ".0001"));
+            }, page =>
+            {
+                if (page.FindForm().Name != "WizardNewMandate")
+                {
+                    ChooseTheDemoMandate(page);
+                }
+                else if (lCancel)
+                {
+                    ((IButtonControl)page.FindForm().CancelButton).PerformClick();
+                }
+                else if (page.Name == "ActivateMandateControl")
+                {
+                    Type(page, "tbxName", "Neu AG");
+                    Type(page, "tbxZIP", "3011");
+                    Type(page, "tbxCity", "Bern");
+                }
+            });
+        }
+
         /// <summary>The first-setup wizard's page answered: the demo mandate chosen.</summary>
         private static void ChooseTheDemoMandate(Control pPage)
         {
@@ -505,6 +604,18 @@ namespace CALLAREL.Tests.PersonalEdition
         private static UltraGrid Browser(ShellWindowSalary pShell)
         {
             return pShell.PanelManager.LeftPanel.Controls.OfType<CALLAREL.Library.Controls.CALLARELDataBrowserControl>().Single().dgridDataGridView;
+        }
+
+        /// <summary>
+        /// A click on the records browser's row whose cell of the column holds the value, or on its empty last row, as the
+        /// window system hands it on once the screen has settled.
+        /// </summary>
+        private static void ClickRow(ShellWindowSalary pShell, string pColumn, string pValue = null)
+        {
+            SalaryShell.PumpUntil(() => false, 0.5);
+            DataGridView list = Browser(pShell);
+            int iRow = pValue == null ? list.RowCount - 1 : list.Rows.Cast<DataGridViewRow>().First(r => pValue.Equals(r.Cells[pColumn].Value)).Index;
+            HostTests.Click(list.Parent, list.Name, iRow, pColumn);
         }
 
         /// <summary>File > Activate mandate, and the mandate chosen in its list.</summary>

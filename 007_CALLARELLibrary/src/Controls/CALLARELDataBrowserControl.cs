@@ -215,12 +215,9 @@ namespace CALLAREL.Library.Controls
 
         void dgridDataGridView_BeforeRowInsert(object sender, BeforeRowInsertEventArgs e)
         {
-            lInsertingNew = true;
-            this.oBusinessLogic.AddNew();
-            this.oDataDetailControl.SetFocusOnFirstControl();
-            // The grid's own add row is cancelled; the business object creates the new record
-            // instead.
+            // The grid's own add row is cancelled; the record is added as Add new does.
             e.Cancel = true;
+            this.AddNewElement();
         }
 
         void dgridDataGridView_DoubleClickCell(object sender, DoubleClickCellEventArgs e)
