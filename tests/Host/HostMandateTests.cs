@@ -150,13 +150,13 @@ namespace CALLAREL.Tests.Host
         /// <summary>
         /// Keys pressed as the program's message loop hands them on (Application.Run; the tests' DoEvents does not):
         /// each to the focused control's pre-processing (the grid's Tab and Return), else to the control itself and then
-        /// its character. "\t" is Tab, "\r" Return.
+        /// its character. "\t" is Tab, "\r" Return, "+" the keypad plus.
         /// </summary>
         internal static void Press(string pKeys)
         {
             foreach (char c in pKeys)
             {
-                Keys key = c == '\t' ? Keys.Tab : c == '\r' ? Keys.Enter : c == ' ' ? Keys.Space : c == '.' ? Keys.OemPeriod : (Keys)char.ToUpperInvariant(c);
+                Keys key = c == '\t' ? Keys.Tab : c == '\r' ? Keys.Enter : c == ' ' ? Keys.Space : c == '.' ? Keys.OemPeriod : c == '+' ? Keys.Add : (Keys)char.ToUpperInvariant(c);
                 Control focused = Application.OpenForms.Cast<Control>().SelectMany(Descendants).Single(f => f.Focused);
                 foreach (Message m in new[] { Message.Create(focused.Handle, 0x100, (IntPtr)key, IntPtr.Zero), Message.Create(focused.Handle, 0x102, (IntPtr)c, IntPtr.Zero) })
                 {

@@ -334,6 +334,12 @@ namespace CALLAREL.Tests.SalaryGUI
                 .Invoke(pGrid, new object[] { new DataGridViewCellEventArgs(((DataGridView)pGrid).Columns[pColumn].Index, iRow) });
         }
 
+        /// <summary>A left click in the middle of the row's cell in the column, as the window system hands it on.</summary>
+        public static void Click(UltraGrid pGrid, UltraGridRow pRow, string pColumn)
+        {
+            HostTests.Click(pGrid.Parent, pGrid.Name, ViewIndex(pGrid, pRow), pColumn);
+        }
+
         /// <summary>The data row whose cell in the column holds the value.</summary>
         public static UltraGridRow Row(UltraGrid pGrid, string pColumn, object pValue)
         {

@@ -7,6 +7,8 @@ using CALLAREL.Data.Salary;
 using CALLAREL.Library;
 using CALLAREL.SalaryGUI;
 using CALLAREL.SalaryGUI.Processing;
+using CALLAREL.Tests.Host;
+using Infragistics.Win.UltraWinGrid;
 using Xunit;
 
 namespace CALLAREL.Tests.SalaryGUI
@@ -58,6 +60,72 @@ namespace CALLAREL.Tests.SalaryGUI
             Assert.Equal(new[] { "VariableDataByEmployee" }, this.shell.Printed);
             Assert.Contains("100 Muster Anna", text);
             Assert.Matches(@"1000 +Monatslohn +1\.00 +7,000\.00", text);
+            Assert.Empty(this.shell.Messages);
+        }
+
+        /// <summary>
+        /// The employee clicked in the variable data's list, then, where a column is given, its cell of his row of the monthly
+        /// wage 1000, as the window system hands the clicks on; the grid of his wage types.
+        /// </summary>
+        internal static UltraGrid ClickVariableData(string pEmployee, string pColumn)
+        {
+            UltraGrid employees = (UltraGrid)Globals.ShellWindow.PanelManager.LeftPanel.Controls.Find("dgridEmployees", true)[0];
+            ProcessingShell.Click(employees, ProcessingShell.Row(employees, "EmployeeNumber", pEmployee), "EmployeeNumber");
+            UltraGrid data = (UltraGrid)Globals.ShellWindow.PanelManager.RighPanel.Controls.Find("dgridData", true)[0];
+            if (pColumn != null)
+            {
+                ProcessingShell.Click(data, ProcessingShell.Row(data, "WageTypeNumber", "1000"), pColumn);
+            }
+            return data;
+        }
+
+        /// <summary>The employee's wage type of the month as the database holds it.</summary>
+        internal static SalaryDataset.EmployeesWageTypesRow Stored(int pEmployeeId, int pWageTypeId)
+        {
+            SalaryDataset ds = Salary();
+            ds.FillVariableDataByEmployee(pEmployeeId);
+            return ds.EmployeesWageTypes.FindByEmployeeIDWageTypeIDPeriod(pEmployeeId, pWageTypeId, Globals.Mandate.Period);
+        }
+
+        [Fact]
+        public void VariableDataTypedIntoTheGridIsSavedOnTab()
+        {
+            // Carla's one wage type, 1000: Tab from the quantity saves it and goes on to the base.
+            this.shell.Binding.VariableData();
+            UltraGrid data = ClickVariableData("102", "Quantity");
+            HostTests.Press("2\t");
+            Assert.Equal("Base", data.ActiveCell.Column.Key);
+            // Tab from the base, the grid's last tab stop, saves it too.
+            HostTests.Press("7100\t");
+            Assert.Equal(2m, Stored(3, 1).Quantity);
+            Assert.Equal(7100m, Stored(3, 1).Base);
+
+            // With a second wage type, Tab from the first row's base keeps its value and goes on to the next row.
+            this.shell.Wage("102", "1100", "10");
+            ClickVariableData("102", "Base");
+            HostTests.Press("7200\t");
+            Assert.Equal(7200m, Stored(3, 1).Base);
+            Assert.Equal("1100", data.ActiveRow.Cells["WageTypeNumber"].Value);
+            Assert.Empty(this.shell.Messages);
+        }
+
+        [Fact]
+        public void VariableDataTypedIntoTheGridIsSavedOnKeypadPlus()
+        {
+            this.shell.Binding.VariableData();
+            ClickVariableData("102", "Base");
+            HostTests.Press("5960+");
+            Assert.Equal(5960m, Stored(3, 1).Base);
+            Assert.Empty(this.shell.Messages);
+        }
+
+        [Fact]
+        public void VariableDataTypedIntoTheGridIsSavedOnReturn()
+        {
+            this.shell.Binding.VariableData();
+            ClickVariableData("102", "Base");
+            HostTests.Press("7300\r");
+            Assert.Equal(7300m, Stored(3, 1).Base);
             Assert.Empty(this.shell.Messages);
         }
 
@@ -270,6 +338,22 @@ namespace CALLAREL.Tests.SalaryGUI
                 Func<string, IEnumerable<string>> lines = f => File.ReadAllLines(Path.Combine(strEntries, f)).Skip(1).Select(l => l.Split('\t')).Select(l => l[0] + "/" + l[1] + " " + l[4]);
                 Assert.Equal(new[] { "/1020 15209.05", "1090/ 16460.00", "/2270 1053.45", "/2271 197.50", "/1090 16460.00", "5000/ 16460.00" }, lines("1-1.txt"));
                 Assert.Equal(lines("1-1.txt").Select(l => l.Replace(" ", " -")), lines("1-2.txt"));
+            }
+        }
+
+        [Fact]
+        public void VariableDataTypedIntoTheGridIsSavedWhenAnotherEmployeeIsClicked()
+        {
+            using (ProcessingShell shell = new ProcessingShell("TestGuiFinanceMandates", "1"))
+            {
+                ((ShellWindowSalary)Globals.ShellWindow).tspmiProcessingVariableData.PerformClick();
+                ProcessingTests.ClickVariableData("102", "Base");
+                HostTests.Press("4260");
+                // Anna clicked in the list: Carla's base is saved, and Anna's wage shown.
+                UltraGrid data = ProcessingTests.ClickVariableData("100", null);
+                Assert.Equal(4260m, ProcessingTests.Stored(3, 1).Base);
+                Assert.Equal(6500m, data.Rows.Cast<UltraGridRow>().Single(r => r.IsDataRow).Cells["Base"].Value);
+                Assert.Empty(shell.Messages);
             }
         }
     }
