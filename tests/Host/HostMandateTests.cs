@@ -198,6 +198,18 @@ namespace CALLAREL.Tests.Host
             SalaryShell.PumpUntil(() => false, 0.3);
         }
 
+        /// <summary>
+        /// A click on the list's row whose cell of the column holds the value, or on its empty last row, as the window system
+        /// hands it on once the screen has settled.
+        /// </summary>
+        internal static void ClickRow(UltraGrid pList, string pColumn, string pValue = null)
+        {
+            SalaryShell.PumpUntil(() => false, 0.5);
+            DataGridView list = pList;
+            int iRow = pValue == null ? list.RowCount - 1 : list.Rows.Cast<DataGridViewRow>().First(r => pValue.Equals(r.Cells[pColumn].Value)).Index;
+            Click(list.Parent, list.Name, iRow, pColumn);
+        }
+
         [Fact]
         public void FirstMandatesContributionsWithAKtgInsurerTypedThroughItsTableAreSavedAndShownAgain()
         {
@@ -402,8 +414,7 @@ namespace CALLAREL.Tests.Host
                 ActivateMandateControl screen = this.Open<ActivateMandateControl>(host, "CALLAREL_Processing_ActivatePeriod");
                 // A click on the browser's empty last row opens the new-mandate wizard, as its Add does; the mandate it makes
                 // from the template is activated.
-                SalaryShell.PumpUntil(() => false, 0.5);
-                this.Answered(() => Click(screen.ctrDataBrowser, "dgridDataGridView", ((DataGridView)screen.ctrDataBrowser.dgridDataGridView).RowCount - 1, "Name"));
+                this.Answered(() => ClickRow(screen.ctrDataBrowser.dgridDataGridView, "Name"));
                 Assert.Equal("0002", Globals.Mandate.MandateID);
                 Assert.Equal("Neu AG", Globals.Mandate.Name);
                 Assert.Equal(ApplicationType.B1, Globals.ApplicationType);

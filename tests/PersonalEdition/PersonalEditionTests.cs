@@ -505,7 +505,7 @@ namespace CALLAREL.Tests.PersonalEdition
                 // Tools > Users on the administrator: a click on the list's empty last row shows an empty user in the
                 // mandate's language; a name typed there and applied by a click.
                 UsersControl users = Open<UsersControl>(shell, "tspmiToolsUsers");
-                ClickRow(shell, "FirstName");
+                HostTests.ClickRow(Browser(shell), "FirstName");
                 Assert.Equal(new[] { "", "" }, new[] { "tbxFirstName", "tbxLastName" }.Select(f => users.Controls.Find(f, true)[0].Text));
                 Assert.Equal(Globals.Mandate.Language, ((Infragistics.Win.UltraWinEditors.UltraComboEditor)users.Controls.Find("cmbLanguage", true)[0]).Value);
                 HostTests.Press("Ola\tBerg");
@@ -513,7 +513,7 @@ namespace CALLAREL.Tests.PersonalEdition
                 MandatesDataSet mandates = new MandatesDataSet(SqlServerConnection.SetDatabase(TestServer.Writer, Mandates), "000");
                 mandates.FillUsers();
                 Assert.Equal(new[] { "000 CALLAREL Administrator", "Ola Berg" }, mandates.Users.Select(u => (u.UserID == "000" ? "000 " : "") + u.FirstName + " " + u.LastName).OrderBy(u => u));
-                ClickRow(shell, "FirstName", "CALLAREL");
+                HostTests.ClickRow(Browser(shell), "FirstName", "CALLAREL");
                 Assert.Equal("Administrator", users.Controls.Find("tbxLastName", true)[0].Text);
             }, ChooseTheDemoMandate);
         }
@@ -526,8 +526,8 @@ namespace CALLAREL.Tests.PersonalEdition
             {
                 // Master > Employees on Anna Muster; a click on the list's empty last row shows an empty employee.
                 CALLAREL.SalaryGUI.Master.EmployeesControl screen = Open<CALLAREL.SalaryGUI.Master.EmployeesControl>(shell, "tspmiMasterEmployees");
-                ClickRow(shell, "FirstName", "Anna");
-                ClickRow(shell, "FirstName");
+                HostTests.ClickRow(Browser(shell), "FirstName", "Anna");
+                HostTests.ClickRow(Browser(shell), "FirstName");
                 Assert.Equal(new[] { "", "", "" }, new[] { "tbxPersonalNumber", "tbxFirstName", "tbxLastName" }.Select(f => screen.Controls.Find(f, true)[0].Text));
                 // A new employee typed there and applied by a click is saved beside her.
                 foreach (string[] field in new[] { new[] { "tbxPersonalNumber", "103" }, new[] { "tbxFirstName", "Ola" }, new[] { "tbxLastName", "Berg" },
@@ -544,7 +544,7 @@ namespace CALLAREL.Tests.PersonalEdition
                 ds.FillEmployeeTable();
                 Assert.Equal(new[] { "100 Anna Muster", "103 Ola Berg" }, ds.Employees.Cast<CALLAREL.Data.Salary.SalaryDataset.EmployeesRow>().Where(e => e.EmployeeNumber == "100" || e.EmployeeNumber == "103").Select(e => e.EmployeeNumber + " " + e.FirstName + " " + e.LastName).OrderBy(e => e));
                 // Her row clicked again shows her.
-                ClickRow(shell, "FirstName", "Anna");
+                HostTests.ClickRow(Browser(shell), "FirstName", "Anna");
                 Assert.Equal("Muster", screen.Controls.Find("tbxLastName", true)[0].Text);
             }, ChooseTheDemoMandate);
         }
@@ -561,14 +561,14 @@ namespace CALLAREL.Tests.PersonalEdition
                 Func<IEnumerable<string>> listed = () => Browser(shell).Rows.Cast<UltraGridRow>().Where(r => r.IsDataRow).Select(r => (string)r.Cells["MandateID"].Value);
                 // Cancelled on its first page: the list and the mandates are as before.
                 this.messages.Clear();
-                ClickRow(shell, "Name");
+                HostTests.ClickRow(Browser(shell), "Name");
                 Assert.Equal(new[] { "WelcomeNewMandate" }, this.messages);
                 Assert.Equal(new[] { "0999" }, listed());
                 mandates.FillMandates();
                 Assert.Equal(new[] { "0999" }, mandates.Mandates.Select(m => m.MandateID.Trim()));
                 // Finished with the demo mandate as template: the mandate and its database are made, and it is activated.
                 lCancel = false;
-                ClickRow(shell, "Name");
+                HostTests.ClickRow(Browser(shell), "Name");
                 Assert.Equal("0001", Globals.Mandate.MandateID.Trim());
                 Assert.Equal("Neu AG", Globals.Mandate.Name);
                 Assert.True(new CALLARELDataReader(TestServer.Writer).CheckDatabaseExists(Mandates + ".0001"));
@@ -604,18 +604,6 @@ namespace CALLAREL.Tests.PersonalEdition
         private static UltraGrid Browser(ShellWindowSalary pShell)
         {
             return pShell.PanelManager.LeftPanel.Controls.OfType<CALLAREL.Library.Controls.CALLARELDataBrowserControl>().Single().dgridDataGridView;
-        }
-
-        /// <summary>
-        /// A click on the records browser's row whose cell of the column holds the value, or on its empty last row, as the
-        /// window system hands it on once the screen has settled.
-        /// </summary>
-        private static void ClickRow(ShellWindowSalary pShell, string pColumn, string pValue = null)
-        {
-            SalaryShell.PumpUntil(() => false, 0.5);
-            DataGridView list = Browser(pShell);
-            int iRow = pValue == null ? list.RowCount - 1 : list.Rows.Cast<DataGridViewRow>().First(r => pValue.Equals(r.Cells[pColumn].Value)).Index;
-            HostTests.Click(list.Parent, list.Name, iRow, pColumn);
         }
 
         /// <summary>File > Activate mandate, and the mandate chosen in its list.</summary>
