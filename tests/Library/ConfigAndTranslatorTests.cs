@@ -85,6 +85,11 @@ namespace CALLAREL.Tests.Library
                 Assert.Equal("Assistente completato", translator.searchTranslation("WizardFirstSetupMandate.Completed", "lblHeader", "IT"));
                 // A shared control text, found from any screen.
                 Assert.Equal("Annuler", translator.searchTranslation("CALLAREL.SalaryGUI.Master.EmployeesControl", "btnCancel", "FR"));
+                // Every item of the lists' right-click menu, looked up under the menu's type name.
+                foreach (FieldInfo item in typeof(CALLARELContextMenuStrip).GetFields().Where(f => f.FieldType == typeof(ToolStripMenuItem)))
+                {
+                    Assert.All(new[] { "EN", "DE", "FR", "IT" }, l => Assert.NotEqual(item.Name, translator.searchTranslation(typeof(CALLARELContextMenuStrip).ToString(), item.Name, l)));
+                }
                 // The constant lists now come from the shipped Constants.xml.
                 Assert.Equal(27, Cantons.getCantons(false).Count);
 
