@@ -550,6 +550,35 @@ namespace CALLAREL.Tests.PersonalEdition
         }
 
         [Fact]
+        public void ANewEmployeeRefusedForMissingFieldsThenCompletedIsSavedWithWhatWasTypedAndTheOthersStayAsTheyWere()
+        {
+            this.start.Settings(Mandates);
+            this.StartBehindTheCheck(shell =>
+            {
+                // Master > Employees: a new employee from the list's empty last row, applied without birthday, sex and entry
+                // date (refused, sorted in by the list), then completed and applied.
+                CALLAREL.SalaryGUI.Master.EmployeesControl screen = Open<CALLAREL.SalaryGUI.Master.EmployeesControl>(shell, "tspmiMasterEmployees");
+                HostTests.ClickRow(Browser(shell), "FirstName");
+                Button apply = (Button)screen.Controls.Find("btnApply", true)[0];
+                foreach (string[] field in new[] { new[] { "tbxPersonalNumber", "160" }, new[] { "tbxFirstName", "Jana" }, new[] { "tbxLastName", "Wyss" },
+                    new[] { "tbxSVNumber", "7569217076985" }, null, new[] { "tbxBirthday", "12.12.1991" }, new[] { "cmbSex", "Male" }, new[] { "tbxEntryDate", "01.03.2025" }, null })
+                {
+                    if (field == null)
+                    {
+                        HostTests.ClickInside(apply);
+                        continue;
+                    }
+                    ((TabControl)screen.Controls.Find("tabctrlEmployees", true)[0]).SelectedIndex = field[0] == "tbxEntryDate" ? 2 : 0;
+                    Type(screen, field[0], field[1]);
+                }
+                CALLAREL.Data.Salary.SalaryDataset ds = SalaryGUI.ProcessingTests.Salary();
+                ds.FillEmployeeTable();
+                Assert.Equal(new[] { "100 Anna Muster 12.04.1980 F", "160 Jana Wyss 12.12.1991 M" }, ds.Employees.Cast<CALLAREL.Data.Salary.SalaryDataset.EmployeesRow>()
+                    .Where(e => e.EmployeeNumber == "100" || e.EmployeeNumber == "160").Select(e => e.EmployeeNumber + " " + e.FirstName + " " + e.LastName + " " + e.Birthday.ToString("dd.MM.yyyy") + " " + e.Sex).OrderBy(e => e));
+            }, ChooseTheDemoMandate);
+        }
+
+        [Fact]
         public void AClickOnTheMandatesEmptyLastRowOpensTheNewMandateWizardWhichLeavesNothingWhenCancelledAndMakesTheMandateWhenFinished()
         {
             this.start.Settings(Mandates);

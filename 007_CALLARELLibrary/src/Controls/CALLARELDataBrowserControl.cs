@@ -123,6 +123,7 @@ namespace CALLAREL.Library.Controls
             dgridDataGridView.Click +=new EventHandler(dgridDataGridView_Click);
 
             dgridDataGridView.BeforeRowsDeleted += new BeforeRowsDeletedEventHandler(dgridDataGridView_BeforeRowsDeleted);
+            oBindingSource.ListChanged += new ListChangedEventHandler(oBindingSource_ListChanged);
 
             // Clears any selection carried over from the previous source.
             foreach (UltraGridRow oRow in dgridDataGridView.Selected.Rows)
@@ -141,6 +142,16 @@ namespace CALLAREL.Library.Controls
         {            
             e.Cancel = true;            
             this.DeleteItem();            
+        }
+
+        /// <summary>
+        /// The position follows the current record when the list moves it (a committed record goes to its sorted place),
+        /// as .NET's currency manager does and Mono's does not.
+        /// </summary>
+        void oBindingSource_ListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (e.ListChangedType == ListChangedType.ItemMoved && e.OldIndex == oBindingSource.Position)
+                oBindingSource.Position = e.NewIndex;
         }
 
         void dgridDataGridView_Click(object sender, EventArgs e)

@@ -174,10 +174,6 @@ namespace CALLAREL.Library.Controls
 
 			bool lCheckResult = false;
 
-			// Captured before BindingEndEdit so the save below targets the row that was being
-			// edited, even if committing the edit moves the position.
-			int lOldBindingPosition = oBindingSource.Position;
-
 			// A failed commit means the pending edit cannot be kept, so the caller must stay on
 			// the record.
 			try
@@ -208,7 +204,7 @@ namespace CALLAREL.Library.Controls
 							if(ValidateRecord())
 							{
 								Globals.ShellWindow.Cursor = Cursors.WaitCursor;
-								oBusinessLogic.UpdateRecord(lOldBindingPosition);
+								oBusinessLogic.UpdateRecord(oBindingSource.Position);
 								lCheckResult = true;
 								Globals.ShellWindow.Cursor = Cursors.Default;
 							}
