@@ -42,19 +42,13 @@ namespace CALLAREL.Tests.Host
             return screen;
         }
 
-        /// <summary>
-        /// A click on the mandate's row in the browser of the period activation, again when the browser went back to the
-        /// first row (a first look at the demo mandate gives every user his rights on it and reads the list anew).
-        /// </summary>
+        /// <summary>A click on the mandate's row in the browser of the period activation.</summary>
         private static void ClickMandate(ActivateMandateControl pScreen, string pMandateID)
         {
             UltraGrid browser = pScreen.ctrDataBrowser.dgridDataGridView;
-            for (int i = 0; i < 2 && pScreen.MandateLogic.CurrentMandate != pMandateID; i++)
-            {
-                browser.Focus();
-                browser.Rows.Cast<UltraGridRow>().Single(r => r.IsDataRow && (string)r.Cells["MandateID"].Value == pMandateID).Activate();
-                SalaryShell.PumpUntil(() => false, 0.3);
-            }
+            browser.Focus();
+            browser.Rows.Cast<UltraGridRow>().Single(r => r.IsDataRow && (string)r.Cells["MandateID"].Value == pMandateID).Activate();
+            SalaryShell.PumpUntil(() => false, 0.3);
             Assert.Equal(pMandateID, pScreen.MandateLogic.CurrentMandate);
         }
 
@@ -67,7 +61,7 @@ namespace CALLAREL.Tests.Host
         }
 
         /// <summary>Calls the control's protected method of the name with the arguments.</summary>
-        private static object Invoke(Control pControl, string pMethod, params object[] pArguments)
+        internal static object Invoke(Control pControl, string pMethod, params object[] pArguments)
         {
             return pControl.GetType().GetMethod(pMethod, BindingFlags.NonPublic | BindingFlags.Instance, null, pArguments.Select(a => a is Message ? typeof(Message).MakeByRefType() : a.GetType()).ToArray(), null)
                 .Invoke(pControl, pArguments);
@@ -388,9 +382,12 @@ namespace CALLAREL.Tests.Host
                 this.Answered(() => Entry(host.ModulesMenu, "CALLAREL_Tools_RestoreDemoData").PerformClick());
                 this.messages.Clear();
                 ActivateMandateControl screen = this.Open<ActivateMandateControl>(host, "CALLAREL_Processing_ActivatePeriod");
-                ClickMandate(screen, "0999");
-                // Nothing was changed: the demo mandate, which has no B1 company, is activated without a question, in
-                // the add-on's context.
+                // The screen shows the first mandate; one click on the demo mandate's row shows it (its first look gives every user
+                // his rights on it and reads the list anew). Nothing was changed: the demo mandate, which has no B1 company, is
+                // activated without a question, in the add-on's context.
+                ShowFirstRecord(Globals.ShellWindow);
+                ClickRow(screen.ctrDataBrowser.dgridDataGridView, "Name", "Muster AG");
+                Assert.Equal("Muster AG", screen.Controls.Find("tbxName", true)[0].Text);
                 this.Activate(screen);
                 Assert.Empty(this.messages);
                 Assert.Equal("0999", Globals.Mandate.MandateID);

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Drawing;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -210,9 +211,7 @@ namespace CALLAREL.Tests.SalaryGUI
             // The wage type is added from the add browser, then its value entered.
             screen.ShowAddBrowser();
             CALLARELAddBrowser add = Application.OpenForms.OfType<CALLARELAddBrowser>().Single();
-            UltraGridRow wageType = Row(add.DataGrid, "WageTypeNumber", pWageType);
-            Select(add.DataGrid, wageType);
-            DoubleClick(add.DataGrid, wageType, "WageTypeNumber");
+            DoubleClick(add.DataGrid, Row(add.DataGrid, "WageTypeNumber", pWageType), "WageTypeNumber");
             UltraGrid data = (UltraGrid)screen.Controls.Find("dgridData", true)[0];
             // A click on the base cell edits it (the screen sends the edit actions to the quantity).
             data.ActiveCell = Row(data, "WageTypeNumber", pWageType).Cells["Base"];
@@ -326,12 +325,27 @@ namespace CALLAREL.Tests.SalaryGUI
             ((DataGridView)pGrid).SelectAll();
         }
 
-        /// <summary>A double click on a cell of a row, as the mouse gives it.</summary>
+        /// <summary>
+        /// A double click in the middle of the row's cell in the column, as the window system hands it on: the first press and
+        /// release to the grid, the second to the cell's editor that the first opened.
+        /// </summary>
         public static void DoubleClick(UltraGrid pGrid, UltraGridRow pRow, string pColumn)
         {
-            int iRow = ViewIndex(pGrid, pRow);
-            typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(pGrid, new object[] { new DataGridViewCellEventArgs(((DataGridView)pGrid).Columns[pColumn].Index, iRow) });
+            DataGridView grid = pGrid;
+            Rectangle cell = grid.GetCellDisplayRectangle(grid.Columns[pColumn].Index, ViewIndex(pGrid, pRow), true);
+            Press(grid, cell.X + cell.Width / 2, cell.Y + cell.Height / 2);
+            SalaryShell.PumpUntil(() => grid.EditingControl != null);
+            Press(grid.EditingControl, 2, grid.EditingControl.Height / 2);
+            SalaryShell.PumpUntil(() => false, 0.3);
+        }
+
+        /// <summary>A left press and release at the point of the window, as the window system hands them on.</summary>
+        private static void Press(Control pWindow, int pX, int pY)
+        {
+            foreach (int iMsg in new[] { 0x201, 0x202 })
+            {
+                HostTests.Invoke(pWindow, "WndProc", Message.Create(pWindow.Handle, iMsg, (IntPtr)(iMsg == 0x201 ? 1 : 0), (IntPtr)((pY << 16) | pX)));
+            }
         }
 
         /// <summary>A left click in the middle of the row's cell in the column, as the window system hands it on.</summary>

@@ -110,6 +110,16 @@ namespace CALLAREL.Tests.SalaryGUI
         }
 
         [Fact]
+        public void WageTypeDoubleClickedInTheAddBrowserIsAddedAndItsBaseSaved()
+        {
+            // Beat's hourly wage added by a double click in the add browser (Wage), whose first click opens the cell's editor.
+            this.shell.Binding.VariableData();
+            this.shell.Wage("101", "1100", "42");
+            Assert.Equal(42m, Stored(2, 2).Base);
+            Assert.Empty(this.shell.Messages);
+        }
+
+        [Fact]
         public void VariableDataTypedIntoTheGridIsSavedOnKeypadPlus()
         {
             this.shell.Binding.VariableData();

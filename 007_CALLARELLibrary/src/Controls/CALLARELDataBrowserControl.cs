@@ -176,6 +176,7 @@ namespace CALLAREL.Library.Controls
             // stay in step.
             if ((!dgridDataGridView.ActiveRow.IsAddRow) && oBindingSource.Count > 0)
             {
+                int nPosition = oBindingSource.Position;
                 try
                 {
                     this.oDataDetailControl.LoadingData = true;
@@ -197,6 +198,9 @@ namespace CALLAREL.Library.Controls
                     oDataDetailControl.LoadRecord();
                     oDataDetailControl.LoadingData = false;
                 }
+                // A load that reads the list anew (the first look at the demo mandate gives every user his rights on it)
+                // moves the position to the first record: the record clicked is made current again, and so loaded.
+                oBindingSource.Position = nPosition;
             }
 
             // The first activation happens during binding; the text panel is kept then and only
