@@ -382,10 +382,9 @@ namespace CALLAREL.Tests.Host
                 this.Answered(() => Entry(host.ModulesMenu, "CALLAREL_Tools_RestoreDemoData").PerformClick());
                 this.messages.Clear();
                 ActivateMandateControl screen = this.Open<ActivateMandateControl>(host, "CALLAREL_Processing_ActivatePeriod");
-                // The screen shows the first mandate; one click on the demo mandate's row shows it (its first look gives every user
-                // his rights on it and reads the list anew). Nothing was changed: the demo mandate, which has no B1 company, is
-                // activated without a question, in the add-on's context.
-                ShowFirstRecord(Globals.ShellWindow);
+                // One click on the demo mandate's row shows it (its first look gives every user his rights on it and reads the list
+                // anew). Nothing was changed: the demo mandate, which has no B1 company, is activated without a question, in the
+                // add-on's context.
                 ClickRow(screen.ctrDataBrowser.dgridDataGridView, "Name", "Muster AG");
                 Assert.Equal("Muster AG", screen.Controls.Find("tbxName", true)[0].Text);
                 this.Activate(screen);

@@ -199,8 +199,13 @@ namespace CALLAREL.Library.Controls
                     oDataDetailControl.LoadingData = false;
                 }
                 // A load that reads the list anew (the first look at the demo mandate gives every user his rights on it)
-                // moves the position to the first record: the record clicked is made current again, and so loaded.
-                oBindingSource.Position = nPosition;
+                // moves the position to the first record, whose fields, shown meanwhile, took the focus: the focus goes back to
+                // the list, and the record clicked is made current again, and so loaded.
+                if (oBindingSource.Position != nPosition)
+                {
+                    dgridDataGridView.Focus();
+                    oBindingSource.Position = nPosition;
+                }
             }
 
             // The first activation happens during binding; the text panel is kept then and only
