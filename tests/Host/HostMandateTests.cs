@@ -61,7 +61,7 @@ namespace CALLAREL.Tests.Host
         }
 
         /// <summary>Calls the control's protected method of the name with the arguments.</summary>
-        internal static object Invoke(Control pControl, string pMethod, params object[] pArguments)
+        private static object Invoke(Control pControl, string pMethod, params object[] pArguments)
         {
             return pControl.GetType().GetMethod(pMethod, BindingFlags.NonPublic | BindingFlags.Instance, null, pArguments.Select(a => a is Message ? typeof(Message).MakeByRefType() : a.GetType()).ToArray(), null)
                 .Invoke(pControl, pArguments);
@@ -135,10 +135,20 @@ namespace CALLAREL.Tests.Host
                 shown = child;
             }
             Assert.Same(pButton, shown);
-            IntPtr point = (IntPtr)(((place.Height / 2) << 16) | (place.Width / 2));
-            Invoke(pButton, "WndProc", Message.Create(pButton.Handle, 0x201, (IntPtr)1, point));
-            Invoke(pButton, "WndProc", Message.Create(pButton.Handle, 0x202, IntPtr.Zero, point));
+            PressAt(pButton, place.Width / 2, place.Height / 2);
             SalaryShell.PumpUntil(() => false, 0.3);
+        }
+
+        /// <summary>
+        /// A left press and release at the point of the window, as the window system hands them on; a press that closed the
+        /// window leaves it no release.
+        /// </summary>
+        internal static void PressAt(Control pWindow, int pX, int pY)
+        {
+            foreach (int iMsg in new[] { 0x201, 0x202 }.TakeWhile(m => !pWindow.IsDisposed))
+            {
+                Invoke(pWindow, "WndProc", Message.Create(pWindow.Handle, iMsg, (IntPtr)(iMsg == 0x201 ? 1 : 0), (IntPtr)((pY << 16) | pX)));
+            }
         }
 
         /// <summary>
@@ -184,11 +194,7 @@ namespace CALLAREL.Tests.Host
             }
             SalaryShell.PumpUntil(() => table.Visible);
             Rectangle cell = table.GetCellDisplayRectangle(table.Columns[pColumn].Index, pRow, true);
-            // A press that closed the screen leaves no table for the release.
-            foreach (int iMsg in new[] { 0x201, 0x202 }.TakeWhile(m => !table.IsDisposed))
-            {
-                Invoke(table, "WndProc", Message.Create(table.Handle, iMsg, (IntPtr)(iMsg == 0x201 ? 1 : 0), (IntPtr)(((cell.Y + cell.Height / 2) << 16) | (cell.X + cell.Width / 2))));
-            }
+            PressAt(table, cell.X + cell.Width / 2, cell.Y + cell.Height / 2);
             SalaryShell.PumpUntil(() => false, 0.3);
         }
 

@@ -333,19 +333,10 @@ namespace CALLAREL.Tests.SalaryGUI
         {
             DataGridView grid = pGrid;
             Rectangle cell = grid.GetCellDisplayRectangle(grid.Columns[pColumn].Index, ViewIndex(pGrid, pRow), true);
-            Press(grid, cell.X + cell.Width / 2, cell.Y + cell.Height / 2);
+            HostTests.PressAt(grid, cell.X + cell.Width / 2, cell.Y + cell.Height / 2);
             SalaryShell.PumpUntil(() => grid.EditingControl != null);
-            Press(grid.EditingControl, 2, grid.EditingControl.Height / 2);
+            HostTests.PressAt(grid.EditingControl, 2, grid.EditingControl.Height / 2);
             SalaryShell.PumpUntil(() => false, 0.3);
-        }
-
-        /// <summary>A left press and release at the point of the window, as the window system hands them on.</summary>
-        private static void Press(Control pWindow, int pX, int pY)
-        {
-            foreach (int iMsg in new[] { 0x201, 0x202 })
-            {
-                HostTests.Invoke(pWindow, "WndProc", Message.Create(pWindow.Handle, iMsg, (IntPtr)(iMsg == 0x201 ? 1 : 0), (IntPtr)((pY << 16) | pX)));
-            }
         }
 
         /// <summary>A left click in the middle of the row's cell in the column, as the window system hands it on.</summary>
