@@ -67,8 +67,8 @@ namespace CALLAREL.Tests.PersonalEdition
 
         /// <summary>
         /// Runs pStep with the start's dialogs answered: the first-setup wizard's pages by pPage (then Next), message boxes
-        /// noted and answered No (closed), the print dialog accepted (the printer stand-in prints), other dialogs noted by
-        /// their type and cancelled.
+        /// noted and answered No (closed), the print dialog accepted (the printer stand-in prints), other dialogs given to
+        /// pPage, and where it leaves them open noted by their type and cancelled.
         /// </summary>
         private void Answered(Action pStep, Action<Control> pPage = null)
         {
@@ -99,6 +99,14 @@ namespace CALLAREL.Tests.PersonalEdition
                     }
                     // Mono's message box keeps its text in a field.
                     FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    if (text == null && pPage != null)
+                    {
+                        pPage(form);
+                        if (!form.Visible)
+                        {
+                            continue;
+                        }
+                    }
                     this.messages.Add(text != null ? (string)text.GetValue(form) : form.GetType().Name);
                     form.DialogResult = text != null ? DialogResult.No : DialogResult.Cancel;
                 }
@@ -576,6 +584,36 @@ namespace CALLAREL.Tests.PersonalEdition
                 Assert.Equal(new[] { "100 Anna Muster 12.04.1980 F", "160 Jana Wyss 12.12.1991 M" }, ds.Employees.Cast<CALLAREL.Data.Salary.SalaryDataset.EmployeesRow>()
                     .Where(e => e.EmployeeNumber == "100" || e.EmployeeNumber == "160").Select(e => e.EmployeeNumber + " " + e.FirstName + " " + e.LastName + " " + e.Birthday.ToString("dd.MM.yyyy") + " " + e.Sex).OrderBy(e => e));
             }, ChooseTheDemoMandate);
+        }
+
+        [Fact]
+        public void ADemoEmployeesBankRowOpensInTheBankDetailWhichAcceptsItAndBeatsChangeIsSaved()
+        {
+            this.start.Settings(Mandates);
+            List<string> bank = new List<string>();
+            this.StartBehindTheCheck(shell =>
+            {
+                // Master > Employees on Beat: his city typed, his bank row opened by Return and accepted, and Apply clicked.
+                CALLAREL.SalaryGUI.Master.EmployeesControl screen = Open<CALLAREL.SalaryGUI.Master.EmployeesControl>(shell, "tspmiMasterEmployees");
+                HostTests.ClickRow(Browser(shell), "FirstName", "Beat");
+                Type(screen, "tbxCity", "Bern");
+                HostTests.ClickRow((UltraGrid)screen.Controls.Find("dgridBancs", true)[0], "BancName", "UBS Switzerland AG");
+                HostTests.Press("\r");
+                HostTests.ClickInside((Button)screen.Controls.Find("btnApply", true)[0]);
+                CALLAREL.Data.Salary.SalaryDataset ds = SalaryGUI.ProcessingTests.Salary();
+                ds.FillEmployeeTable();
+                Assert.Equal("Bern", ds.Employees.Cast<CALLAREL.Data.Salary.SalaryDataset.EmployeesRow>().Single(e => e.FirstName == "Beat").City);
+            }, dialog =>
+            {
+                ChooseTheDemoMandate(dialog);
+                if (dialog is CALLAREL.SalaryGUI.Master.EmployeesBancDetail)
+                {
+                    bank.Add(dialog.Controls.Find("tbxIBAN", true)[0].Text);
+                    HostTests.ClickInside((Button)dialog.Controls.Find("btnOk", true)[0]);
+                    bank.Add(dialog.Visible ? "refused" : "accepted");
+                }
+            });
+            Assert.Equal(new[] { "CH8500235235123456789", "accepted" }, bank);
         }
 
         [Fact]

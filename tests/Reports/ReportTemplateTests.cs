@@ -217,7 +217,7 @@ namespace CALLAREL.Tests.Reports
                 "Valuta", new DateTime(2025, 3, 25), "Path", "Transfer.xml", "PayBancName", bank["Name"], "PayBancAddress", bank["Address"],
                 "PayBancPostalCode", bank["PostalCode"], "PayBancCity", bank["City"], "PayBancIban", bank["IBAN"]),
                 "Employees", payment.PrintEmployees(string.Empty, false), "BancPayment", bank);
-            Contains(text, "Zahlungsauftrag", "Zürcher Kantonalbank", "Muster Anna", "CH7800235235123456789", "6,006.00", "11,365.20", "25.03.2025");
+            Contains(text, "Zahlungsauftrag", "Zürcher Kantonalbank", "Muster Anna", "CH8500235235123456789", "6,006.00", "11,365.20", "25.03.2025");
             Assert.DoesNotContain("Carla", text);
             payment.PrintSetCashList();
             payment.SetReportTranslations("CALLAREL.Reports.PaymentOrderCashList");

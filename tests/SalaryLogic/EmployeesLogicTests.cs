@@ -273,8 +273,11 @@ namespace CALLAREL.Tests.SalaryLogic
             Assert.Equal(new[] { "EmployeeNumber", "FirstName", "LastName", "Birthday", "Sex", "EntryDate" }, missing.Cast<string>());
             logic.DiscardChanges();
 
-            // Beat's social insurance number fails its check digit, Anna's passes; an old AHV number needs its form.
-            Assert.Contains("SVNumber", logic.ValidateRecord(logic.GetByEmployeeNumber("101")).Cast<string>());
+            // A social insurance number with a wrong check digit is refused, Anna's passes; an old AHV number needs its form.
+            int beat = logic.GetByEmployeeNumber("101");
+            Assert.Empty(logic.ValidateRecord(beat));
+            all[beat][logic.ColumnEmployeesSVNNumber] = "7569876543210";
+            Assert.Equal(new[] { "SVNumber" }, logic.ValidateRecord(beat).Cast<string>());
             int anna = logic.GetByEmployeeNumber("100");
             all[anna][logic.ColumnEmployeesAHVNumber] = "123.45.678.113";
             Assert.Empty(logic.ValidateRecord(anna));

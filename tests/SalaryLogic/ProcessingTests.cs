@@ -154,7 +154,7 @@ namespace CALLAREL.Tests.SalaryLogic
                 Assert.Equal("2", xml.SelectSingleNode("//p:GrpHdr/p:NbOfTxs", ns).InnerText);
                 Assert.Equal("11365.20", xml.SelectSingleNode("//p:GrpHdr/p:CtrlSum", ns).InnerText);
                 Assert.Equal("CH9300762011623852957", xml.SelectSingleNode("//p:DbtrAcct//p:IBAN", ns).InnerText);
-                Assert.Equal("CH4431999123000889012", xml.SelectSingleNode("//p:CdtTrfTxInf/p:CdtrAcct//p:IBAN", ns).InnerText);
+                Assert.Equal(new[] { "CH4431999123000889012", "CH8500235235123456789" }, xml.SelectNodes("//p:CdtTrfTxInf/p:CdtrAcct//p:IBAN", ns).Cast<System.Xml.XmlNode>().Select(n => n.InnerText));
 
                 // The older DTA file: one 128-character record per line of a transfer, ending with a total record.
                 string strDta = Path.Combine(strFolder, "Transfer.id");
