@@ -600,9 +600,7 @@ namespace CALLAREL.Tests.PersonalEdition
                 HostTests.ClickRow((UltraGrid)screen.Controls.Find("dgridBancs", true)[0], "BancName", "UBS Switzerland AG");
                 HostTests.Press("\r");
                 HostTests.ClickInside((Button)screen.Controls.Find("btnApply", true)[0]);
-                CALLAREL.Data.Salary.SalaryDataset ds = SalaryGUI.ProcessingTests.Salary();
-                ds.FillEmployeeTable();
-                Assert.Equal("Bern", ds.Employees.Cast<CALLAREL.Data.Salary.SalaryDataset.EmployeesRow>().Single(e => e.FirstName == "Beat").City);
+                Assert.Equal("Bern", EmployeesLogicTests.Employee(EmployeesLogicTests.Salary(), "101").City);
             }, dialog =>
             {
                 ChooseTheDemoMandate(dialog);
