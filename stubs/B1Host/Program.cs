@@ -2,8 +2,9 @@
 // salary program. A main window with the client's "Modules" menu (UID 43544). At the start it loads the add-on module
 // by file from its folder (AddOn/CALLAREL.dll beside this program, or the file given as the first argument), creates
 // the module's IModule class and calls PreInstall, Install, CreateMenu and Run, as the framework does. The entries
-// the module put under "Modules" show as a WinForms menu; a click activates the entry (the client's menu event, then
-// the entry's click handlers). Closing the window calls Terminate.
+// the module put under "Modules" show as a WinForms menu, made anew each time it opens, so each entry is enabled as the
+// module last set it; a click activates the entry (the client's menu event, then the entry's click handlers). Closing
+// the window calls Terminate.
 using System;
 using System.Drawing;
 using System.IO;

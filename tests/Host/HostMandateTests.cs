@@ -140,12 +140,12 @@ namespace CALLAREL.Tests.Host
         }
 
         /// <summary>
-        /// A left press and release at the point of the window, as the window system hands them on; a press that closed the
-        /// window leaves it no release.
+        /// The pointer moved to the point of the window, then, where pressed, a left press and release there, as the window
+        /// system hands them on; a press that closed the window leaves it no release.
         /// </summary>
-        internal static void PressAt(Control pWindow, int pX, int pY)
+        internal static void PressAt(Control pWindow, int pX, int pY, bool pPressed = true)
         {
-            foreach (int iMsg in new[] { 0x201, 0x202 }.TakeWhile(m => !pWindow.IsDisposed))
+            foreach (int iMsg in new[] { 0x200, 0x201, 0x202 }.Take(pPressed ? 3 : 1).TakeWhile(m => !pWindow.IsDisposed))
             {
                 Invoke(pWindow, "WndProc", Message.Create(pWindow.Handle, iMsg, (IntPtr)(iMsg == 0x201 ? 1 : 0), (IntPtr)((pY << 16) | pX)));
             }
