@@ -152,6 +152,20 @@ namespace CALLAREL.Tests.Host
         }
 
         /// <summary>
+        /// A click on the host's Modules menu, the pointer rested on the menu of the entry, and a click on the entry, as the
+        /// window system hands them on.
+        /// </summary>
+        internal static void ClickEntry(HostWindow pHost, string pMenu, string pEntry)
+        {
+            foreach (string strUID in new[] { null, pMenu, pEntry })
+            {
+                ToolStripItem item = strUID == null ? pHost.ModulesMenu : Entry(pHost.ModulesMenu, strUID);
+                PressAt(item.Owner, item.Bounds.X + item.Bounds.Width / 2, item.Bounds.Y + item.Bounds.Height / 2, strUID != pMenu);
+                SalaryShell.PumpUntil(() => false, 0.3);
+            }
+        }
+
+        /// <summary>
         /// Keys pressed as the program's message loop hands them on (Application.Run; the tests' DoEvents does not):
         /// each to the focused control's pre-processing (the grid's Tab and Return), else to the control itself and then
         /// its character. "\t" is Tab, "\r" Return, "+" the keypad plus.
@@ -378,30 +392,58 @@ namespace CALLAREL.Tests.Host
             }
         }
 
+        /// <summary>The demo data restored from the host's Tools menu and the demo mandate activated in the period activation.</summary>
+        private void RestoreAndActivateTheDemoMandate(HostWindow pHost)
+        {
+            this.answer = DialogResult.Yes;
+            this.Answered(() => Entry(pHost.ModulesMenu, "CALLAREL_Tools_RestoreDemoData").PerformClick());
+            this.messages.Clear();
+            ActivateMandateControl screen = this.Open<ActivateMandateControl>(pHost, "CALLAREL_Processing_ActivatePeriod");
+            // One click on the demo mandate's row shows it (its first look gives every user his rights on it and reads the list
+            // anew). Nothing was changed: the demo mandate, which has no B1 company, is activated without a question, in the
+            // add-on's context.
+            ClickRow(screen.ctrDataBrowser.dgridDataGridView, "Name", "Muster AG");
+            Assert.Equal("Muster AG", screen.Controls.Find("tbxName", true)[0].Text);
+            this.Activate(screen);
+            Assert.Empty(this.messages);
+            Assert.Equal("0999", Globals.Mandate.MandateID);
+        }
+
         [Fact]
         public void DemoMandateIsActivatedAfterItsDataAreRestored()
         {
             this.Settings(Mandates);
             using (HostWindow host = this.StartBehindTheCheck())
             {
-                this.answer = DialogResult.Yes;
-                this.Answered(() => Entry(host.ModulesMenu, "CALLAREL_Tools_RestoreDemoData").PerformClick());
-                this.messages.Clear();
-                ActivateMandateControl screen = this.Open<ActivateMandateControl>(host, "CALLAREL_Processing_ActivatePeriod");
-                // One click on the demo mandate's row shows it (its first look gives every user his rights on it and reads the list
-                // anew). Nothing was changed: the demo mandate, which has no B1 company, is activated without a question, in the
-                // add-on's context.
-                ClickRow(screen.ctrDataBrowser.dgridDataGridView, "Name", "Muster AG");
-                Assert.Equal("Muster AG", screen.Controls.Find("tbxName", true)[0].Text);
-                this.Activate(screen);
-                Assert.Empty(this.messages);
-                Assert.Equal("0999", Globals.Mandate.MandateID);
+                this.RestoreAndActivateTheDemoMandate(host);
                 Assert.Equal(ApplicationType.B1, Globals.ApplicationType);
 
                 this.Open<WageTypeControl>(host, "CALLAREL_Master_WageTypes");
                 this.Open<EmployeesControl>(host, "CALLAREL_Master_Employees");
                 Assert.Empty(this.messages);
                 this.Open<PrintPaySlipControl>(host, "CALLAREL_Processing_PrintPaySlip");
+                this.Close(host);
+            }
+        }
+
+        [Fact]
+        public void AnEmployeesBankDetailClosedWithOkLeavesTheHostsMenuWorking()
+        {
+            this.Settings(Mandates);
+            using (HostWindow host = this.StartBehindTheCheck())
+            {
+                this.RestoreAndActivateTheDemoMandate(host);
+                // Beat's bank row opened by Return (the key the list's double-click hands on) and the bank detail's OK clicked,
+                // then Apply: the bank detail only hides.
+                EmployeesControl screen = this.Open<EmployeesControl>(host, "CALLAREL_Master_Employees");
+                ClickRow(Globals.ShellWindow.PanelManager.LeftPanel.Controls.OfType<CALLARELDataBrowserControl>().Single().dgridDataGridView, "FirstName", "Beat");
+                ClickRow((UltraGrid)screen.Controls.Find("dgridBancs", true)[0], "BancName", "UBS Switzerland AG");
+                Answering(() => Press("\r"), () => Application.OpenForms.OfType<EmployeesBancDetail>().Where(f => f.Visible).ToList()
+                    .ForEach(f => ClickInside((Button)f.Controls.Find("btnOk", true)[0])));
+                this.Answered(() => ClickInside((Button)screen.Controls.Find("btnApply", true)[0]));
+                // The host's Modules > Processing > Variable data, clicked.
+                ClickEntry(host, "CALLAREL_Processing", "CALLAREL_Processing_VariableData");
+                Assert.Single(Globals.ShellWindow.PanelManager.RighPanel.Controls.OfType<VariableDataControl>());
                 this.Close(host);
             }
         }

@@ -315,13 +315,7 @@ namespace CALLAREL.Tests.SalaryGUI
             {
                 // A click on the host's Modules menu, the pointer on its Processing, and a click on Payment order, which the pay
                 // slips made enabled.
-                ToolStripMenuItem modules = Application.OpenForms.OfType<B1Host.HostWindow>().Single().ModulesMenu;
-                foreach (string strUID in new[] { null, "CALLAREL_Processing", "CALLAREL_Processing_PaymentOrder" })
-                {
-                    ToolStripItem item = strUID == null ? modules : HostTests.Entry(modules, strUID);
-                    HostTests.PressAt(item.Owner, item.Bounds.X + item.Bounds.Width / 2, item.Bounds.Y + item.Bounds.Height / 2, strUID != "CALLAREL_Processing");
-                    SalaryShell.PumpUntil(() => false, 0.3);
-                }
+                HostTests.ClickEntry(Application.OpenForms.OfType<B1Host.HostWindow>().Single(), "CALLAREL_Processing", "CALLAREL_Processing_PaymentOrder");
                 Assert.NotNull(shell.Screen<PaymentOrderControl>());
             }
         }

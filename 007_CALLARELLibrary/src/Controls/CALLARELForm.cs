@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -511,15 +512,23 @@ namespace CALLAREL.Library.Controls
 
 
         /// <summary>
-        /// A dialog that only hides (its closing cancelled) ends its ShowDialog; Windows then enables the window it
-        /// disabled, Mono only when the dialog closes, so the owner is enabled again here.
+        /// A dialog that only hides (its closing cancelled) ends its ShowDialog; Windows then enables every window it
+        /// disabled, Mono only when the dialog closes. Mono keeps those forms in a list of the dialog's own (the ones
+        /// enabled at its show, so not those an outer dialog holds), so they are enabled here and the list emptied, as
+        /// its close does.
         /// </summary>
         protected override void OnVisibleChanged(EventArgs e)
         {
             base.OnVisibleChanged(e);
-            if (!this.Visible && this.Modal && this.Owner != null)
+            FieldInfo disabledByShowDialog = typeof(Form).GetField("disabled_by_showdialog", BindingFlags.NonPublic | BindingFlags.Instance);
+            if (!this.Visible && this.Modal && disabledByShowDialog != null)
             {
-                this.Owner.Enabled = true;
+                ArrayList forms = (ArrayList)disabledByShowDialog.GetValue(this);
+                foreach (Form form in forms)
+                {
+                    form.Enabled = true;
+                }
+                forms.Clear();
             }
         }
 
