@@ -28,6 +28,11 @@ namespace CALLAREL.Library.Controls
         /// </summary>
         private string strPrefToSave = String.Empty;
 
+        /// <summary>
+        /// Mono's list of the forms a dialog's ShowDialog disabled; .NET has none.
+        /// </summary>
+        private static readonly FieldInfo disabledByShowDialog = typeof(Form).GetField("disabled_by_showdialog", BindingFlags.NonPublic | BindingFlags.Instance);
+
 
         /// <summary>
         /// Constructeur de la classe CALLARELForm
@@ -520,7 +525,6 @@ namespace CALLAREL.Library.Controls
         protected override void OnVisibleChanged(EventArgs e)
         {
             base.OnVisibleChanged(e);
-            FieldInfo disabledByShowDialog = typeof(Form).GetField("disabled_by_showdialog", BindingFlags.NonPublic | BindingFlags.Instance);
             if (!this.Visible && this.Modal && disabledByShowDialog != null)
             {
                 ArrayList forms = (ArrayList)disabledByShowDialog.GetValue(this);
