@@ -17,6 +17,7 @@ using CALLAREL.SalaryGUI.Master;
 using CALLAREL.SalaryGUI.Processing;
 using CALLAREL.Tests.B1;
 using CALLAREL.Tests.Data;
+using CALLAREL.Tests.PersonalEdition;
 using CALLAREL.Tests.SalaryGUI;
 using Infragistics.Win.UltraWinGrid;
 using Xunit;
@@ -291,7 +292,7 @@ namespace CALLAREL.Tests.Host
                     this.Open<EmployeesControl>(host, "CALLAREL_Master_Employees");
                     this.messages.Clear();
                     // A row clicked and the pointer left on its cell: the list's hover tip is due when the menu's click comes.
-                    UltraGrid list = Globals.ShellWindow.PanelManager.LeftPanel.Controls.OfType<CALLARELDataBrowserControl>().Single().dgridDataGridView;
+                    UltraGrid list = PersonalEditionTests.Browser(Globals.ShellWindow);
                     list.Rows.Cast<UltraGridRow>().First(r => r.IsDataRow).Activate();
                     SalaryShell.PumpUntil(() => false, 0.3);
                     Rest(list, list.CurrentCell.RowIndex);
@@ -302,7 +303,7 @@ namespace CALLAREL.Tests.Host
                     {
                         this.Open<WageTypeControl>(host, "CALLAREL_Master_WageTypes");
                         // The wage types' tip on the filter row and on the add row, whose cells hold no value.
-                        list = Globals.ShellWindow.PanelManager.LeftPanel.Controls.OfType<CALLARELDataBrowserControl>().Single().dgridDataGridView;
+                        list = PersonalEditionTests.Browser(Globals.ShellWindow);
                         Rest(list, 0);
                         Rest(list, ((DataGridView)list).RowCount - 1);
                         this.Open<EmployeesControl>(host, "CALLAREL_Master_Employees");
@@ -436,7 +437,7 @@ namespace CALLAREL.Tests.Host
                 // Beat's bank row opened by Return (the key the list's double-click hands on) and the bank detail's OK clicked,
                 // then Apply: the bank detail only hides.
                 EmployeesControl screen = this.Open<EmployeesControl>(host, "CALLAREL_Master_Employees");
-                ClickRow(Globals.ShellWindow.PanelManager.LeftPanel.Controls.OfType<CALLARELDataBrowserControl>().Single().dgridDataGridView, "FirstName", "Beat");
+                ClickRow(PersonalEditionTests.Browser(Globals.ShellWindow), "FirstName", "Beat");
                 ClickRow((UltraGrid)screen.Controls.Find("dgridBancs", true)[0], "BancName", "UBS Switzerland AG");
                 Answering(() => Press("\r"), () => Application.OpenForms.OfType<EmployeesBancDetail>().Where(f => f.Visible).ToList()
                     .ForEach(f => ClickInside((Button)f.Controls.Find("btnOk", true)[0])));

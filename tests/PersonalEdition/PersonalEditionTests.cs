@@ -666,7 +666,7 @@ namespace CALLAREL.Tests.PersonalEdition
         }
 
         /// <summary>The records browser of the window's left panel.</summary>
-        private static UltraGrid Browser(ShellWindowSalary pShell)
+        internal static UltraGrid Browser(CALLAREL.Library.Controls.CALLARELShellForm pShell)
         {
             return pShell.PanelManager.LeftPanel.Controls.OfType<CALLAREL.Library.Controls.CALLARELDataBrowserControl>().Single().dgridDataGridView;
         }
