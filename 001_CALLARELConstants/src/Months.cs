@@ -39,7 +39,7 @@ namespace CALLAREL.Constants
                                      new TranslatedItem("3", "March", "März", "Marzo", "Mars"),
                                      new TranslatedItem("4", "April", "April", "Aprile", "Avril"),
                                      new TranslatedItem("5", "May", "Mai", "Maggio", "Mai"),
-                                     new TranslatedItem("6", "Juin", "Juni", "Giugno", "Juin"),
+                                     new TranslatedItem("6", "June", "Juni", "Giugno", "Juin"),
                                      new TranslatedItem("7", "July", "Juli", "Luglio", "Juillet"),
                                      new TranslatedItem("8", "August", "August", "Agosto", "Aout"),
                                      new TranslatedItem("9", "September", "September", "Settembre", "Septembre"),
