@@ -128,6 +128,7 @@ namespace CALLAREL.SalaryGUIB1
             this.Controls.Add(this.spctrBase);
             this.Name = "BaseForm";
             this.Text = "BaseForm";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.BaseForm_FormClosing);
             this.spctrBase.ResumeLayout(false);
             this.ResumeLayout(false);
  
