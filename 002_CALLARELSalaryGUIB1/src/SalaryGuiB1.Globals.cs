@@ -26,7 +26,7 @@ namespace CALLAREL.SalaryGUIB1
 		{
 			get
 			{
-				return Control.DefaultForeColor.ToArgb();
+				return Control.DefaultBackColor.ToArgb();
 			}
 		}
 
