@@ -149,13 +149,15 @@ namespace CALLAREL.SalaryGUI.File {
           // screen again rather than as a wizard page.
           lInWizard = false;
 
-          boMandateLogic.LoadRecord(oBindingSource.Position);
-          ctrDataBrowser.dgridDataGridView.ClearSelection();
+          if (oBindingSource.Position >= 0) {
+            boMandateLogic.LoadRecord(oBindingSource.Position);
+            ctrDataBrowser.dgridDataGridView.ClearSelection();
 
-          // Assumes the grid rows are in the same order as the binding source, so the position
-          // indexes the matching row.
-          ctrDataBrowser.dgridDataGridView.Rows[oBindingSource.Position].Activate();
-          ctrDataBrowser.dgridDataGridView.Rows[oBindingSource.Position].Selected = true;
+            // Assumes the grid rows are in the same order as the binding source, so the position
+            // indexes the matching row.
+            ctrDataBrowser.dgridDataGridView.Rows[oBindingSource.Position].Activate();
+            ctrDataBrowser.dgridDataGridView.Rows[oBindingSource.Position].Selected = true;
+          }
           ctrDataBrowser.dgridDataGridView.Update();
           ctrDataBrowser.dgridDataGridView.Refresh();
 
