@@ -389,6 +389,11 @@ namespace Infragistics.Win.UltraWinGrid
             return index >= 0 && index < entries.Count ? entries[index].Key : null;
         }
 
+        public object GetValue(string text, ref int index)
+        {
+            return ValueList.ValueOfText(this, text, ref index);
+        }
+
         public void BeginInit() { }
         public void EndInit() { }
     }

@@ -129,6 +129,8 @@ namespace Infragistics.Win
     {
         string GetText(object dataValue);
         object GetValue(int index);
+        /// <summary>The data value of the item with this display text, and its index (-1 and null when none has it).</summary>
+        object GetValue(string text, ref int index);
         int SelectedItemIndex { get; set; }
         /// <summary>The data value and display text of each item, in list order.</summary>
         IList<KeyValuePair<object, string>> Entries { get; }
@@ -216,6 +218,21 @@ namespace Infragistics.Win
         public object GetValue(int index)
         {
             return index >= 0 && index < ValueListItems.Count ? ValueListItems[index].DataValue : null;
+        }
+
+        public object GetValue(string text, ref int index)
+        {
+            return ValueOfText(this, text, ref index);
+        }
+
+        internal static object ValueOfText(IValueList pList, string pText, ref int pIndex)
+        {
+            IList<KeyValuePair<object, string>> entries = pList.Entries;
+            for (pIndex = 0; pIndex < entries.Count; pIndex++)
+                if (entries[pIndex].Value == pText)
+                    return entries[pIndex].Key;
+            pIndex = -1;
+            return null;
         }
 
         IList<KeyValuePair<object, string>> IValueList.Entries

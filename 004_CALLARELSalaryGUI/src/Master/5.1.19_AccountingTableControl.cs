@@ -650,10 +650,14 @@ namespace CALLAREL.SalaryGUI.Master
 			
 			try
 			{ 
-				// The old account is read from the active row, not from e.Cell.Row, so this relies
-				// on the edited cell being in the active row. Any exception is discarded and no
-				// new account is recorded.
-				boLogic.SetNewAccount(dgridAccountsInUse.ActiveRow.Cells[boLogic.AccountColumnName].Value.ToString(), e.Cell.ValueListResolved.GetValue(e.Cell.ValueListResolved.SelectedItemIndex).ToString());
+				// The old account is read from the edited cell's own row. The new account is
+				// resolved from the cell text, falling back to the cell value. Any exception is
+				// discarded and no new account is recorded.
+				int index = -1;
+				object newAccount = e.Cell.ValueListResolved.GetValue(e.Cell.Text, ref index);
+				if (newAccount == null)
+					newAccount = e.Cell.Value;
+				boLogic.SetNewAccount(e.Cell.Row.Cells[boLogic.AccountColumnName].Value.ToString(), newAccount.ToString());
 			}
 			catch
 			{}
