@@ -205,6 +205,7 @@ namespace CALLAREL.SalaryGUI.Master
             cmbAHVBase.DataSource = boContributionLogic.GetWageTypes();
 
             cmb13WageBase.Nullable = true;
+            cmb13WageBase.BindingContext = new BindingContext();
             cmb13WageBase.ValueMember = boContributionLogic.WageTypeIDColumn;
             cmb13WageBase.DisplayMember = boContributionLogic.DisplayValue;
             // All wage-type combos share the one list loaded for the AHV base, so the wage types
@@ -212,31 +213,37 @@ namespace CALLAREL.SalaryGUI.Master
             cmb13WageBase.DataSource = cmbAHVBase.DataSource;
 
             cmbGrossWage.Nullable = true;
+            cmbGrossWage.BindingContext = new BindingContext();
             cmbGrossWage.ValueMember = boContributionLogic.WageTypeIDColumn;
             cmbGrossWage.DisplayMember = boContributionLogic.DisplayValue;
             cmbGrossWage.DataSource = cmb13WageBase.DataSource;
 
             cmbUVGBase.Nullable = true;
+            cmbUVGBase.BindingContext = new BindingContext();
             cmbUVGBase.ValueMember = boContributionLogic.WageTypeIDColumn;
             cmbUVGBase.DisplayMember = boContributionLogic.DisplayValue;
             cmbUVGBase.DataSource = cmb13WageBase.DataSource;
 
             cmbWithHoldTaxBase.Nullable = true;
+            cmbWithHoldTaxBase.BindingContext = new BindingContext();
             cmbWithHoldTaxBase.ValueMember = boContributionLogic.WageTypeIDColumn;
             cmbWithHoldTaxBase.DisplayMember = boContributionLogic.DisplayValue;
             cmbWithHoldTaxBase.DataSource = cmb13WageBase.DataSource;
 
             cmbUVGZ.Nullable = true;
+            cmbUVGZ.BindingContext = new BindingContext();
             cmbUVGZ.ValueMember = boContributionLogic.WageTypeIDColumn;
             cmbUVGZ.DisplayMember = boContributionLogic.DisplayValue;
             cmbUVGZ.DataSource = cmb13WageBase.DataSource;
 
             cmbKTG.Nullable = true;
+            cmbKTG.BindingContext = new BindingContext();
             cmbKTG.ValueMember = boContributionLogic.WageTypeIDColumn;
             cmbKTG.DisplayMember = boContributionLogic.DisplayValue;
             cmbKTG.DataSource = cmb13WageBase.DataSource;
 
             cmbBVG.Nullable = true;
+            cmbBVG.BindingContext = new BindingContext();
             cmbBVG.ValueMember = boContributionLogic.WageTypeIDColumn;
             cmbBVG.DisplayMember = boContributionLogic.DisplayValue;
             cmbBVG.DataSource = cmb13WageBase.DataSource;
