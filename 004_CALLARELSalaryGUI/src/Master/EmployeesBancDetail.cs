@@ -506,7 +506,7 @@ namespace CALLAREL.SalaryGUI.Master
                     this.tbxBeneficiaryBuildingNumber.BackColor = ColorWrong;
                     this.tbxBeneficiaryBuildingNumber.Focus();
                 }
-                else if (this.tbxIBAN.Text.Trim() != string.Empty && this.tbxIBAN.Text.Substring(0, 2) != "CH" && this.cmbBeneficiaryCountry.Text == string.Empty)
+                else if (this.tbxIBAN.Text.Trim() != string.Empty && !this.tbxIBAN.Text.StartsWith("CH", StringComparison.Ordinal) && this.cmbBeneficiaryCountry.Text == string.Empty)
                 {
                     // The beneficiery country is empty but it must be contained in SWIFT Code
                     isOk                             = false;
