@@ -286,7 +286,8 @@ namespace CALLAREL.SalaryGUI.Master
         private void AddCostCentercmsItemDelete_Click(object sender, EventArgs e)
         {
             if (oCostCenterAddBrowser.DataGrid.DisplayLayout.Override.AllowAddNew == AllowAddNew.No
-                && oCostCenterAddBrowser.DataGrid.Selected.Rows.Count == 0)
+                && oCostCenterAddBrowser.DataGrid.Selected.Rows.Count == 0
+                && oCostCenterAddBrowser.DataGrid.ActiveRow != null)
             {
                 // With no add row open and nothing selected, the active row is selected so that
                 // delete acts on the row the user is on.
