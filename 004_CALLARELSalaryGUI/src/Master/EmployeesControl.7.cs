@@ -354,14 +354,15 @@ namespace CALLAREL.SalaryGUI.Master
 				//Nothing to save. Do not update it
 				if (boEmployeesLogic.HasChanges() == false)
 				{
-					// These early returns skip ResumeLayout, so the layout stays suspended after
-					// them.
+					// The early returns resume the layout before leaving.
+					base.ResumeLayout();
 					return true;
 				}
 
 				// No validation for previous salary periods
 				if (Globals.Mandate.ActualPeriod == false)
 				{
+					base.ResumeLayout();
 					return true;
 				}
 
@@ -371,6 +372,7 @@ namespace CALLAREL.SalaryGUI.Master
                 // to clear the old one.
                 if (!this.tbxAHVnumber.Text.Trim().Equals(string.Empty) && !this.tbxSVNumber.Text.Equals(string.Empty))
                 {
+                    base.ResumeLayout();
                     CALLARELMessageBox.TranslateAndShow(this.GetType().ToString(),
                                                                 "PleaseEmptyAHVnumber",
                                                                 Globals.Mandate.Language,
@@ -393,6 +395,7 @@ namespace CALLAREL.SalaryGUI.Master
                     {
                         this.tabctrlEmployees.SelectedTab = this.tabPageEmployee;
                         this.tbxSVNumber.Focus();
+                        base.ResumeLayout();
 
                         return false;
                     }
@@ -402,6 +405,7 @@ namespace CALLAREL.SalaryGUI.Master
                 if ((this.tbxAHVnumber.Text.Trim().Replace(".", "").Length) > 0 && (this.tbxAHVnumber.Text.Trim().Replace(".", "").Length) <
                    11)
                 {
+                    base.ResumeLayout();
                     CALLARELMessageBox.TranslateAndShow(this.GetType().ToString(),
                                                                 "AHVnumberInvalid",
                                                                 Globals.Mandate.Language,
@@ -567,12 +571,14 @@ namespace CALLAREL.SalaryGUI.Master
 				// Check if created wages do exist
 				if (boEmployeesLogic.CreatedWagesCheckIfMustDelete())
 				{
-					// Cancel returns without ResumeLayout. Confirming deletes the created wages
+					// Cancel resumes the layout and returns. Confirming deletes the created wages
 					// right away, before the dated changes below are checked, so a later failure
 					// does not bring them back.
 					if(DialogResult.Cancel == CALLARELMessageBox.TranslateAndShow(this.GetType().ToString(),"EmployeeEmptyCreatedWages", Globals.Mandate.Language, MessageBoxButtons.OKCancel, MessageBoxIcon.Warning))
- 
+					{
+						base.ResumeLayout();
 						return false;
+					}
 
 					// Change the menu the parent to the previous parameters
 					oShellWindow.MenuSetProcessingItems(boEmployeesLogic.CreatedWagesDelete());
@@ -736,9 +742,9 @@ namespace CALLAREL.SalaryGUI.Master
 
 				catch (Exception e)
 				{
-					// An exception here only provides the message; validateOk is not changed, but
-					// the non-empty text still shows the failure.
+					// An exception here provides the message and marks the validation as failed.
 					extraText = e.Message;
+					validateOk = false;
 				}
 				#endregion
 
