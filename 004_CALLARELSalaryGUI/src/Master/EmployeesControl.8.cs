@@ -208,8 +208,8 @@ namespace CALLAREL.SalaryGUI.Master
 
             try
             {
-                // The chosen option is read further down to pick the report file and to answer the
-                // PrintDetails parameter.
+                // Its only button, Ok, closes it with Cancel, so the result is not checked. The chosen
+                // option is read further down to pick the report file and the PrintDetails parameter.
                 oPrintOptions.ShowDialog(oShellWindow);
 
                 ArrayList pEmployees = new ArrayList();
@@ -270,8 +270,8 @@ namespace CALLAREL.SalaryGUI.Master
                     oReportManager.DataSources.Add("BVGlist", this.cmbBVGcode.DataSource);
                     oFileReportSlot.FilePath = Globals.RootPath + "/Reports/Salary/Employees.rst";
 
-                    // A new handler is attached on every detailed print, so after n prints
-                    // PrintDetails is requested from n handlers.
+                    // base.PreparePrinting makes a new report slot for every print, so it gets this
+                    // one handler.
                     oFileReportSlot.GetReportParameter += new SysaVel.Reporting.Components.GetReportParameterEventHandler(oFileReportSlot_GetReportParameter);
                 }
 
