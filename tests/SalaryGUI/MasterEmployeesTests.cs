@@ -90,6 +90,14 @@ namespace CALLAREL.Tests.SalaryGUI
         }
 
         [Fact]
+        public void AMutationsMonthEarlierThanTheFirstOneOfferedTakesThatFirstOne()
+        {
+            int year = Globals.Mandate.StartDate.Year;
+            using (EmployeesMessageForm form = new EmployeesMessageForm(new DateTime(year, 2, 1), new DateTime(year, 5, 1)))
+                Assert.Equal(new DateTime(year, 5, 1), form.SelectedDate);
+        }
+
+        [Fact]
         public void TheEmployeesChosenArePrintedWithTheirDetails()
         {
             shell.Open<EmployeesControl>(shell.Binding.MasterEmployees);

@@ -47,9 +47,9 @@ namespace CALLAREL.SalaryGUI.Master
 
             cmbMonths.DataSource = listMonths;
 
-            // If the suggested month was trimmed away, no entry matches and nothing ends up
-            // selected.
-            cmbMonths.SelectedValue = pDateSuggested.Month.ToString();
+            // If the suggested month was trimmed away, the first remaining month is selected
+            // instead.
+            cmbMonths.SelectedValue = Math.Max(pDateSuggested.Month, pMinDate.Year == Globals.Mandate.StartDate.Year ? pMinDate.Month : 1).ToString();
         }
 
         /// <summary>
