@@ -150,13 +150,13 @@ namespace CALLAREL.SalaryGUI.Master
 		{
 			try
 			{
-				this.iCurrentStatusRow = this.dgridStatus.ActiveRow.Index;
+				this.iCurrentStatusRow = this.dgridStatus.ActiveRow.ListIndex;
 				// Reloads the tax codes for the canton of the newly active row, which the ToPrint
 				// drop-down is bound to.
 				this.boWithhold.SetTaxCodes(this.dgridStatus.ActiveRow.Cells[this.boWithhold.ColumnStatusCantonID].Value.ToString());
-				// The grid and oBindingStatus are both bound to Status, so the grid row index is
-				// used as the binding position. This keeps the commission text boxes on the same
-				// canton as the grid.
+				// The grid and oBindingStatus are both bound to Status, so the row's list index,
+				// which does not change when the grid is sorted, is used as the binding position.
+				// This keeps the commission text boxes on the same canton as the grid.
 				this.oBindingStatus.Position = this.iCurrentStatusRow;
 
 				this.lblCommissionTitle.Text = Globals.Translator.TranslateSingleControl(this.GetType().ToString(), this.lblCommissionTitle.Name, Globals.Mandate.Language) + " " + this.dgridStatus.ActiveRow.Cells[this.boWithhold.ColumnStatusCantonName].Value;
