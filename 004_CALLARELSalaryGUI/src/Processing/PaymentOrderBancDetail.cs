@@ -409,14 +409,17 @@ namespace CALLAREL.SalaryGUI.Processing
         switch (CALLARELMessageBox.TranslateAndShow(this.GetType().ToString(), "AskSave", Globals.Mandate.Language, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Exclamation, this))
         {
           case DialogResult.Yes:
-            ApplyChanges();
+            if (Library.Globals.Mandate.HasWriteRights)
+            {
+              ApplyChanges();
+            }
             break;
 
           case DialogResult.No:
             // Änderungen im UnterMenü verwerfen
             if (currentRow.RowState == DataRowState.Modified)
             {
-              currentRow.CancelEdit();
+              currentRow.RejectChanges();
             }
             lCanExitWithoutAsk = true;
             Hide();
