@@ -602,12 +602,13 @@ namespace CALLAREL.SalaryGUI.Processing
 
             // Only bank payments write a file, so only they need write rights and a target path.
             // Cash payouts skip the file dialog entirely. Without write rights a message is shown
-            // and the file dialog is not offered.
+            // and nothing is created, written or printed.
             if (this.boOrderLogic.GetBancType(this.dgridBancs.ActiveRow.ListIndex) != PaymentOrderLogic.ePaymentType.CASH)
             {
                 if (!Globals.Mandate.HasWriteRights)
                 {
                     CALLARELMessageBox.TranslateAndShow(this.GetType().ToString(), "NoRightsForOperation", Globals.Mandate.Language, MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                    return;
                 }
                 else
                 {
