@@ -268,8 +268,9 @@ namespace CALLAREL.Tests.SalaryGUI
             text.Text = "";
             ((Button)screen.Controls.Find("btnBook", true)[0]).PerformClick();
 
-            // The field is marked, nothing is printed or posted.
+            // The field is marked, nothing is printed or posted, and the screen stays open.
             Assert.Equal(CALLAREL.Constants.General.TextBoxErrorColor, text.BackColor);
+            Assert.False(screen.IsDisposed);
             Assert.Empty(this.shell.Messages);
             SalaryDataset ds = Salary();
             Assert.Empty(ds.TAEntries.GetData(Globals.Mandate.Period));

@@ -304,7 +304,8 @@ namespace CALLAREL.SalaryGUI.Processing
                 return;
             }
 
-            this.PreparePrinting(false, true, false, false, true);
+            if (!this.PreparePrinting(false, true, false, false, true))
+                return;
 
             //If records have been booked, direct user to book employees
             if (this.boPostingLogic.HasCreatedEmployees)
@@ -317,8 +318,7 @@ namespace CALLAREL.SalaryGUI.Processing
             else
             //else switch back to processing modul and the variable input
             {
-                // The return value of the booking call is not checked, so the shell moves on even
-                // when booking or printing stopped early.
+                // The shell moves on only after the booking call has succeeded.
                 oShellWindow.MenuSetProcessingItems(false);
                 this.Dispose();
                 oShellWindow.VariableData();
