@@ -148,8 +148,6 @@ namespace CALLAREL.SalaryGUI.Processing
 
             oDataText = new VariableDataText(boDataLogic);
             oDataText.AllowDrop = true;
-            oDataText.DragOver += new DragEventHandler(General_DragOver);
-            oDataText.DragDrop += new DragEventHandler(General_DragDrop);
 
             // Put data into Switch the dataview labourranking into the browser
             oBindingEmployees = new BindingSource();
@@ -801,7 +799,10 @@ namespace CALLAREL.SalaryGUI.Processing
             // base.Dispose is skipped if an earlier step throws.
             try
             {
-                oDataBrowser.SaveDisplayLayout(this.GetType().ToString());
+                if (oDataBrowser != null)
+                {
+                    oDataBrowser.SaveDisplayLayout(this.GetType().ToString());
+                }
 
                 oShellWindow.ToolStripBindingMoveFirst.Click -= new EventHandler(ToolStripBinding_Click);
                 oShellWindow.ToolStripBindingMoveLast.Click -= new EventHandler(ToolStripBinding_Click);
@@ -1513,6 +1514,10 @@ namespace CALLAREL.SalaryGUI.Processing
                         }
                     }
                 }
+                if (oDataBrowser.SelectedEmployees.Count > 0 && oDataBrowser.SelectedEmployees[0] == row)
+                {
+                    row.Selected = false;
+                }
             }
             if (oDataBrowser.SelectedEmployees.Count == 0)
             {
@@ -1606,7 +1611,7 @@ namespace CALLAREL.SalaryGUI.Processing
                     iCurrentEmployeeId = -1;
                     boDataLogic.SelectedEmployees.Clear();
                     boDataLogic.SelectionOrDateChanged = true;
-                    foreach (UltraGridRow row in oDataBrowser.SelectedEmployees)
+                    foreach (UltraGridRow row in selectedRows)
                     {
                         boDataLogic.SelectedEmployees.Add((int)row.Cells[boDataLogic.ColumnNameEmployeeId].Value);
                     }
@@ -2072,6 +2077,10 @@ namespace CALLAREL.SalaryGUI.Processing
                 case Keys.Delete:
                 case Keys.Back:
                     {
+                        if (dgridData.ActiveCell != null && dgridData.ActiveCell.IsInEditMode)
+                        {
+                            break;
+                        }
                         dgridData_Delete();
                         break;
                     }
