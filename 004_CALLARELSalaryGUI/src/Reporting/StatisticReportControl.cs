@@ -509,11 +509,11 @@ namespace CALLAREL.SalaryGUI.Reporting
 			if (cmbPrintOptions5.SelectedValue != null) wageType5Print = cmbPrintOptions5.SelectedValue.ToString();
 
 			//shift the wagetypes to the end until the last one is filled
-			while (wageType5 == 0)
+			while (wageType5 == 0 && (wageType1 != 0 || wageType2 != 0 || wageType3 != 0 || wageType4 != 0))
 			{
 				// The loop shifts all five slots one step toward slot 5 until slot 5 holds a wage
-				// type, so the filled ones end up right-aligned in their original order. Print
-				// option and description move with them, and each vacated slot gets 0, "0" and an
+				// type (when any slot holds one), so the filled ones end up right-aligned in their
+				// original order. Print option and description move with them, and each vacated slot gets 0, "0" and an
 				// empty text. Example: types 1100 and 1050 in slots 1 and 2 need three passes and
 				// end in slots 4 and 5, with slots 1 to 3 empty.
 				wageType5 = wageType4;
