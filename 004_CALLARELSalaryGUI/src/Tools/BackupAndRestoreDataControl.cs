@@ -186,10 +186,6 @@ namespace CALLAREL.SalaryGUI.Tools
 
                 string retval = this.boLibraryBackupRestoreLogic.WillOverwriteExistingFile();
 
-                // The button is enabled again before the prompts, so after Cancel the user can
-                // choose another file and try again.
-                btnRestore.Enabled = true;
-
                 // A non-empty retval only leads to prompts when an existing mandate would be
                 // restored over; otherwise the restore goes ahead without asking.
                 if ((retval != "") && boLibraryBackupRestoreLogic.RestoreExistingMandate)
@@ -260,6 +256,12 @@ namespace CALLAREL.SalaryGUI.Tools
                 new ErrorMessageBox(ex, ex.Message).ShowDialog();
                 Globals.ShellWindow.Cursor = Cursors.Default;
             }
+            finally
+            {
+                // Enabled again on every way out, so after Cancel or an error another file can be
+                // chosen.
+                this.btnRestore.Enabled = true;
+            }
         }
 
         private void btnSave_Click(object sender, System.EventArgs e)
@@ -271,29 +273,38 @@ namespace CALLAREL.SalaryGUI.Tools
         }
         
         /// <summary>
-        /// Save has no try/catch, so if CreateBackUp throws, the wait cursor stays on and btnSave
-        /// stays disabled.
+        /// If CreateBackUp throws, the error is shown and the cursor and btnSave are restored.
         /// </summary>
         private void Save() 
         {
             this.btnSave.Enabled     = false;
+            try
+            {
+                Globals.ShellWindow.Cursor = Cursors.WaitCursor;
 
-            Globals.ShellWindow.Cursor = Cursors.WaitCursor;
+                prbOperation.Minimum = 0;
 
-            prbOperation.Minimum = 0;
+                // A backup is budgeted 28 steps, against 30 for a restore.
+                prbOperation.Maximum = 28;
 
-            // A backup is budgeted 28 steps, against 30 for a restore.
-            prbOperation.Maximum = 28;
+                prbOperation.Step = 1;
+                prbOperation.Value = prbOperation.Minimum;
 
-            prbOperation.Step = 1;
-            prbOperation.Value = prbOperation.Minimum;
+                this.boLibraryBackupRestoreLogic.CreateBackUp(this.tbxFile.Text);
 
-            this.boLibraryBackupRestoreLogic.CreateBackUp(this.tbxFile.Text);
-
-            prbOperation.Value = prbOperation.Maximum;
-            CALLARELMessageBox.TranslateAndShow(this.GetType().ToString(), "OperationCompleted", Globals.Mandate.Language, MessageBoxButtons.OK, MessageBoxIcon.Information);
-            Globals.ShellWindow.Cursor = Cursors.Default;
-            this.btnSave.Enabled = true;
+                prbOperation.Value = prbOperation.Maximum;
+                CALLARELMessageBox.TranslateAndShow(this.GetType().ToString(), "OperationCompleted", Globals.Mandate.Language, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+            catch(Exception ex)
+            {
+                Globals.ShellWindow.Cursor = Cursors.Default;
+                new ErrorMessageBox(ex, ex.Message).ShowDialog();
+            }
+            finally
+            {
+                Globals.ShellWindow.Cursor = Cursors.Default;
+                this.btnSave.Enabled = true;
+            }
         }
         
         /// <summary>
