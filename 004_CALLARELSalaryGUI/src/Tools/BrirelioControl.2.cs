@@ -143,6 +143,7 @@ namespace CALLAREL.SalaryGUI.Tools
         #region Private functions
         private void Reset()
         {
+            dpickTo.Value = boBrirelio.MaxDate;
             if (dgridArchive.Rows.Count > 0)
             {
                 // When the last archived send already reached the mandate end date, the period
@@ -161,7 +162,6 @@ namespace CALLAREL.SalaryGUI.Tools
             {
                 dpickFrom.Value = boBrirelio.MinDate;
             }
-            dpickTo.Value = boBrirelio.MaxDate;
             tbxSubstituteOf.Text = string.Empty;
             tbxSubstituteOf.Tag = string.Empty;
         }
@@ -219,6 +219,7 @@ namespace CALLAREL.SalaryGUI.Tools
         private void lblClearLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             tbxSubstituteOf.Clear();
+            tbxSubstituteOf.Tag = string.Empty;
         }
 
         private void boBrirelio_GotNewStatus(object sender, EventArgs e)
@@ -530,8 +531,7 @@ namespace CALLAREL.SalaryGUI.Tools
 
                 // Tag holds the selected request id, or an empty string when nothing is being
                 // replaced, so the empty string goes to Send when this is a new declaration. Reset
-                // and lblClearLink only touch Text or both Text and Tag, so clearing the box by
-                // link leaves the old id in Tag.
+                // and lblClearLink clear both Text and Tag.
                 boBrirelio.Send((DateTime)dpickFrom.Value, (DateTime)dpickTo.Value, tbxSubstituteOf.Tag.ToString());
                 // In offline mode nothing reaches the server, so there is no status to fetch.
                 if (!cbxOffline.Checked)
