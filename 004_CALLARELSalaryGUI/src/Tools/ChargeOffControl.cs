@@ -765,12 +765,15 @@ namespace CALLAREL.SalaryGUI.Tools
             }
             catch (NullReferenceException)
             {
-                // A missing current employee row resets to Nothing. Any other exception is ignored
-                // and leaves the previous mode.
+                // A missing current employee row resets to Nothing. Any other exception is shown
+                // to the user and also resets to Nothing.
                 eCurrentVisualisation = VisualisationStates.Nothing;
             }
-            catch
+            catch (Exception oEx)
             {
+                eCurrentVisualisation = VisualisationStates.Nothing;
+                CALLARELMessageBox.Show(oEx.Message, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                CALLARELErrorLogging.WriteToErrorLog(oEx);
             }
             finally
             {
@@ -796,10 +799,11 @@ namespace CALLAREL.SalaryGUI.Tools
 
                     eCurrentVisualisation = VisualisationStates.Entry;
                 }
-                // Entry mode is set even when the current entries row is not a data row, so the
-                // grid keeps its previous data source; CheckCurrentVisualisation falls back to
-                // Nothing only if that grid has no rows.
-                eCurrentVisualisation = VisualisationStates.Entry;
+                else
+                {
+                    // When the current entries row is not a data row, Nothing mode is set.
+                    eCurrentVisualisation = VisualisationStates.Nothing;
+                }
             }
             catch (Library.Potpourri.CALLARELWrongFinancialAccounts oEx)
             {
