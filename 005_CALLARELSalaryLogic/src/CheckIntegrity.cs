@@ -78,8 +78,8 @@ namespace CALLAREL.SalaryLogic
         }
 
         /// <summary>
-        /// Each step replaces the previous RowFilter instead of combining with it, so the view
-        /// keeps only the last filter set here.
+        /// Each step sets a new RowFilter: the model filter combined with one statistics column
+        /// being null; the first match gives false.
         /// </summary>
         public bool CheckEmployeesStatisticsCompleted
         {
@@ -96,44 +96,44 @@ namespace CALLAREL.SalaryLogic
                 }
                 else
                 {
-                    // Returns true as soon as any one statistics column is filled on at least one
-                    // employee; false only when all five columns are null on every employee.
-                    string filterEducationLevel = this.dsSalary.Employees.EducationLevelColumn.ColumnName + " IS NOT NULL";
+                    // Returns false as soon as any one statistics column is null on at least one
+                    // non-model employee; true only when all five columns are filled on every one.
+                    string filterEducationLevel = filterModel + " AND " + this.dsSalary.Employees.EducationLevelColumn.ColumnName + " IS NULL";
                     dvCheckEmployeesStatistics.RowFilter = filterEducationLevel;
                     if (dvCheckEmployeesStatistics.Count > 0)
                     {
-                        return true;
+                        return false;
                     }
 
-                    string filterRequiredCapabilities = this.dsSalary.Employees.RequiredCapabilitiesColumn.ColumnName + " IS NOT NULL";
+                    string filterRequiredCapabilities = filterModel + " AND " + this.dsSalary.Employees.RequiredCapabilitiesColumn.ColumnName + " IS NULL";
                     dvCheckEmployeesStatistics.RowFilter = filterRequiredCapabilities;
                     if (dvCheckEmployeesStatistics.Count > 0)
                     {
-                        return true;
+                        return false;
                     }
 
-                    string filterProfessionalPosition = this.dsSalary.Employees.ProfessionalPositionColumn.ColumnName + " IS NOT NULL";
+                    string filterProfessionalPosition = filterModel + " AND " + this.dsSalary.Employees.ProfessionalPositionColumn.ColumnName + " IS NULL";
                     dvCheckEmployeesStatistics.RowFilter = filterProfessionalPosition;
                     if (dvCheckEmployeesStatistics.Count > 0)
                     {
-                        return true;
+                        return false;
                     }
 
-                    string filterActivity = this.dsSalary.Employees.ActivityColumn.ColumnName + " IS NOT NULL";
+                    string filterActivity = filterModel + " AND " + this.dsSalary.Employees.ActivityColumn.ColumnName + " IS NULL";
                     dvCheckEmployeesStatistics.RowFilter = filterActivity;
                     if (dvCheckEmployeesStatistics.Count > 0)
                     {
-                        return true;
+                        return false;
                     }
 
-                    string filterWageForm = this.dsSalary.Employees.WageFormColumn.ColumnName + " IS NOT NULL";
+                    string filterWageForm = filterModel + " AND " + this.dsSalary.Employees.WageFormColumn.ColumnName + " IS NULL";
                     dvCheckEmployeesStatistics.RowFilter = filterWageForm;
                     if (dvCheckEmployeesStatistics.Count > 0)
                     {
-                        return true;
+                        return false;
                     }
 
-                    return false;
+                    return true;
                 }
             }
         }
@@ -249,9 +249,9 @@ namespace CALLAREL.SalaryLogic
             this.dvCheckEmployeesAHV = new DataView(this.dtEmployees);
             this.dvCheckEmployeesAHV.Sort = this.dsSalary.Employees.EmployeeNumberColumn.ColumnName;
             // Flags non-model employees whose AHV and SV numbers are both blank after trimming.
-            // FillEmployees sets AHVNumber to "1" when both are blank, so those rows no longer
-            // match this filter.
-            string filter = "TRIM(" + this.dsSalary.Employees.AHVNumberColumn.ColumnName + ") = '' AND TRIM(" + this.dsSalary.Employees.SVNumberColumn.ColumnName + ") = '' AND " + 
+            // FillEmployees sets AHVNumber to "1" when both are blank, so the filter also matches
+            // that placeholder.
+            string filter = "(TRIM(" + this.dsSalary.Employees.AHVNumberColumn.ColumnName + ") = '' OR TRIM(" + this.dsSalary.Employees.AHVNumberColumn.ColumnName + ") = '1') AND TRIM(" + this.dsSalary.Employees.SVNumberColumn.ColumnName + ") = '' AND " + 
                                             this.dsSalary.Employees.ModelColumn.ColumnName + " <> " + true.ToString();
             this.dvCheckEmployeesAHV.RowFilter = filter;
 
@@ -606,8 +606,7 @@ namespace CALLAREL.SalaryLogic
             // Assumes the mutations are ordered by employee and then FromDate. An open row gets an
             // end only when the next row belongs to the same employee. Example: a row from
             // 2023-03-01 followed by one from 2024-02-01 gets ToDate 2023-12-31. If the next row
-            // is from 2023-09-01, ToDate becomes 2023-09-01, which is the same day, not the day
-            // before.
+            // is from 2023-09-01, ToDate becomes 2023-08-31, the day before.
             for (int i = 0; i < this.dsSalary.EmployeesMutations.Count; i++)
             {   
                 SalaryDataset.EmployeesMutationsRow employeeMutationsRow = (SalaryDataset.EmployeesMutationsRow)dvEmployeeMutations[i].Row;
@@ -626,7 +625,7 @@ namespace CALLAREL.SalaryLogic
                         }
                         else
                         {
-                            employeeMutationsRow.ToDate = nextEmployeeMutationsRow.FromDate;
+                            employeeMutationsRow.ToDate = nextEmployeeMutationsRow.FromDate.AddDays(-1);
                         }
 
                         CALLARELMessageBox.ShowDebug("090919f Employee has CodeCange with no ToDate on Mutations, Mutation toDate updated; " +
