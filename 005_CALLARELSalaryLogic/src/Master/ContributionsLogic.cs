@@ -937,8 +937,8 @@ namespace CALLAREL.SalaryLogic.Master
 				
 				if (row.HasVersion(DataRowVersion.Original) && row.HasVersion(DataRowVersion.Current))
 				{
-					// The != compares boxed objects by reference, not by value.
-					didExist = didExist || (row["Category", DataRowVersion.Original] != row["Category", DataRowVersion.Current]);
+					// Original and current values are compared by value.
+					didExist = didExist || !row["Category", DataRowVersion.Original].Equals(row["Category", DataRowVersion.Current]);
 				}
 				
 				if (didExist && !CanDeleteUVGCode(row["Category", DataRowVersion.Original].ToString().Trim()))
@@ -966,7 +966,7 @@ namespace CALLAREL.SalaryLogic.Master
 
 				if (row.HasVersion(DataRowVersion.Original) && row.HasVersion(DataRowVersion.Current))
 				{
-					didExist = didExist || (row[ColumnContributionType, DataRowVersion.Original] != row[ColumnContributionType, DataRowVersion.Current]);
+					didExist = didExist || !row[ColumnContributionType, DataRowVersion.Original].Equals(row[ColumnContributionType, DataRowVersion.Current]);
 				}
 				if (didExist && !CanDeleteUVGZCode(row[ColumnContributionType, DataRowVersion.Original].ToString().Trim()))
 				{
@@ -990,7 +990,7 @@ namespace CALLAREL.SalaryLogic.Master
 
 				if (row.HasVersion(DataRowVersion.Original) && row.HasVersion(DataRowVersion.Current))
 				{
-					didExist = didExist || (row[ColumnContributionType, DataRowVersion.Original] != row[ColumnContributionType, DataRowVersion.Current]);
+					didExist = didExist || !row[ColumnContributionType, DataRowVersion.Original].Equals(row[ColumnContributionType, DataRowVersion.Current]);
 				}
 				if (didExist && !CanDeleteKTGCode(row[ColumnContributionType, DataRowVersion.Original].ToString().Trim()))
 				{
@@ -1013,7 +1013,7 @@ namespace CALLAREL.SalaryLogic.Master
 
 				if (row.HasVersion(DataRowVersion.Original) && row.HasVersion(DataRowVersion.Current))
 				{
-					didExist = didExist || (row[ColumnContributionType, DataRowVersion.Original] != row[ColumnContributionType, DataRowVersion.Current]);
+					didExist = didExist || !row[ColumnContributionType, DataRowVersion.Original].Equals(row[ColumnContributionType, DataRowVersion.Current]);
 				}
 
 				if (didExist && !CanDeleteBVGCode(row[ColumnContributionType, DataRowVersion.Original].ToString().Trim()))

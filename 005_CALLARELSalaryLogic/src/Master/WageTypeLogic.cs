@@ -863,6 +863,7 @@ namespace CALLAREL.SalaryLogic.Master
     /// </summary>
     public void DeleteRecord(int pBindingPosition)
     {
+      DataRow drDeleted = dvAllRecords[pBindingPosition].Row;
       try
       {
         // A delete that fails, for example because the wage type is still in use, is reported as
@@ -872,7 +873,7 @@ namespace CALLAREL.SalaryLogic.Master
       }
       catch
       {
-        dvAllRecords[pBindingPosition].Row.RejectChanges();
+        drDeleted.RejectChanges();
         dvAllRecords.Table.RejectChanges();
         dsSalary.RejectChanges();
         CALLARELMessageBox.Show(Globals.Translator.TranslateMessage(GetType().ToString(), "RemoveFailed", Globals.Mandate.Language) + "\n" + Globals.Translator.TranslateMessage(GetType().ToString(), "ItemIsUsed", Globals.Mandate.Language),
@@ -924,7 +925,7 @@ namespace CALLAREL.SalaryLogic.Master
           break;
         case DataRowState.Modified:
           // validate wagetypenumber
-          if (dr[dsSalary.WageTypes.WageTypeNumberColumn.ColumnName, DataRowVersion.Original] != dr[dsSalary.WageTypes.WageTypeNumberColumn.ColumnName, DataRowVersion.Current])
+          if (!dr[dsSalary.WageTypes.WageTypeNumberColumn.ColumnName, DataRowVersion.Original].Equals(dr[dsSalary.WageTypes.WageTypeNumberColumn.ColumnName, DataRowVersion.Current]))
           {
             if (dsSalary.TAWageTypes.GetDataByWageTypeNumber(dr.WageTypeNumber, Globals.Mandate.Period).Rows.Count != 0)
             {
