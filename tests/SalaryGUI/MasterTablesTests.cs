@@ -95,6 +95,8 @@ namespace CALLAREL.Tests.SalaryGUI
             Assert.Empty(Listed(status, "CantonName"));
 
             string strTariff = Tariff("ZH");
+            // The first line once more, and a second income bracket of the same code: up to 6099.99 at 3.5 %.
+            File.AppendAllLines(strTariff, new[] { File.ReadAllLines(strTariff)[1], "0601" + "ZHA0N".PadRight(12) + "".PadRight(8) + "000600000" + "000010000" + "N" + "".PadRight(11) + "00350" + "    " });
             shell.Files.Enqueue(strTariff);
             shell.Click(screen, "btnUpdate");
             File.Delete(strTariff);
@@ -103,6 +105,8 @@ namespace CALLAREL.Tests.SalaryGUI
             Assert.EndsWith(": OK", Assert.Single(shell.Messages));
             shell.Messages.Clear();
             Assert.Equal(new[] { "Zürich" }, Listed(status, "CantonName"));
+            // Each bracket is kept: an income above the first limit is taxed at the second rate.
+            Assert.Equal(3.5m, new SalaryDataReader(Globals.Mandate.SalaryConnectionString, Globals.Mandate.Period, "DE").GetWithholdTaxPercent("ZHA0N       N", 5500m));
 
             status.Rows[0].Activate();
             shell.Type(screen, "tbxCommission1", "2.5");

@@ -113,7 +113,8 @@ namespace CALLAREL.SalaryLogic.Master
 						// state so a later update does not try to delete it again.
 						dsSalary.TAWithholdStatus.Update(drWithHold);
 						
-						dsSalary.AcceptChanges();
+						if(drWithHold.RowState == DataRowState.Deleted)
+							drWithHold.AcceptChanges();
 					}
 				}
 				catch(Exception exp)
@@ -180,6 +181,11 @@ namespace CALLAREL.SalaryLogic.Master
 			dt.Columns.Add(new DataColumn(this.dsSalary.WithHoldTaxes.MonthlyLimitColumn.ColumnName, dsSalary.WithHoldTaxes.MonthlyLimitColumn.DataType));
 			dt.Columns.Add(new DataColumn(this.dsSalary.WithHoldTaxes.CantonIDColumn.ColumnName, dsSalary.WithHoldTaxes.CantonIDColumn.DataType));
 			dt.Columns.Add(new DataColumn(this.dsSalary.WithHoldTaxes.TaxPercentageColumn.ColumnName, dsSalary.WithHoldTaxes.TaxPercentageColumn.DataType));
+
+			dt.PrimaryKey = new DataColumn[] {
+				dt.Columns[this.dsSalary.WithHoldTaxes.TaxCodeColumn.ColumnName],
+				dt.Columns[this.dsSalary.WithHoldTaxes.PeriodColumn.ColumnName],
+				dt.Columns[this.dsSalary.WithHoldTaxes.MonthlyLimitColumn.ColumnName] };
 
 			dRate = 0;
 			DataRow row;
@@ -308,9 +314,9 @@ namespace CALLAREL.SalaryLogic.Master
 							row[this.dsSalary.WithHoldTaxes.CantonIDColumn.ColumnName] = statusRowImport.CantonID;
 							row[this.dsSalary.WithHoldTaxes.PeriodColumn.ColumnName] = statusRowImport.Period;
 
-							// If the table rejects a tax code that is already present, only the
-							// first row with that code is kept and the line does not count as
-							// imported.
+							// If the table rejects a tax code and monthly limit already present
+							// (the database's key), only the first such row is kept and the line
+							// does not count as imported.
 							try
 							{
 								dt.Rows.Add(row);
