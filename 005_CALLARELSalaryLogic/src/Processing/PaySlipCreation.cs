@@ -2303,7 +2303,7 @@ namespace CALLAREL.SalaryLogic.Processing
                         fromDate = new DateTime(fromDate.Year, fromDate.Month, 1);
                         ioBase = finalResultQ45 + drSalaryReader.GetEntriesAmountByEmpAndClassificationBetweenDates(iCurrentEmployeeId, "45", fromDate, toDate);
 
-                        finalResultPercentWorkingDays = finalResultYearly / finalResultPercentWorkingPeriodActualMonth;
+                        finalResultPercentWorkingDays = finalResultYearly / finalResultWorkingMonthsTotal;
 
                         if (quantityFactor != 0)
                         {
@@ -2327,13 +2327,13 @@ namespace CALLAREL.SalaryLogic.Processing
 						if ( drEmployees.Suffix == dsSalary.EmployeesMutations[0].Suffix )
 						{
 							DataView viewCalc = new DataView(dtCalculation);
-							viewCalc.RowFilter = dtCalculation.ClassificationColumn.ColumnName + " = '45'";
+							viewCalc.RowFilter = dtCalculation.EmployeeIdColumn.ColumnName + " = " + iCurrentEmployeeId.ToString() + " AND " + dtCalculation.ClassificationColumn.ColumnName + " = '45'";
 							foreach (DataRowView drvCumul in viewCalc)
 							{
 								finalResult45 += (decimal)drvCumul[dtCalculation.ResultColumn.ColumnName];
 							}
 
-							viewCalc.RowFilter = dtCalculation.ClassificationColumn.ColumnName + " = '46'";
+							viewCalc.RowFilter = dtCalculation.EmployeeIdColumn.ColumnName + " = " + iCurrentEmployeeId.ToString() + " AND " + dtCalculation.ClassificationColumn.ColumnName + " = '46'";
 							foreach (DataRowView drvCumul in viewCalc)
 							{
 								finalResult46 += (decimal)drvCumul[dtCalculation.BaseColumn.ColumnName];
