@@ -162,7 +162,7 @@ namespace CALLAREL.SalaryLogic.Processing
                 throw new CALLARELErrorException(Translator.TranslateMessage(this.GetType().ToString(), "BancsConstraint", Globals.Mandate.Language), e2);
             }
 
-            dsSalary.AcceptChanges();
+            newBancrow.AcceptChanges();
         }
 
         public void DeleteBancsRow(DataRow pRowToDelete)
@@ -1257,6 +1257,7 @@ namespace CALLAREL.SalaryLogic.Processing
             settings.Encoding = new UTF8Encoding(false);
             settings.OmitXmlDeclaration = true;
             settings.Indent = true;
+            settings.CloseOutput = true;
 
             // The declaration is written by hand with OmitXmlDeclaration set, so the file starts
             // with an explicit UTF-8 declaration while the encoder writes no byte order mark.
@@ -1543,10 +1544,12 @@ namespace CALLAREL.SalaryLogic.Processing
             }
             catch
             {
+                writer.Close();
+                System.IO.File.Delete(pFilePath);
+                throw;
             }
 
-            // The writer is closed even after an error inside the loop, so the file is still
-            // written, possibly cut off.
+            // The writer is closed once the document has been written completely.
             writer.Close();
 
             return receiverName;
