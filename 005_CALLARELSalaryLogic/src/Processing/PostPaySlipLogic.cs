@@ -750,7 +750,7 @@ namespace CALLAREL.SalaryLogic.Processing
 						{
 							// Set Date-Fields
 							DateTime newDateFrom = dateToCreate.AddMonths(1);
-							newDateFrom = new DateTime(rowNew.FromDate.Year, rowNew.FromDate.Month, 1);
+							newDateFrom = new DateTime(newDateFrom.Year, newDateFrom.Month, 1);
 							// If Mutation is before calculation date => change in previous month
 							rowNew.Suffix++;
 							rowNew.FromDate = newDateFrom;
@@ -812,6 +812,7 @@ namespace CALLAREL.SalaryLogic.Processing
 			{
 				CALLARELMessageBox.TranslateAndShow(this.GetType().ToString(), "PostingCreationFailed", Globals.Mandate.Language
 					, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				throw;
 			}
 			#endregion Catch & Re-Throw
 		}
@@ -1569,9 +1570,10 @@ namespace CALLAREL.SalaryLogic.Processing
 					}
 					if (WageTypeNumber.ToString().StartsWith("BVG") == true) 
 					{
-						// BVG rows are removed from the base table. i still increases afterwards,
-						// so the following row is skipped.
+						// BVG rows are removed from the base table. The following row moves to
+						// index i and is processed next.
 						dtTempContribBV.Rows.RemoveAt(i);
+						continue;
 					}
 					if (WageTypeNumber.ToString().StartsWith("UVGZ") == true) 
 					{
