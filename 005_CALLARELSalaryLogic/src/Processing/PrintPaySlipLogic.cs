@@ -101,7 +101,7 @@ namespace CALLAREL.SalaryLogic.Processing
             // Without at least one row, dvTexts[0] in HasChanges and SaveTextDataSource would
             // fail; the new row is dated at the mandate end date, so the first save updates it
             // instead of copying it.
-            if (dsSalary.Texts.Count == 0)
+            if (dvTexts.Count == 0)
             {
                 SalaryDataset.TextsRow tr = dsSalary.Texts.NewTextsRow();
                 tr.TextType = "PaySlip";
