@@ -431,10 +431,10 @@ namespace CALLAREL.SalaryLogic.Processing
 			}
 			set 
 			{
-                // Marks the change only when the value actually differs, and assigning the same
-                // date clears the flag again. ShellWindowSetMonth writes the field directly
+                // Marks the change only when the value actually differs, and never clears an
+                // earlier pending change. ShellWindowSetMonth writes the field directly
                 // instead of going through this property.
-                lSelectionOrDateChanged = dateToCreate != value;
+                lSelectionOrDateChanged |= dateToCreate != value;
                 dateToCreate = value;
 			}
 		}
