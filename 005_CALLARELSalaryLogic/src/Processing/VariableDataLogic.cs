@@ -753,7 +753,12 @@ namespace CALLAREL.SalaryLogic.Processing
 					dsSalary.TAEmployeesWageTypes.Update(dsSalary.EmployeesWageTypes);
 				}
 			}
-			catch{}
+			catch
+			{
+				// undo the pending changes of the employee that failed and report the error
+				this.dsSalary.EmployeesWageTypes.RejectChanges();
+				throw;
+			}
 		}
 
 		/// <summary>
@@ -1032,6 +1037,9 @@ namespace CALLAREL.SalaryLogic.Processing
 			{
 				// split by comma
 				string[] hlpParts = strLine.Split(',');
+				// missing fields are left empty, so the line is reported as an error row
+				if (hlpParts.Length < 3)
+					hlpParts = new string[] { hlpParts[0], String.Empty, String.Empty };
 
 				hlpPersonalNumber = hlpParts[0].Replace("\"", String.Empty).Trim();
 				hlpWageTypeNumber = hlpParts[1].Replace("\"", String.Empty).Trim();
