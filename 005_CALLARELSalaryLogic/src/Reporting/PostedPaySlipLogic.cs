@@ -477,7 +477,8 @@ namespace CALLAREL.SalaryLogic.Reporting
       dv_all.Sort = dsSalary.EmployeesMutations.EmployeeIDColumn.ColumnName + 
         "," + dsSalary.EmployeesMutations.SuffixColumn.ColumnName;
 
-      string[] employees = this.strSelectedEmployees.Split(new char[]{','});
+      string[] employees = string.IsNullOrEmpty(this.strSelectedEmployees) ? new string[0] :
+        this.strSelectedEmployees.Split(new char[]{','});
       for (int ii = 0; ii < employees.Length; ii++)
       {
         dv_all.RowFilter = dsSalary.EmployeesMutations.EmployeeIDColumn.ColumnName +
@@ -649,8 +650,7 @@ namespace CALLAREL.SalaryLogic.Reporting
       CALLAREL.SalaryLogic.Master.WageTypeBases wageBases =
         new CALLAREL.SalaryLogic.Master.WageTypeBases(dsSalary.CodeList, 
         dsSalary.Period);
-      // When the summary query fails, dtBookingSummary keeps its previous value, which is null if
-      // it was never set.
+      // When the summary query fails, dtBookingSummary is set to an empty table.
       try
       { 
         this.dtBookingSummary = drPostedReader.SalarySummary(pValuta,
@@ -659,7 +659,9 @@ namespace CALLAREL.SalaryLogic.Reporting
           wageBases.WithHoldBase, dsSalary);
       }
       catch
-      {}
+      {
+        this.dtBookingSummary = new DataTable();
+      }
     }
 
     public DataTable PrintBookingsSalarySummary()
