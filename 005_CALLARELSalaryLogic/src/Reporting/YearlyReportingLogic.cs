@@ -700,7 +700,7 @@ namespace CALLAREL.SalaryLogic.Reporting
         {
             try
             {
-                return dsSalary.Insurances.FindByInsuranceTypePeriod("UVG", dsSalary.Period).CustomerID;
+                return dsSalary.Insurances.FindByInsuranceTypePeriod("UVG", dsSalary.Period).ContractID;
             }
             catch
             {
@@ -768,10 +768,10 @@ namespace CALLAREL.SalaryLogic.Reporting
                     }
                     else
                         drv["Commission1"] = decimal.Zero;
-                    // Same rule for commission 2. Here a null MinValue2 is not checked before it
-                    // is read.
+                    // Same rule for commission 2. A null MinValue2 gives no commission, as for
+                    // commission 1.
                     if (!drvSelected.IsCommission2Null() && drvSelected.Commission2 != decimal.Zero
-                        && Math.Abs(tax) > drvSelected.MinValue2)
+                        && !drvSelected.IsMinValue2Null() && Math.Abs(tax) > drvSelected.MinValue2)
                     {
                         helper = tax - drvSelected.MinValue2;
                         if (drvSelected.MaxValue2 != decimal.Zero
