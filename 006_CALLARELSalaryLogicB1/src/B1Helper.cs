@@ -972,10 +972,10 @@ namespace CALLAREL.SalaryLogicB1
 
                                 // Actualize ID for further process.
                                 oEmployeeRecords.DoQuery("SELECT empID from OHEM WHERE firstName = '" +
-                                                         oEmployeesRow.FirstName.Replace("'", " ") +
+                                                         oEmployeesRow.FirstName.Replace("'", " ").Substring(0, Math.Min(20, oEmployeesRow.FirstName.Length)) +
                                                          "' and lastName = '" +
                                                          oEmployeesRow.LastName.Replace("'",
-                                                                                        " ") +
+                                                                                        " ").Substring(0, Math.Min(20, oEmployeesRow.LastName.Length)) +
                                                          "'");
                                 // With no name match the payroll number stays as it was.
                                 if (oEmployeeRecords.RecordCount >= 1)
@@ -1464,8 +1464,8 @@ namespace CALLAREL.SalaryLogicB1
                         // The new empID is found by name. MoveLast takes the last matching row,
                         // and that id replaces the payroll number, zero-padded to five digits.
                         oEmployeeRecords.DoQuery("SELECT empID from OHEM WHERE firstName = '" +
-                                                 callarelEmployeeRow.FirstName.Replace("'", " ") +
-                                                 "' and lastName = '" + callarelEmployeeRow.LastName.Replace("'", " ") + "'");
+                                                 callarelEmployeeRow.FirstName.Replace("'", " ").Substring(0, Math.Min(20, callarelEmployeeRow.FirstName.Length)) +
+                                                 "' and lastName = '" + callarelEmployeeRow.LastName.Replace("'", " ").Substring(0, Math.Min(20, callarelEmployeeRow.LastName.Length)) + "'");
                         if (oEmployeeRecords.RecordCount >= 1)
                         {
                             oEmployeeRecords.MoveLast();
