@@ -595,7 +595,8 @@ namespace CALLAREL.Library.Controls
                     #endregion
 
                     #region ricerca dei dati nel filtering premento il tasto corrispondete
-                    else if ((tmp.Length > 0) && (Char.IsLetterOrDigit(tmp[0])))
+                    else if ((tmp.Length > 0) && (Char.IsLetterOrDigit(tmp[0])) && (e.Control == false) && (e.Alt == false)
+                             && !(e.KeyCode >= Keys.F1 && e.KeyCode <= Keys.F24))
                     {
                         int filterindex;
                         // When the focus is outside the filter row, filtering starts in the first
