@@ -509,9 +509,9 @@ namespace CALLAREL.Library.Controls
                 }// endif
             }
 
-            // When no control opted in, nothing is written and earlier saved preferences are left
-            // as they were.
-            if (lstValue.Count > 0)
+            // When no control opted in or no mandate is open, nothing is written and earlier saved
+            // preferences are left as they were.
+            if (lstValue.Count > 0 && Globals.Mandate != null)
                 Globals.Mandate.User.SetPreferences(lstValue, strForm);
         }
 
