@@ -390,8 +390,9 @@ namespace CALLAREL.Library.Controls
                 catch { }
                 // Runs after the try as well, so an exception in the type checks still leads to a
                 // clear; when the else branch has already cleared, this second call finds an empty
-                // panel and returns true.
-                _allowOpen = ClearPanels();
+                // panel and returns true, and after a refusal it is skipped.
+                if (_allowOpen)
+                    _allowOpen = ClearPanels();
             }
             
 
