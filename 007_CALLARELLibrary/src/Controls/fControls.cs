@@ -324,7 +324,7 @@ namespace CALLAREL.Library.Controls
                 // For an ArrayList, each item is bound by its "Key" member. The column named after
                 // the active language (the mandate's, else the last used one) is displayed. Both
                 // members must be set before base.DataSource, so the list is built with them.
-                if (value.GetType() == typeof(ArrayList))
+                if (value != null && value.GetType() == typeof(ArrayList))
                 {
                     base.ValueMember = "Key";
                     if (Globals.Mandate != null)
@@ -490,7 +490,7 @@ namespace CALLAREL.Library.Controls
             set
             {
                 base.DataSource = value;
-                if (this.DataSource.GetType() == typeof(ArrayList))
+                if (this.DataSource != null && this.DataSource.GetType() == typeof(ArrayList))
                 {
                     base.ValueMember = "Key";
                     base.DisplayMember = Globals.Mandate.Language;
