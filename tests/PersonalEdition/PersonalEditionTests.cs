@@ -435,7 +435,7 @@ namespace CALLAREL.Tests.PersonalEdition
         }
 
         [Fact]
-        public void TheDemoMandatesScreenShowsItsButtonsInsideTheWindowAndApplySavesATypedAddressLine()
+        public void TheDemoMandatesScreenShowsItsButtonsInsideTheWindowAndKeepsItsFieldsReadOnly()
         {
             this.start.Settings(Mandates);
             this.StartBehindTheCheck(shell =>
@@ -446,13 +446,9 @@ namespace CALLAREL.Tests.PersonalEdition
                 SalaryShell.PumpUntil(() => screen.Visible);
                 Assert.All(new[] { "btnActivateMandate", "btnApply", "btnCancel" }, b => Assert.True(screen.Controls.Find(b, true)[0].Visible, b));
                 Assert.Empty(HostTests.ButtonsOutside(shell));
-                // A second address line typed into the shipped demo mandate, applied by a click.
-                screen.Controls.Find("tbxAddressLine2", true)[0].Focus();
-                HostTests.Press("Postfach 12");
-                HostTests.ClickInside((Button)screen.Controls.Find("btnApply", true)[0]);
-                MandatesDataSet mandates = new MandatesDataSet(SqlServerConnection.SetDatabase(TestServer.Writer, Mandates), "000");
-                mandates.FillMandates();
-                Assert.Equal("Postfach 12", mandates.Mandates.FindByMandateID("0999").AddressLine2);
+                // The shipped demo mandate's fields take no typing, and it can still be activated.
+                Assert.False(screen.Controls.Find("tbxAddressLine2", true)[0].Enabled);
+                Assert.True(screen.Controls.Find("btnActivateMandate", true)[0].Enabled);
             }, ChooseTheDemoMandate);
         }
 

@@ -517,9 +517,11 @@ namespace CALLAREL.Library.Mandate.GUI
                     if (lControl != this.cmbCurrency && lControl != this.btnApply && lControl != this.btnCancel)
                     {
                         lControl.Enabled = false;
-                        lControl.Enabled = true;
                     }
                 }
+
+                // The demo mandate's fields are read-only, but it can still be activated.
+                btnActivateMandate.Enabled = true;
             }
             else if (Globals.ApplicationType != ApplicationType.MANDANTENCENTER)
             {
@@ -544,7 +546,6 @@ namespace CALLAREL.Library.Mandate.GUI
                         if (lControl != this.cmbCurrency && lControl != this.btnApply && lControl != this.btnCancel)
                         {
                             lControl.Enabled = false;
-                            lControl.Enabled = true;
                         }
                     }
                 }
@@ -707,7 +708,8 @@ namespace CALLAREL.Library.Mandate.GUI
                     }
                     catch
                     {
-                        lError = false;
+                        tbxFirstPeriod.BackColor = colorWrong;
+                        lError = true;
                     }
 
                 }
@@ -780,7 +782,10 @@ namespace CALLAREL.Library.Mandate.GUI
 		{
             // Resets the active mandate's write right to what the user actually holds, undoing the
             // grant made in the constructor.
-            Globals.Mandate.SetWriteRight(boMandateLogic.CheckWriteRightOnCurrentMandate());
+            if (Globals.Mandate != null)
+            {
+                Globals.Mandate.SetWriteRight(boMandateLogic.CheckWriteRightOnCurrentMandate());
+            }
             if (Globals.ApplicationType == ApplicationType.MANDANTENCENTER && lInWizard)
             {
                 Globals.ShellWindow.Hide();
