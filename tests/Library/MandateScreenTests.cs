@@ -144,6 +144,10 @@ namespace CALLAREL.Tests.Library
             var listed = browser.dgridDataGridView.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>()
                 .Where(r => !r.IsAddRow).Select(r => r.Cells["Name"].Value).ToList();
             Assert.Equal(new object[] { "Muster AG" }, listed);
+            // A new mandate does not take the ID of the one left out of the list.
+            screen.MandateLogic.AddNew();
+            Assert.Equal("0002", screen.MandateLogic.LastAddedMandate);
+            screen.MandateLogic.DiscardChanges();
 
             // Passing through the fields changes nothing, so the screen can be left without asking.
             fixture.Shell.Activate();

@@ -571,13 +571,12 @@ namespace CALLAREL.Library.Mandate.Logic
             this.lCanWriteSelectedMandate = true;
             this.lCanReadSelectedMandate = true;
 
-            // Takes the smallest free four-digit ID, starting at "0001". Only IDs listed in
-            // dtMandatesPeriod count, so a mandate that was skipped during loading could have its
-            // ID handed out again.
+            // Takes the smallest free four-digit ID, starting at "0001". Every mandate stored in
+            // the database counts, including ones that were skipped during loading.
             int i = 1;
             string newMandateID = i.ToString("0000");
 
-            DataView existDataView = new DataView(dtMandatesPeriod);
+            DataView existDataView = new DataView(Mandates);
             existDataView.RowFilter = dsMandates.Mandates.MandateIDColumn.ColumnName + "='" + newMandateID + "'";
 
             while (existDataView.Count != 0) //existingrecord found!
@@ -663,11 +662,11 @@ namespace CALLAREL.Library.Mandate.Logic
         {
             bool lReturnValue = false;
 
-            // The mandate being edited may keep its own ID. Any other ID already present in the
-            // list counts as a conflict, and the method returns true.
+            // The mandate being edited may keep its own ID. Any other ID already stored counts as a
+            // conflict, and the method returns true.
             if (pMandateID != this.strCurrentMandate) //if you are modifiying one that you are editing, just let it go.
             {
-                DataView lDataView = new DataView(dtMandatesPeriod);
+                DataView lDataView = new DataView(Mandates);
                 lDataView.Sort = dsMandates.Mandates.MandateIDColumn.ColumnName;
                 if (lDataView.Find(pMandateID) != -1)
                 {
@@ -698,7 +697,7 @@ namespace CALLAREL.Library.Mandate.Logic
                 int i = 1;
 
                 string newMandateID = i.ToString("0000");
-                DataView existDataView = new DataView(dtMandatesPeriod);
+                DataView existDataView = new DataView(Mandates);
                 newRow.MandateID = newMandateID;
                 existDataView.RowFilter = dsMandates.Mandates.MandateIDColumn.ColumnName + "='" + newRow.MandateID + "'";
 
@@ -1036,9 +1035,9 @@ namespace CALLAREL.Library.Mandate.Logic
         /// <param name="pUserID"></param>
         public void RemoveAuthorizedUser(String pUserID, String pMandateID)
         {
-            // This looks up the "AccessPE" right rule, while rights are granted elsewhere under
-            // "Salary". When no matching row exists the lookup returns null and Delete throws.
-            dsMandates.UserRights.FindByUserIDMandateIDRightRule(pUserID, pMandateID, "AccessPE").Delete();
+            // This looks up the "Salary" right rule, under which rights are granted elsewhere.
+            // When no matching row exists the lookup returns null and Delete throws.
+            dsMandates.UserRights.FindByUserIDMandateIDRightRule(pUserID, pMandateID, "Salary").Delete();
         }
 
         /// <summary>
