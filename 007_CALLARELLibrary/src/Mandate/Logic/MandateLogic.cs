@@ -457,11 +457,12 @@ namespace CALLAREL.Library.Mandate.Logic
             s[0] = oRow.FirstName;
             s[1] = oRow.LastName;
             int iLoc = this.dvUsers.Find(s);
+            DataRow oFoundRow = iLoc == -1 ? null : this.dvUsers[iLoc].Row;
             this.dvUsers.Sort = strOriginalSort;
 
             // A match is a duplicate only when it is a different row. Finding the edited row
             // itself means its own name was hit, not a clash.
-            return (iLoc == -1 || ReferenceEquals(oRow, this.dvUsers[iLoc].Row)) ? false : true;
+            return (iLoc == -1 || ReferenceEquals(oRow, oFoundRow)) ? false : true;
         }
 
         public ArrayList ValidateRecord(int pBindingPosition)
