@@ -39,7 +39,7 @@ namespace CALLAREL.Library.Potpourri
                 tbxSQLPassword.Text = Globals.Config.Password;
             }
             catch
-            { }
+            { throw; }
             btnDeleteDatabase.Click += new EventHandler(btnDeleteDatabase_Click);
         }
 
