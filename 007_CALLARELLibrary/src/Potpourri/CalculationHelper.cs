@@ -96,6 +96,7 @@ namespace CALLAREL.Library.Potpourri
         public static bool CheckSVNumber(string pSVnumber)
         {
 
+            pSVnumber = pSVnumber.Replace(".", string.Empty);
             if (pSVnumber.Length < 13) return false;
 
             int[] arrMultiplicators = new int[] { 1, 3 };
@@ -150,8 +151,8 @@ namespace CALLAREL.Library.Potpourri
                 string FileString = SetPostAccountForDigital(pAccount);
              
                 // check only for digital format
-                string Account = pAccount.Substring(0, FileString.Length - 1).Trim();
-                int checkSum = int.Parse(pAccount.Substring(pAccount.Length - 1, 1));
+                string Account = FileString.Substring(0, FileString.Length - 1).Trim();
+                int checkSum = int.Parse(FileString.Substring(FileString.Length - 1, 1));
 
                 char CheckChar;
                  int startCheckNumber = 0;
