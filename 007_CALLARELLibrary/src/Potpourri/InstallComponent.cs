@@ -198,7 +198,10 @@ namespace CALLAREL.Library.Potpourri
                             Application.DoEvents();
                             try
                             {
-                                File.Delete(this.strInstallSource);
+                                if (Path.GetDirectoryName(this.strInstallSource) == s)
+                                {
+                                    File.Delete(this.strInstallSource);
+                                }
                             }
                             catch
                             {
@@ -212,7 +215,7 @@ namespace CALLAREL.Library.Potpourri
                 }
             }
 
-            return true;
+            return this.cbxDoNotInstall.Checked || this.lInstalled;
         }
     }
 }
