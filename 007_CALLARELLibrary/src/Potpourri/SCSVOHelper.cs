@@ -346,6 +346,10 @@ namespace CALLAREL.Library.Potpourri
             {
                 throw new Exception("Could not read/sync cost centres SCSVO", ex);
             }
+            finally
+            {
+                conVO.Close();
+            }
 
             // CCPERS and CCNone are never deleted, even when they have no counterpart in the
             // finance data.
