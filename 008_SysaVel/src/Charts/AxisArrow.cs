@@ -64,9 +64,8 @@ namespace SysaVel.Charts
 			get { return length; }
 			set 
 			{
-				// This test reads the stored length, not the incoming value, so a negative value
-				// passes when the current length is not negative.
-				if(length < 0)
+				// This test reads the incoming value, so a negative value is rejected.
+				if(value < 0)
 					throw ExceptionBuilder.ArgumentNegative("Length");
 
 			    length = value;
