@@ -166,10 +166,9 @@ namespace SysaVel.Charts
 			foreach (DictionaryEntry entry in argumentsHashtable)
 			{
 				ArrayList axisSeries = (ArrayList)entry.Value;
-				// The map is built from all series in the batch, not from the current axis group,
-				// so each group's pass lays out every series again.
-				ArgumentValuesMap map = CreateArgumentValuesMap(series);
-				foreach (Series seria in series)
+				// The map is built from the series of the current axis group only.
+				ArgumentValuesMap map = CreateArgumentValuesMap((Series[])axisSeries.ToArray(typeof(Series)));
+				foreach (Series seria in axisSeries)
 					area.PaintContext.AddSeries(seria);
 				CreateElements(map, area);
 			}
@@ -223,7 +222,7 @@ namespace SysaVel.Charts
 					roundRect.Size = area.Size;
 					// The corner radius is a sixth of the bar thickness, the side across the value
 					// axis; a 30-pixel-wide vertical bar gets radius 5.
-					if (Series.ValueAxis.Direction == AxisDirection.Y)
+					if (Series.ValueAxis == null || Series.ValueAxis.Direction == AxisDirection.Y)
 						roundRect.Radius = area.Size.Width / 6;
 					else
 						roundRect.Radius = area.Size.Height / 6;
@@ -232,11 +231,10 @@ namespace SysaVel.Charts
 				case ViewType.Bar3D:
 					element = new PseudoBar(area, GetPaletteColor(index), 20, 20);
 					break;
-				// With no value axis no element is created here, and the Fill assignment below
-				// then needs an element to exist.
+				// With no value axis the cylinder is drawn upright, as the Fill assignment below
+				// needs an element to exist.
 				case ViewType.Cylinder:
-					if (Series.ValueAxis != null)
-						element = new PseudoCylinder(area, GetPaletteColor(index), Series.ValueAxis.Direction == AxisDirection.Y);
+					element = new PseudoCylinder(area, GetPaletteColor(index), Series.ValueAxis == null || Series.ValueAxis.Direction == AxisDirection.Y);
 					break;
 				case ViewType.Brick:
 					element = CreateBrick(area, value);
@@ -308,7 +306,7 @@ namespace SysaVel.Charts
 			Brick brick = new Brick();
 			brick.Center = area.Center;
 			brick.Size = area.Size;
-			if (this.Series.ValueAxis.Direction == AxisDirection.Y)
+			if (this.Series.ValueAxis == null || this.Series.ValueAxis.Direction == AxisDirection.Y)
 			{				
 				brick.EffectOffset = (int)Math.Min(area.Size.Width / 7, area.Size.Height);
 				brick.DrawRight = true;
