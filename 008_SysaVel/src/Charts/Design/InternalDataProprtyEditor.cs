@@ -40,7 +40,8 @@ namespace SysaVel.Charts.Design
 				return string.Empty;
             if (selectedItem == DesignSeries.ExpressionString)
             {
-                using (ExpressionEditorForm ex = new ExpressionEditorForm(new InternalExpressionDataService(series.GetDataSource(), series.DataMember)))
+                // Without a series the expression editor opens with no data source fields.
+                using (ExpressionEditorForm ex = new ExpressionEditorForm(series == null ? new InternalExpressionDataService(null, null) : new InternalExpressionDataService(series.GetDataSource(), series.DataMember)))
                 {
                     if(ex.ShowDialog() == DialogResult.OK)
                         return ex.Expression;
