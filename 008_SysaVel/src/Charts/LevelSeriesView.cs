@@ -260,7 +260,7 @@ namespace SysaVel.Charts
 			// Smooth and StartValue are not copied, so a clone gets their defaults.
 			LevelSeriesView view = new LevelSeriesView();
 			view.Stroke = Stroke;
-			view.Fill = StoredFill;
+			((BarSeriesViewBase)view).Fill = StoredFill;
 			view.AreaWidth = AreaWidth;
 			view.AciveLayer = (LevelProperties)((ICloneable)AciveLayer).Clone();
 			view.InaciveLayer = (LevelProperties)((ICloneable)InaciveLayer).Clone();
