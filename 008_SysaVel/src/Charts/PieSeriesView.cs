@@ -184,7 +184,10 @@ namespace SysaVel.Charts
 		/// </summary>
 		public override void PaintLegendBadge(GraphicStream graphicStream, VectorRectangle area)
 		{
+			PieSeriesView view = (PieSeriesView)Series.View;
+			Hashtable storedSectors = (Hashtable)view.seriesValueElements.Clone();
 			SysaVel.Instrumentation.Model.Element[] elements = GetElementsBySeries(Series, area);
+			view.seriesValueElements = storedSectors;
 
 			PaintArguments arguments = new PaintArguments(graphicStream, area);
 
@@ -290,7 +293,7 @@ namespace SysaVel.Charts
 
 				double value = seriesValue.Value;
 							
-				double sweepAngle = value / overall * 360.0;
+				double sweepAngle = overall > 0 ? value / overall * 360.0 : 0;
 				
 				RingSector sector = GetRingSector(center, radius, currentStart, sweepAngle, seriesValue);
 				
