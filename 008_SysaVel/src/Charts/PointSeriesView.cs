@@ -75,7 +75,7 @@ namespace SysaVel.Charts
         protected override void CreateElementsForSeries(Series series)
         {
             // Largest radius among the point values; it stays 0 when the series has no point
-            // values, and then the scale coefficient below divides by zero.
+            // values, and then the scale coefficient below is 0.
             double maxRadius = 0;
 
             for (int i = 0; i < series.Values.Count; i++)
@@ -267,6 +267,10 @@ namespace SysaVel.Charts
         private double GetCoefficient(double maxR)
         {
             double k = 0;
+            if (maxR == 0)
+            {
+                return k;
+            }
             switch (this.MaxRadius.Kind)
             {
                 case SmartValueKind.Constant:
