@@ -79,7 +79,7 @@ namespace SysaVel.Charts {
 		protected Color GetModifiedColor(Color color, double k) {
 			// Each RGB channel is scaled by k and truncated. For example, R 200 with k 0.5 gives
 			// 100.
-			return Color.FromArgb(Color.A, (int)(color.R * k), (int)(color.G * k), (int)(color.B * k));
+			return Color.FromArgb(color.A, (int)(color.R * k), (int)(color.G * k), (int)(color.B * k));
 		}
 		/// <summary>
 		/// Gets modified stroke based on the specified stroke and the specified 
