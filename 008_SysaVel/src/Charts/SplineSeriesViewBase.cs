@@ -68,7 +68,7 @@ namespace SysaVel.Charts
 				val = new Vector(x, value.Value);
 				spiralPoints[i] = val;
 			}
-			// Counts points that have exactly one later exact duplicate in X and Y. Unless at
+			// Counts points that have no later exact duplicate in X and Y (distinct points). Unless at
 			// least three such points exist, the base bounds are used rather than the spline.
 			int countNotEquals = 0;
             for (int ii=0;ii<spiralPoints.Length;ii++)
@@ -79,7 +79,7 @@ namespace SysaVel.Charts
                     if (spiralPoints[ii].X == spiralPoints[j].X && spiralPoints[ii].Y == spiralPoints[j].Y)
                         countEquals++;
                 }
-                if (countEquals == 1) 
+                if (countEquals == 0) 
                     countNotEquals++;
             }
 
@@ -89,6 +89,10 @@ namespace SysaVel.Charts
             // The min and max of the interpolated curve become the value bounds, so a peak between
             // points stays inside the chart area.
             var interpolation = new CubicSplineInterpolation(spiralPoints);
+            // X not strictly rising leaves the spline uncomputed (minimum above maximum); the base
+            // bounds serve then.
+            if (interpolation.MinValue > interpolation.MaxValue)
+                return base.GetBounds(series, axisType, allSeries);
 		    return new Bounds(interpolation.MinValue, interpolation.MaxValue);
 		}
 
