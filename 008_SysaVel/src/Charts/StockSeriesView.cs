@@ -241,11 +241,11 @@ namespace SysaVel.Charts
 		public override SeriesView Clone() 
 		{
 			StockSeriesView clone = new StockSeriesView();
-			// Copies the stored fill and stroke, and ViewMode is not copied, so the clone starts
-			// in Both mode.
+			// Copies the stored fill and stroke, and the ViewMode.
 			clone.Fill = StoredFill;
 			clone.Stroke = StoredStroke;
 			clone.Width = Width;
+			clone.ViewMode = ViewMode;
 			clone.ReductionValue = ReductionValue;
 			// Reading the property here copies the series stroke into the clone when no reduction
 			// stroke was set, making it explicit there.
