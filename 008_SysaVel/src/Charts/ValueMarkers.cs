@@ -111,10 +111,10 @@ namespace SysaVel.Charts
 			{
 				if (shift != value)
 				{
-					// Shift is applied inside Calculate, yet this setter only invalidates, so the
-					// cached points keep the previous shift until something else triggers a
-					// recalculation.
+					// Shift is applied inside Calculate, so the cached points are rebuilt before
+					// repainting.
 					shift = value;
+					Recalculate();
 					Invalidate();
 				}
 			}
@@ -138,6 +138,7 @@ namespace SysaVel.Charts
 				if (position != value)
 				{
 					position = value;
+					Recalculate();
 					Invalidate();
 				}
 			}
