@@ -111,7 +111,10 @@ namespace SysaVel.Charts.Windows.Forms
         /// <param name="value">Value of newly added item.</param>
         protected override void OnInsertComplete(int index, object value)
         {
-            // Inserting does not raise CollectionChanged; only removal below does.
+            // Inserting raises CollectionChanged, as removal below does.
+            if (collectionChangedEventHandler != null)
+                collectionChangedEventHandler(this, EventArgs.Empty);
+
             base.OnInsertComplete(index, value);
         }
 
