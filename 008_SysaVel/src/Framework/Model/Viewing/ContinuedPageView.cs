@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Xml.Serialization;
@@ -92,17 +93,18 @@ namespace SysaVel.Framework.Model.Viewing
 
 		public override Vector ToElement(IElement element, Vector point)
 		{
-			// The screen point is unscaled first. Element transforms then apply from the innermost
-			// element outwards, which reverses the order used in ToView.
-			Vector p = ScaleFromScreen(point);
+			// The page offset is removed and the point is unscaled first. Element transforms then
+			// apply from the outermost element inwards, which reverses the order used in ToView.
+			Vector p = point;
 			IElement cur = element;
 			IElement tmp = element;
+			Stack chain = new Stack();
 			while (cur != null)
 			{
 				ITransformElement tr = cur as ITransformElement;
 				if (tr != null)
 				{
-					p = tr.TransformToElement(p);
+					chain.Push(tr);
 				}
 				// tmp ends at the root of the parent chain. Only a root that belongs to
 				// Document.Pages is accepted.
@@ -115,9 +117,13 @@ namespace SysaVel.Framework.Model.Viewing
 			{
 				throw ModelExceptionBuilder.UnknownElement();
 			}
-			// The page offset is converted back to document units so that both terms use the same
-			// units.
-			return p + ScaleFromScreen(GetPageLocation(page));
+			// The page offset is in screen units, so it is removed before unscaling.
+			p = ScaleFromScreen(p - GetPageLocation(page));
+			while (chain.Count > 0)
+			{
+				p = ((ITransformElement)chain.Pop()).TransformToElement(p);
+			}
+			return p;
 		}
 
 		public override VectorRectangle GetElementBounds(IElement element)
@@ -343,9 +349,9 @@ namespace SysaVel.Framework.Model.Viewing
 							gridService.Paint(args.Stream, new VectorRectangle(0, 0, br.Width, br.Height), DocumentDPI / ScreenDPI, Zoom.Scale);
 						}
 							
-						// The clip is shifted into the page's coordinates, but it is not scaled.
+						// The clip is shifted into the page's coordinates and converted to document units.
 						page.Paint(new PaintArguments(args.Stream,
-							new VectorRectangle(args.ClipRectangle.Location - rgn.Location, args.ClipRectangle.Size)));
+							new VectorRectangle(ScaleFromScreen(args.ClipRectangle.Location - rgn.Location), ScaleFromScreen(args.ClipRectangle.Size))));
 						// The page group is closed before the highlight is drawn, so the highlight
 						// does not inherit the page translation. ToView already includes the page
 						// offset.
