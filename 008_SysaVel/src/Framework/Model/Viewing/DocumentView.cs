@@ -11,9 +11,18 @@ namespace SysaVel.Framework.Model.Viewing
 	{
 		private IDocument document;
 		/// <summary>
-		/// Keyed by the element's top Y in view coordinates; two hits at the same Y make Add throw.
+		/// Keyed by the element's top Y in view coordinates; hits at the same Y keep their insertion order.
 		/// </summary>
-		SortedList currentPageElements = new SortedList();
+		SortedList currentPageElements = new SortedList(new TopComparer());
+
+		private class TopComparer : IComparer
+		{
+			public int Compare(object x, object y)
+			{
+				int result = Comparer.Default.Compare(x, y);
+				return result != 0 ? result : -1;
+			}
+		}
 		/// <summary>
 		/// -1 means no search has run; FindNext requires FindFirst first.
 		/// </summary>
