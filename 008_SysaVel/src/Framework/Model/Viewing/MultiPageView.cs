@@ -171,6 +171,8 @@
               {
                   // On first read, or while the focused page lies outside the shown group, the
                   // page nearest point (0,0) in screen space is taken.
+                  if (FirstVisiblePage == -1)
+                      return -1;
                   if (FirstVisiblePage != -1 && pageNumber == -1)
                       pageNumber = GetPageAt(new Vector(0, 0));
                   else if (pageNumber >= FirstVisiblePage && pageNumber < FirstVisiblePage + VerticalPageCount * HorizontalPageCount)
@@ -211,9 +213,9 @@
                       if (value == -1 && Document.Pages.Count != 0)
                           throw ExceptionBuilder.InvalidArgumentTogetherPropertyState("value", "Document.Pages.Count");
 
-                      // value / (grid size) is a group index while FirstVisiblePage is a page
-                      // index, so they are equal only for group 0 or 1 with a 1 x 1 grid.
-                      if (value / (HorizontalPageCount * VerticalPageCount) != FirstVisiblePage)
+                      // value / (grid size) is the group index of the page, compared with the
+                      // shown group.
+                      if (value / (HorizontalPageCount * VerticalPageCount) != GroupNumber)
                           FirstVisiblePage = value;
                       pageNumber = value;
                       // GetPageBounds requires the page to be in the shown group, so the group has
@@ -308,9 +310,8 @@
               int result = FirstVisiblePage;
               VectorRectangle bounds = GetPageBounds(result);
               double dist = bounds.GetDistance(p);
-              // The loop runs over the full grid, and GetPageBounds throws for indices past the
-              // last page, so a partial last group fails here.
-              for (int i = FirstVisiblePage + 1; i < FirstVisiblePage + HorizontalPageCount * VerticalPageCount; i++)
+              // The loop runs over the grid, stopping at the last page of the document.
+              for (int i = FirstVisiblePage + 1; i < FirstVisiblePage + HorizontalPageCount * VerticalPageCount && i < Document.Pages.Count; i++)
               {
                   VectorRectangle r = GetPageBounds(i);
                   double d = r.GetDistance(p);
@@ -443,9 +444,9 @@
                                       new SimpleStroke(LineStyle.Solid, Color.Black, ScaleFromScreen(1.0 * DocumentDPI / ScreenDPI)),
                                       new VectorRectangle(0, 0, page.PageSize.Width, page.PageSize.Height)
                                   );
-                                  // The page clip is given as a size at the page origin, using the
-                                  // visible part's size only.
-                                  page.Paint(new PaintArguments(args.Stream, new VectorRectangle(new Vector(), visibleBounds.Size)));
+                                  // The page clip is the visible part in page document units.
+                                  page.Paint(new PaintArguments(args.Stream, args.ClipRectangle == VectorRectangle.Empty ? VectorRectangle.Empty :
+                                      new VectorRectangle(ScaleFromScreen(visibleBounds.Location - pageBounds.Location), ScaleFromScreen(visibleBounds.Size))));
                                   args.Stream.EndGroup();
                               }
                           }
