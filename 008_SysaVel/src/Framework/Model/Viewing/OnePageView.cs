@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using SysaVel.Framework.Drawing;
 using System.Drawing.Drawing2D;
 using SysaVel.Framework.Model.Design;
@@ -115,19 +116,21 @@ namespace SysaVel.Framework.Model.Viewing
 		/// </summary>
 		public override Vector ToElement(IElement element, Vector point)
 		{
-			Vector result = ScaleFromScreen(point);
+			Vector result = ScaleFromScreen(point - Origin);
 			IElement el = element;
 			IElement prevEl = element;
+			ArrayList transforms = new ArrayList();
 			while (el != null)
 			{
 				if (el is ITransformElement)
-					result = (el as ITransformElement).TransformToElement(result);
+					transforms.Insert(0, el);
 				prevEl = el;
 				el = el.Parent;
 			}
 			if (PageNumber == -1 || !ReferenceEquals(prevEl as IPage, Document.Pages[PageNumber]))
 				throw ModelExceptionBuilder.UnknownElement();
-			result -= ScaleFromScreen(Origin);
+			foreach (ITransformElement t in transforms)
+				result = t.TransformToElement(result);
 			return result;
 		}
 		/// <summary>
@@ -202,6 +205,8 @@ namespace SysaVel.Framework.Model.Viewing
 		{
 			// Removes Origin, then divides by the zoom scale to get page coordinates. This needs a
 			// current page.
+			if (PageNumber == -1)
+				return null;
 			return (Document.Pages[PageNumber] as IPage).GetElementAt((point - Origin) / Zoom.Scale);
 		}
 		public override void Paint(PaintArguments args)
@@ -220,7 +225,8 @@ namespace SysaVel.Framework.Model.Viewing
 				// The grid is painted before the page content, so elements cover it.
 				if (gridService != null)
 					gridService.Paint(args.Stream, new VectorRectangle(new Vector(0, 0), VisibleAreaSize), (double)DocumentDPI / (double)ScreenDPI, Zoom.Scale);
-				(Document.Pages[PageNumber] as IPage).Paint(new PaintArguments(args.Stream, new VectorRectangle(args.ClipRectangle.Location - Origin, args.ClipRectangle.Size)));
+				if (PageNumber != -1)
+					(Document.Pages[PageNumber] as IPage).Paint(new PaintArguments(args.Stream, new VectorRectangle(ScaleFromScreen(args.ClipRectangle.Location - Origin), ScaleFromScreen(args.ClipRectangle.Size))));
 				args.Stream.EndGroup();
 				// The frame is drawn in its own group after EndGroup, so the page's translate
 				// transform is not applied on top of the ToView positions.
