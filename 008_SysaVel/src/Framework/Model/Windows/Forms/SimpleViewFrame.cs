@@ -370,11 +370,15 @@ namespace SysaVel.Framework.Model.Windows.Forms
 		{
 			switch (keyData)
 			{
-				// Up and Down are marked as input keys so they reach OnKeyDown instead of moving
+				// The arrow keys are marked as input keys so they reach OnKeyDown instead of moving
 				// focus.
 				case Keys.Up:
 					return true;
 				case Keys.Down:
+					return true;
+				case Keys.Left:
+					return true;
+				case Keys.Right:
 					return true;
 				default:
 					return base.IsInputKey(keyData);
