@@ -86,7 +86,7 @@ namespace SysaVel.Framework.Model
 			{
 				int index = (int)list.GetKey(i);
 				// Moving the element above down one slot lifts the selected one up by one.
-				if (index + 1 < composite.Elements.Count)
+				if (index + 1 < composite.Elements.Count && !list.ContainsValue(composite.Elements[index + 1]))
 					ChangeIndex(composite, index + 1, index, undoStack);
 			}
 			undoStack.Commit();
@@ -107,7 +107,7 @@ namespace SysaVel.Framework.Model
 			{
 				int index = (int)list.GetKey(i);
 				// Moving the element below up one slot pushes the selected one back by one.
-				if (index > 0)
+				if (index > 0 && !list.ContainsValue(composite.Elements[index - 1]))
 					ChangeIndex(composite, index - 1, index, undoStack);
 			}
 			undoStack.Commit();
