@@ -104,7 +104,7 @@ namespace SysaVel.Instrumentation.Model
 			}
 		}
 
-		private Margins margins = new Margins(10);
+		private Margins margins = new Margins(0);
 		/// <summary>
 		/// Gets or sets the margins.
 		/// </summary>
