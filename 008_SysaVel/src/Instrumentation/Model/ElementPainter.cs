@@ -860,8 +860,8 @@ namespace SysaVel.Instrumentation.Model
 
 			private void DrawDivisions(GraphicStream stream)
 			{
-				// Divisions of zero makes k and the spacing infinite or NaN, so only the first
-				// mark is reliable.
+				// Divisions of zero makes k and the spacing infinite; the only mark then drawn, the
+				// first, sits at the start point.
 				double k = 1 / (double)Divisions;
 				Vector diff = this.StartPoint - this.EndPoint;
 				double length = diff.Length / (double)Divisions;
@@ -871,7 +871,7 @@ namespace SysaVel.Instrumentation.Model
 				{
 					double curK = k * i;
 					Vector delta = new Vector(0, Width / 2);
-					Vector curPoint = new Vector(this.StartPoint.X + length * i, this.StartPoint.Y);
+					Vector curPoint = new Vector(this.StartPoint.X + ((i == 0) ? 0 : length * i), this.StartPoint.Y);
 					stream.DrawLine(DivisionsStroke, curPoint - delta, curPoint + delta);
 					// Stops after the first mark at or past the level, so at most one mark lies
 					// beyond the fill, and that one is clipped.
