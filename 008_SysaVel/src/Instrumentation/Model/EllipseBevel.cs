@@ -36,7 +36,7 @@ namespace SysaVel.Instrumentation.Model
 		/// <summary>
 		/// The Margins object containing indents of the borders.
 		/// </summary>
-		private Margins margins = new Margins(10);
+		private Margins margins = new Margins(0);
 		/// <summary>
 		/// The Fill object that is used for bevel painting.
 		/// </summary>
