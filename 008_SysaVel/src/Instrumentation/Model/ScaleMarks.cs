@@ -230,7 +230,7 @@ namespace SysaVel.Instrumentation.Model
                 return;
             Vector point = scale.ValueToPoint(value, distance);
             VectorRectangle rec = new VectorRectangle(point - size / 2, size);
-            Fill filltouse = Fill;
+            Fill filltouse = fill;
             if (filltouse == null)
             {
                 filltouse = Fill;
