@@ -68,7 +68,9 @@ namespace SysaVel.Instrumentation.Windows.Forms.Design
 
 			if (showExpressionPropertyGrid)
 			{
+				this.panel7.Controls.Remove(this.expressionsPropertyGrid);
 				this.expressionsPropertyGrid = new DesignerPropertyGrid();
+				this.expressionsPropertyGrid.PropertyValueChanged += new PropertyValueChangedEventHandler(expressionsPropertyGrid_PropertyValueChanged);
 				this.panel7.SuspendLayout();
 				this.panel7.BackColor = System.Drawing.SystemColors.Control;
 				this.panel7.Controls.Add(this.expressionsPropertyGrid);
@@ -263,11 +265,15 @@ namespace SysaVel.Instrumentation.Windows.Forms.Design
 				Selection != null &&
 				actionList1.SelectionContext.Selection.Items != null)
 			{
-				if (actionList1.SelectionContext.Selection.Items[0] is TextBox)
+				if (actionList1.SelectionContext.Selection.Items.Length > 0 && actionList1.SelectionContext.Selection.Items[0] is TextBox)
 				{
 					TextBox ts = (TextBox)actionList1.SelectionContext.Selection.Items[0];
 					if (String.IsNullOrEmpty(fontSizeToolStripComboBox.Text))
 						fontSizeToolStripComboBox.Text = ts.Appearance.FontSize.ToString();
+
+					double parsedFontSize;
+					if (!double.TryParse(fontSizeToolStripComboBox.Text, out parsedFontSize))
+						return;
 
 					if (ts.Appearance.FontSize != Convert.ToDouble(fontSizeToolStripComboBox.Text))
 					{
@@ -298,7 +304,7 @@ namespace SysaVel.Instrumentation.Windows.Forms.Design
 		{
 			// Only a name already in the list is applied; typed text that matches no item is
 			// ignored.
-			if (actionList1.SelectionContext != null && actionList1.SelectionContext.Selection != null && actionList1.SelectionContext.Selection.Items != null && actionList1.SelectionContext.Selection.Items[0] is TextBox && fontNameToolStripComboBox.Items.Contains(fontNameToolStripComboBox.Text))
+			if (actionList1.SelectionContext != null && actionList1.SelectionContext.Selection != null && actionList1.SelectionContext.Selection.Items != null && actionList1.SelectionContext.Selection.Items.Length > 0 && actionList1.SelectionContext.Selection.Items[0] is TextBox && fontNameToolStripComboBox.Items.Contains(fontNameToolStripComboBox.Text))
 			{
 				TextBox ts = (TextBox) actionList1.SelectionContext.Selection.Items[0];
 				// Empty text is restored from the element, so the font name cannot be cleared.
