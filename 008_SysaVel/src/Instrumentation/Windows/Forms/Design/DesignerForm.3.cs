@@ -682,7 +682,7 @@ namespace SysaVel.Instrumentation.Windows.Forms.Design
 				it.Click +=new EventHandler(item_Click);
 				it.Image = GetImageByToolBoxElementType(type.Type);
 				it.Text = GetLocalizeElementName(type.Type.Name);
-				((ToolStripMenuItem)hash[type.CategoryName]).DropDownItems.Add(it);
+				((ToolStripMenuItem)hash[type.CategoryName == null ? String.Empty : type.CategoryName]).DropDownItems.Add(it);
 			}
 		}
 
