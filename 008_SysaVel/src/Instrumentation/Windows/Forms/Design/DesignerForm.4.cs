@@ -76,7 +76,7 @@ namespace SysaVel.Instrumentation.Windows.Forms.Design
 		private void NewWithWizardAndMerge()
 		{
 			string path = TemplatePath;
-			if (path.Length > 0)
+			if (path.Length > 0 && WizardType != null)
 			{
                 object obj = Activator.CreateInstance(WizardType);
                 IWizard wizard = obj as IWizard;
