@@ -85,9 +85,9 @@ namespace SysaVel.Instrumentation.Windows.Forms.Design
                 return measureUnitService;
 
             // The request is passed on to the object assigned to ExpressionData rather than
-            // answered here, so ExpressionData must be set before this type is requested.
+            // answered here; with none assigned there is no such service.
             if (service == typeof(IExpressionDataService))
-                return expressionDataService.GetService(service);
+                return expressionDataService == null ? null : expressionDataService.GetService(service);
 
             return base.GetService(service);
         }
