@@ -136,7 +136,13 @@ namespace SysaVel.Reporting.Components
 		/// <param name="e">Exception.</param>
 		public void ShowError( System.Exception e )
 		{
-            // Errors are shown only while the progress form is open.
+            // Errors are shown only while the progress form is open, on the form's own thread.
+            RenderProgressForm form = progressForm;
+            if (form != null && form.InvokeRequired)
+            {
+                form.Invoke(new ShowErrorInvoker(this.ShowError), new object[] { e });
+                return;
+            }
             if (progressForm != null)
 			{
                 if (e is ScriptException && progressForm != null)
@@ -239,6 +245,8 @@ namespace SysaVel.Reporting.Components
 		#region Event handling
 
 		private delegate void ShowProgressInvoker( string state, string subState );
+
+		private delegate void ShowErrorInvoker( System.Exception e );
 
 		private void CancelPrepare( object sender, EventArgs e )
 		{
