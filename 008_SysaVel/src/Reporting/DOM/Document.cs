@@ -559,7 +559,8 @@ namespace SysaVel.Reporting.DOM
             DoublePass = doc.DoublePass;
             CommonScript = doc.CommonScript;
             IsTemplate = doc.IsTemplate;
-            MetricUnit = doc.MetricUnit;
+            CompilerVersion = doc.CompilerVersion;
+            InvalidRenderLength = doc.InvalidRenderLength;
             // This runs after ScriptLanguage. A non-empty provider therefore leaves the language
             // as Custom, whatever the source's language was.
             CustomLanguageProvider = doc.CustomLanguageProvider;
