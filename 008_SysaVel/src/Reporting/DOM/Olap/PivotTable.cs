@@ -655,7 +655,7 @@ namespace SysaVel.Reporting.DOM.Olap
                     using (Font f = cellFont.GetFont())
                     {
                         SizeF size = g.MeasureString(cellInfo.Text, f);
-                        spans[cellInfosIndex] = GetSpan(table, table.HeaderColumnCount + j, size.Width);
+                        spans[cellInfosIndex] = GetSpan(table, j, size.Width);
                     }
                     cellInfos[cellInfosIndex++] = cellInfo;
                 }
@@ -669,7 +669,7 @@ namespace SysaVel.Reporting.DOM.Olap
                     if (col + table.HeaderColumnCount < table.ColumnCount)
                         table[ShowTableCaption ? 1 : 0, table.HeaderColumnCount + col] =
                             new CellInfo(cellInfo.Text, cellInfo.Style, 1, span);
-                    for (int k = 1; k < span; k++)
+                    for (int k = 1; k < span && table.HeaderColumnCount + col + k < table.ColumnCount; k++)
                         table[ShowTableCaption ? 1 : 0, table.HeaderColumnCount + col + k] =
                             new CellInfo(cellInfo.Text, cellInfo.Style, -1, -(span - k));
                     col += spans[i];
