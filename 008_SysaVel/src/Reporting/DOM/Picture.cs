@@ -120,7 +120,7 @@ namespace SysaVel.Reporting.DOM
 		/// </summary>
 		public Vector GetImageSize()
 		{
-			// Requires Image to be non-null; only PaintContent guards against a null image. The
+			// Requires Image to be non-null; PaintContent and CalculateSize check it first. The
 			// physical size is divided by DPI to get inches, then scaled to 300 units per inch.
 			// For example, 600x300 pixels at 96 DPI give 6.25x3.125 inches, which is 1875x937.5.
 			Vector imageSize = (Vector)Image.PhysicalDimension;
@@ -395,12 +395,16 @@ namespace SysaVel.Reporting.DOM
 
 		private VectorRectangle CalculateSize()
 		{
-			if (sizeMode == PictureSizeMode.AutoSize)
+			if (sizeMode == PictureSizeMode.AutoSize && image != null)
 			{
 				VectorRectangle retVal = new VectorRectangle(GetImagePosition(), GetImageSize());
-				// Unlike PaintContent, this path never swaps width and height for rotation.
-				Size = new Vector(retVal.Width + Margins.Left + Margins.Right,
-								  retVal.Height + Margins.Top + Margins.Bottom);
+				// As in PaintContent, width and height are swapped at 90 or 270 degrees.
+				if (Angle % 180 == 90)
+					Size = new Vector(retVal.Height + Margins.Left + Margins.Right,
+									  retVal.Width + Margins.Top + Margins.Bottom);
+				else
+					Size = new Vector(retVal.Width + Margins.Left + Margins.Right,
+									  retVal.Height + Margins.Top + Margins.Bottom);
 				return retVal;
 			}
 			else
