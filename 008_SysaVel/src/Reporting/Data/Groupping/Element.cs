@@ -133,7 +133,7 @@ namespace SysaVel.Reporting.Data.Groupping
       // editing the element shows the inner fields.
       return WrapPropertyDescriptor.GetProperties (
         TypeDescriptor.GetProperties (Value, attributes),
-        TypeDescriptor.GetProperties (this)["Value"]);
+        TypeDescriptor.GetProperties (this, true)["Value"]);
     }
 
     /// <summary>
