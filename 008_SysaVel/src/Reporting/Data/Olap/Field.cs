@@ -520,6 +520,8 @@ namespace SysaVel.Reporting.Data.Olap
                 PivotTable.AddTable(Facts[i], facts[i]);
             }
 
+            try
+            {
             DataSource.StartNavigation();
             int count = 0;
             while (DataSource.HasMoreItems)
@@ -555,6 +557,11 @@ namespace SysaVel.Reporting.Data.Olap
             }
 
             DataSource.EndNavigation();
+            }
+            catch (System.Exception e)
+            {
+                PivotTable.Error = e;
+            }
         }
 
         //
