@@ -20,6 +20,7 @@ namespace SysaVel.Reporting.Designer
     Type controlType;
     internal ReportControl newObject;
     Vector oldSize;
+    bool commandStarted;
 
 
     #region ctor
@@ -81,6 +82,7 @@ namespace SysaVel.Reporting.Designer
           // The command opened here is closed by EndCommand in MouseUp, so adding and sizing undo
           // as one step.
           Designer.BeginCommand();
+          commandStarted = true;
           // Count - 1 is the index the control was just appended at.
           Designer.AddCommand(new AddCommand(newObject, container.Controls, container.Controls.Count - 1));
           drag = true;
@@ -132,6 +134,8 @@ namespace SysaVel.Reporting.Designer
     {
       base.MouseUp(e);
       Designer.MouseMode = DesignerMouseMode.Select;
+      if (!commandStarted)
+        return;
       // A click without a drag leaves a zero dimension, so the control gets a 2 × 1 cm default
       // converted to internal units.
       if (newObject.Size.Width == 0 || newObject.Size.Height == 0)
@@ -143,6 +147,7 @@ namespace SysaVel.Reporting.Designer
           new ChangePropertyCommand(newObject, "Size", newObject.Size, oldSize));
       this.Designer.LayoutBands();
       Designer.EndCommand();
+      commandStarted = false;
       Designer.UpdateView();
     }
 
