@@ -142,8 +142,8 @@ namespace SysaVel.Reporting.Designer.HotKeys
             ActionByKey.Add(Keys.Control | Keys.Alt | Keys.P, this.designer.Actions["PageProperties"]);
             ActionByKey.Add(Keys.Control | Keys.Alt | Keys.T, this.designer.Actions["DocumentProperties"]);
             // Space|LButton is one key code with Control held, and Space|RButton the next one.
-            ActionByKey.Add(Keys.Control | Keys.Space | Keys.LButton, (Action)this.designer.ActionByItem["NextDocumentPage"]);
-            ActionByKey.Add(Keys.Control | Keys.Space | Keys.RButton, (Action)this.designer.ActionByItem["PredDocumentPage"]);
+            ActionByKey.Add(Keys.Control | Keys.Space | Keys.LButton, (Action)this.designer.ActionByItem["PredDocumentPage"]);
+            ActionByKey.Add(Keys.Control | Keys.Space | Keys.RButton, (Action)this.designer.ActionByItem["NextDocumentPage"]);
             ActionByKey.Add(Keys.Control | Keys.Alt | Keys.V, (Action)this.designer.ActionByItem["InsertIntoNewPage"]);
             ActionByKey.Add(Keys.Control | Keys.Back | Keys.MButton | Keys.LButton, (Action)this.designer.ActionByItem["ReportControlEdit"]);
             // Return and F2 are both mapped to the same edit action as the Control combination
