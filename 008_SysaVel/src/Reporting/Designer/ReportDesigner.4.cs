@@ -786,12 +786,13 @@ namespace SysaVel.Reporting.Designer
                     DOM.IContainerControl cont = c.Parent as DOM.ContainerControl;
                     if (cont != null)
                     {
-                        curPageNumber = cont.Controls.IndexOf(c);
+                        int pos = cont.Controls.IndexOf(c);
 
-                        cont.Controls.RemoveAt(curPageNumber);
-                        deleteCommands.Add(new DeleteCommand(c, cont.Controls, curPageNumber));
+                        cont.Controls.RemoveAt(pos);
+                        deleteCommands.Add(new DeleteCommand(c, cont.Controls, pos));
                         deleteCommands.Add(new ChangePropertyCommand(this, "PageNumber", PageNumber, PageNumber));
-                        curPageNumber = PageNumber;
+                        if (!isPageSelection)
+                            curPageNumber = PageNumber;
                     }
                 }
             }
