@@ -572,7 +572,7 @@ namespace SysaVel.Reporting.Designer {
         private void paintBox_DragDrop(object sender, DragEventArgs e) {
             ReportDragData rdd = (ReportDragData)e.Data.GetData(typeof(ReportDragData));
             CompositeCommand cmd = new CompositeCommand();
-            if (TryInsertControl(this.dragTextBox, this.PointToClient(new Point(e.X, e.Y)), cmd)) {
+            if (TryInsertControl(this.dragTextBox, this.paintBox.PointToClient(new Point(e.X, e.Y)), cmd)) {
                 this.AddCommand(cmd);
                 this.Selection.Clear();
                 this.Selection.Add(this.dragTextBox);
