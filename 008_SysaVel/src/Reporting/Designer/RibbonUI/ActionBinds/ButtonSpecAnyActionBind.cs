@@ -73,7 +73,7 @@ namespace SysaVel.Reporting.Designer.RibbonUI.ActionBinds
 				// Only buttons that are already check buttons get their check state changed; a
 				// NotCheckButton is never turned into one here.
 				if (item.Checked != ButtonCheckState.NotCheckButton)
-					item.Checked = this.Action.Checked ? ButtonCheckState.Unchecked : ButtonCheckState.Checked;
+					item.Checked = this.Action.Checked ? ButtonCheckState.Checked : ButtonCheckState.Unchecked;
 				item.ToolTipBody = this.Action.ToolTip;
 				item.Visible = this.Action.Visible;
 				item.Tag = this.Action.Tag;
