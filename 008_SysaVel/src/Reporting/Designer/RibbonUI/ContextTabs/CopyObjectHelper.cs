@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 
 namespace SysaVel.Reporting.Designer.RibbonUI.ContextTabs
 {
@@ -19,6 +21,17 @@ namespace SysaVel.Reporting.Designer.RibbonUI.ContextTabs
         /// <returns>Скопированный объект</returns>
         public static object CopyObject(object obj)
         {
+            return CopyObject(obj, new Dictionary<object, object>(new ReferenceComparer()));
+        }
+
+        private sealed class ReferenceComparer : IEqualityComparer<object>
+        {
+            bool IEqualityComparer<object>.Equals(object x, object y) { return object.ReferenceEquals(x, y); }
+            int IEqualityComparer<object>.GetHashCode(object o) { return RuntimeHelpers.GetHashCode(o); }
+        }
+
+        private static object CopyObject(object obj, Dictionary<object, object> copies)
+        {
             // Strings get their own copy, since cloning their fields would not produce a usable
             // string.
             if (obj is string)
@@ -32,19 +45,46 @@ namespace SysaVel.Reporting.Designer.RibbonUI.ContextTabs
             {
                 return obj;
             }
+            object existing;
+            if (copies.TryGetValue(obj, out existing))
+            {
+                return existing;
+            }
             object copy = memberwise_clone.Invoke(obj, null);
-            // Only fields declared on objType or public inherited ones are returned, so private
-            // fields of base classes keep the shallow clone's shared references.
-            foreach (FieldInfo field in objType.GetFields(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance))
+            copies[obj] = copy;
+            Array array = copy as Array;
+            if (array != null)
+            {
+                int[] idx = new int[array.Rank];
+                for (int i = 0; i < array.Length; i++)
+                {
+                    int rem = i;
+                    for (int d = array.Rank - 1; d >= 0; d--)
+                    {
+                        int len = array.GetLength(d);
+                        idx[d] = array.GetLowerBound(d) + rem % len;
+                        rem /= len;
+                    }
+                    object element = array.GetValue(idx);
+                    if (!object.ReferenceEquals(element, null))
+                    {
+                        array.SetValue(CopyObject(element, copies), idx);
+                    }
+                }
+            }
+            // Fields are gathered from objType and every base class, so private inherited
+            // fields are copied too.
+            for (Type type = objType; type != null; type = type.BaseType)
+            foreach (FieldInfo field in type.GetFields(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly))
             {
                 object fieldValue = field.GetValue(obj);
                 if (object.ReferenceEquals(fieldValue, null))
                 {
                     continue;
                 }
-                // Recursion has no record of visited objects, so a reference cycle recurses
-                // without end.
-                field.SetValue(copy, CopyObject(fieldValue));
+                // Objects already copied are looked up in copies, so a reference cycle reuses
+                // the existing copy.
+                field.SetValue(copy, CopyObject(fieldValue, copies));
             }
             return copy;
         }
