@@ -362,6 +362,10 @@ namespace SysaVel.Reporting.Designer.RibbonUI.ContextTabs
                 _textColor = Color.Black;
             }
 
+            _btColor.SelectedColor = _barColor;
+            _btBackColor.SelectedColor = _backColor;
+            _btTextColor.SelectedColor = _textColor;
+
             componentInit = false;
         }
     }
