@@ -343,6 +343,9 @@ namespace SysaVel.Reporting.Designer.RibbonUI.ContextTabs
 
         private void treeView_MouseDoubleClick(object sender, MouseEventArgs e)
         {
+            if (_dataSourceTreeView.SelectedNode == null)
+                return;
+
             // Raises componentInit while the text box is written so that its TextChanged handler
             // does not save on its own; the value is saved once, by the explicit call below, after
             // the flag is cleared.
