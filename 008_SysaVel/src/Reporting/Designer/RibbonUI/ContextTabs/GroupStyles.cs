@@ -142,7 +142,7 @@ namespace SysaVel.Reporting.Designer.RibbonUI.ContextTabs
 			{
 				SetPropertyValue(_stylePropertyDescriptor.Name, _designer.Document.StyleSheet.Styles[_stylesGallery.SelectedIndex].Name);
 			}
-			else
+			else if (!componentInit)
 			{
 				// With no styles the gallery holds only the placeholder image, so any selection of
 				// it is cleared instead of applied.
