@@ -213,7 +213,10 @@ namespace SysaVel.Reporting.Designer.RibbonUI.ContextTabs
             found = false;
             value = GetOnlyPropertyValue(propertyParameters, out found);
             if (found)
+            {
                 _parameters = (SubReportParameterCollection)value;
+                _btParameters.Enabled = true;
+            }
             else
                 _btParameters.Enabled = false;
 
@@ -224,9 +227,9 @@ namespace SysaVel.Reporting.Designer.RibbonUI.ContextTabs
 			else
 				_templateName = "";
 
-			// The text is set before the item list is refilled.
-			_cbTemplateName.Text = _templateName;
+			// The item list is refilled before the text is set.
 			UpdateTemplateNameList();
+			_cbTemplateName.Text = _templateName;
 
             componentInit = false;
         }
