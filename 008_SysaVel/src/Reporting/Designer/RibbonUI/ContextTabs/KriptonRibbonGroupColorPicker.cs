@@ -28,14 +28,14 @@ namespace SysaVel.Reporting.Designer.RibbonUI.ContextTabs
 		internal event EventHandler ColorChanged
 		{
 			// ColorChanged is stored in the private click field. Every raise site invokes it
-			// directly without a null check, so it throws when no handler is attached.
+			// only when a handler is attached.
 			add { click += value; }
 			remove { click -= value; }
 		}
 
 		/// <summary>
-		/// Raised from the three palettes' TrackingColor handlers without a null check, so a
-		/// subscriber must exist before the menu is used.
+		/// Raised from the three palettes' TrackingColor handlers when a subscriber is
+		/// attached.
 		/// </summary>
 		private ColorChangedEventHandler colorTracking;
 		/// <summary>
@@ -172,22 +172,22 @@ namespace SysaVel.Reporting.Designer.RibbonUI.ContextTabs
         {
             // Forwards the hover colour under this control as sender so listeners can preview it
             // live. The same applies to the two handlers below.
-            colorTracking(this, new ColorEventArgs(e.Color));
+            if (colorTracking != null) colorTracking(this, new ColorEventArgs(e.Color));
         }
 
         private void _standardColorsColumns_TrackingColor(object sender, ColorEventArgs e)
         {
-            colorTracking(this, new ColorEventArgs(e.Color));
+            if (colorTracking != null) colorTracking(this, new ColorEventArgs(e.Color));
         }
 
         private void _themeColorsColumns_TrackingColor(object sender, ColorEventArgs e)
         {
-            colorTracking(this, new ColorEventArgs(e.Color));
+            if (colorTracking != null) colorTracking(this, new ColorEventArgs(e.Color));
         }
 
 		private void KriptonRibbonGroupColorPicker_Click(object sender, EventArgs e)
 		{
-			click(this, new System.EventArgs());
+			if (click != null) click(this, new System.EventArgs());
 		}
 
 		private void OnContextMenuOpening(object sender, CancelEventArgs e)
@@ -205,7 +205,7 @@ namespace SysaVel.Reporting.Designer.RibbonUI.ContextTabs
             // A palette pick stores the colour and then notifies listeners. If the order were
             // reversed, handlers reading SelectedColor would see the previous colour.
             SelectedColor = e.Color;
-			click(this, new System.EventArgs());
+			if (click != null) click(this, new System.EventArgs());
 		}
 
 		private void OnMoreColorsClick(object sender, EventArgs e)
@@ -219,7 +219,7 @@ namespace SysaVel.Reporting.Designer.RibbonUI.ContextTabs
 			if (result == DialogResult.OK)
 			{
 				SelectedColor = dialog.Color;
-                click(this, new System.EventArgs());
+                if (click != null) click(this, new System.EventArgs());
 			}
 		}
 
