@@ -424,8 +424,8 @@ namespace SysaVel.Reporting.Export.Pdf.Adapters
 
                 // The placement is computed on every call, including cache hits, because llx and
                 // lly from the build step only exist on a miss.
-                if (pict.SizeMode == DOM.PictureSizeMode.Stretch)
-                {   // Stretch
+                if (pict.SizeMode != DOM.PictureSizeMode.Clip)
+                {   // Stretch and Uniform
                     llx = Location.X + (float)Unit.Convert(pict.ContentRectangle.X, Unit.InternalUnit, Unit.Point);
                     lly = doc.PageSize.Height - Location.Y - (float)Unit.Convert(pict.ContentRectangle.Height + pict.ContentRectangle.Y, Unit.InternalUnit, Unit.Point);
                 }
