@@ -157,11 +157,11 @@ namespace SysaVel.Writers.Flash
 			Vector last	 = points[0];
 			for (int i=0; i < len; i++)
 				if (types[i] == FlashPointType.MovePoint)
-					this.data[i] = new FlashPathPoint(new FlashVector(points[i]), FlashPointType.MovePoint);
+					this.data.Add(new FlashPathPoint(new FlashVector(points[i]), FlashPointType.MovePoint));
 				else
 				{
 					if (i > 0) last = points[i] - points[i-1];
-					this.data[i] = new FlashPathPoint(new FlashVector(last), types[i]);
+					this.data.Add(new FlashPathPoint(new FlashVector(last), types[i]));
 				}
 
 			this.Validate();
@@ -420,17 +420,19 @@ namespace SysaVel.Writers.Flash
 	}
 
 	/// <summary>
-	/// A tangent line through a point, stored as y = a*x + b, or as the vertical line x = c when c
-	/// is nonzero.
+	/// A tangent line through a point, stored as y = a*x + b, or as the vertical line x = c when
+	/// vertical is set.
 	/// </summary>
 	internal struct PointTangent
 	{
 		FlashVector point;
 		double a,b,c;
+		bool vertical;
 
 		public PointTangent(FlashVector point, FlashVector toPoint)
 		{
 			this.point = point;
+			vertical = false;
 			a = 0;
 			b = 0;
 			c = 0;
@@ -438,13 +440,13 @@ namespace SysaVel.Writers.Flash
 			if ( point.X == toPoint.X )
 			{
 				if ( point.Y == toPoint.Y ) throw FlashExceptionBuilder.UsingIdenticalPoint();
-				// A vertical line at x = 0 leaves c at zero, which is the same state as a
-				// non-vertical line.
+				// A vertical line is flagged, since c alone is zero for a line at x = 0.
 				this.c = point.X;
+				vertical = true;
 			}
 			else
 			{
-				a = (point.Y - toPoint.Y) / (point.X - toPoint.X);
+				a = (double)(point.Y - toPoint.Y) / (point.X - toPoint.X);
 				b = point.Y - a * point.X;
 			}
 		}
@@ -452,6 +454,7 @@ namespace SysaVel.Writers.Flash
 		public PointTangent(FlashVector point, double derivativeX, double derivativeY)
 		{
 			this.point = point;
+			vertical = false;
 			a = 0;
 			b = 0;
 			c = 0;
@@ -461,7 +464,11 @@ namespace SysaVel.Writers.Flash
 				a = derivativeY / derivativeX;
 				b = point.Y - a * point.X;
 			}
-			else this.c = point.X;
+			else
+			{
+				this.c = point.X;
+				vertical = true;
+			}
 		}
 
 		public FlashVector Point
@@ -472,22 +479,22 @@ namespace SysaVel.Writers.Flash
 		public bool HasCross( PointTangent cross )
 		{
 			// Two non-vertical lines with equal slope are parallel, so they do not cross.
-			if (c == 0 && cross.c == 0 && a == cross.a ) return false;
-			if (c != 0 && cross.c != 0 ) return false;
+			if (!vertical && !cross.vertical && a == cross.a ) return false;
+			if (vertical && cross.vertical ) return false;
 			return true;
 		}
 
 		public FlashVector GetCross( PointTangent cross )
 		{
-			if ( c == 0 && cross.c == 0 )
+			if ( !vertical && !cross.vertical )
 			{
 				if ( a == cross.a ) return FlashVector.Empty;
 				double x = (cross.b - b) / (a - cross.a);
 				return new FlashVector( (long)x, (long)(a * x + b) );
 			}
-			if ( c != 0 )
+			if ( vertical )
 			{
-				if ( cross.c != 0 ) return FlashVector.Empty;
+				if ( cross.vertical ) return FlashVector.Empty;
 				return new FlashVector( (long)c, (long)(cross.a * c + cross.b) );
 			}
 			return new FlashVector( (long)cross.c, (long)(a*cross.c + b) );
