@@ -326,13 +326,14 @@ namespace SysaVel.Writers.Flash
 			}
 			// The source rectangle is converted back to srcUnit before the bitmap is sized and
 			// drawn, because DrawImage below takes srcRect in srcUnit.
+			Vector pixelSize = srcRect.Size / Unit.Pixel.K;
 			srcRect /= k;
-			// The bitmap size truncates srcRect to whole pixels. A fully clipped image gives zero
-			// or negative width, and Bitmap rejects that with an exception.
-			Image imgTmp = new Bitmap((int)srcRect.Width, (int)srcRect.Height);
+			// The bitmap size truncates the source size in pixels to whole pixels. A fully clipped
+			// image gives zero or negative width, and Bitmap rejects that with an exception.
+			Image imgTmp = new Bitmap((int)pixelSize.Width, (int)pixelSize.Height);
 			Graphics gImg = Graphics.FromImage(imgTmp);
 			gImg.DrawImage(image,
-				new Rectangle(0, 0, (int)srcRect.Width, (int)srcRect.Height),
+				new Rectangle(0, 0, (int)pixelSize.Width, (int)pixelSize.Height),
 				(RectangleF)srcRect,
 				srcUnit);
 			ushort id = writer.DrawImage(imgTmp, new Vector(destRect.X, destRect.Y), new Vector(destRect.Width, destRect.Height));
@@ -357,9 +358,9 @@ namespace SysaVel.Writers.Flash
 			// edge is shifted rather than cropped.
 			rect = new VectorRectangle(Math.Max(0, rect.X), Math.Max(0, rect.Y), rect.Width, rect.Height); // для Flash x и y не могут быть меньше 0
 			ushort id = writer.DrawText(rect, str, font, fill.GetReplaceColor(), StringAlignment.Center);
-		    // The identity matrix places the text at its defined rectangle. The angle parameter is
-		    // not applied.
+		    // The matrix rotates the text by angle around the centre of its defined rectangle.
 		    Matrix m = new Matrix();
+		    m.RotateAt((float)angle, new PointF((float)rect.CenterX, (float)rect.CenterY));
 			writer.PlaceObject2(id, m);
 		}
 
