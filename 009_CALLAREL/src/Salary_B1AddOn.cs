@@ -415,9 +415,12 @@ namespace CALLAREL
                 catch (Exception ex)
                 {
                     CALLARELErrorLogging.WriteToErrorLog(ex);
-                    // boStartupLogic is still null if the failure happened before it was
-                    // constructed, and this line would then throw.
-                    MessageBox.Show(CALLAREL.Library.Globals.Translator.TranslateMessage(GetType().FullName, "StartFailed", boStartupLogic.Language), "");
+                    // boStartupLogic or the translator is still null if the failure happened
+                    // before they were constructed; the plain error text is shown then.
+                    if (CALLAREL.Library.Globals.Translator != null && boStartupLogic != null)
+                        MessageBox.Show(CALLAREL.Library.Globals.Translator.TranslateMessage(GetType().FullName, "StartFailed", boStartupLogic.Language), "");
+                    else
+                        MessageBox.Show(ex.Message, "");
                     lContinueStartup = false;
                 }
             }
