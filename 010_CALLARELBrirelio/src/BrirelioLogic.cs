@@ -908,9 +908,9 @@ namespace CALLAREL.Brirelio
               break;
 						case "FAK":
 							// FAK rows with an insurance ID already seen are removed, so each
-							// family fund appears once. The check is a substring match on the
-							// comma list, so an ID contained in a longer one also counts as seen.
-							if (ids.IndexOf(row.InsuranceID) == -1)
+							// family fund appears once. The check matches whole entries of the
+							// comma list, so only an identical ID counts as seen.
+							if ((ids + ",").IndexOf("," + row.InsuranceID + ",") == -1)
 							{
 								ids = ids+","+row.InsuranceID;
 								row[ColumnJobInstitute] = row.InsuranceID;
@@ -1369,6 +1369,11 @@ namespace CALLAREL.Brirelio
       // if required, and written to the configured file instead.
       if (!this.lOfflineMode && !this.Ping())
       {
+        rowLastSent.Delete();
+        dsSalary.TABrirelio.Update(rowLastSent);
+        rowLastSent = null;
+        if (dsSalary.Brirelio.Rows.Count > 0)
+          rowLastSent = dsSalary.Brirelio[0];
         throw new CALLARELErrorException(Library.Globals.Translator.TranslateMessage(GetType().ToString(), "CheckConnettivityError", Library.Globals.Mandate.Language), null);
       }
 		
@@ -1683,6 +1688,7 @@ namespace CALLAREL.Brirelio
           DateTime dateFrom = rowLastSent.FromDate;
           DateTime dateTo = rowLastSent.ToDate;
           string responseId = rowLastSent.ResponseID;
+          string completedDomains = rowLastSent[dsSalary.Brirelio.CompletedDomainsColumn].ToString();
 
           // Each status query is recorded as its own archive row. It carries the same ResponseID,
           // but its RequestFile is empty, which is how DateStringLastSentFile and LoadRecord tell
@@ -1696,6 +1702,7 @@ namespace CALLAREL.Brirelio
           rowLastSent.ResponseID = responseId;
           rowLastSent.RequestFile = string.Empty;
           rowLastSent.SubstituteOf = string.Empty;
+          rowLastSent.CompletedDomains = completedDomains;
           dsSalary.Brirelio.AddBrirelioRow(rowLastSent);
           // The row is saved first so the database assigns RequestId, which is needed as the
           // RequestID of the query context.
