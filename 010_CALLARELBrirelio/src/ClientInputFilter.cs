@@ -99,16 +99,16 @@ namespace CALLAREL.Brirelio
                     SecurityElementCollection secColl = security.Elements;
                     for (int i = 0; i < secColl.Count; i++)
                     {
-                        if (secColl[i] is MessageSignature)
+                        if (secColl[i] is MessageSignature && IsExpectedSigner(((MessageSignature)secColl[i]).SigningToken))
                         {
                             ArrayList refList = ((MessageSignature)secColl[i]).SignedInfo.References;
                             for (int j = 0; j < refList.Count; j++)
                             {
                                 SignatureReference signRef = (SignatureReference)refList[j];
-                                // Matching is by local name and namespace of the referenced
-                                // element; the signature's own validity is left to the base
-                                // filter.
-                                if (signRef.TargetElement.LocalName.Equals("Body") && signRef.TargetElement.NamespaceURI.Equals("http://schemas.xmlsoap.org/soap/envelope/"))
+                                // The body reference must resolve to the envelope's own Body; the
+                                // timestamp is matched by local name and namespace; the signature's
+                                // own validity is left to the base filter.
+                                if (ReferenceEquals(signRef.TargetElement, envelope.Body))
                                 {
                                     bodySigned = true;
                                 }
@@ -126,6 +126,15 @@ namespace CALLAREL.Brirelio
                     throw new ResponseProcessingException("Response was not signed or not all required elements are signed!", null, envelope);
                 }
             }
+        }
+
+        /// <summary>
+        /// True when the signature's certificate is the server's.
+        /// </summary>
+        private bool IsExpectedSigner(SecurityToken token)
+        {
+            X509SecurityToken x509 = token as X509SecurityToken;
+            return x509 != null && encToken != null && x509.Certificate.Equals(encToken.Certificate);
         }
 
         /// <summary>

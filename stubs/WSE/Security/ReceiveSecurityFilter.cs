@@ -185,9 +185,10 @@ namespace Microsoft.Web.Services3.Security
 			get { return signedInfo; }
 		}
 
-		internal X509Certificate2 Certificate
+		/// <summary>The token that signed the message: the certificate its signature verified with.</summary>
+		public SecurityToken SigningToken
 		{
-			get { return certificate; }
+			get { return new X509SecurityToken(certificate); }
 		}
 	}
 

@@ -1,4 +1,4 @@
-// Stand-in for WSE 3.0's X.509 and encrypted-key tokens and their managers: X509SecurityToken (a
+// Stand-in for WSE 3.0's X.509 and encrypted-key tokens and their managers: SecurityToken, X509SecurityToken (a
 // certificate, known by its subject key identifier), SecurityTokenManager with its
 // X509SecurityTokenManager (the key-wrap and session-key algorithms the send filter uses),
 // EncryptedKeyToken (an xenc:EncryptedKey of a message) and EncryptedKeyTokenManager (verifies that
@@ -13,7 +13,12 @@ using System.Xml;
 
 namespace Microsoft.Web.Services3.Security.Tokens
 {
-	public class X509SecurityToken
+	/// <summary>A token of a message: the base of the certificate token.</summary>
+	public abstract class SecurityToken
+	{
+	}
+
+	public class X509SecurityToken : SecurityToken
 	{
 		private readonly X509Certificate2 certificate;
 
