@@ -872,9 +872,9 @@ namespace CALLAREL.Brirelio
 				{
 					insRow.InsuranceID = "000";
 				}
-				// Duplicate branch numbers are detected by a substring search in a comma-joined
-				// list. Rows rewritten to "000" above are checked here too.
-				if (strFoundFAK.IndexOf(insRow.InsuranceID) == -1)
+				// Duplicate branch numbers are detected by whole entries of a comma-joined list.
+				// Rows rewritten to "000" above are checked here too.
+				if ((strFoundFAK + ",").IndexOf("," + insRow.InsuranceID + ",") == -1)
 				{
 					strFoundFAK += "," + insRow.InsuranceID;
 				}
@@ -2109,7 +2109,7 @@ namespace CALLAREL.Brirelio
 			this.dvAHVFree.RowFilter = this.dsSalary.Employees.EmployeeIDColumn.ColumnName + " = " + pEmpRow.EmployeeID.ToString();
 			if (strElaboratedSuffix != string.Empty)
 			{
-				this.dvAHVFree.RowFilter += " AND " + this.dsSalary.EmployeesMutations.SuffixColumn.ColumnName + " NOT IN (" + strElaboratedSuffix + ")";
+				this.dvAHVFree.RowFilter += " AND " + this.dsSalary.EmployeesMutations.SuffixColumn.ColumnName + " NOT IN (" + strElaboratedSuffix.TrimEnd(',') + ")";
 			}
 
 			for (int index = 0; index < this.dvAHVFree.Count; index ++)
