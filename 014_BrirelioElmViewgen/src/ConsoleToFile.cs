@@ -9,12 +9,14 @@ namespace Brirelio.Elm.Viewgen
 	{
 		private readonly StreamWriter fileOutput;
 		private readonly TextWriter oldOutput;
+		private readonly TextWriter oldError;
 
 		public ConsoleToFile(string outFileName)
 		{
-			// The writer in use before construction is kept so Dispose can put standard output
-			// back; standard error is not put back.
+			// The writers in use before construction are kept so Dispose can put standard output
+			// and standard error back.
 			this.oldOutput = System.Console.Out;
+			this.oldError = System.Console.Error;
 			this.fileOutput = new StreamWriter(new FileStream(outFileName, FileMode.Create));
 			this.fileOutput.AutoFlush = true;
 
@@ -26,6 +28,7 @@ namespace Brirelio.Elm.Viewgen
 		public void Dispose()
 		{
 			System.Console.SetOut(this.oldOutput);
+			System.Console.SetError(this.oldError);
 			this.fileOutput.Close();
 		}
 	}
