@@ -267,14 +267,14 @@ namespace CALLAREL.SalaryGUI.Master
             }
 
             // =============== amount  =========
-            UltraGridColumn pingPong = dgridBancs.DisplayLayout.Bands[0].Columns[boEmployeesLogic.ColumnBancsAmount];
+            UltraGridColumn columnAmount = dgridBancs.DisplayLayout.Bands[0].Columns[boEmployeesLogic.ColumnBancsAmount];
             {
-                pingPong.Hidden = false;
-                pingPong.Header.VisiblePosition = 3;
-                pingPong.CellClickAction = CellClickAction.RowSelect;
-                pingPong.CellActivation = Activation.NoEdit;
-                pingPong.Format = "#,##0.00";
-                pingPong.Width = 50;
+                columnAmount.Hidden = false;
+                columnAmount.Header.VisiblePosition = 3;
+                columnAmount.CellClickAction = CellClickAction.RowSelect;
+                columnAmount.CellActivation = Activation.NoEdit;
+                columnAmount.Format = "#,##0.00";
+                columnAmount.Width = 50;
             }
 
             dgridBancs.DoubleClickCell +=new DoubleClickCellEventHandler(dgridBancs_DoubleClickCell);

@@ -41,7 +41,7 @@ namespace SysaVel.Reporting.DOM
             Graphics g = args.Graphics;
 
             using (Pen p = new Pen(Color.Gray, 4.1666666f))
-            using (Font fok = new Font("Arial", 8))
+            using (Font captionFont = new Font("Arial", 8))
             using (Brush brush = new SolidBrush(GetSectionCaptionColor()))
             {
                 // The caption appears only when ShowCaption is set, but the band border is always
@@ -50,7 +50,7 @@ namespace SysaVel.Reporting.DOM
                 {
                     g.FillRectangle(brush, 0, -captionHeight, (float)Size.X, captionHeight);
                     g.DrawRectangle(p, 0, -captionHeight, (float)Size.X, captionHeight);
-                    g.DrawString(GetSectionCaption(), fok, Brushes.Black, new PointF(0.4f, -captionHeight + 0.02f));
+                    g.DrawString(GetSectionCaption(), captionFont, Brushes.Black, new PointF(0.4f, -captionHeight + 0.02f));
                 }
                 g.DrawRectangle(p, 0, 0, (float)Size.X, (float)Size.Y);
             }

@@ -188,10 +188,10 @@ namespace SysaVel.Reporting.DOM
                     }
                     VectorRectangle pageArea = Engine.PageRenderArea;
                     double pageTop = pageArea.Height;
-                    double zz = control.Location.Y + Engine.UsedHeight + shift;
+                    double controlTop = control.Location.Y + Engine.UsedHeight + shift;
                     // A breakable control that can break is rendered if its top fits; its overflow is cut off
                     // later by GetSplitControls.
-                    if (zz + control.RenderHeight <= pageTop || (control is IBreakable && ((IBreakable)control).CanBreak && zz <= pageTop))
+                    if (controlTop + control.RenderHeight <= pageTop || (control is IBreakable && ((IBreakable)control).CanBreak && controlTop <= pageTop))
                     {
                         control.Render();
                     }

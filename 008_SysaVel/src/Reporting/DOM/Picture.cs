@@ -334,14 +334,14 @@ namespace SysaVel.Reporting.DOM
 					// match what ConvertUnits assumes.
 					v = v.ConvertUnits(Unit.Pixel, Unit.InternalUnit);
 					double ratio = GetScaleRatio(v, (Vector)contentRectangle.Size);
-					Vector vvv = GetImagePosition(ratio);
+					Vector imagePosition = GetImagePosition(ratio);
 
-					Vector vvvv = new Vector(image.Size);
-					vvvv = vvvv.ConvertUnits(Unit.Pixel, Unit.InternalUnit);
-					Vector cvi = GetMaintainRatio(vvvv, (Vector)contentRectangle.Size);
+					Vector imageSize = new Vector(image.Size);
+					imageSize = imageSize.ConvertUnits(Unit.Pixel, Unit.InternalUnit);
+					Vector cvi = GetMaintainRatio(imageSize, (Vector)contentRectangle.Size);
 
 
-					rect = new VectorRectangle(vvv, cvi);
+					rect = new VectorRectangle(imagePosition, cvi);
 					break;
 
 				case PictureSizeMode.Normal:
