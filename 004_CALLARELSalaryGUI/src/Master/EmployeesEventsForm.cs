@@ -125,8 +125,7 @@ namespace CALLAREL.SalaryGUI.Master
 
             // Reset for each showing because the instance is reused.
             lOkClicked = false;
-            DialogResult dlgret = this.ShowDialog(Globals.ShellWindow);
-            return dlgret;
+            return this.ShowDialog(Globals.ShellWindow);
         }
 
         private void ApplyChanges()

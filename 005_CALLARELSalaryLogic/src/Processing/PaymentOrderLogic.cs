@@ -475,7 +475,7 @@ namespace CALLAREL.SalaryLogic.Processing
 
                 while (result > 0.49M)
                 {
-                    listCash[(double)0.50] = (int)listCash[0.50] + 1;
+                    listCash[0.50] = (int)listCash[0.50] + 1;
                     result -= 0.50M;
                 }
 
@@ -487,7 +487,7 @@ namespace CALLAREL.SalaryLogic.Processing
 
                 while (result > 0.09M)
                 {
-                    listCash[(double)0.10] = (int)listCash[0.10] + 1;
+                    listCash[0.10] = (int)listCash[0.10] + 1;
                     result -= 0.10M;
                 }
 
@@ -496,7 +496,7 @@ namespace CALLAREL.SalaryLogic.Processing
                 // dropped.
                 while (CalculationHelper.RoundToSwissCents(result) > 0.04M)
                 {
-                    listCash[(double)0.05] = (int)listCash[0.05] + 1;
+                    listCash[0.05] = (int)listCash[0.05] + 1;
                     result -= 0.05M;
                 }
             }

@@ -743,8 +743,8 @@ namespace CALLAREL.SalaryLogic.Tools
                     if (!firstRow[dsSalary.EmployeesMutations.AHVCodeColumn.ColumnName].Equals(secondRow[dsSalary.EmployeesMutations.AHVCodeColumn.ColumnName]))
                     {
                         newMutationsChargeOff[_DESCRIPTION] = Globals.Translator.searchTranslation("Columns", dsSalary.EmployeesMutations.AHVCodeColumn.ColumnName, Globals.Mandate.Language);
-                        newMutationsChargeOff[_CURRENT] = Globals.Translator.TranslationConstants((string)secondRow.AHVCode, SalaryConstants.getAHVCode());
-                        newMutationsChargeOff[_TOBERESTORED] = Globals.Translator.TranslationConstants((string)firstRow.AHVCode, SalaryConstants.getAHVCode());
+                        newMutationsChargeOff[_CURRENT] = Globals.Translator.TranslationConstants(secondRow.AHVCode, SalaryConstants.getAHVCode());
+                        newMutationsChargeOff[_TOBERESTORED] = Globals.Translator.TranslationConstants(firstRow.AHVCode, SalaryConstants.getAHVCode());
 
                         dtMutChargeOff.Rows.Add(newMutationsChargeOff);
                         newMutationsChargeOff = dtMutChargeOff.NewRow();
@@ -752,8 +752,8 @@ namespace CALLAREL.SalaryLogic.Tools
                     if (!firstRow[dsSalary.EmployeesMutations.ALVCodeColumn.ColumnName].Equals(secondRow[dsSalary.EmployeesMutations.ALVCodeColumn.ColumnName]))
                     {
                         newMutationsChargeOff[_DESCRIPTION] = Globals.Translator.searchTranslation("Columns", dsSalary.EmployeesMutations.ALVCodeColumn.ColumnName, Globals.Mandate.Language);
-                        newMutationsChargeOff[_CURRENT] = Globals.Translator.TranslationConstants((string)secondRow.ALVCode, SalaryConstants.getALVCode());
-                        newMutationsChargeOff[_TOBERESTORED] = Globals.Translator.TranslationConstants((string)firstRow.ALVCode, SalaryConstants.getALVCode());
+                        newMutationsChargeOff[_CURRENT] = Globals.Translator.TranslationConstants(secondRow.ALVCode, SalaryConstants.getALVCode());
+                        newMutationsChargeOff[_TOBERESTORED] = Globals.Translator.TranslationConstants(firstRow.ALVCode, SalaryConstants.getALVCode());
 
                         dtMutChargeOff.Rows.Add(newMutationsChargeOff);
                         newMutationsChargeOff = dtMutChargeOff.NewRow();

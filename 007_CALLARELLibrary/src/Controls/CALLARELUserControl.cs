@@ -404,14 +404,14 @@ namespace CALLAREL.Library.Controls
 	            {
 	                if (PdfExport || ExcelExport)
 	                {
-	                    string xxx;
+	                    string extension;
 	                    if (ExcelExport)
-	                      xxx = "XLS";
-	                    else xxx ="Pdf";
+	                      extension = "XLS";
+	                    else extension ="Pdf";
 	                    // Gives for example ".XLS" and a filter of "XLS | *.XLS". Excel takes
 	                    // precedence when both export flags are set.
-	                    fileDialogSave.DefaultExt = "." + xxx;
-	                    fileDialogSave.Filter = xxx + " | *." + xxx; 
+	                    fileDialogSave.DefaultExt = "." + extension;
+	                    fileDialogSave.Filter = extension + " | *." + extension; 
                     
                         string strFileName ;
                         ReportPrintDocument oReportPrintDocument;
@@ -631,12 +631,11 @@ namespace CALLAREL.Library.Controls
 						olMail.Recipients.Add(pEmail);
                         olMail.Subject = pSubject;
                         olMail.Body = pBody;
-                        string strDisplayName = pDisplayName;
                         // Places the attachment just after the body text, e.g. a 10-character body
                         // gives position 11.
-                        int position = (int)olMail.Body.Length + 1;
+                        int position = olMail.Body.Length + 1;
                         int iAttachType = (int)Outlook.OlAttachmentType.olByValue;
-                        olMail.Attachments.Add(System.IO.Path.GetTempPath() + strFileName, iAttachType, position, strDisplayName);
+                        olMail.Attachments.Add(System.IO.Path.GetTempPath() + strFileName, iAttachType, position, pDisplayName);
                         // The item is saved before sending, so it exists in Outlook even when
                         // sending fails below.
                         olMail.Save();

@@ -658,7 +658,7 @@ namespace SysaVel.Charts
 					Vector loc = new Vector(area.Right - wrapSize, area.Y);
 					Vector size = new Vector(wrapSize, area.Height);
 					dockableElement.SetBounds(new VectorRectangle(loc, size));
-					area = new VectorRectangle( (Vector)area.Location , (Vector) new Vector(area.Width - wrapSize, area.Height));
+					area = new VectorRectangle(area.Location, new Vector(area.Width - wrapSize, area.Height));
 					break;
 				}
 			}

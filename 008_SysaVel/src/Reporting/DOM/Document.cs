@@ -235,10 +235,9 @@ namespace SysaVel.Reporting.DOM
             get { return gridStep; }
             set
             {
-                var val = value;
                 // Any value below 5 is raised to 5. For example, 2, 0 and -10 all store 5, while
                 // 5.5 stays 5.5.
-                if (val < 5)
+                if (value < 5)
                     gridStep = 5;
                 else
                     gridStep = value;

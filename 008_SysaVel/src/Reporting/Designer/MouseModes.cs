@@ -92,8 +92,7 @@ namespace SysaVel.Reporting.Designer
 
 		public virtual DesignerMouseMode Clone()
 		{
-			DesignerMouseMode mode = (DesignerMouseMode)MemberwiseClone();
-			return mode;
+			return (DesignerMouseMode)MemberwiseClone();
 		}
 
 		protected static Rectangle Normalize(int x1, int y1, int x2, int y2)

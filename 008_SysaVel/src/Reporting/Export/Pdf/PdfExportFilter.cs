@@ -458,8 +458,7 @@ namespace SysaVel.Reporting.Export.Pdf
 		public override DialogResult ShowDialog()
 		{
 			PdfOptionsDialog dlg = new PdfOptionsDialog( _options );
-			DialogResult result = dlg.ShowDialog();
-			return result;
+			return dlg.ShowDialog();
 		}
 	}
 }

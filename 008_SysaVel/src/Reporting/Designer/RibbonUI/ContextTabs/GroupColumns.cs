@@ -85,7 +85,7 @@ namespace SysaVel.Reporting.Designer.RibbonUI.ContextTabs
         void _udColumnsGap_ValueChanged(object sender, EventArgs e)
         {
             _columnsGap = Convert.ToDouble(_udColumnsGap.Value);
-            this.SaveValue(propertyColumnsGap, Unit.Convert((double)Convert.ToDouble(_udColumnsGap.Value), _designer.Document.MetricUnit, Unit.InternalUnit));
+            this.SaveValue(propertyColumnsGap, Unit.Convert(Convert.ToDouble(_udColumnsGap.Value), _designer.Document.MetricUnit, Unit.InternalUnit));
         }
 
         void _udColumnsCount_ValueChanged(object sender, EventArgs e)
