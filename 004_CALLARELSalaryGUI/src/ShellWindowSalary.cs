@@ -590,11 +590,11 @@ namespace CALLAREL.SalaryGUI
             // both values in step with the layout.
             if (CALLAREL.Constants.General.IsOSVersionXP)
             {
-                Library.Globals.ShellWindow.Height = 482;
+                Library.Globals.ShellWindow.Height = CALLAREL.Constants.General.WindowHeightB1XP;
             }
             else
             {
-                Library.Globals.ShellWindow.Height = 486;
+                Library.Globals.ShellWindow.Height = CALLAREL.Constants.General.WindowHeightB1Normal;
             }
 		}
 

@@ -562,9 +562,9 @@ namespace CALLAREL.SalaryGUI.B1{
       // The height differs by 4 pixels between XP and newer systems, 482 against 486, and the same
       // split is used in ShowSalaryAddon.
       if (General.IsOSVersionXP)
-        SalaryAddOn.Size = new System.Drawing.Size(602, 482);
+        SalaryAddOn.Size = new System.Drawing.Size(602, General.WindowHeightB1XP);
       else
-        SalaryAddOn.Size = new System.Drawing.Size(602, 486);
+        SalaryAddOn.Size = new System.Drawing.Size(602, General.WindowHeightB1Normal);
 
       SalaryAddOn.sctrShellWindow.Panel1Collapsed = true;
       SalaryAddOn.sctrShellWindow.SplitterDistance = 0;
@@ -605,9 +605,9 @@ namespace CALLAREL.SalaryGUI.B1{
       SalaryAddOn.WindowState = FormWindowState.Normal;
       // Magic number 840x482 size, depends on OSVersion !!!
       if (General.IsOSVersionXP)
-        SalaryAddOn.Size = new System.Drawing.Size(840, 482);
+        SalaryAddOn.Size = new System.Drawing.Size(840, General.WindowHeightB1XP);
       else
-        SalaryAddOn.Size = new System.Drawing.Size(840, 486);
+        SalaryAddOn.Size = new System.Drawing.Size(840, General.WindowHeightB1Normal);
 
       // The three user32 calls run after Show so that the window receives the foreground, the top
       // z-order position and activation, and is not left behind the host application's window.

@@ -49,7 +49,7 @@ namespace CALLAREL.Library.Controls
             this.BackColor = Color.Transparent;
 
             if (CALLAREL.Constants.General.IsOSVersionXP)
-                this.Height = 497;
+                this.Height = CALLAREL.Constants.General.WindowHeightXP;
 
             //Permet de faire apparaitre le translator
             this.DoubleClick += new EventHandler(CALLARELForm_DoubleClick);
