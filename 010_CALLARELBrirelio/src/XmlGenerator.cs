@@ -1358,7 +1358,7 @@ namespace CALLAREL.Brirelio
 			pType.SingleParentSpecified = empRow.SingleParent;
 			pType.SocialInsuranceIdentification = new SocialInsuranceIdentificationType();
 
-			//Fix Ticket #903: correzione controllo corretto formato AHV e SV
+			//correzione controllo corretto formato AHV e SV
 			if (!Regex.Match(FormatingHelper.FormatAHVNumber(empRow.AHVNumber.Trim()), @"[1-9][0-9]{2}\.[0-9]{2}\.[1-8][0-9]{2}\.[0-9]{3}").Success)
 			{
 				empRow.AHVNumber = string.Empty;
