@@ -163,14 +163,14 @@ namespace SysaVel.Instrumentation.Windows.Forms.Design
         private Action moveBackAction;
         private Action sendForwardAction;
         private Action sendBackAction;
-#if REPEATED_MEMBERS // repeats members of DesignerForm.2.cs and DesignerForm.3.cs
+#if REPEATED_MEMBERS // repeats members of DesignerForm.ToolbarAndLayout.cs and DesignerForm.PropertiesAndHelpers.cs
         private TreeViewControl treeView1;
 #endif
         private ViewFrame viewFrame1;
         private Action actualSizeAction;
         private Action openAndMergeAction;
         private Action openWithWizardAndMergeAction;
-#if REPEATED_MEMBERS // repeats members of DesignerForm.2.cs and DesignerForm.3.cs
+#if REPEATED_MEMBERS // repeats members of DesignerForm.ToolbarAndLayout.cs and DesignerForm.PropertiesAndHelpers.cs
         private Instrument instrument;
 #endif
         private ListBox errorListBox;
@@ -184,7 +184,7 @@ namespace SysaVel.Instrumentation.Windows.Forms.Design
         private Panel panel6;
         private Panel panel7;
         private Splitter splitter6;
-#if REPEATED_MEMBERS // repeats members of DesignerForm.2.cs and DesignerForm.3.cs
+#if REPEATED_MEMBERS // repeats members of DesignerForm.ToolbarAndLayout.cs and DesignerForm.PropertiesAndHelpers.cs
         private DesignerPropertyGrid expressionsPropertyGrid;
         private ExportDialog exportDialog;
 #endif
@@ -299,7 +299,7 @@ namespace SysaVel.Instrumentation.Windows.Forms.Design
         
         public EventHandler AboutFormShow;
 
-#if REPEATED_MEMBERS // repeats members of DesignerForm.2.cs and DesignerForm.3.cs
+#if REPEATED_MEMBERS // repeats members of DesignerForm.ToolbarAndLayout.cs and DesignerForm.PropertiesAndHelpers.cs
         /// <summary>
         /// Stays Vector.Empty until a size is given.
         /// </summary>
@@ -355,7 +355,7 @@ namespace SysaVel.Instrumentation.Windows.Forms.Design
 
         Parser parser = new Parser();
 
-#if REPEATED_MEMBERS // repeats members of DesignerForm.2.cs and DesignerForm.3.cs
+#if REPEATED_MEMBERS // repeats members of DesignerForm.ToolbarAndLayout.cs and DesignerForm.PropertiesAndHelpers.cs
         IDataContext dataContext;
 
         ToolButtonsDisplayMode toolButtonsDisplayMode;

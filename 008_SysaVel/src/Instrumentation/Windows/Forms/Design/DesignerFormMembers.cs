@@ -18,8 +18,9 @@ using SysaVel.Instrumentation.Model.Design;
 namespace SysaVel.Instrumentation.Windows.Forms.Design
 {
 	/// <summary>
-	/// The members of the gauge designer form that its other parts (DesignerForm.cs, .2, .3,
-	/// .4) call but hold nowhere: the service and expression data the form offers, the handlers
+	/// The members of the gauge designer form that its other parts (DesignerForm.cs,
+	/// DesignerForm.ToolbarAndLayout.cs, DesignerForm.PropertiesAndHelpers.cs,
+	/// DesignerForm.Commands.cs) call but hold nowhere: the service and expression data the form offers, the handlers
 	/// of the language, zoom and undo events, the style, fill and stroke parts of the second
 	/// tool bar, and the reading and writing of a property of all selected elements.
 	/// </summary>

@@ -31,7 +31,7 @@ namespace SysaVel.Instrumentation.Windows.Forms.Design
 		public event PropertyValueChangingEventHandler PropertyValueChanging;
 
 		#region Private Declaration
-#if REPEATED_MEMBERS // repeats instrument and Instrument of DesignerForm.3.cs, which callers set
+#if REPEATED_MEMBERS // repeats instrument and Instrument of DesignerForm.PropertiesAndHelpers.cs, which callers set
 		Instrument instrument;
 #endif
 
@@ -145,7 +145,7 @@ namespace SysaVel.Instrumentation.Windows.Forms.Design
 		#endregion
 
 		#region Properties
-#if REPEATED_MEMBERS // repeats instrument and Instrument of DesignerForm.3.cs, which callers set
+#if REPEATED_MEMBERS // repeats instrument and Instrument of DesignerForm.PropertiesAndHelpers.cs, which callers set
 		#region public Instrument Instrument
 		public Instrument Instrument
 		{
@@ -253,7 +253,7 @@ namespace SysaVel.Instrumentation.Windows.Forms.Design
 				zoomFactorToolStripComboBox.Text = viewFrame1.ZoomFactor.ToString();
 		}
 		#endregion
-#if REPEATED_MEMBERS // repeats font handlers of DesignerForm.4.cs, which follow the designer's selection commands
+#if REPEATED_MEMBERS // repeats font handlers of DesignerForm.Commands.cs, which follow the designer's selection commands
 		#region fontSizeToolStripComboBox_SelectedIndexChanged
 		/// <summary>
 		/// Acts only on the first selected item, and only if it is a TextBox. Enter and Leave also
@@ -298,7 +298,7 @@ namespace SysaVel.Instrumentation.Windows.Forms.Design
 				fontSizeToolStripComboBox_SelectedIndexChanged(sender, e);
 		}
 		#endregion
-#if REPEATED_MEMBERS // repeats font handlers of DesignerForm.4.cs, which follow the designer's selection commands
+#if REPEATED_MEMBERS // repeats font handlers of DesignerForm.Commands.cs, which follow the designer's selection commands
 		#region fontNameComboBox_SelectedIndexChanged
 		private void fontNameToolStripComboBox_SelectedIndexChanged(object sender, EventArgs e)
 		{

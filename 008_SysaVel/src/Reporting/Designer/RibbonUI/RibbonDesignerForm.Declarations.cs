@@ -58,7 +58,7 @@ namespace SysaVel.Reporting.Designer.RibbonUI
 		/// Static, so this value is shared by every designer form in the process rather than kept
 		/// per window.
 		/// </summary>
-#if REPEATED_MEMBERS // repeats ignoreObsoleteWarning of RibbonDesignerForm.3.cs
+#if REPEATED_MEMBERS // repeats ignoreObsoleteWarning of RibbonDesignerForm.InsertAndWindows.cs
 		private static bool ignoreObsoleteWarning = false;
 #endif
 		private static bool againShow = true;
