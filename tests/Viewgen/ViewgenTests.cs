@@ -40,7 +40,7 @@ namespace CALLAREL.Tests.Viewgen
         private static string[] Run(string workDir, params string[] args)
         {
             string configuration = new DirectoryInfo(TestDir).Parent.Name;
-            string exe = Path.Combine(RepoRoot, "014_BrirelioElmViewgen", "bin", configuration, "net48", "Viewgen.exe");
+            string exe = Path.Combine(RepoRoot, "Brirelio.Elm.Viewgen", "bin", configuration, "net48", "Viewgen.exe");
             string quoted = string.Join(" ", args.Select(a => "\"" + a + "\""));
             bool mono = Type.GetType("Mono.Runtime") != null;
             ProcessStartInfo start = new ProcessStartInfo(mono ? "mono" : exe, mono ? "\"" + exe + "\" " + quoted : quoted);
