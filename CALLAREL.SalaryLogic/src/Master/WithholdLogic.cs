@@ -109,12 +109,9 @@ namespace CALLAREL.SalaryLogic.Master
 					if(drWithHold != null)
 					{
 						drWithHold.Delete();
-						// The row is written to the database first; AcceptChanges then clears its
-						// state so a later update does not try to delete it again.
+						// Writing the row to the database also accepts its deletion, so a later
+						// update does not try to delete it again.
 						dsSalary.TAWithholdStatus.Update(drWithHold);
-						
-						if(drWithHold.RowState == DataRowState.Deleted)
-							drWithHold.AcceptChanges();
 					}
 				}
 				catch(Exception exp)
