@@ -82,9 +82,15 @@ namespace CALLAREL.Tests.SalaryGUI
             File.WriteAllLines(strFile, new[]
             {
                 ("00" + pCanton).PadRight(19) + "20250101".PadRight(20),
-                "0601" + (pCanton + "A0N").PadRight(12) + "".PadRight(8) + "000500000" + "000010000" + "N" + "".PadRight(11) + "00250" + "    ",
+                TariffLine(pCanton, "000500000", "00250"),
             });
             return strFile;
+        }
+
+        /// <summary>A tariff line of the canton's code A0N: its income limit (in hundredths, the step 100.00 added) and rate.</summary>
+        private static string TariffLine(string pCanton, string pLimit, string pRate)
+        {
+            return "0601" + (pCanton + "A0N").PadRight(12) + "".PadRight(8) + pLimit + "000010000" + "N" + "".PadRight(11) + pRate + "    ";
         }
 
         [Fact]
@@ -96,7 +102,7 @@ namespace CALLAREL.Tests.SalaryGUI
 
             string strTariff = Tariff("ZH");
             // The first line once more, and a second income bracket of the same code: up to 6099.99 at 3.5 %.
-            File.AppendAllLines(strTariff, new[] { File.ReadAllLines(strTariff)[1], "0601" + "ZHA0N".PadRight(12) + "".PadRight(8) + "000600000" + "000010000" + "N" + "".PadRight(11) + "00350" + "    " });
+            File.AppendAllLines(strTariff, new[] { TariffLine("ZH", "000500000", "00250"), TariffLine("ZH", "000600000", "00350") });
             shell.Files.Enqueue(strTariff);
             shell.Click(screen, "btnUpdate");
             File.Delete(strTariff);
