@@ -169,11 +169,12 @@
           {
               get
               {
-                  // On first read, or while the focused page lies outside the shown group, the
-                  // page nearest point (0,0) in screen space is taken.
+                  // With no page shown there is none (-1). On first read, or while the focused
+                  // page lies outside the shown group, the page nearest point (0,0) in screen
+                  // space is taken.
                   if (FirstVisiblePage == -1)
                       return -1;
-                  if (FirstVisiblePage != -1 && pageNumber == -1)
+                  if (pageNumber == -1)
                       pageNumber = GetPageAt(new Vector(0, 0));
                   else if (pageNumber >= FirstVisiblePage && pageNumber < FirstVisiblePage + VerticalPageCount * HorizontalPageCount)
                   {
