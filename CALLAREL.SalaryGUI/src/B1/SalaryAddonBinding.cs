@@ -27,8 +27,8 @@ namespace CALLAREL.SalaryGUI.B1{
     [DllImport("user32.dll")]
     extern static int SetActiveWindow(int hWnd);
     /// <summary>
-    /// Only DeleteEmployeeAddon reads this flag and clears it after a delete; while it is false, a
-    /// delete request does nothing.
+    /// Set by each delete request of the host (DeleteEmployee); DeleteEmployeeAddon reads this flag
+    /// and clears it after a delete.
     /// </summary>
     private bool lCandDelete = false;
 
@@ -395,6 +395,7 @@ namespace CALLAREL.SalaryGUI.B1{
     #endregion
     #region DeleteEmployee
     public void DeleteEmployee() {
+      lCandDelete = true;
       if (InvokeRequired) {
         Invoke(callbackDeleteEmpployee);
       }
