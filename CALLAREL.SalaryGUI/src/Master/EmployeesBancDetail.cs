@@ -331,10 +331,14 @@ namespace CALLAREL.SalaryGUI.Master
             this.Refresh();
 
             // Remembered so that the ValueChanged handler for the method can ignore a method that
-            // has not really changed, such as the value pushed in by the binding when the dialog
-            // opens.
+            // has not really changed. The handler listens only while the dialog shows, so the
+            // values that the binding pushes in when the dialog opens never reach it; the amount
+            // is locked here as the handler locks it for the rest method.
             CurrentMethod = pRowData[boEmployeesLogic.ColumnBancsMethod].ToString();
+            tbxAmount.Enabled = CurrentMethod != SalaryConstants.methodRest;
+            cmbMethod.ValueChanged += new EventHandler(cmbMethod_ValueChanged);
             this.ShowDialog(Globals.ShellWindow);
+            cmbMethod.ValueChanged -= new EventHandler(cmbMethod_ValueChanged);
         }
 
         #region Event handlers
