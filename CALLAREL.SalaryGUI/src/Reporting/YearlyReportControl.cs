@@ -115,12 +115,12 @@ namespace CALLAREL.SalaryGUI.Reporting
 						
 			if(!cbxBVG.Enabled)
 			{
-				cbxKTG.Checked = false;
+				cbxBVG.Checked = false;
 			}
 
 			if(!cbxKTG.Enabled)
 			{
-				cbxBVG.Checked = false;
+				cbxKTG.Checked = false;
 			}
 
 			if(!cbxUVGZ.Enabled)
