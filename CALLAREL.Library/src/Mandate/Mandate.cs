@@ -746,10 +746,10 @@ namespace CALLAREL.Library.Mandate
             if (Globals.ApplicationType == ApplicationType.SCSVOInterface)
             {
 
-                // Details are loaded for strMandateID and not for a fallback row, and row 0 then
+                // Details are loaded for the chosen row, also a fallback one, and row 0 then
                 // replaces MandateRow. In the SCSVO interface the rights are read but never used,
                 // so lCanWrite stays true.
-                DataSet.FillMandateDetails(this.strMandateID, "Salary");
+                DataSet.FillMandateDetails(MandateRow.MandateID, "Salary");
                 MandateRow = DataSet.Mandates[0];
                 // FindByUserID returns null when the user has no row; indexing that row would then
                 // throw a NullReferenceException.
@@ -760,7 +760,7 @@ namespace CALLAREL.Library.Mandate
             }
             else
             {
-                DataSet.FillMandateDetails(this.strMandateID, "Salary");
+                DataSet.FillMandateDetails(MandateRow.MandateID, "Salary");
                 MandateRow = DataSet.Mandates[0];
                 DataRow drUser = DataSet.Users.FindByUserID(this.boUser.UserID);
                 bool WriteRight = (bool)drUser[DataSet.UserRights.WriteRightColumn.ColumnName];
