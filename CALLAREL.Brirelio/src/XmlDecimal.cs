@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Xml;
 using System.Xml.Serialization;
 using System.Xml.Schema;
@@ -36,9 +37,7 @@ namespace CALLAREL.Brirelio
 
         public void ReadXml(System.Xml.XmlReader reader)
         {
-            // Parsing uses the current culture, so a comma decimal separator can fail or misread
-            // "12.50".
-            _value = Decimal.Parse(reader.ReadElementString());
+            _value = Decimal.Parse(reader.ReadElementString(), CultureInfo.InvariantCulture);
         }
 
         public System.Xml.Schema.XmlSchema GetSchema()
@@ -53,8 +52,8 @@ namespace CALLAREL.Brirelio
             try
             {
                 // The "0.00" format always gives two fractional digits, rounding extra ones: 3
-                // becomes "3.00", 2.345 becomes "2.35".
-                return _value.ToString("0.00");
+                // becomes "3.00", 2.345 becomes "2.35", with a point in every culture.
+                return _value.ToString("0.00", CultureInfo.InvariantCulture);
             }
             catch
             {

@@ -1,9 +1,11 @@
 using System;
 using System.Collections;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Security.Cryptography.X509Certificates;
+using System.Threading;
 using System.Xml;
 using CALLAREL.Brirelio;
 using CALLAREL.Data.Salary;
@@ -38,7 +40,17 @@ namespace CALLAREL.Tests.Brirelio
                 XmlGenerator generator = new XmlGenerator(ds);
                 generator.Fill(new DateTime(2025, 1, 1), new DateTime(2025, 12, 31), new ArrayList(), string.Empty, ",AHV,");
                 string file = Path.Combine(mandate.Dir(), "declaration.xml");
-                generator.GenerateXmlFileAsDeclareSalary(file);
+                // The amounts are schema decimals also where the user's culture writes a decimal comma.
+                CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                try
+                {
+                    generator.GenerateXmlFileAsDeclareSalary(file);
+                }
+                finally
+                {
+                    Thread.CurrentThread.CurrentCulture = culture;
+                }
                 XmlDocument declaration = new XmlDocument();
                 declaration.Load(file);
 
