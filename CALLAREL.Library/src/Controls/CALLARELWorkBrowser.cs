@@ -93,8 +93,8 @@ namespace CALLAREL.Library.Controls
             //Loops through all the nodes
             foreach (XmlNode _node in pXmlNodes)
             {
-                //if it is an element;
-                if (_node.NodeType == XmlNodeType.Element)
+                //if it is an element, and not a label that holds only text;
+                if (_node.NodeType == XmlNodeType.Element && !(_node.FirstChild is XmlText))
                 {
                     //add a node
                     UltraTreeNode _treeNode = pTreeNodes.Add(_node.Name);
@@ -149,8 +149,6 @@ namespace CALLAREL.Library.Controls
                                     if (nde.Name == Globals.Mandate.Language)
                                     {
                                         { _treeNode.Text = nde.InnerText; }
-                                        // Language child elements are also elements, so the
-                                        // recursive call below adds them as child tree nodes too.
                                         break;
                                     }
                                 }
