@@ -155,6 +155,19 @@ namespace CALLAREL.Tests.Library
             screen.Controls.Find("tbxCity", true)[0].Focus();
             Assert.True(screen.CheckCurrentForLeave(false));
             Assert.Empty(messages);
+
+            // The mandate whose database is missing is not activated: the demo mandate is, with its own details.
+            Globals.Mandate.ActivateMandate("0001", string.Empty);
+            Assert.Equal(new[] { "0999", "Muster AG" }, new[] { Globals.Mandate.MandateID, Globals.Mandate.Name });
+        }
+
+        [Fact]
+        public void WorkBrowserShowsAMenusLabelInTheMandatesLanguageAndNotAsEntries()
+        {
+            CALLARELWorkBrowser browser = new CALLARELWorkBrowser();
+            browser.SetWorkBrowser(string.Empty, "<Menus><Tools submenu='Tools'><FR>Outils</FR><DE>Werkzeuge</DE><Backup submenu='Backup'/></Tools></Menus>");
+            Assert.Equal("Werkzeuge", browser.trvMenus.Nodes[0].Text);
+            Assert.Equal(new[] { "Backup" }, browser.trvMenus.Nodes[0].Nodes.Cast<Infragistics.Win.UltraWinTree.UltraTreeNode>().Select(n => n.Key));
         }
 
         [Fact]

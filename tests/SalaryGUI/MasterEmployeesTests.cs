@@ -98,6 +98,16 @@ namespace CALLAREL.Tests.SalaryGUI
         }
 
         [Fact]
+        public void TheHostsDeleteOfTheEmployeeAsksFirst()
+        {
+            shell.Binding.DeleteEmployee();
+            // The question is closed unanswered, so the employee stays.
+            Assert.Single(shell.Messages);
+            shell.Messages.Clear();
+            Assert.NotNull(EmployeesLogicTests.Employee(EmployeesLogicTests.Salary(), "100"));
+        }
+
+        [Fact]
         public void TheEmployeesChosenArePrintedWithTheirDetails()
         {
             shell.Open<EmployeesControl>(shell.Binding.MasterEmployees);
@@ -157,6 +167,12 @@ namespace CALLAREL.Tests.SalaryGUI
                 shell.Type(form, "tbxBeneficiaryBuildingNumber", "7");
                 shell.Type(form, "tbxBeneficiaryZip", "8400");
                 Assert.Equal("Winterthur", form.Controls.Find("tbxBeneficiaryCity", true)[0].Text);
+                // A percentage is offered what the other lines leave, here all; the rest takes no amount of its own.
+                Control amount = form.Controls.Find("tbxAmount", true)[0];
+                shell.Type(form, "cmbMethod", "Prozent");
+                Assert.Equal(new object[] { 100m, true }, new object[] { decimal.Parse(amount.Text), amount.Enabled });
+                shell.Type(form, "cmbMethod", "Rest");
+                Assert.Equal(new object[] { 0m, false }, new object[] { decimal.Parse(amount.Text), amount.Enabled });
                 shell.Click(form, "btnOk");
             }))
                 SalaryShell.Press(screen.Controls.Find("dgridBancs", true)[0], Keys.Insert);
