@@ -57,24 +57,24 @@ namespace SysaVel.Charts {
 						items[argument] = otherValue;
 					}
 				}
-				// The points are rebuilt after each series is added, so the sums grow as more
-				// series are folded in.
-				AreaSeriesViewPoint[] points = new AreaSeriesViewPoint[items.Count];
-				IScale value_axis = (IScale)Series.ValueAxis;
-				double value_base = value_axis.Minimum;
-				for (int i = 0; i < points.Length; i++) {
-					double k = (double)items.GetKey(i);
-					double v = (double)items[k];
-					// Each point starts at value 0 and carries the argument's total as its third
-					// argument; the stacking code raises Value as each series is placed on top.
-					points[i] = new AreaSeriesViewPoint(k, 0, v);
-				}
-				// All series are handed the same points array, so each series stacks on the values
-				// left by the one before it.
-				for (int i = 0; i < series.Length; i++) {
-					CreateElementForSeries(area, series[i], points);
-					area.PaintContext.AddSeries(series[i]);
-				}
+			}
+			// The points are built once all series are summed, so each carries the argument's
+			// full total.
+			AreaSeriesViewPoint[] points = new AreaSeriesViewPoint[items.Count];
+			IScale value_axis = (IScale)Series.ValueAxis;
+			double value_base = value_axis.Minimum;
+			for (int i = 0; i < points.Length; i++) {
+				double k = (double)items.GetKey(i);
+				double v = (double)items[k];
+				// Each point starts at value 0 and carries the argument's total as its third
+				// argument; the stacking code raises Value as each series is placed on top.
+				points[i] = new AreaSeriesViewPoint(k, 0, v);
+			}
+			// All series are handed the same points array, so each series stacks on the values
+			// left by the one before it.
+			for (int i = 0; i < series.Length; i++) {
+				CreateElementForSeries(area, series[i], points);
+				area.PaintContext.AddSeries(series[i]);
 			}
 		}
 

@@ -87,6 +87,33 @@ namespace CALLAREL.Tests.SysaVel.Instrumentation
             Assert.Equal(126, ((IScale)valueAxis).Maximum, 6);
         }
 
+        [Fact]
+        public void StackedAreasArePaintedOnceEach()
+        {
+            // Two stacked areas of 10 at A, B and C; the lower one is half transparent red.
+            var chart = new Chart { Size = new Vector(1500, 1000) };
+            var area = new ChartArea { Center = new Vector(750, 500), Size = new Vector(1500, 1000), Palette = new PaletteContrast() };
+            chart.Elements.Add(area);
+            area.Elements.Add(new Axis { Direction = AxisDirection.X, IsDiscrete = true });
+            var valueAxis = new Axis { Direction = AxisDirection.Y };
+            area.Elements.Add(valueAxis);
+            var lower = new Series { Name = "Lower", View = new StackedAreaSeriesView { Fill = new SolidFill(Color.FromArgb(128, Color.Red)) } };
+            var upper = new Series { Name = "Upper", View = new StackedAreaSeriesView() };
+            foreach (Series series in new[] { lower, upper })
+                foreach (string argument in new[] { "A", "B", "C" })
+                    series.Values.Add(new SeriesValue(argument, 10));
+            area.Elements.Add(lower);
+            area.Elements.Add(upper);
+            chart.Recalculate();
+
+            using (Bitmap bitmap = GaugeTests.Paint(chart, 480, 320))
+            {
+                // One layer of half red over white.
+                Color pixel = Pixel(bitmap, new Vector(lower.ArgumentAxis.ValueToPoint(1, 0).X, valueAxis.ValueToPoint(5, 0).Y));
+                Assert.InRange(pixel.G, 110, 145);
+            }
+        }
+
         private static Color Pixel(Bitmap bitmap, Vector point)
         {
             return bitmap.GetPixel((int)(point.X * 96 / 300), (int)(point.Y * 96 / 300));
