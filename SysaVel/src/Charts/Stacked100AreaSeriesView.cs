@@ -106,8 +106,9 @@ namespace SysaVel.Charts {
 						Vector point1 = series.GetPoint(arg, items[k].Value);
 						// The coordinate is scaled from the argument's total and the axis maximum,
 						// and is added to the running top so the next series starts above this
-						// one.
-						double top = Stacked100BarSeriesView.GetValueAxisCoordinate(TopValue, items[k].SumValues, ((IScale)series.ValueAxis).Maximum, v.Value);
+						// one. A zero value adds nothing, without dividing by a total that may be
+						// zero too.
+						double top = v.Value == 0 ? 0 : Stacked100BarSeriesView.GetValueAxisCoordinate(TopValue, items[k].SumValues, ((IScale)series.ValueAxis).Maximum, v.Value);
 						items[k].Value = top + items[k].Value;
 						Vector point2 = series.GetPoint(arg, items[k].Value);
 						// The segment runs from the old top to the new top; label placement reads

@@ -114,6 +114,30 @@ namespace CALLAREL.Tests.SysaVel.Instrumentation
             }
         }
 
+        [Fact]
+        public void Stacked100AreaWithAllValuesZeroAtAnArgumentStaysOnTheAxis()
+        {
+            var chart = new Chart { Size = new Vector(1500, 1000) };
+            var area = new ChartArea { Center = new Vector(750, 500), Size = new Vector(1500, 1000), Palette = new PaletteContrast() };
+            chart.Elements.Add(area);
+            area.Elements.Add(new Axis { Direction = AxisDirection.X, IsDiscrete = true });
+            area.Elements.Add(new Axis { Direction = AxisDirection.Y });
+            var first = new Series { Name = "First", View = new Stacked100AreaSeriesView() };
+            var second = new Series { Name = "Second", View = new Stacked100AreaSeriesView() };
+            first.Values.Add(new SeriesValue("A", 10));
+            first.Values.Add(new SeriesValue("B", 0));
+            second.Values.Add(new SeriesValue("A", 30));
+            second.Values.Add(new SeriesValue("B", 0));
+            area.Elements.Add(first);
+            area.Elements.Add(second);
+            chart.Recalculate();
+
+            // At B both are 0: the top of the second area lies on the axis, not at NaN.
+            Vector top = second.View.GetValuePosition(second.Values[1], LabelsPosition.Top);
+            Assert.False(double.IsNaN(top.X) || double.IsNaN(top.Y));
+            Assert.Equal(first.View.GetValuePosition(first.Values[1], LabelsPosition.Bottom), top);
+        }
+
         private static Color Pixel(Bitmap bitmap, Vector point)
         {
             return bitmap.GetPixel((int)(point.X * 96 / 300), (int)(point.Y * 96 / 300));
