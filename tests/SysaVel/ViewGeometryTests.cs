@@ -86,6 +86,17 @@ namespace CALLAREL.Tests.SysaVel
             Assert.Equal((1000 - 2 * margin) / 2480, view.Zoom.Scale, 9);
         }
 
+        [Fact]
+        public void FindBookmarkLooksIntoAPageThatIsItselfADocumentElement()
+        {
+            var summary = new Bookmarked(new VectorRectangle(100, 100, 200, 100), "Summary");
+            var cover = new BookmarkedPage(new Vector(2480, 3508), summary, "Cover");
+            var view = new OnePageView(new Document(cover), new Frame(new Vector(1000, 800)).Manager);
+
+            Assert.Same(summary, view.FindBookmark("Summary"));
+            Assert.Same(cover, view.FindBookmark("Cover"));
+        }
+
         private class Frame : IViewFrame
         {
             private readonly Vector clientSize;
@@ -136,6 +147,24 @@ namespace CALLAREL.Tests.SysaVel
             public IElementList Elements { get { return elements; } }
             public new IElement GetElementAt(Vector point) { LastHit = point; return this; }
             IElement IElement.GetElementAt(Vector point) { return GetElementAt(point); }
+        }
+
+        private class Bookmarked : Element, IDocumentElement
+        {
+            public Bookmarked(VectorRectangle bounds, string bookmark) : base(bounds) { Bookmark = bookmark; }
+            public string Tooltip { get { return null; } }
+            public string Bookmark { get; private set; }
+            public string Hyperlink { get { return null; } }
+            public bool FindText(string text, FindTextOptions options) { return false; }
+        }
+
+        private class BookmarkedPage : Page, IDocumentElement
+        {
+            public BookmarkedPage(Vector size, Element child, string bookmark) : base(size, child) { Bookmark = bookmark; }
+            public string Tooltip { get { return null; } }
+            public string Bookmark { get; private set; }
+            public string Hyperlink { get { return null; } }
+            public bool FindText(string text, FindTextOptions options) { return false; }
         }
 
         private class ElementList : ArrayList, IElementList

@@ -281,10 +281,9 @@ namespace SysaVel.Framework.Model.Viewing
 			IDocumentElement result = null;
 			foreach (IPage page in Document.Pages)
 			{
-				// A page that is itself a document element is returned without checking the
-				// bookmark.
+				// A page that is itself a document element is returned when its bookmark matches.
 				IDocumentElement element = page as IDocumentElement;
-				if (element != null)
+				if (element != null && element.Bookmark == bookmark)
 					return element;
 				ICompositeElement composite = page as ICompositeElement;
 				if (composite != null)
