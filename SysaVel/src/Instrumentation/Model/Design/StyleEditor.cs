@@ -32,6 +32,8 @@ namespace SysaVel.Instrumentation.Model.Design
 
     public override object EditValue(ITypeDescriptorContext context, IServiceProvider provider, object value)
     {
+      // Starting from the current value, an edit that shows no list returns it unchanged.
+      oldValue = value as string;
       if (context != null && context.Instance != null && provider != null)
       {
         edSvc = (IWindowsFormsEditorService)provider.GetService(typeof(IWindowsFormsEditorService));
@@ -83,8 +85,6 @@ namespace SysaVel.Instrumentation.Model.Design
             }
 
             listBox.Click += new EventHandler(ValueChanged);
-
-            oldValue = value as string;
 
             // DropDownControl blocks until the drop-down closes, so oldValue already holds any
             // click result when it is returned.
