@@ -24,6 +24,10 @@ namespace SysaVel.Reporting.DOM.Design
         public override object EditValue(ITypeDescriptorContext context, IServiceProvider provider,
             object value)
         {
+            // Starting from the current value means that closing the drop-down without a click,
+            // or an edit that shows no drop-down, returns it unchanged.
+            oldValue = value as string;
+
             if (context != null && context.Instance != null && provider != null)
             {
                 edSvc = (IWindowsFormsEditorService)provider.GetService(typeof(IWindowsFormsEditorService));
@@ -53,10 +57,6 @@ namespace SysaVel.Reporting.DOM.Design
                                 lb.SelectedIndex = lb.Items.IndexOf(value);
 
                             lb.Click += ValueChanged;
-
-                            // Starting from the current value means that closing the drop-down
-                            // without a click returns it unchanged.
-                            oldValue = value as string;
 
                             // This blocks until ValueChanged calls CloseDropDown or the user
                             // dismisses the drop-down.
