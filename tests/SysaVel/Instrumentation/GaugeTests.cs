@@ -4,6 +4,7 @@ using System.IO;
 using SysaVel.Framework.Drawing;
 using SysaVel.Framework.Model;
 using SysaVel.Instrumentation.Model;
+using SysaVel.Instrumentation.Model.Specialized;
 using Xunit;
 
 namespace CALLAREL.Tests.SysaVel.Instrumentation
@@ -72,6 +73,21 @@ namespace CALLAREL.Tests.SysaVel.Instrumentation
                 Vector tip = new Vector(500, 500) + Vector.FromPolar(300, Vector.ToRadians(45));
                 Assert.True(IsRed(PixelAt(bitmap, tip)));
                 Assert.False(IsRed(PixelAt(bitmap, new Vector(500, 200))));
+            }
+        }
+
+        [Fact]
+        public void DigitalTextBorderStaysOnItsBounds()
+        {
+            // "1" from (5, 50) in a white box of 1000 x 300 with a black border.
+            var gauge = new Instrument { Size = new Vector(1000, 300) };
+            gauge.Elements.Add(new DigitalText { Text = "1", Center = new Vector(500, 150), Size = new Vector(1000, 300),
+                Fill = new SolidFill(Color.White), Stroke = new SimpleStroke(LineStyle.Solid, Color.Black, 10) });
+            using (Bitmap bitmap = Paint(gauge, 320, 100))
+            {
+                Assert.True(PixelAt(bitmap, new Vector(600, 2)).GetBrightness() < 0.5);
+                // Nothing is drawn past the digit, where a border moved along the text would lie.
+                Assert.True(PixelAt(bitmap, new Vector(600, 50)).GetBrightness() > 0.9);
             }
         }
     }

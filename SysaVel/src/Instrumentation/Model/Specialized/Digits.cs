@@ -395,8 +395,8 @@ namespace SysaVel.Instrumentation.Model.Specialized
                         stream.FillRectangle(activeFill, new VectorRectangle(0, digitHeight, segmentThickness, segmentThickness)); 
                         stream.Transform(new Matrix(1, 0, 0, 1, digitSpace + SegmentThickness, 0));
                     }
-            stream.DrawRectangle(Stroke, Bounds);
             stream.EndGroup();
+            stream.DrawRectangle(Stroke, Bounds);
         }
 
 		/// <summary>
