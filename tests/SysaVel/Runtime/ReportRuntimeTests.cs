@@ -168,6 +168,20 @@ namespace CALLAREL.Tests.SysaVel.Runtime
         }
 
         [Fact]
+        public void SideBySideWithNewPageAfterPutsTheNextBandOnANewPage()
+        {
+            var sides = Band<SideBySide>("sides", 0, 100, Band<Detail>("leftBand", 0, 100, Text("left", 200, 500, "\"Left\"")),
+                Band<Detail>("rightBand", 0, 100, Text("right", 1200, 500, "\"Right\"")));
+            sides.NewPageAfter = true;
+            Detail after = Band<Detail>("afterBand", 200, 100, Text("after", 200, 500, "\"After\""));
+
+            List<Page> pages = Slot(Template(EmployeesBand(sides, after)), "Employees", Employees(1)).RenderDocument().Pages.Cast<Page>().ToList();
+
+            Assert.Equal(new[] { "Report", "Left", "Right", "Page 1" }, Texts(pages[0]));
+            Assert.Equal(new[] { "Report", "After", "Page 2" }, Texts(pages[1]));
+        }
+
+        [Fact]
         public void PdfExportHoldsTheRenderedText()
         {
             DataBand employees = EmployeesBand(Band<Detail>("detail", 0, 80, Text("name", 200, 800, "GetData(\"Employees.Name\")"),

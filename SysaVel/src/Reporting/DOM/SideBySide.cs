@@ -40,9 +40,9 @@ namespace SysaVel.Reporting.DOM
 				}
 			}
 
-			if( NewPageAfter ) Engine.NewPage();
 			if(lastBookmark != null)
 				Engine.RestorePosition(lastBookmark);		
+			if( NewPageAfter ) Engine.NewPage();
 		}
 
 
