@@ -99,5 +99,21 @@ namespace CALLAREL.Tests.SysaVel.Designer
 				File.Delete(path);
 			}
 		}
+
+		[Fact]
+		public void ShadowButtonTakesNoShadow()
+		{
+			Assembly library = typeof(RibbonDesignerForm).Assembly;
+			object localizer = Activator.CreateInstance(library.GetType("SysaVel.Reporting.Designer.RibbonUI.Localization.ObjectLocalizer"), true);
+			Type buttonType = library.GetType("SysaVel.Reporting.Designer.RibbonUI.Controls.ShadowKryptonRibbonGroupButton");
+			var button = (KryptonRibbonGroupButton)Activator.CreateInstance(buttonType, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new[] { null, localizer }, null);
+			PropertyInfo selected = buttonType.GetProperty("SelectedShadow");
+			Assert.NotNull(selected.GetValue(button));
+
+			// The button then shows its box without a shadow.
+			selected.SetValue(button, null);
+			Assert.Null(selected.GetValue(button));
+			Assert.NotNull(button.ImageSmall);
+		}
 	}
 }

@@ -546,13 +546,13 @@ namespace SysaVel.Reporting.Designer.RibbonUI.Controls
 			{
 				int dx = 6;
 				int dy = 6;
-				double max =	System.Math.Max(System.Math.Abs(shadow.DX), System.Math.Abs(shadow.DY));
-				double maxdx = System.Math.Sign(shadow.DX) * System.Math.Abs(shadow.DX / (max > 0? max:1));
-				double maxdy = System.Math.Sign(shadow.DY) * System.Math.Abs(shadow.DY / (max > 0 ? max : 1));
 
-				// With an Empty fill both squares stay centred, so no offset is shown.
+				// With no shadow or an Empty fill both squares stay centred, so no offset is shown.
 				if (shadow != null && shadow.Fill != FrameworkDrawing.Fill.Empty)
 				{
+					double max =	System.Math.Max(System.Math.Abs(shadow.DX), System.Math.Abs(shadow.DY));
+					double maxdx = System.Math.Sign(shadow.DX) * System.Math.Abs(shadow.DX / (max > 0? max:1));
+					double maxdy = System.Math.Sign(shadow.DY) * System.Math.Abs(shadow.DY / (max > 0 ? max : 1));
 					dx -= System.Convert.ToInt32(5*maxdx);
 					dy -= System.Convert.ToInt32(5*maxdy);
 				}
