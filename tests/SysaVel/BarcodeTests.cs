@@ -13,17 +13,19 @@ namespace CALLAREL.Tests.SysaVel
         public void ConverterPDF417DrawsASymbolThatReadsBack()
         {
             const string text = "CALLAREL Lohnabrechnung 2024-01 CHF 5'432.10";
+            // The height comes before the width.
             using (Image image = ConverterPDF417.CreatePDF417(Encoding.GetEncoding("ISO-8859-1").GetBytes(text),
-                TypeBarCode.TextMode, 900, 400, 1, 1, 2, 4))
+                TypeBarCode.TextMode, 400, 900, 1, 1, 2, 4))
             {
                 Assert.NotNull(image);
                 Assert.Equal(900, image.Width);
+                Assert.Equal(400, image.Height);
                 Assert.Equal(text, Decode(image));
             }
 
             // The numeric mode encodes digits; the symbol reads back the same.
             using (Image image = ConverterPDF417.CreatePDF417(Encoding.ASCII.GetBytes("12345678901234567890"),
-                TypeBarCode.NumericMode, 900, 400, 1, 1, 2, 4))
+                TypeBarCode.NumericMode, 400, 900, 1, 1, 2, 4))
                 Assert.Equal("12345678901234567890", Decode(image));
 
             // A size too small for a bitmap gives no image.

@@ -32,7 +32,7 @@ namespace PDF417
                 int cols = encoder.BarcodeMatrix.GetUpperBound(1) + 1;
                 // Casting truncates each quotient to whole pixels, so 2.9 becomes 2. A quotient
                 // below 1 gives 0, which Bitmap rejects, and the method then returns null.
-                Bitmap bmp = new Bitmap((int)(height / dpiX), (int)(width / dpiY));
+                Bitmap bmp = new Bitmap((int)(width / dpiX), (int)(height / dpiY));
 
                 //preenche toda image com branco
                 Graphics g = Graphics.FromImage(bmp);
