@@ -17,8 +17,8 @@ namespace CALLAREL.Tests.SysaVel.Instrumentation
             public string[] GetDataListNames() { return new[] { table.TableName }; }
         }
 
-        // A chart of 1500 x 1000 whose area fills it: a category X axis, a Y axis, one series.
-        private static Chart CreateChart(Series series, out ChartArea area, out Axis valueAxis)
+        // A chart of 1500 x 1000 whose area fills it: a category X axis, a Y axis, the series.
+        private static Chart CreateChart(out ChartArea area, out Axis valueAxis, params Series[] series)
         {
             var chart = new Chart { Size = new Vector(1500, 1000) };
             area = new ChartArea { Center = new Vector(750, 500), Size = new Vector(1500, 1000), Palette = new PaletteContrast() };
@@ -26,7 +26,8 @@ namespace CALLAREL.Tests.SysaVel.Instrumentation
             area.Elements.Add(new Axis { Direction = AxisDirection.X, IsDiscrete = true });
             valueAxis = new Axis { Direction = AxisDirection.Y };
             area.Elements.Add(valueAxis);
-            area.Elements.Add(series);
+            foreach (Series one in series)
+                area.Elements.Add(one);
             chart.Recalculate();
             return chart;
         }
@@ -40,7 +41,7 @@ namespace CALLAREL.Tests.SysaVel.Instrumentation
             series.Values.Add(new SeriesValue("C", 20));
             ChartArea area;
             Axis valueAxis;
-            Chart chart = CreateChart(series, out area, out valueAxis);
+            Chart chart = CreateChart(out area, out valueAxis, series);
             Assert.Null(area.Error);
             Assert.Null(series.Error);
 
@@ -76,7 +77,7 @@ namespace CALLAREL.Tests.SysaVel.Instrumentation
             series.Bindings.Add(new SeriesBinding("Value", "Amount"));
             ChartArea area;
             Axis valueAxis;
-            Chart chart = CreateChart(series, out area, out valueAxis);
+            Chart chart = CreateChart(out area, out valueAxis, series);
             chart.DataContext = new DataLists(table);
 
             Series[] split = area.GetSeries();
@@ -91,20 +92,14 @@ namespace CALLAREL.Tests.SysaVel.Instrumentation
         public void StackedAreasArePaintedOnceEach()
         {
             // Two stacked areas of 10 at A, B and C; the lower one is half transparent red.
-            var chart = new Chart { Size = new Vector(1500, 1000) };
-            var area = new ChartArea { Center = new Vector(750, 500), Size = new Vector(1500, 1000), Palette = new PaletteContrast() };
-            chart.Elements.Add(area);
-            area.Elements.Add(new Axis { Direction = AxisDirection.X, IsDiscrete = true });
-            var valueAxis = new Axis { Direction = AxisDirection.Y };
-            area.Elements.Add(valueAxis);
             var lower = new Series { Name = "Lower", View = new StackedAreaSeriesView { Fill = new SolidFill(Color.FromArgb(128, Color.Red)) } };
             var upper = new Series { Name = "Upper", View = new StackedAreaSeriesView() };
             foreach (Series series in new[] { lower, upper })
                 foreach (string argument in new[] { "A", "B", "C" })
                     series.Values.Add(new SeriesValue(argument, 10));
-            area.Elements.Add(lower);
-            area.Elements.Add(upper);
-            chart.Recalculate();
+            ChartArea area;
+            Axis valueAxis;
+            Chart chart = CreateChart(out area, out valueAxis, lower, upper);
 
             using (Bitmap bitmap = GaugeTests.Paint(chart, 480, 320))
             {
@@ -117,20 +112,15 @@ namespace CALLAREL.Tests.SysaVel.Instrumentation
         [Fact]
         public void Stacked100AreaWithAllValuesZeroAtAnArgumentStaysOnTheAxis()
         {
-            var chart = new Chart { Size = new Vector(1500, 1000) };
-            var area = new ChartArea { Center = new Vector(750, 500), Size = new Vector(1500, 1000), Palette = new PaletteContrast() };
-            chart.Elements.Add(area);
-            area.Elements.Add(new Axis { Direction = AxisDirection.X, IsDiscrete = true });
-            area.Elements.Add(new Axis { Direction = AxisDirection.Y });
             var first = new Series { Name = "First", View = new Stacked100AreaSeriesView() };
             var second = new Series { Name = "Second", View = new Stacked100AreaSeriesView() };
             first.Values.Add(new SeriesValue("A", 10));
             first.Values.Add(new SeriesValue("B", 0));
             second.Values.Add(new SeriesValue("A", 30));
             second.Values.Add(new SeriesValue("B", 0));
-            area.Elements.Add(first);
-            area.Elements.Add(second);
-            chart.Recalculate();
+            ChartArea area;
+            Axis valueAxis;
+            CreateChart(out area, out valueAxis, first, second);
 
             // At B both are 0: the top of the second area lies on the axis, not at NaN.
             Vector top = second.View.GetValuePosition(second.Values[1], LabelsPosition.Top);
