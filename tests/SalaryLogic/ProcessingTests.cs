@@ -59,6 +59,24 @@ namespace CALLAREL.Tests.SalaryLogic
         }
 
         [Fact]
+        public void APaySlipTextThatTheDatabaseRefusesIsNotTakenAsSaved()
+        {
+            // Two users open the pay slip screen of a period without texts: each gets a new text dated at the
+            // period's end, and the second one's save finds the first one's text stored under that key.
+            PrintPaySlipLogic first = new PrintPaySlipLogic();
+            PrintPaySlipLogic second = new PrintPaySlipLogic();
+            first.GetTextDataSource()[0]["Field1"] = "Lohnabrechnung";
+            first.SaveTextDataSource();
+            second.GetTextDataSource()[0]["Field1"] = "Salär";
+            Assert.ThrowsAny<Exception>(() => second.SaveTextDataSource());
+            // The screen then shows the stored text, and its next edit is saved over it.
+            Assert.Equal("Lohnabrechnung", second.GetTextDataSource()[0]["Field1"]);
+            second.GetTextDataSource()[0]["Field1"] = "Salär";
+            second.SaveTextDataSource();
+            Assert.Equal("Salär", new PrintPaySlipLogic().GetTextDataSource()[0]["Field1"]);
+        }
+
+        [Fact]
         public void CalculatesThePaySlipOfAnEmployee()
         {
             SalaryDataset ds = Salary();

@@ -472,9 +472,10 @@ namespace CALLAREL.SalaryLogic.Processing
             }
             catch
             {
-                // On any save error the texts are reloaded from the database; unsaved edits are
-                // lost, and the error is not reported.
+                // On any save error the texts are reloaded from the database, so unsaved edits are
+                // lost, and the error is passed on to the caller.
                 dsSalary.TATexts.Fill(dsSalary.Texts, dsSalary.Period);
+                throw;
             }
         }
     }
